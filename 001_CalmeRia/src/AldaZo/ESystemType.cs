@@ -1,0 +1,9 @@
+namespace AldaZo
+{
+    public enum ESystemType
+    {
+        Production,
+        Development,
+        Test
+    }
+}

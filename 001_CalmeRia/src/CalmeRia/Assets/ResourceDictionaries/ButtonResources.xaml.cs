@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace CalmeRia.Assets.ResourceDictionaries
+{
+    public partial class ButtonResources : ResourceDictionary
+    {
+        public ButtonResources()
+        {
+            // Loads the markup-defined styles; without it the dictionary stays empty.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace CalmeRia.Assets.ResourceDictionaries
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class EntryResources : ResourceDictionary
+    {
+        public EntryResources()
+        {
+            // Loads the styles defined in the markup; without it, the dictionary stays empty.
+            InitializeComponent();
+        }
+    }
+}

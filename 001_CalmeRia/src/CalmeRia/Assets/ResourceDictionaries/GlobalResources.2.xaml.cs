@@ -1,0 +1,10 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace CalmeRia.Assets.ResourceDictionaries
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class GlobalResources : ResourceDictionary
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace CalmeRia.CustomControl
+{
+    /// <summary>
+    /// Adds no members; a distinct type lets platform renderers restyle this picker.
+    /// </summary>
+    public class BorderlessPicker : Picker
+    {
+    }
+}

@@ -1,0 +1,8 @@
+#nullable disable
+namespace CalmeRia.Utils
+{
+    public interface IFontSizeReset
+    {
+        void AdjustFontScale();
+    }
+}

@@ -1,0 +1,12 @@
+#nullable disable
+using Melmelor.Air.API.Client;
+
+namespace CalmeRia.Utils
+{
+    public interface IPreferencesMemberDataHelper
+    {
+        bool SaveMember(MemberData member);
+
+        bool RemoveMemberDatPreferences();
+    }
+}

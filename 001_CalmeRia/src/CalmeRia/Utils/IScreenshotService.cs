@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace CalmeRia.Utils
+{
+	public interface IScreenshotService
+	{
+		Task<string> Capture();
+	}
+}

@@ -1,0 +1,7 @@
+namespace CalmeRia.Utils
+{
+    public interface IToast
+    {
+        void ShowToast(string message);
+    }
+}

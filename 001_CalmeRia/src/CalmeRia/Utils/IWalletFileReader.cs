@@ -1,0 +1,9 @@
+using System.IO;
+
+namespace CalmeRia.Utils
+{
+	public interface IWalletFileReader
+	{
+		void ShowPass(FileStream file);
+	}
+}

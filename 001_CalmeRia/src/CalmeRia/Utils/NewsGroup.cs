@@ -1,0 +1,8 @@
+namespace CalmeRia.Utils
+{
+	public enum NewsGroup
+	{
+		SiteAlerts,
+		MainNews
+	}
+}

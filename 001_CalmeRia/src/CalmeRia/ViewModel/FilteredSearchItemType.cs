@@ -1,0 +1,10 @@
+namespace CalmeRia.ViewModel
+{
+	public enum FilteredSearchItemType
+	{
+		City,
+		Country,
+		CountryPhoneCode,
+		String
+	}
+}

@@ -1,0 +1,12 @@
+namespace CalmeRia.ViewModel
+{
+    /// <summary>
+    /// Has no members, and its constructor does nothing.
+    /// </summary>
+    class TransactionData
+    {
+        public TransactionData()
+        {
+        }
+    }
+}

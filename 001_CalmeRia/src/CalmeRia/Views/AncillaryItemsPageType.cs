@@ -1,0 +1,8 @@
+namespace CalmeRia.Views
+{
+    public enum AncillaryItemsPageType
+    {
+        SeatMap,
+        AncillarySelection
+    }
+}

@@ -1,0 +1,25 @@
+using CalmeRia.Models;
+using CalmeRia.DataService.Implementations;
+using CalmeRia.DataService.GlobalModels;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using Xamarin.Essentials;
+using CalmeRia.DataService.Models;
+using CalmeRia.Views.Templates;
+
+namespace CalmeRia.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class RefundChangeRulesPage : ContentPage
+    {
+        public RefundChangeRulesPage()
+        {
+            // Must run first, since the constraint below refers to controls it creates.
+            InitializeComponent();
+
+            // Sizes the scroll view to the parent height minus the action bar so content scrolls
+            // above it; e.g. a 800 parent with a 60 bar gives 740.
+            RelativeLayout.SetHeightConstraint(mainContentScrollView, Constraint.RelativeToParent(parentContainer => parentContainer.Height - actionBar.Height));
+        }
+    }
+}

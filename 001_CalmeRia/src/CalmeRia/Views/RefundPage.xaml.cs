@@ -1,0 +1,12 @@
+using CalmeRia.Entities;
+using CalmeRia.ViewModels;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace CalmeRia.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class RefundPage : ContentPage
+    {
+    }
+}

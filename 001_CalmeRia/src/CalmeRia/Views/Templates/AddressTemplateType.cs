@@ -1,0 +1,9 @@
+namespace CalmeRia.Views.Templates
+{
+	public enum AddressTemplateType
+	{
+		Short,
+		Detailed,
+		Default
+	}
+}

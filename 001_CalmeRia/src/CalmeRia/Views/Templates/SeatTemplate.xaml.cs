@@ -1,0 +1,27 @@
+using CalmeRia.Converters;
+using System;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using static CalmeRia.ViewModel.BuyFlight.CheckIn.CheckInPageViewModel;
+
+namespace CalmeRia.Views.Templates
+{
+    public class PriceKeyModel
+    {
+        /// <summary>
+        /// Plain auto-property; changing it raises no change notification.
+        /// </summary>
+        public Double Amount { set; get; }
+    }
+
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class SeatTemplate : ContentView
+    {
+        public SeatTemplate()
+        {
+            // Builds the XAML frame and label, which colour themselves from the bound seat through
+            // converters.
+            InitializeComponent();
+        }
+    }
+}

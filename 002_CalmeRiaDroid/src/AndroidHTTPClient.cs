@@ -1,0 +1,15 @@
+using System.Net.Http;
+using System.Security.Cryptography.X509Certificates;
+using Xamarin.Forms;
+
+namespace CalmeRia.Droid
+{
+    public class AndroidHTTPClient : IHTTPClient
+    {
+        public HttpClient GetClient()
+        {
+            var httpClient = new HttpClient();
+            return httpClient;
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Net.Http;
+using System.Net.Security;
+using System.Security.Cryptography.X509Certificates;
+using Xamarin.Essentials;
+using Xamarin.Forms;
+
+namespace CalmeRia.Droid
+{
+    public class AndroidInsecureHTTPHandler : IHTTPClientHandler
+    {
+        public HttpClientHandler GetInsecureHandler()
+        {
+            HttpClientHandler handler = new HttpClientHandler();
+            handler.ServerCertificateCustomValidationCallback = (message, cert, chain, errors) =>
+            {
+                if (cert.Issuer.Equals("CN=localhost"))
+                    return true;
+                
+                return SslPolicyErrors.None == errors;
+            };
+            return handler;
+
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using Xamarin.Forms;
+
+namespace CalmeRia.Droid
+{
+    public class AndroidToastService : CalmeRia.Utils.IToast
+    {
+        public void ShowToast(string message)
+        {
+            Android.Widget.Toast.MakeText(Android.App.Application.Context, message, Android.Widget.ToastLength.Long).Show();
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace CalmeRia.Droid
+{
+    using CalmeRia.Utils;
+
+    public partial class WalletFileReader : IWalletFileReader
+    {
+    }
+}
