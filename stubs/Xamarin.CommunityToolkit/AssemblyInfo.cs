@@ -8,6 +8,4 @@ using Xamarin.Forms;
 
 namespace Xamarin.CommunityToolkit.Extensions { static class Namespace { } }
 namespace Xamarin.CommunityToolkit.Behaviors { static class Namespace { } }
-namespace Xamarin.CommunityToolkit.Effects { static class Namespace { } }
-namespace Xamarin.CommunityToolkit.UI.Views { static class Namespace { } }
 namespace Xamarin.CommunityToolkit.UI.Views.Options { static class Namespace { } }
