@@ -4,14 +4,14 @@ namespace Melmelor.Air.API.Client {
     [System.Runtime.Serialization.DataContractAttribute(Name="FamilyDiscount", Namespace="http://www.melmelor.com/AirAPI/V1.04/191.0")]
     public class FamilyDiscount {
         
-        private Melmelor.Air.API.Client.TicketUnitTypes FamilyDiscountUnitTypeField;
+        private Melmelor.Air.API.TicketUnitTypes FamilyDiscountUnitTypeField;
         
         private int FamilyDiscountUnitsAvailableField;
         
         private Melmelor.Air.API.Client.EmployeeFamilyMembers[] FamilyMembersField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Melmelor.Air.API.Client.TicketUnitTypes FamilyDiscountUnitType {
+        public Melmelor.Air.API.TicketUnitTypes FamilyDiscountUnitType {
             get {
                 return FamilyDiscountUnitTypeField;
             }

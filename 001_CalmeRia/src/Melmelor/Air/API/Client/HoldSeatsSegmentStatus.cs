@@ -16,7 +16,7 @@ namespace Melmelor.Air.API.Client {
         
         private int FlightNumberField;
         
-        private Melmelor.Air.API.Client.HoldSeatsStatusValues HoldStatusField;
+        private Melmelor.Air.API.HoldSeatsStatusValues HoldStatusField;
         
         private string MarketingBookingCodeField;
         
@@ -89,7 +89,7 @@ namespace Melmelor.Air.API.Client {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Melmelor.Air.API.Client.HoldSeatsStatusValues HoldStatus {
+        public Melmelor.Air.API.HoldSeatsStatusValues HoldStatus {
             get {
                 return HoldStatusField;
             }

@@ -142,7 +142,7 @@ namespace Melmelor.Air.API.Client {
         
         private string PaxCodeField;
         
-        private Melmelor.Air.API.Client.PassengerGender PaxGenderField;
+        private Melmelor.Air.API.PassengerGender PaxGenderField;
         
         private string PaxTypeField;
         
@@ -159,7 +159,7 @@ namespace Melmelor.Air.API.Client {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
-        public Melmelor.Air.API.Client.PassengerGender PaxGender {
+        public Melmelor.Air.API.PassengerGender PaxGender {
             get {
                 return this.PaxGenderField;
             }
@@ -236,7 +236,7 @@ namespace Melmelor.Air.API.Client {
     [System.Runtime.Serialization.DataContractAttribute(Name="EmployeeInfo", Namespace="http://www.melmelor.com/AirAPI/V1.04/191.0")]
     public partial class EmployeeInfo : Melmelor.Air.API.Client.PassengerDetails {
         
-        private Melmelor.Air.API.Client.EmployeeAccountStatus AccountStatusField;
+        private Melmelor.Air.API.EmployeeAccountStatus AccountStatusField;
         
         private string DepartmentField;
         
@@ -249,7 +249,7 @@ namespace Melmelor.Air.API.Client {
         private string PositionField;
         
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Melmelor.Air.API.Client.EmployeeAccountStatus AccountStatus {
+        public Melmelor.Air.API.EmployeeAccountStatus AccountStatus {
             get {
                 return this.AccountStatusField;
             }
@@ -476,7 +476,7 @@ namespace Melmelor.Air.API.Client {
         
         private string DateOfExpiryField;
         
-        private Melmelor.Air.API.Client.IDDocumentType DocumentTypeField;
+        private Melmelor.Air.API.IDDocumentType DocumentTypeField;
         
         private string IDDocReferenceField;
         
@@ -515,7 +515,7 @@ namespace Melmelor.Air.API.Client {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Melmelor.Air.API.Client.IDDocumentType DocumentType {
+        public Melmelor.Air.API.IDDocumentType DocumentType {
             get {
                 return this.DocumentTypeField;
             }
@@ -788,7 +788,7 @@ namespace Melmelor.Air.API.Client {
     [System.Runtime.Serialization.DataContractAttribute(Name="TicketCouponDetails", Namespace="http://www.melmelor.com/AirAPI/V1.04/191.0")]
     public partial class TicketCouponDetails : object {
         
-        private Melmelor.Air.API.Client.CouponActionsAllowed[] ActionsAllowedField;
+        private Melmelor.Air.API.CouponActionsAllowed[] ActionsAllowedField;
         
         private Melmelor.Air.API.Client.AncillaryItemSelection[] AncillaryItemSelectionsField;
         
@@ -837,7 +837,7 @@ namespace Melmelor.Air.API.Client {
         private string StatusField;
         
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Melmelor.Air.API.Client.CouponActionsAllowed[] ActionsAllowed {
+        public Melmelor.Air.API.CouponActionsAllowed[] ActionsAllowed {
             get {
                 return this.ActionsAllowedField;
             }

@@ -20,7 +20,7 @@ namespace Melmelor.Air.API.Client {
 
         private string DepartureTerminalField;
 
-        private Melmelor.Air.API.Client.FlightStatusCode FlightStatusCodeField;
+        private Melmelor.Air.API.FlightStatusCode FlightStatusCodeField;
 
         private string MarketingCarrierField;
 
@@ -99,7 +99,7 @@ namespace Melmelor.Air.API.Client {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Melmelor.Air.API.Client.FlightStatusCode FlightStatusCode {
+        public Melmelor.Air.API.FlightStatusCode FlightStatusCode {
             get {
                 return this.FlightStatusCodeField;
             }
@@ -292,9 +292,9 @@ namespace Melmelor.Air.API.Client {
         
         private System.Nullable<double> HoursBeforeDepartureMinField;
         
-        private Melmelor.Air.API.Client.ModificationType ModificationTypeField;
+        private Melmelor.Air.API.ModificationType ModificationTypeField;
         
-        private Melmelor.Air.API.Client.StandardPassengerTypes PassengerTypeField;
+        private Melmelor.Air.API.StandardPassengerTypes PassengerTypeField;
         
         private uint SegmentNumberField;
         
@@ -399,7 +399,7 @@ namespace Melmelor.Air.API.Client {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Melmelor.Air.API.Client.ModificationType ModificationType {
+        public Melmelor.Air.API.ModificationType ModificationType {
             get {
                 return this.ModificationTypeField;
             }
@@ -409,7 +409,7 @@ namespace Melmelor.Air.API.Client {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Melmelor.Air.API.Client.StandardPassengerTypes PassengerType {
+        public Melmelor.Air.API.StandardPassengerTypes PassengerType {
             get {
                 return this.PassengerTypeField;
             }
@@ -524,12 +524,12 @@ namespace Melmelor.Air.API.Client {
     [System.Runtime.Serialization.DataContractAttribute(Name="PaxTypeTravelDocsRequired", Namespace="http://www.melmelor.example/AirAPI/V1.04/191.0")]
     public class PaxTypeTravelDocsRequired {
         
-        private Melmelor.Air.API.Client.IDDocumentType[] DocTypesRequiredField;
+        private Melmelor.Air.API.IDDocumentType[] DocTypesRequiredField;
         
-        private Melmelor.Air.API.Client.StandardPassengerTypes PaxTypeField;
+        private Melmelor.Air.API.StandardPassengerTypes PaxTypeField;
         
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Melmelor.Air.API.Client.IDDocumentType[] DocTypesRequired {
+        public Melmelor.Air.API.IDDocumentType[] DocTypesRequired {
             get {
                 return this.DocTypesRequiredField;
             }
@@ -539,7 +539,7 @@ namespace Melmelor.Air.API.Client {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Melmelor.Air.API.Client.StandardPassengerTypes PaxType {
+        public Melmelor.Air.API.StandardPassengerTypes PaxType {
             get {
                 return this.PaxTypeField;
             }
@@ -570,7 +570,7 @@ namespace Melmelor.Air.API.Client {
         
         private int PaymentRecIDField;
         
-        private Melmelor.Air.API.Client.PaymentStatusType PaymentStatusField;
+        private Melmelor.Air.API.PaymentStatusType PaymentStatusField;
         
         private Melmelor.Air.API.Client.PNRPaymentMethodDetails[] PaymentsField;
         
@@ -659,7 +659,7 @@ namespace Melmelor.Air.API.Client {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Melmelor.Air.API.Client.PaymentStatusType PaymentStatus {
+        public Melmelor.Air.API.PaymentStatusType PaymentStatus {
             get {
                 return this.PaymentStatusField;
             }
@@ -866,7 +866,7 @@ namespace Melmelor.Air.API.Client {
     [System.Runtime.Serialization.DataContractAttribute(Name="TermsAndConditionsItem", Namespace="http://www.melmelor.example/AirAPI/V1.04/191.0")]
     public class TermsAndConditionsItem {
         
-        private Melmelor.Air.API.Client.TermsAndConditionsItemLevels ItemLevelField;
+        private Melmelor.Air.API.TermsAndConditionsItemLevels ItemLevelField;
         
         private Melmelor.Air.API.Client.TermsAndConditionsItem[] SubItemsField;
         
@@ -875,7 +875,7 @@ namespace Melmelor.Air.API.Client {
         private string TitleField;
         
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Melmelor.Air.API.Client.TermsAndConditionsItemLevels ItemLevel {
+        public Melmelor.Air.API.TermsAndConditionsItemLevels ItemLevel {
             get {
                 return this.ItemLevelField;
             }

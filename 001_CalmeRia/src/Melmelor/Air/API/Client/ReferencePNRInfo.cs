@@ -4,14 +4,14 @@ namespace Melmelor.Air.API.Client {
     [System.Runtime.Serialization.DataContractAttribute(Name="ReferencePNRInfo", Namespace="http://www.melmelor.com/AirAPI/V1.04/191.0")]
     public class ReferencePNRInfo {
         
-        private Melmelor.Air.API.Client.PNRChangeType ChangeTypeField;
+        private Melmelor.Air.API.PNRChangeType ChangeTypeField;
         
         private string PNRNumberField;
         
         private string PNRReferenceField;
         
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Melmelor.Air.API.Client.PNRChangeType ChangeType {
+        public Melmelor.Air.API.PNRChangeType ChangeType {
             get {
                 return ChangeTypeField;
             }

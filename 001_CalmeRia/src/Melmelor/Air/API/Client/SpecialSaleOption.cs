@@ -10,11 +10,11 @@ namespace Melmelor.Air.API.Client {
         
         private string PrimaryIdentifierNameField;
         
-        private Melmelor.Air.API.Client.SpecialSaleReservationType[] ReservationTypesAvailableField;
+        private Melmelor.Air.API.SpecialSaleReservationType[] ReservationTypesAvailableField;
         
         private string SpecialSaleTitleField;
         
-        private Melmelor.Air.API.Client.SpecialSalesProcess SpecialSaleTypeField;
+        private Melmelor.Air.API.SpecialSalesProcess SpecialSaleTypeField;
         
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
         public bool ExplanationRequired {
@@ -47,7 +47,7 @@ namespace Melmelor.Air.API.Client {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Melmelor.Air.API.Client.SpecialSaleReservationType[] ReservationTypesAvailable {
+        public Melmelor.Air.API.SpecialSaleReservationType[] ReservationTypesAvailable {
             get {
                 return ReservationTypesAvailableField;
             }
@@ -67,7 +67,7 @@ namespace Melmelor.Air.API.Client {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Melmelor.Air.API.Client.SpecialSalesProcess SpecialSaleType {
+        public Melmelor.Air.API.SpecialSalesProcess SpecialSaleType {
             get {
                 return SpecialSaleTypeField;
             }

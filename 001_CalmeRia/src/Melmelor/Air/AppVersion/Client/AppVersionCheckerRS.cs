@@ -7,7 +7,6 @@ namespace Melmelor.Air.AppVersion.Client
     using Melmelor.Air.API.Client;
     using System.Runtime.Serialization;
     using Melmelor.Air.API;
-    using Melmelor.Air.API.Utils;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.1")]
