@@ -1,5 +1,3 @@
-using AirClient.Business.DataType.Extensions;
-using AirClient.Business.Http;
 using System;
 using System.Collections;
 using System.Collections.Generic;

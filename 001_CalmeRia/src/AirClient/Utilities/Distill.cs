@@ -1,6 +1,4 @@
-using AirClient.Annotations;
 using AirClient.Utilities;
-using AirClient.Utilities.Values;
 using System;
 using System.Collections.Generic;
 using System.Linq;

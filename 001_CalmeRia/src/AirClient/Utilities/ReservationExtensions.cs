@@ -1,6 +1,3 @@
-using AirClient.Business.DataType;
-using AirClient.Business.DataType.Extensions;
-using AirClient.Data;
 using AirClient.Utilities;
 using System;
 using System.Linq;
