@@ -184,7 +184,7 @@ namespace AldaZo
                 // Finds the option in the CreditCard channel whose code equals ccData.CardName,
                 // for example "001" gives "Visa", which is sent as "VISA". A code with no match
                 // makes the inner FirstOrDefault null and throws NullReferenceException.
-                var cardName = PaymentCardChannels.Where(cc => cc.ChannelMethodType == "CreditCard")
+                var cardName = PaymentCardChannels.Where(cc => cc.ChannelCode == "CreditCard")
                                 .Select(cc => cc.CardOptionList.Where(co => co.CardOptionCode == ccData.CardName)).FirstOrDefault()
                                 .FirstOrDefault().CardOptionName;
 

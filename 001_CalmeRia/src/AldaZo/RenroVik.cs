@@ -11,7 +11,7 @@ using System.Text;
 using System.Xml;
 
 using Melmelor.CCGateway.API;
-using Melmelor.CCGateway.API.CCGatewayClient;
+using static Melmelor.CCGateway.API.CCGatewayClient;
 
 namespace AldaZo
 {

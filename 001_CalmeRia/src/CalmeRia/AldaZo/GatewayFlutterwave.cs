@@ -43,6 +43,16 @@ namespace CalmeRia.AldaZo
             return PNRNumber + DateTime.Now.ToString("-yyyyMMdd-HHmmss");
         }
 
+        public override bool CanAutoRefund { get { return true; } }
+
+        public override bool CanQueryTransaction { get { return true; } }
+
+        // The charge sends the card and the billing country only.
+        public override List<Tuple<string, string>> RequiredBillingFields
+        {
+            get { return new List<Tuple<string, string>> { new Tuple<string, string>("all", "cbCCCountries") }; }
+        }
+
         public override string GetCardName(string cardNumber)
         {
             if (cardNumber.Length == 19)

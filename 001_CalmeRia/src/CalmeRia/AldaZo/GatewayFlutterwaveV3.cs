@@ -27,6 +27,16 @@ namespace CalmeRia.AldaZo
             return PNRNumber + DateTime.Now.ToString("-yyyyMMdd-HHmmss");
         }
 
+        public override bool CanAutoRefund { get { return false; } }
+
+        public override bool CanQueryTransaction { get { return true; } }
+
+        // The charge sends the card only, no billing address.
+        public override List<Tuple<string, string>> RequiredBillingFields
+        {
+            get { return new List<Tuple<string, string>>(); }
+        }
+
         public override string GetOrderID(NameValueCollection dataFieldsIn1, NameValueCollection dataFieldsIn2)
         {
             string orderID = dataFieldsIn1.Get("oid");

@@ -100,6 +100,17 @@ namespace CalmeRia.AldaZo
 
         public override bool CanQueryTransaction { get { return true; } }
 
+        // The charge sends the customer's mobile number only: no card, no billing address.
+        public override List<Tuple<string, string>> RequiredBillingFields
+        {
+            get { return new List<Tuple<string, string>>(); }
+        }
+
+        public override List<CardChannel> PaymentCardChannels
+        {
+            get { return new List<CardChannel> { new CardChannel("Mobile Account", "MWALLET", new List<CardOption>(), false, false, false, false, true) }; }
+        }
+
         public override bool QueryTransactionStatus(ref Melmelor.CCGateway.API.CCTransactionUpdateData data, Melmelor.CCGateway.API.GatewayInfo gwInfo, ESystemType systemType, decimal chargeAmount)
         {
             // Gateway settings whose names start with '-' are private to this class; PreProcess

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Melmelor.CCGateway.API.CCGatewayClient;
+using static Melmelor.CCGateway.API.CCGatewayClient;
 
 namespace CalmeRia.AldaZo
 {
