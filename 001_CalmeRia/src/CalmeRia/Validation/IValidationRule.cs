@@ -14,4 +14,11 @@ namespace CalmeRia.Validation
         /// </returns>
         bool Check(T value, List<string> errors);
     }
+
+    /// <summary>
+    /// Common base of the rules, so rules of any value type share one list.
+    /// </summary>
+    public interface IValidationRule
+    {
+    }
 }
