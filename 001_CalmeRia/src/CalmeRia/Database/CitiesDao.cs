@@ -4,6 +4,7 @@ using CalmeRia.Model;
 using SQLite;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(CalmeRia.Database.CitiesDao))]
 namespace CalmeRia.Database
 {
     /// <summary>

@@ -2,6 +2,7 @@ using SQLite;
 using System.Collections.Generic;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(CalmeRia.Database.CountriesDao))]
 namespace CalmeRia.Database
 {
     // Access Countries table to store the countries information.

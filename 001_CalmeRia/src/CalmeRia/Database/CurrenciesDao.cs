@@ -2,6 +2,7 @@ using SQLite;
 using System.Collections.Generic;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(CalmeRia.Database.CurrenciesDao))]
 namespace CalmeRia.Database
 {
     // Access Currencies table to store the currencies information.

@@ -34,7 +34,7 @@ namespace CalmeRia.Model
                 var day = new CalendarDayModel(firstDayOfMonth.AddDays(i));
                 // Days before today or more than 12 months ahead are deactivated; today and the
                 // day exactly 12 months ahead stay active.
-                day.Mode = day.Date.Date<today.Date || day.Date.Date > today.AddMonths(12).Date ? CalendarDayModes.Deactivated : CalendarDayModes.None;
+                day.Mode = day.Date.Date<today.Date || day.Date.Date > today.AddMonths(12).Date ? CalendarDayModes.Disabled : CalendarDayModes.None;
                 Days.Add(day);
             }
         }

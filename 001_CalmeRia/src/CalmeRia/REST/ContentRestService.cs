@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using Xamarin.Forms;
 using Melmelor.Air.API.Client;
 
+[assembly: Xamarin.Forms.Dependency(typeof(CalmeRia.REST.ContentRestService))]
 namespace CalmeRia.REST
 {
     public class ContentRestService : IRestService

@@ -10,6 +10,7 @@ using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(CalmeRia.Services.MediaPresentationService))]
 namespace CalmeRia.Services
 {
     /// <summary>

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Melmelor.Air.API;
 using Melmelor.Air.API.Client;
 
+[assembly: Xamarin.Forms.Dependency(typeof(CalmeRia.Services.SeatMapService))]
 namespace CalmeRia.Services
 {
     /// <summary>

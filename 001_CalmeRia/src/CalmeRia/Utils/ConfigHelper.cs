@@ -892,6 +892,7 @@ namespace CalmeRia.Utils
             Preferences.Set("RequiredNameFields", string.Join(",", config.RequiredNameFields));
             Preferences.Set("RequiredDateFields", string.Join(",", config.RequiredDateFields));
             Preferences.Set("RequiredContactInfoFields", string.Join(",", config.RequiredContactInfoFields));
+            Preferences.Set("BirthdateValidationRules", string.Join(",", config.BirthdateValidation));
             Preferences.Set("RequiredAddressFields", string.Join(",", config.RequiredAddressFields));
             // A missing MinimumEnrollAge element stores null.
             Preferences.Set("MinimumEnrollAge", config.MinEnrollAge);

@@ -6,6 +6,7 @@ using CalmeRia.Utils;
 using Xamarin.Essentials;
 using Melmelor.Air.API;
 
+[assembly: Xamarin.Forms.Dependency(typeof(CalmeRia.Validation.ValidationService))]
 namespace CalmeRia.Validation
 {
     /// <summary>
