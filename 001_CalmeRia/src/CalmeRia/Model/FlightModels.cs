@@ -7,7 +7,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Input;
 using CalmeRia.Services;
 using CalmeRia.Utils;
-using CalmeRia.View.ManageBooking.Utils;
 using CalmeRia.ViewModel;
 using Xamarin.Forms;
 

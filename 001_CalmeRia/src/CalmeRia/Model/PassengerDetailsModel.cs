@@ -11,7 +11,6 @@ using Microsoft.AppCenter.Crashes;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Melmelor.Air.API;
-using Melmelor.Air.API.Assets;
 using Melmelor.Air.API.Client;
 
 namespace CalmeRia.Model

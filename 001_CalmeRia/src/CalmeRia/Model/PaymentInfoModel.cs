@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CalmeRia.Base;
-using CalmeRia.ViewModel.Base;
 
 namespace CalmeRia.Model
 {

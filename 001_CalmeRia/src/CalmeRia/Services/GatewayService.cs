@@ -8,7 +8,7 @@ using Xamarin.Forms;
 using Melmelor.Air.API;
 using Melmelor.Air.API.Client;
 using Melmelor.CCGateway.API;
-using Melmelor.CCGateway.API.CCGatewayClient;
+using static Melmelor.CCGateway.API.CCGatewayClient;
 using CalmeRia;
 using CalmeRia.Model;
 using CalmeRia.Utils;

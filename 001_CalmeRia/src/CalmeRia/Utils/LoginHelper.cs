@@ -11,6 +11,7 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Melmelor.Air.APICommon;
 using ErrorType = Melmelor.Air.APICommon.ErrorType;
+using TransactionData = Melmelor.Air.API.Client.TransactionData;
 using CalmeRia.Database;
 using CalmeRia.ViewModel;
 

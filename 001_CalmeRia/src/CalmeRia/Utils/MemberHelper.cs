@@ -6,7 +6,6 @@ using CalmeRia.Database;
 using Xamarin.Essentials;
 using Melmelor.Air.APICommon;
 using Melmelor.Air.API.Client;
-using Melmelor.Air.API.Utils;
 
 namespace CalmeRia.Utils
 {

@@ -2,7 +2,6 @@ using System;
 using Microsoft.AppCenter.Crashes;
 using Xamarin.Essentials;
 using Melmelor.Air.API.Client;
-using Melmelor.Air.API.Utils;
 
 namespace CalmeRia.Utils
 {

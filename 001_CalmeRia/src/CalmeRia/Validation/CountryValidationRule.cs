@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Transactions;
 using CalmeRia.Model;
-using CalmeRia.Resources;
 using CalmeRia.Utils;
 using Microsoft.AppCenter.Crashes;
 using Xamarin.Forms;
