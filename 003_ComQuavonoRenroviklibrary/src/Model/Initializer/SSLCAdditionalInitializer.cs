@@ -44,7 +44,7 @@ namespace Com.Quavono.Renroviklibrary.Model.Initializer
 		protected SSLCAdditionalInitializer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		[Register (".ctor", "()V", "")]
-		public SSLCAdditionalInitializer () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
+		public unsafe SSLCAdditionalInitializer () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
 			// A non-zero handle here means the runtime is building this object to wrap an existing
 			// Java instance, so no second Java object may be created.
 			if (Handle != IntPtr.Zero)

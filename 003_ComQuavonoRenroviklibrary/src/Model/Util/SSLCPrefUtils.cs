@@ -65,7 +65,7 @@ namespace Com.Quavono.Renroviklibrary.Model.Util
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.quavono.renroviklibrary.model.util']/class[@name='SSLCPrefUtils']/constructor[@name='SSLCPrefUtils' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public SSLCPrefUtils () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe SSLCPrefUtils () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A subclass path may already have bound a Java object before this body runs, so
 			// creating a second one here would leave two peers for one wrapper.

@@ -44,7 +44,7 @@ namespace Com.Quavono.Renroviklibrary.Model.Util
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.quavono.renroviklibrary.model.util']/class[@name='SSLCSdkType']/constructor[@name='SSLCSdkType' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public SSLCSdkType () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe SSLCSdkType () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// The no-argument Java constructor runs only when no peer was bound yet.
 			if (Handle != IntPtr.Zero)

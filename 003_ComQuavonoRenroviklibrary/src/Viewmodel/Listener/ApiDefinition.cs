@@ -248,7 +248,7 @@ namespace Com.Quavono.Renroviklibrary.Viewmodel.Encryption
         /// Every read calls Java's getInstance again. The returned local reference is owned by the
         /// wrapper (TransferLocalRef).
         /// </summary>
-        public static global::Com.Quavono.Renroviklibrary.Viewmodel.Encryption.SSLCEncryptionHandler Instance {
+        public static unsafe global::Com.Quavono.Renroviklibrary.Viewmodel.Encryption.SSLCEncryptionHandler Instance {
             [global::Android.Runtime.Register ("getInstance", "()Lcom/quavono/renroviklibrary/viewmodel/encryption/SSLCEncryptionHandler;", "")]
             get {
                 return global::Java.Lang.Object.GetObject<global::Com.Quavono.Renroviklibrary.Viewmodel.Encryption.SSLCEncryptionHandler> (_members.StaticMethods.InvokeObjectMethod ("getInstance.()Lcom/quavono/renroviklibrary/viewmodel/encryption/SSLCEncryptionHandler;", null).Handle, JniHandleOwnership.TransferLocalRef);

@@ -1,0 +1,286 @@
+// Stands in for Xamarin.Forms.Platform.Android (FormsAppCompatActivity, Forms.Init, ExportRenderer, the renderer
+// and effect base classes 002 derives from, ColorExtensions) and for the Android start-up calls of
+// Xamarin.Essentials (Platform), FFImageLoading (CachedImageRenderer.Init) and the HtmlLabel plugin
+// (HtmlLabelRenderer.Initialize). Headless: Forms.Init gives Xamarin.Forms platform services with no screen
+// (main-thread work runs at once on the calling thread, timers and the animation ticker run on the thread pool),
+// and LoadApplication starts the app. Renderers are registered but never made: there is nothing to draw on.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using Android.Content;
+using Xamarin.Forms.Internals;
+
+namespace Xamarin.Forms
+{
+    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
+    public sealed class ExportRendererAttribute : HandlerAttribute
+    {
+        public ExportRendererAttribute(Type handler, Type target) : base(handler, target) { }
+    }
+
+    public static class Forms
+    {
+        [Obsolete("Context is obsolete as of version 2.5. Please use a local context instead.")]
+        public static Context Context { get; private set; }
+
+        public static void SetFlags(params string[] flags) => Device.SetFlags(flags);
+
+        public static void Init(Context activity, Android.OS.Bundle bundle)
+        {
+#pragma warning disable CS0618
+            Context = activity;
+#pragma warning restore CS0618
+            Device.PlatformServices = new Platform.Android.HeadlessPlatformServices(activity.GetType().Assembly);
+            Device.Info = new Platform.Android.HeadlessDeviceInfo(activity.Resources.DisplayMetrics.Density);
+            Device.SetIdiom(TargetIdiom.Phone);
+            DependencyService.Register<ISystemResourcesProvider, Platform.Android.HeadlessSystemResources>();
+            Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
+        }
+    }
+}
+
+namespace Xamarin.Forms.Platform.Android
+{
+    using global::Android.Views;
+
+    public class FormsAppCompatActivity : AndroidX.AppCompat.App.AppCompatActivity
+    {
+        public static int TabLayoutResource { get; set; }
+        public static int ToolbarResource { get; set; }
+
+        protected override void OnCreate(global::Android.OS.Bundle savedInstanceState) => base.OnCreate(savedInstanceState);
+
+        protected void LoadApplication(Application application)
+        {
+            Application.Current = application;
+            application.SendStart();
+        }
+    }
+
+    public static class ColorExtensions
+    {
+        public static global::Android.Graphics.Color ToAndroid(this Color self) => new global::Android.Graphics.Color(
+            (int)(self.A * 255) << 24 | (int)(self.R * 255) << 16 | (int)(self.G * 255) << 8 | (int)(self.B * 255));
+    }
+
+    public class ElementChangedEventArgs<TElement> : EventArgs where TElement : Element
+    {
+        public ElementChangedEventArgs(TElement oldElement, TElement newElement)
+        {
+            OldElement = oldElement;
+            NewElement = newElement;
+        }
+
+        public TElement OldElement { get; }
+        public TElement NewElement { get; }
+    }
+
+    public abstract class VisualElementRenderer<TElement> : ViewGroup where TElement : VisualElement
+    {
+        protected VisualElementRenderer(Context context) { }
+
+        protected virtual void OnElementChanged(ElementChangedEventArgs<TElement> e) { }
+        protected virtual void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e) { }
+    }
+
+    public abstract class ViewRenderer<TView, TNativeView> : VisualElementRenderer<TView> where TView : Xamarin.Forms.View where TNativeView : global::Android.Views.View
+    {
+        protected ViewRenderer(Context context) : base(context) { }
+
+        public TNativeView Control { get; private set; }
+    }
+
+    public class EntryRenderer : ViewRenderer<Entry, global::Android.Widget.EditText>
+    {
+        public EntryRenderer(Context context) : base(context) { }
+    }
+
+    public class DatePickerRenderer : ViewRenderer<DatePicker, global::Android.Widget.EditText>
+    {
+        public DatePickerRenderer(Context context) : base(context) { }
+
+        protected virtual global::Android.App.DatePickerDialog CreateDatePickerDialog(int year, int month, int day) => new global::Android.App.DatePickerDialog();
+    }
+
+    public class WebViewRenderer : ViewRenderer<WebView, global::Android.Webkit.WebView>
+    {
+        public WebViewRenderer(Context context) : base(context) { }
+    }
+
+    public abstract class PlatformEffect : PlatformEffect<ViewGroup, global::Android.Views.View> { }
+
+    public interface IShellContext { }
+
+    public interface IShellItemRenderer : IDisposable { }
+
+    public interface IShellBottomNavViewAppearanceTracker : IDisposable
+    {
+        void SetAppearance(Google.Android.Material.BottomNavigation.BottomNavigationView bottomView, IShellAppearanceElement appearance);
+        void ResetAppearance(Google.Android.Material.BottomNavigation.BottomNavigationView bottomView);
+    }
+
+    public class ShellRenderer : IShellContext
+    {
+        public ShellRenderer(Context context) { }
+
+        protected virtual IShellItemRenderer CreateShellItemRenderer(ShellItem shellItem) => new ShellItemRenderer(this);
+        protected virtual IShellBottomNavViewAppearanceTracker CreateBottomNavViewAppearanceTracker(ShellItem shellItem) => null;
+    }
+
+    public class ShellItemRenderer : IShellItemRenderer
+    {
+        public ShellItemRenderer(IShellContext shellContext) { }
+
+        protected virtual void OnTabReselected(ShellSection shellSection) { }
+
+        public void Dispose() { }
+    }
+
+    // Xamarin.Forms' view of the platform, for a phone with no screen.
+    sealed class HeadlessPlatformServices : IPlatformServices
+    {
+        static readonly HttpClient http = new HttpClient();
+        readonly Assembly app;
+
+        internal HeadlessPlatformServices(Assembly app) { this.app = app; }
+
+        // Main-thread work runs at once on the calling thread: the host drives the app from one thread.
+        public bool IsInvokeRequired => false;
+        public void BeginInvokeOnMainThread(Action action) => action();
+
+        public OSAppTheme RequestedTheme => OSAppTheme.Light;
+        public string RuntimePlatform => Device.Android;
+
+        // The running assemblies and those the app's head refers to, so their [assembly: ...] registrations are found.
+        public Assembly[] GetAssemblies()
+        {
+            var referenced = app.GetReferencedAssemblies().Select(name => { try { return Assembly.Load(name); } catch (FileNotFoundException) { return null; } });
+            return AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).Concat(referenced).Where(a => a != null).Append(app).Distinct().ToArray();
+        }
+
+        public Ticker CreateTicker() => new HeadlessTicker();
+
+        public void StartTimer(TimeSpan interval, Func<bool> callback)
+        {
+            Timer timer = null;
+            timer = new Timer(_ =>
+            {
+                if (!callback())
+                    timer.Dispose();
+            }, null, interval, interval);
+        }
+
+        public string GetHash(string input) => GetMD5Hash(input);
+        public string GetMD5Hash(string input) => Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(input))).ToLowerInvariant();
+
+        // Android's text sizes in dp.
+        public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size switch
+        {
+            NamedSize.Micro => 10,
+            NamedSize.Small => 14,
+            NamedSize.Medium => 17,
+            NamedSize.Large => 22,
+            NamedSize.Body => 16,
+            NamedSize.Caption => 12,
+            NamedSize.Subtitle => 16,
+            NamedSize.Title => 24,
+            _ => 14,
+        };
+
+        public Color GetNamedColor(string name) => Color.Default;
+
+        public async Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken)
+        {
+            HttpResponseMessage response = await http.GetAsync(uri, cancellationToken);
+            return response.IsSuccessStatusCode ? await response.Content.ReadAsStreamAsync(cancellationToken) : null;
+        }
+
+        public IIsolatedStorageFile GetUserStoreForApplication() => throw new PlatformNotSupportedException("No isolated storage on the headless phone.");
+
+        public void OpenUriAction(Uri uri) => Console.WriteLine("[launcher] " + uri);
+
+        public void QuitApplication() => Console.WriteLine("[activity] quit");
+
+        // Nothing is drawn, so a view asks for no room of its own.
+        public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest(new Size(0, 0));
+    }
+
+    // Drives Xamarin.Forms animations about 60 times a second while any is running.
+    sealed class HeadlessTicker : Ticker
+    {
+        Timer timer;
+
+        protected override void EnableTimer() => timer = new Timer(_ => SendSignals(), null, 0, 16);
+
+        protected override void DisableTimer()
+        {
+            timer?.Dispose();
+            timer = null;
+        }
+    }
+
+    sealed class HeadlessDeviceInfo : DeviceInfo
+    {
+        readonly double density;
+
+        internal HeadlessDeviceInfo(double density) { this.density = density; }
+
+        // A 360 x 640 dp portrait screen.
+        public override Size PixelScreenSize => new Size(360 * density, 640 * density);
+        public override Size ScaledScreenSize => new Size(360, 640);
+        public override double ScalingFactor => density;
+    }
+
+    sealed class HeadlessSystemResources : ISystemResourcesProvider
+    {
+        public IResourceDictionary GetSystemResources() => new ResourceDictionary();
+    }
+}
+
+namespace Xamarin.Forms.Platform.Android.AppCompat
+{
+    public class PickerRenderer : ViewRenderer<Picker, global::Android.Widget.EditText>
+    {
+        public PickerRenderer(Context context) : base(context) { }
+    }
+}
+
+namespace Xamarin.Essentials
+{
+    // The Android half of Xamarin.Essentials: the activity it works for.
+    public static class Platform
+    {
+        public static global::Android.App.Activity CurrentActivity { get; private set; }
+
+        public static void Init(global::Android.App.Activity activity, global::Android.OS.Bundle bundle) { CurrentActivity = activity; }
+
+        // Permissions are answered at once on the headless phone; there is no request to complete.
+        public static void OnRequestPermissionsResult(int requestCode, string[] permissions, global::Android.Content.PM.Permission[] grantResults) { }
+    }
+}
+
+namespace FFImageLoading.Forms.Platform
+{
+    public class CachedImageRenderer
+    {
+        // Images are never drawn headless; the renderer has nothing to set up.
+        public static void Init(bool? enableFastRenderer) { }
+    }
+}
+
+namespace LabelHtml.Forms.Plugin.Droid
+{
+    public class HtmlLabelRenderer
+    {
+        // HTML labels are never drawn headless; the renderer has nothing to set up.
+        public static void Initialize() { }
+    }
+}
