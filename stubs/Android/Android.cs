@@ -1,5 +1,5 @@
 // Stands in for the Android device API of Mono.Android (Android.App, Content, OS, Provider, Util, Views, Widget,
-// Graphics, Webkit, Text, Net), the AndroidX / Material types the renderers use and Org.Apache.Http.Util, as far as
+// Graphics, Webkit, Text, Net), the Material type the shell renderer uses and Org.Apache.Http.Util, as far as
 // 002 and 003 call them. A headless phone: one application context, its resources and display metrics, the assets
 // shipped beside the running program, and intents and toasts written to the console. What needs a screen or the
 // Java VM (windows, bitmaps, the media store) fails as it would with the SDK missing.
@@ -485,14 +485,13 @@ namespace Android.Widget
     public class EditText : TextView { }
     public class Button : TextView { }
     public class ImageView : Android.Views.View { }
-    public class FrameLayout : Android.Views.ViewGroup { }
     public class LinearLayout : Android.Views.ViewGroup { }
     public class NumberPicker : LinearLayout { }
 }
 
 namespace Android.Webkit
 {
-    public class WebView : Android.Widget.FrameLayout
+    public class WebView : Android.Views.ViewGroup
     {
         public virtual WebSettings Settings => throw Java.Interop.Jvm.Missing("WebView.getSettings");
 
@@ -529,14 +528,9 @@ namespace Org.Apache.Http.Util
     }
 }
 
-namespace AndroidX.AppCompat.App
-{
-    public class AppCompatActivity : Android.App.Activity { }
-}
-
 namespace Google.Android.Material.BottomNavigation
 {
-    public class BottomNavigationView : global::Android.Widget.FrameLayout
+    public class BottomNavigationView : global::Android.Views.ViewGroup
     {
         public virtual global::Android.Views.IMenu Menu => throw Java.Interop.Jvm.Missing("BottomNavigationView.getMenu");
         public virtual global::Android.Content.Res.ColorStateList ItemIconTintList { get; set; }

@@ -51,7 +51,7 @@ namespace Xamarin.Forms.Platform.Android
 {
     using global::Android.Views;
 
-    public class FormsAppCompatActivity : AndroidX.AppCompat.App.AppCompatActivity
+    public class FormsAppCompatActivity : global::Android.App.Activity
     {
         public static int TabLayoutResource { get; set; }
         public static int ToolbarResource { get; set; }
