@@ -14,7 +14,6 @@ using Xamarin.Forms;
 using Xamarin.Essentials;
 using System.Net;
 using System.Linq;
-using CalmeRia.Database.Data;
 using CalmeRia.Database;
 
 namespace CalmeRia.ViewModel
@@ -197,7 +196,7 @@ namespace CalmeRia.ViewModel
 
             MemberDetailsCommand = new Command(async () =>
             {
-                await Shell.Current.GoToAsync("//account_details");
+                await Shell.Current.GoToAsync("contactinfo");
             });
             // ToggleMenu is synchronous, so the async lambda adds nothing; the command runs the
             // toggle immediately.
@@ -270,7 +269,7 @@ namespace CalmeRia.ViewModel
 
             // The null-conditional chain leaves upcomingTravels null if the database returns
             // nothing; every later use guards for that.
-            List<UpcomingTravel> upcomingTravels = UpcomingTravelsDao.GetDBUpcomingTravels()?.ToModelList()?.OrderBy(d => d.Date).ToList();
+            List<UpcomingTravel> upcomingTravels = Data.UpcomingTravelsDao.GetDBUpcomingTravels()?.ToModelList()?.OrderBy(d => d.Date).ToList();
 
             // Only ticket-sale trips departing within 72 hours of now are sent to the check-in
             // service; past trips also pass the date test.

@@ -311,7 +311,7 @@ namespace CalmeRia.ViewModel
                         if (String.IsNullOrEmpty(token))
                             token = ConfigHelper.SetNewMobilePushToken();
 
-                        string jwt = await walletService.PreInsertBoardingInfo(serviceUri, boardingPassJson, appToken: token);
+                        string jwt = await walletService.PreInsertBoardingInfo(serviceUri, boardingPassJson, token: token);
 
                         // The Android wallet service reports an expired token as the text
                         // "unauthorized" instead of an HTTP status.

@@ -1,5 +1,5 @@
 using CalmeRia.Base;
-using CalmeRia.Database.Data;
+using static CalmeRia.Database.Data;
 using CalmeRia.Model;
 using CalmeRia.Services;
 using CalmeRia.CustomControl;
@@ -70,7 +70,7 @@ namespace CalmeRia.ViewModel
             {
                 _selectedOrigin = value;
                 OnPropertyChanged(nameof(SelectedOrigin));
-                ((Command)Commands[nameof(SearchFlightCommand)]).ChangeCanExecute();
+                ((Command)Commands["SearchFlightCommand"]).ChangeCanExecute();
 
             }
         }
@@ -85,7 +85,7 @@ namespace CalmeRia.ViewModel
             {
                 _selectedDestination = value;
 
-                ((Command)Commands[nameof(SearchFlightCommand)]).ChangeCanExecute();
+                ((Command)Commands["SearchFlightCommand"]).ChangeCanExecute();
                 OnPropertyChanged(nameof(SelectedDestination));
             }
         }
@@ -239,7 +239,7 @@ namespace CalmeRia.ViewModel
                 SetProperty(ref _multiCitySwitch, value);
                 // The toggle command runs on every assignment, even when the value does not
                 // change. It adds the extra multi-city legs or clears NoReturn on the first leg.
-                Commands[nameof(MultiCityToggle)].Execute(null);
+                Commands["MultiCityToggle"].Execute(null);
                 OnPropertyChanged(nameof(MultiCityStepperAddButtonEnabled));
                 OnPropertyChanged(nameof(MultiCityStepperSubtractButtonEnabled));
                 OnPropertyChanged(nameof(FlightSearchSegments));
@@ -361,28 +361,28 @@ namespace CalmeRia.ViewModel
 
             Commands = new Dictionary<string, ICommand>
             {
-                {nameof(MultiCityToggle), new Command(() => ToggleMultiCity()) },
+                {"MultiCityToggle", new Command(() => ToggleMultiCity()) },
                 {nameof(AddTemplate), new Command(() => AddTemplate(true)) },
-                {nameof(SubtractTemplate), new Command(() => AddTemplate(false)) },
+                {"SubtractTemplate", new Command(() => AddTemplate(false)) },
                 {nameof(AddPassenger), new Command<string>(AddPassenger, LessThanMaxPassengers) },
                 {nameof(SwapOriginDestination), new Command<string>(index => SwapOriginDestination(index)) },
                 {"RecentSearchCommand", new Command<RecentSearches>(async recent => await SetRecentSearchFields(recent)) },
-                {nameof(OpenDateSelection), new Command<string>(segment => OpenDatesModal(segment), segment => !Searching) },
-                {nameof(AddPassengers), new Command(()=> OpenPassengerModal(), () => !Searching) },
+                {"OpenDateSelection", new Command<string>(segment => OpenDatesModal(segment), segment => !Searching) },
+                {"AddPassengers", new Command(()=> OpenPassengerModal(), () => !Searching) },
                 {nameof(CloseModal), new Command(async () => await CloseModal()) },
-                {nameof(SearchFlightCommand), new Command(async () =>
+                {"SearchFlightCommand", new Command(async () =>
                 {
                     await OnSearch();
 
                 }, () => CanSearch()) },
                 {nameof(ToggleTripType), new Command<string>(ToggleTripType) },
-                {nameof(ToggleNationalityCheckbox), new Command<string>(nationality => ToggleNationalityType(nationality)) },
+                {"ToggleNationalityCheckbox", new Command<string>(nationality => ToggleNationalityType(nationality)) },
                 {nameof(ToggleFlexDates), new Command(() => ToggleFlexDates()) },
-                {nameof(OpenCitySearch), new Command<(TripSegments, bool)>(async args => await OpenFilteredSearchAsync(args), _ => !Searching)},
-                { nameof(ResetSearchCommand), new Command(() => ResetSearch()) }
+                {"OpenCitySearch", new Command<(TripSegments, bool)>(async args => await OpenFilteredSearchAsync(args), _ => !Searching)},
+                { "ResetSearchCommand", new Command(() => ResetSearch()) }
             };
 
-            ((Command)Commands[nameof(OpenCitySearch)]).ChangeCanExecute();
+            ((Command)Commands["OpenCitySearch"]).ChangeCanExecute();
 
             RecentSearches = new List<RecentSearches>();
             // The origin defaults to the app's default origin, matched by airport code. It is null
@@ -686,8 +686,8 @@ namespace CalmeRia.ViewModel
             // closes.
             ModalOpen = false;
             OnPropertyChanged(nameof(PassengersLabel));
-            ((Command)Commands[nameof(OpenDateSelection)]).ChangeCanExecute();
-            ((Command)Commands[nameof(AddPassengers)]).ChangeCanExecute();
+            ((Command)Commands["OpenDateSelection"]).ChangeCanExecute();
+            ((Command)Commands["AddPassengers"]).ChangeCanExecute();
             await Shell.Current.Navigation.PopModalAsync();
         }
 

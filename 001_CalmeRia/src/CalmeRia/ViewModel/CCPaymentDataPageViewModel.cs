@@ -238,7 +238,7 @@ namespace CalmeRia.ViewModel
             }
             else
             {
-                var isSuccess = await _gatewayService.RecordPendingTransactionAsync(orderID);
+                var isSuccess = await _gatewayService.RecordPendingTransactionAsync(orderID, gatewayTransactionID);
                 if (isSuccess)
                 {
                     paymentData = _gatewayService.ProcessPaymentData(orderID, ref gatewayTransactionID, gateway,

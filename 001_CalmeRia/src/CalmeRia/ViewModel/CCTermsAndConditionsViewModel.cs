@@ -152,7 +152,7 @@ namespace CalmeRia.ViewModel
                 }
                 else
                 {
-                    var ccData = new AldaZo.CCUserData
+                    var ccData = new global::AldaZo.CCUserData
                     {
                         FirstName = MemberDataHelper.MemberData.ContactData.FirstName,
                         LastName = MemberDataHelper.MemberData.ContactData.LastName,

@@ -224,7 +224,7 @@ namespace CalmeRia.ViewModel
         {
             App.Instance.HasTimeOut = false;
             ContactInfoData.IsLoading = true;
-            var loginPromptModel = new LoginPromptModel(Views.LoginPrompt.PromptTypeConst.Email)
+            var loginPromptModel = new LoginPromptModel()
             {
                 ConfirmationRequired = false
             };

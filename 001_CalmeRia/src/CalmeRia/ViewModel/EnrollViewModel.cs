@@ -233,7 +233,7 @@ namespace CalmeRia.ViewModel
 			var promptTitle = "Enroll in " + rewardsSystemName;
 			var promptSubitle = "Enroll to start earning " + rewardsSystemName + " rewards.";
 
-			var loginPromptModel = new LoginPromptModel(LoginPromptMessageType.EnrollmentInformation)
+			var loginPromptModel = new LoginPromptModel()
 			{
 				ConfirmationRequired = true,
 			};
@@ -275,7 +275,7 @@ namespace CalmeRia.ViewModel
 		/// </summary>
 		async Task OpenFilteredSearchControl(bool isPhoneCode = false)
 		{
-			var filteredSearchType = isPhoneCode ? FilteredSearchItemType.PhoneCountryCode : FilteredSearchItemType.Country;
+			var filteredSearchType = isPhoneCode ? FilteredSearchItemType.CountryPhoneCode : FilteredSearchItemType.Country;
 			var filteredSearchViewModel = new FilteredSearchViewModel<CountryType>(App.Instance.Countries.ToList(), filteredSearchType);
 			await filteredSearchViewModel.OpenSearchAndBindTo(isPhoneCode ? nameof(EnrollPageData.PhoneCountryCode) : nameof(EnrollPageData.Country), EnrollPageData);
 		}

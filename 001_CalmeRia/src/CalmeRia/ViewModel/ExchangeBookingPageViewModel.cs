@@ -267,15 +267,15 @@ namespace CalmeRia.ViewModel
                 };
 
                 //Seach Results
-                var parser = new LowFareSearchResultsParser(ODInfo, rs.Currency);
+                var parser = new LowFareSearchResultsParser(ODInfo, rs.Currency, (int)FlightSearchResultsViewModel.MAX_FLEX_DATES);
 
                 // The first origin-destination option fills the "First Flight" list; any further
                 // options are parsed as extra multi-city legs and appended after it.
-                var listSeg = await parser.ParseRequestToObservableSegmentAsync(odo: rs.OriginDestinationOptions
+                var listSeg = await parser.ParseRequestToObservableSegmentAsync(rs.OriginDestinationOptions
                     , segmentBlock: (int)rs.OriginDestinationOptions?.FirstOrDefault()?.SegmentBlock,
-                    origin: od?.OriginCode
-                    , onDate: od?.DepartureDateTime
-                    , dateLabel: "First Flight");
+                    od?.OriginCode
+                    , od?.DepartureDateTime
+                    , "First Flight");
 
                 //Returns
                 List<ObservableSegments> returnSegment = null;

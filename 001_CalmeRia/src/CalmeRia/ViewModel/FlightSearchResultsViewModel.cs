@@ -24,7 +24,7 @@ namespace CalmeRia.ViewModel
     {
         public Dictionary<string, ICommand> Commands { get; private set; }
 
-        private const uint MAX_FLEX_DATES = 5;
+        internal const uint MAX_FLEX_DATES = 5;
         private const string DATE_FORMAT = "yyyy-MM-ddTHH:mm:ss";
         public EventHandler ExchangedActionEvent;
 
@@ -170,7 +170,7 @@ namespace CalmeRia.ViewModel
                 FlightSearchModel info = GetFlightSearchModelFromOptionsModel(option, FlightSearchData.IsOnlyNationalCitizen);
                 var response = await _lowFareSearchHelper.SearchFaresAsync(info);
 
-                LowFareSearchResultsParser helper = new LowFareSearchResultsParser(info, Currency);
+                LowFareSearchResultsParser helper = new LowFareSearchResultsParser(info, Currency, (int)MAX_FLEX_DATES);
 
                 // The parse is scoped to this option's segment block and origin, so only the
                 // tapped leg is rebuilt; the other legs keep their current tabs.
@@ -587,7 +587,7 @@ namespace CalmeRia.ViewModel
                 // The exchange fee is added to the fare sum, e.g. fares of 120.50 and 80.00 with a
                 // fee of 25 show 225.50 for a currency with two decimals.
                 decimal rawtotal = Fares.Sum(fare => fare.SelectedFare.TotalFare) + ExchangeFee;
-                return rawtotal.ToString("n" + GetPrecision(Currency));
+                return rawtotal.ToString("n" + Extensions.GetPrecision(Currency));
             }
         }
         public string TotalOriginalFare
@@ -597,7 +597,7 @@ namespace CalmeRia.ViewModel
                 // The exchange credit is added to the original fare sum, formatted with the same
                 // currency precision as TotalFare.
                 decimal rawtotal = Fares.Sum(fare => fare.SelectedFare.OriginalFareTotal) + ExchangeCredit;
-                return rawtotal.ToString("n" + GetPrecision(Currency));
+                return rawtotal.ToString("n" + Extensions.GetPrecision(Currency));
             }
         }
         public bool ShowExchangeFee { get; set; }
@@ -739,7 +739,7 @@ namespace CalmeRia.ViewModel
                     Currency = (string)new CurrencyCodeToSymbolConverter().Convert(SearchResults.Currency, typeof(string), null, null);
 
                     //where we split the two block segments
-                    LowFareSearchResultsParser helper = new LowFareSearchResultsParser(FlightSearchData, SearchResults.Currency);
+                    LowFareSearchResultsParser helper = new LowFareSearchResultsParser(FlightSearchData, SearchResults.Currency, (int)MAX_FLEX_DATES);
                     List<Task<ObservableSegments>> segments = new List<Task<ObservableSegments>>();
 
                     // Only blocks 1 and 2 are parsed here. Multi-city legs are added afterwards by
@@ -1100,7 +1100,7 @@ namespace CalmeRia.ViewModel
 
                 // The full response is attached to the tracker only when it carries errors.
                 if (response?.Errors?.Errors?.Any() ?? false)
-                    tracker.AddInfo("Response", Serialize(response));
+                    tracker.AddInfo("Response", Extensions.Serialize(response));
 
                 var ffams = response.FareFamilies;
                 var keys = response.FareFamilyDetailKeys;

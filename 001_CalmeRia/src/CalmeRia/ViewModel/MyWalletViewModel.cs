@@ -1,5 +1,5 @@
 using CalmeRia.Base;
-using CalmeRia.Database.Data;
+using static CalmeRia.Database.Data;
 using CalmeRia.Utils;
 using Microsoft.AppCenter.Crashes;
 using System;

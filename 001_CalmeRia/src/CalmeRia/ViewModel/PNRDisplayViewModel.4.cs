@@ -4,7 +4,7 @@ using CalmeRia.Domain;
 using CalmeRia.Domain.FlightSegment;
 using CalmeRia.Domain.Other;
 using CalmeRia.Model;
-using CalmeRia.Model.TransactionsData;
+using static CalmeRia.Model.TransactionsData;
 using CalmeRia.Services;
 using CalmeRia.Services.PDF;
 using CalmeRia.Utils;

@@ -10,7 +10,7 @@ using AirClient.Utilities;
 using CalmeRia.Base;
 using CalmeRia.Domain.PNRDisplay.ViewModels;
 using CalmeRia.Model;
-using CalmeRia.Model.TransactionsData;
+using static CalmeRia.Model.TransactionsData;
 using CalmeRia.Services;
 using CalmeRia.Utils;
 using Newtonsoft.Json;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using CalmeRia.Database;
-using CalmeRia.Database.Data;
 using CalmeRia.Model;
 using CalmeRia.Utils;
 using CalmeRia.Views;
@@ -112,7 +111,7 @@ namespace CalmeRia.ViewModel
             // Worked out before the switch. The cash case then forces it off, so only logged-in
             // users paying by card or mobile account see the option.
             SavePaymentMethodIsVisible = App.Instance.UserIsLoggedIn && !gateway.GatewayType.Equals("OTC");
-            _availablePaymentMethods = MemberPaymentOptionsDao.GetPaymentOptionsInfo();
+            _availablePaymentMethods = Data.MemberPaymentOptionsDao.GetPaymentOptionsInfo();
             Total = total;
             ShowTotal = true;
             switch (gateway.GatewayType)

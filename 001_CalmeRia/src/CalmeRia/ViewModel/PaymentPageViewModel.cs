@@ -411,7 +411,7 @@ namespace CalmeRia.ViewModel
 				// "MA" override case continues from a saved card.
 				if (gateway.IsMobileOrOTC || gateway.OverrideTermsAndConditions)
 				{
-					var ccData = new AldaZo.CCUserData
+					var ccData = new global::AldaZo.CCUserData
 					{
 						FirstName = PNRData.PassengerTickets.FirstOrDefault()?.FirstName,
 						LastName = PNRData.PassengerTickets.FirstOrDefault()?.LastName
@@ -435,7 +435,7 @@ namespace CalmeRia.ViewModel
 			else if (GatewaySelection != null)
 			{
 				gateway = GatewaySelection;
-				var ccData = new AldaZo.CCUserData
+				var ccData = new global::AldaZo.CCUserData
 				{
 					FirstName = PNRData.PassengerTickets.FirstOrDefault()?.FirstName,
 					LastName = PNRData.PassengerTickets.FirstOrDefault()?.LastName

@@ -54,6 +54,7 @@ namespace CalmeRia.ViewModel
             }
         }
 
+        private Color _seatColor;
         public Color SeatColor
         {
             get => _seatColor;

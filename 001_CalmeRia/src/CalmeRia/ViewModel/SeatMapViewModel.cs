@@ -1003,11 +1003,11 @@ public class SeatMapViewModel : BaseViewModel
     /// </summary>
     /// <param name="coupon"></param>
     /// <returns></returns>
-    private bool CouponCanBeModifiedForSeat(TicketCouponDetails coupon) => coupon?.Status.Equals("OK") == true || coupon?.Status.Equals("WAITLISTOK") ?? false;
+    private bool CouponCanBeModifiedForSeat(TicketCouponDetails coupon) => coupon?.Status.Equals("OK") == true || (coupon?.Status.Equals("WAITLISTOK") ?? false);
     /// <summary>
     /// Extras accept every status that seats accept, plus WAITLIST.
     /// </summary>
-    private bool CouponCanBeModifiedForAncillary(TicketCouponDetails coupon) => CouponCanBeModifiedForSeat(coupon) || coupon?.Status.Equals("WAITLIST") ?? false;
+    private bool CouponCanBeModifiedForAncillary(TicketCouponDetails coupon) => CouponCanBeModifiedForSeat(coupon) || (coupon?.Status.Equals("WAITLIST") ?? false);
     /// <summary>
     /// Loads the bookable extras for one segment. The segment number must exist in
     /// FlightSegmentsList, or currentSegment is null and the query throws. selectedCategory picks

@@ -69,7 +69,7 @@ namespace CalmeRia.Domain.FlightSegment
         /// Unparseable date strings become null DateTimes, while DepartureTime and ArrivalTime keep
         /// the raw text unchanged. The flight number is padded to three digits, so 7 becomes "007".
         /// </summary>
-        public static explicit operator Segment(FlightSegment segment)
+        public static explicit operator Segment(Melmelor.Air.API.Client.FlightSegment segment)
             => new Segment
             {
                 OriginCity = new City(segment.OriginCode),
