@@ -99,6 +99,69 @@ namespace CalmeRia.ViewModel
             Reserving = false;
         }
 
+        private async Task OpenSeatMap(int segment)
+        {
+            segment = 0;
+            FlightSegment flight = PNRData.FlightSegments.ElementAtOrDefault(segment);
+
+            if (flight != null)
+            {
+                TicketCouponDetails[] CDlist = PNRData.PassengerTickets.FirstOrDefault().CouponDetails;
+
+                List<Segment> fullFlightList = PNRData.FlightSegments.Select(fs => (Segment)fs).ToList();
+
+                // Segments are numbered from 0 in list order before they go to the seat map.
+                fullFlightList.ForEach((fs, i) => fs.SegmentNumber = (uint)i);
+
+                SeatMapViewModel seatMapPage = new SeatMapViewModel(PNRData, PNRData.PNRReference, fullFlightList, true, "SEAT", false, false);
+
+                seatMapPage.SetUpCouponReferencesMapping(PNRData.PassengerTickets);
+
+                this.Reserving = true;
+
+                CouponFareDetails existingFare = PNRData?.PassengerTickets?.SelectAll(pt => pt.Tickets).SelectAll(td => td.CouponDetails).Where(cd => cd.SegmentNumber == segment).FirstOrDefault()?.FareDetails;
+
+                // This throws when no coupon matches the segment, since the fare lookup can end in
+                // null.
+                string existingFareCabin = existingFare.CabinClass;
+
+                if (string.IsNullOrEmpty(existingFareCabin) == false)
+                {
+                    // "J" maps to Business and "W" to Premium Economy; any other non-empty cabin
+                    // code gets the Economy seat map.
+                    SeatMapCabinType mapCabin = existingFareCabin == "J" ? SeatMapCabinType.Business : (existingFareCabin == "W" ? SeatMapCabinType.PremiumEconomy : SeatMapCabinType.Economy);
+
+                    List<Task> tasks = new List<Task>();
+                    Task task;
+
+                    // The seat map is fetched only when the page has no data for this segment and
+                    // cabin; otherwise the empty task list completes at once and the page opens
+                    // with what it has.
+                    if (!seatMapPage.SeatMapFlightSegmentInfoIsInList(segment, mapCabin))
+                    {
+                        List<PassengerSeatData> preloadedPaxSeats = seatMapPage.GetPaxSeatDataFromPNR(PNRData, segment);
+
+                        task = seatMapPage.GetSeatMapsFromAPI(flight.DepartureDateTime, (int)flight.FlightNumber, flight.OriginCode, flight.DestinationCode, mapCabin, preloadedPaxSeats, existingFareCabin, PNRStatusType.Reserved, segment, false);
+
+                        tasks.Add(task);
+
+                        preloadedPaxSeats = null;
+                    }
+
+                    await Task.WhenAll(tasks);
+
+                    await Shell.Current.Navigation.PushModalAsync(new AncillaryItemsPage(seatMapPage, AncillaryItemsPageType.SeatMap, "SEAT"));
+
+                    tasks = null;
+                    task = null;
+                }
+
+                // Reserving is not reset when the lookup or navigation throws, and it stays set to
+                // true until this line.
+                this.Reserving = false;
+            }
+        }
+
         private async Task NavigateToPreviousPage()
         {
             await Shell.Current.Navigation.PopAsync();

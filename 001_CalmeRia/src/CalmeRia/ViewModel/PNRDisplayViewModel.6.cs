@@ -469,7 +469,7 @@ namespace CalmeRia.ViewModel
 				if (gatewayInfo is not null)
 				{
 					var gateway = new Gateway() { GatewayInfo = gatewayInfo };
-					var gatewayService = new GatewayService(gateway, PNRData, new CCUserData(), Total, isNevis: false);
+					var gatewayService = new GatewayService(gateway, PNRData, new CCUserData(), Total, isExchange: false);
 
 					try
 					{

@@ -54,19 +54,7 @@ namespace CalmeRia.ViewModel
 		public ICommand ExpandAncillarySectionCommand { get; private set; }
 
 		private AsyncCommand<Booking> _gotoPNRCommand;
-		public IAsyncCommand<Booking> GoToPNRCommand => _gotoPNRCommand ?? (_gotoPNRCommand = new AsyncCommand<Booking>(async gotoPNR =>
-		{
-			Loading = true;
-			PNRData = AirClientAPI.GetPNR(gotoPNR.PNRReference);
-			TicketDetails =
-				AirClientAPI.GetTicketDetails(PNRData.PNRID.PNRNumber, PNRData.PNRID.InstanceNumber, new PaxTicketDetails[] { });
-			TransactionsList = PNRData.PaymentDetails.ToTransactions();
-			SetUpAssociatedPnrs();
-			SetUpMoneyProperties();
-			Loading = false;
-			await NavigationPage.Navigation.PopAsync();
-			await NavigationPage.Navigation.PushAsync(new Pages.MainPNRDisplayPage(PNRData, TransactionsList, Rules, TicketDetails, IsITFares, _segmentsSelection, _associatedPNRs));
-		}));
+		public IAsyncCommand<Booking> GoToPNRCommand => _gotoPNRCommand ?? (_gotoPNRCommand = new AsyncCommand<Booking>(OpenBookingAsync));
 
 		private CalmeRia.Validation.ValidationService _validationService { get; } = DependencyService.Get<CalmeRia.Validation.ValidationService>();
 
@@ -466,44 +454,6 @@ namespace CalmeRia.ViewModel
 				ShowNotice = true;
 				ExpirationNoticeLabel = App.Instance.Resources.TryGetValue(key, out dynamic message) ? message : string.Empty;
 			}
-		}
-
-		async Task SetUpProperties(PNRDisplayData pnrData)
-		{
-			bool verified = false, refreshPayment = false;
-
-			await Task.Run(async () =>
-			{
-				try
-				{
-					var obj = pnrData;
-
-					if (!string.IsNullOrWhiteSpace(obj.PNRReference))
-					{
-						try
-						{
-							verified = await _validationService?.CheckCreditCardVerified(obj.PNRReference);
-						}
-						catch (Exception E)
-						{
-							Debug.WriteLine(E);
-							verified = true;
-						}
-					}
-
-					refreshPayment = await _validationService.CheckForPendingPayment(obj.PNRReference);
-					CheckPendingPaymentApproval = refreshPayment;
-				}
-				catch (Exception E)
-				{
-					Debug.WriteLine(E);
-				}
-
-				Xamarin.Essentials.MainThread.BeginInvokeOnMainThread(() =>
-				{
-					ServiceUnavailable = false;
-				});
-			});
 		}
 
 		private void SetUpAssociatedPnrs()
