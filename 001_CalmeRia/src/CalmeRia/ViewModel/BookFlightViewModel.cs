@@ -19,7 +19,6 @@ using Melmelor.Air.API;
 using Melmelor.Air.API.Client;
 using CalmeRia.Utils;
 using CalmeRia.Database;
-using CalmeRia.Platforms;
 
 namespace CalmeRia.ViewModel
 {

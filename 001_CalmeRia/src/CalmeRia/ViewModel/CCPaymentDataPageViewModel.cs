@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using System.Web;
 using CalmeRia.Base;
 using CalmeRia.CustomControl;
-using CalmeRia.Lang.Terms;
 using CalmeRia.Model;
 using CalmeRia.Services;
 using CalmeRia.Utils;

@@ -8,10 +8,8 @@ using AirClient;
 using CalmeRia.Base;
 using CalmeRia.Database;
 using CalmeRia.Model;
-using CalmeRia.Services.APICall;
 using CalmeRia.Utils;
 using CalmeRia.Views;
-using FreakyACO.APICall;
 using Microsoft.AppCenter.Crashes;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -20,7 +18,6 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Melmelor.Air.API;
 using Melmelor.Air.API.Client;
-using static CalmeRia.Services.PopupServices;
 
 namespace CalmeRia.ViewModel
 {

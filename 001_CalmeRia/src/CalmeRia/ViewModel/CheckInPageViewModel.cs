@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using AirClient.Utilities;
 using CalmeRia.Base;
-using CalmeRia.Controls;
 using CalmeRia.Domain.FlightSegment;
 using CalmeRia.Model;
 using CalmeRia.ServiceModels.Model;

@@ -2,7 +2,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using CalmeRia.Base;
-using CalmeRia.Resources;
 using CalmeRia.Utils;
 using CalmeRia.Views;
 using Microsoft.AppCenter.Analytics;

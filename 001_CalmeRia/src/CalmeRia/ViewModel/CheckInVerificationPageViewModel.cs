@@ -2,7 +2,6 @@ using CalmeRia.Base;
 using CalmeRia.Model;
 using CalmeRia.Services;
 using CalmeRia.Utils;
-using CalmeRia.ViewModel.Commands;
 using CalmeRia.Views;
 using Microsoft.AppCenter.Crashes;
 using System;

@@ -1,5 +1,4 @@
 using CalmeRia.Base;
-using CalmeRia.Controller;
 using CalmeRia.Model;
 using CalmeRia.Views;
 using System;

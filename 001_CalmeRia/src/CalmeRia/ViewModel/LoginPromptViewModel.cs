@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using static CalmeRia.App;
-using Melmelor.Mobile.Api.Client;
 using Melmelor.Air.API;
 using Melmelor.Air.API.Client;
 using CalmeRia.Base;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Timers;
 using System.Threading.Tasks;
-using Melmelor.Mobile.Api.Client;
 using CalmeRia.Utils;
 using Xamarin.Forms;
 using System.Windows.Input;

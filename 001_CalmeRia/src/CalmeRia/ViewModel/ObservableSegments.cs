@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using CalmeRia.Annotations;
 using CalmeRia.Domain.FlightSegment;
 using CalmeRia.Model;
 

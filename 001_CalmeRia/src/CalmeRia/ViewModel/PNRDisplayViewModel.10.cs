@@ -1,15 +1,6 @@
 using AirClient;
-using AirClient.Models;
-using AirClient.RetriveBooking;
 using CalmeRia.Base;
-using CalmeRia.Managers;
-using CalmeRia.Models;
-using CalmeRia.Properties;
 using CalmeRia.Utils;
-using CalmeRia.View;
-using CalmeRia.View.MMB;
-using MsmqBookingServer;
-using MsmqBookingServer.Models;
 using System;
 using System.Linq;
 using System.Threading.Tasks;

@@ -11,13 +11,10 @@ namespace CalmeRia.ViewModel
     using Melmelor.Air.API.Client;
     using Melmelor.Air.API;
 
-    using static CalmeRia.Services.TravelService;
     using static CalmeRia.Utils.ConfigHelper;
-    using REG = CalmeRia.Utils.RegistrationHelper;
     using AirClient;
     using CalmeRia.Utils;
     using CalmeRia.Pages;
-    using CalmeRia.Pages.Ancillary.SeatSelection;
     using System.Linq.Expressions;
     using AirClient.Utilities;
     using AncillaryItemSet = Melmelor.Air.API.Client.AncillaryItemSet;

@@ -2,15 +2,11 @@ using AirClient.Utilities;
 using CalmeRia.Base;
 using CalmeRia.Domain;
 using CalmeRia.Domain.FlightSegment;
-using CalmeRia.Domain.Other;
 using CalmeRia.Model;
 using static CalmeRia.Model.TransactionsData;
 using CalmeRia.Services;
-using CalmeRia.Services.PDF;
 using CalmeRia.Utils;
-using CalmeRia.ViewModel.PDFGeneration;
 using CalmeRia.Views;
-using CalmeRia.Views.PNR;
 using Microsoft.AppCenter.Crashes;
 using System;
 using System.Net;
@@ -24,8 +20,6 @@ using Melmelor.Air.API;
 using Melmelor.Air.API.Client;
 using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.CommunityToolkit.Helpers;
-using CalmeRia.Views.SignIn;
-using TermsOfUse = CalmeRia.Views.SignIn.TermsOfUse;
 using Melmelor.CCGateway.API;
 
 namespace CalmeRia.ViewModel

@@ -1,10 +1,8 @@
 namespace CalmeRia.ViewModel
 {
     using CalmeRia.Base;
-    using CalmeRia.Domain.AvailableFlightsSelection.ViewModels;
     using CalmeRia.Domain.FlightSegment;
     using CalmeRia.Domain.PNRDisplay.ViewModels;
-    using CalmeRia.Globals;
     using CalmeRia.Model;
     using System;
 	using System.Collections;
@@ -26,8 +24,6 @@ namespace CalmeRia.ViewModel
     using CalmeRia.Validation;
     using AirClient;
     using AirClient.Utilities;
-    using CalmeRia.Resx;
-    using MB9.Standard;
     using AldaZo;
 
 	public partial class PNRDisplayViewModel : BaseViewModel

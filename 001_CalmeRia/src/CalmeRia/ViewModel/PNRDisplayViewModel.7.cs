@@ -11,14 +11,10 @@ using Melmelor.Air.API;
 using AirClient.Utilities;
 using Melmelor.Air.API.Client;
 using CalmeRia.Base;
-using CalmeRia.Domain.People;
 using CalmeRia.Domain.PNRDisplay.ViewModels;
-using CalmeRia.Domain.Storage;
 using CalmeRia.Model;
 using CalmeRia.Services;
-using CalmeRia.Services.SOAPService;
 using CalmeRia.Utils;
-using PaymentOptions = CalmeRia.Model.PaymentOptions;
 using AirClient;
 
 namespace CalmeRia.ViewModel

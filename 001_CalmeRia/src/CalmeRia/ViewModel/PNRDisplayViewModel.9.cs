@@ -6,9 +6,7 @@ using CalmeRia.Domain;
 using CalmeRia.Domain.FlightSegment;
 using CalmeRia.Model;
 using CalmeRia.Services;
-using CalmeRia.View;
 using AirClient;
-using AirClient.Service;
 using AirClient.Utilities;
 using Xamarin.CommunityToolkit.Helpers;
 using Xamarin.Essentials;
@@ -16,7 +14,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Melmelor.Air.API;
 using Melmelor.Air.API.Client;
-using Melmelor.Air.API.Melmelor4.API;
 using static CalmeRia.Utils.Constants;
 
 namespace CalmeRia.ViewModel

@@ -14,7 +14,6 @@ using Melmelor.Air.API.Client;
 using Microsoft.AppCenter.Crashes;
 using AirClient;
 using CalmeRia.Views;
-using CalmeRia.Cells;
 using FlightClass = Melmelor.Air.API.Client.FlightClass;
 using Image = Xamarin.Forms.Image;
 using Color = Xamarin.Forms.Color;

@@ -6,7 +6,6 @@ using System.Windows.Input;
 using CalmeRia.Base;
 using CalmeRia.Model;
 using CalmeRia.Utils;
-using CalmeRia.View;
 using AirClient.Utilities;
 using Xamarin.Forms;
 using Melmelor.Air.API;

@@ -7,7 +7,6 @@ using System.Windows.Input;
 using AirClient;
 using AirClient.Utilities;
 
-using CalmeRia.AncillaryItems;
 using CalmeRia.Base;
 using CalmeRia.Domain.FlightSegment;
 using CalmeRia.Model;
