@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using System.Web;
 using CalmeRia.Base;
 using CalmeRia.CustomControl;
-using CalmeRia.Lang.Terms;
 using CalmeRia.Model;
 using CalmeRia.Services;
 using CalmeRia.Utils;
@@ -238,7 +237,7 @@ namespace CalmeRia.ViewModel
             }
             else
             {
-                var isSuccess = await _gatewayService.RecordPendingTransactionAsync(orderID);
+                var isSuccess = await _gatewayService.RecordPendingTransactionAsync(orderID, gatewayTransactionID);
                 if (isSuccess)
                 {
                     paymentData = _gatewayService.ProcessPaymentData(orderID, ref gatewayTransactionID, gateway,
