@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace CalmeRia.Assets.ResourceDictionaries
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class Sizes : ResourceDictionary
+    {
+        public Sizes()
+        {
+            InitializeComponent();
+        }
+    }
+}
