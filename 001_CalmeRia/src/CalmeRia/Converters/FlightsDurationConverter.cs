@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using CalmeRia.Models;
-using CalmeRia.Resources;
 using Xamarin.Forms;
 
 namespace CalmeRia.Converters

@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 using Xamarin.Forms;
-using CalmeRia.Controls;
+using CalmeRia.CustomControl;
 
 namespace CalmeRia.Converters
 {

@@ -2,7 +2,7 @@ using System;
 using System.Globalization;
 using Xamarin.Forms;
 using CalmeRia.Model;
-using CalmeRia.Controls;
+using CalmeRia.CustomControl;
 
 namespace CalmeRia.Converters
 {

@@ -1,7 +1,7 @@
 using Xamarin.Forms;
 using System;
 using System.Globalization;
-using CalmeRia.Models;
+using CalmeRia.Model;
 
 namespace CalmeRia.Converters
 {
