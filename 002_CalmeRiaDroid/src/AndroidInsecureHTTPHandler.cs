@@ -5,6 +5,7 @@ using System.Security.Cryptography.X509Certificates;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 
+[assembly: Dependency(typeof(CalmeRia.Droid.AndroidInsecureHTTPHandler))]
 namespace CalmeRia.Droid
 {
     public class AndroidInsecureHTTPHandler : IHTTPClientHandler

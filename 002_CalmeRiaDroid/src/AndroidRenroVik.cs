@@ -3,13 +3,13 @@ using CalmeRia.Utils;
 using CalmeRia.AldaZo;
 using Com.Quavono.Renroviklibrary.Model.Initializer;
 using Com.Quavono.Renroviklibrary.Model.Response;
-using Com.Quavono.Renroviklibrary.View.Activity;
 using Com.Quavono.Renroviklibrary.View.Singleton;
 using Com.Quavono.Renroviklibrary.Viewmodel.Listener;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
+[assembly: Xamarin.Forms.Dependency(typeof(CalmeRia.Droid.AndroidRenroVik))]
 namespace CalmeRia.Droid
 {
     public class AndroidRenroVik : Java.Lang.Object, IRenroVik, ISSLCTransactionResponseListener

@@ -1,5 +1,6 @@
 using Xamarin.Forms;
 
+[assembly: Dependency(typeof(CalmeRia.Droid.AndroidToastService))]
 namespace CalmeRia.Droid
 {
     public class AndroidToastService : CalmeRia.Utils.IToast

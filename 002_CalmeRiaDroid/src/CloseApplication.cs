@@ -1,6 +1,7 @@
 using Android.App;
 using Xamarin.Forms;
 
+[assembly: Dependency(typeof(CalmeRia.Droid.CloseApplication))]
 namespace CalmeRia.Droid
 {
     public class CloseApplication : ICloseApplication

@@ -2,6 +2,7 @@ using System.IO;
 using System.Xml.Linq;
 using Microsoft.AppCenter.Crashes;
 
+[assembly: Xamarin.Forms.Dependency(typeof(CalmeRia.Droid.ConfigReader))]
 namespace CalmeRia.Droid
 {
     internal class ConfigReader : CalmeRia.Utils.IConfigReader

@@ -3,6 +3,7 @@ using Android.Provider;
 using Xamarin.Forms;
 using static Android.Provider.Settings;
 
+[assembly: Dependency(typeof(CalmeRia.Droid.DeviceInfo))]
 namespace CalmeRia.Droid
 {
     public class DeviceInfo : CalmeRia.Utils.IDeviceInfo

@@ -5,6 +5,7 @@ using Xamarin.Forms;
 using Microsoft.AppCenter.Crashes;
 using Xamarin.Essentials;
 
+[assembly: Dependency(typeof(CalmeRia.Droid.FontSizeReset))]
 namespace CalmeRia.Droid
 {
     public class FontSizeReset : IFontSizeReset

@@ -10,6 +10,7 @@ using CalmeRia.Services;
 using Microsoft.AppCenter.Crashes;
 using Xamarin.Forms;
 
+[assembly: Dependency(typeof(CalmeRia.Droid.GoogleWalletService))]
 namespace CalmeRia.Droid
 {
     public class GoogleWalletService : IGoogleWalletService

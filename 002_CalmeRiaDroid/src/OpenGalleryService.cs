@@ -5,6 +5,7 @@ using Android.Content;
 using CalmeRia.Utils;
 using Xamarin.Forms;
 
+[assembly: Dependency(typeof(CalmeRia.Droid.OpenGalleryService))]
 namespace CalmeRia.Droid
 {
     public class OpenGalleryService : CalmeRia.Utils.IOpenGalleryService

@@ -3,6 +3,28 @@
 namespace CalmeRia.Droid {
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
 	public partial class Resource {
+		public partial class Drawable {
+			public const int booking = 2131165184;
+			public const int home = 2131165185;
+			public const int hotel = 2131165186;
+			public const int more = 2131165187;
+			public const int search = 2131165188;
+			public const int selectedbooking = 2131165189;
+			public const int selectedhome = 2131165190;
+			public const int selectedhotel = 2131165191;
+			public const int selectedmore = 2131165192;
+			public const int selectedsearch = 2131165193;
+		}
+		
+		public partial class Layout {
+			public const int Tabbar = 2131427328;
+			public const int Toolbar = 2131427329;
+		}
+		
+		public partial class Style {
+			public const int MainTheme = 2131755008;
+		}
+		
 		public partial class Styleable {
 			private Styleable() {
 			}

@@ -10,6 +10,7 @@ using CalmeRia.Utils;
 using File = Java.IO.File;
 using Uri = Android.Net.Uri;
 
+[assembly: Xamarin.Forms.Dependency(typeof(CalmeRia.Droid.ScreenshotService))]
 namespace CalmeRia.Droid
 {
     public class ScreenshotService : IScreenshotService

@@ -6,7 +6,7 @@ using CalmeRia.Droid.CustomControl;
 using Google.Android.Material.BottomNavigation;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
-[assembly: ExportRenderer(typeof(MyNavBar), typeof(MyShellRenderer))]
+[assembly: ExportRenderer(typeof(AppShell), typeof(MyShellRenderer))]
 namespace CalmeRia.Droid.CustomControl
 {
     public class MyShellRenderer : ShellRenderer

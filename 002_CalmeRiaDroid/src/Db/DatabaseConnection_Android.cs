@@ -3,6 +3,7 @@ using System.IO;
 using SQLite;
 using Xamarin.Forms;
 
+[assembly: Dependency(typeof(CalmeRia.Droid.Db.DatabaseConnection_Android))]
 namespace CalmeRia.Droid.Db
 {
     class DatabaseConnection_Android : CalmeRia.Database.IDatabaseConnection
