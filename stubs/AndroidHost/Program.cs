@@ -3,6 +3,7 @@
 // input, so a person or a script can use the app. What the app hands to the phone (browser and launcher requests,
 // intents, toasts) is printed by the Android and Essentials stand-ins as it happens.
 using System;
+using System.Threading;
 using Android.App;
 using CalmeRia.Droid;
 
@@ -14,10 +15,11 @@ namespace AndroidHost
 
         static void Main()
         {
+            SynchronizationContext.SetSynchronizationContext(new SynchronizationContext()); // as on the phone's main thread
             var screen = new Screen(); // listens for alerts before the app can raise any
             new Instrumentation().CallActivityOnCreate(new MainActivity(), null);
             Console.WriteLine(Help);
-            Console.WriteLine(screen.Settle());
+            Console.WriteLine(screen.Settle(2000));
             string line;
             while ((line = Console.ReadLine()) != null)
             {
