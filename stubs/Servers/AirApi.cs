@@ -1,0 +1,782 @@
+// Stands in for the airline's IAirAPI SOAP service: the operations the app calls, worked out from the request on
+// the data file and the in-memory state (Store). Errors come back in BaseRS.Errors with the codes the app acts on:
+// 197 (server side), 801/803/804 (member token or credentials), 901 (check-in message shown as is).
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Security.Cryptography;
+using System.Text;
+using Melmelor.Air.API;
+using Melmelor.Air.API.Client;
+using Melmelor.Air.APICommon;
+
+namespace Servers
+{
+    public class AirApi
+    {
+        readonly Store s;
+        public AirApi(Store store) { s = store; }
+
+        // ------------------------------------------------------------------ helpers
+
+        public static T Error<T>(string code, string text) where T : BaseRS, new() =>
+            new T { Errors = new ErrorsType { Errors = new[] { new ErrorType { Code = code, ShortText = text, Value = text } } } };
+
+        /// <summary>Every request but UserAuthentication must carry an API key issued by UserAuthentication.</summary>
+        public object Refuse(object request, Type response)
+        {
+            if (request is UserAuthenticationRQ || (request is BaseRQ rq && s.ApiKeys.Contains(rq.APIUserKey ?? "")))
+                return null;
+            var rs = (BaseRS)Activator.CreateInstance(response);
+            rs.Errors = Error<BaseRS>("197", "The API user key is missing or not valid. Authenticate first.").Errors;
+            return rs;
+        }
+
+        /// <summary>Copies the data members a base type shares with a derived one (passenger details into tickets).</summary>
+        static T Copy<T>(object from) where T : new()
+        {
+            var to = new T();
+            foreach (var p in from.GetType().GetProperties().Where(p => p.CanWrite && p.GetCustomAttribute<DataMemberAttribute>() != null))
+                if (typeof(T).GetProperty(p.Name) is PropertyInfo q && q.PropertyType == p.PropertyType && q.CanWrite)
+                    q.SetValue(to, p.GetValue(from));
+            return to;
+        }
+
+        string Currency => s.Airline.Currency;
+        static string Hash(string password) => Convert.ToHexString(SHA256.HashData(Encoding.UTF8.GetBytes(password ?? "")));
+
+        TermsAndConditionsItem[] Terms(TermsAndConditionsPNRStages stage) =>
+            s.Terms.Where(t => t.Stage == stage.ToString())
+                .Select(t => new TermsAndConditionsItem { Title = t.Title, ItemLevel = TermsAndConditionsItemLevels.Section_Heading, SubItems = new[] { new TermsAndConditionsItem { Text = t.Text, ItemLevel = TermsAndConditionsItemLevels.Body_Text } } })
+                .ToArray();
+
+        // ------------------------------------------------------------------ reference data
+
+        public UserAuthenticationRS UserAuthentication(UserAuthenticationRQ rq)
+        {
+            if (rq.AgentID != s.AgentLogin.Id || (rq.AgentPassword ?? rq.APIUserPassword) != s.AgentLogin.Password)
+                return Error<UserAuthenticationRS>("101", "Agent ID or password not valid");
+            var key = s.NewKey();
+            s.ApiKeys.Add(key);
+            return new UserAuthenticationRS
+            {
+                UserData = new UserData { APIUserKey = key }, UserType = rq.UserType, AgentID = rq.AgentID, AgentName = rq.AgentID,
+                SystemAirlineCode = s.Airline.Code, SystemAirlineName = s.Airline.Name, SystemAirlineFullName = s.Airline.Name,
+            };
+        }
+
+        public CitiesRS Cities(CitiesRQ rq) => new CitiesRS
+        {
+            Cities = s.Cities.Select(c => new City { CityCode = c.Code, CityName = c.Name, ExchangeGroup = c.Country, UTCOffset = c.Utc }).ToArray()
+        };
+
+        public CityPairsRS CityPairs(CityPairsRQ rq) => new CityPairsRS
+        {
+            CityPairs = s.Pairs.Select(p => new CityPair { OriginCode = p.Split('-')[0], DestinationCode = p.Split('-')[1] }).ToArray(),
+            DefaultOrigin = s.Pairs[0].Split('-')[0], DefaultDestination = s.Pairs[0].Split('-')[1],
+        };
+
+        public CountriesRS Countries(CountriesRQ rq) => new CountriesRS
+        {
+            Countries = s.Countries.Select(c => new CountryType { CountryCode = c.Code, CountryCodeA3 = c.A3, CountryCodeN3 = c.N3, CountryName = c.Name, PhoneCountryCode = c.Phone, IsServiced = c.Serviced }).ToArray()
+        };
+
+        public CurrenciesRS Currencies(CurrenciesRQ rq) => new CurrenciesRS
+        {
+            Currencies = s.Currencies.Select(c => new CurrencyType { CurrencyCode = c.Code, CurrencyName = c.Name, CountryCode = c.Country, CurrencyPrecision = c.Precision }).ToArray()
+        };
+
+        public ConvenienceFeesRS ConvenienceFees(ConvenienceFeesRQ rq) => new ConvenienceFeesRS
+        {
+            ConvenienceFees = s.Fees.Select(f => new ConvenienceFee { CCGatewayName = f.Gateway, IsPercent = f.Percent, Amount = f.Amount, MethodOfPayment = f.Mop, CurrencyCode = Currency, EffectiveFromDate = DateTime.Today.AddYears(-1) }).ToArray()
+        };
+
+        public FareFamiliesRS FareFamilies(FareFamiliesRQ rq) => new FareFamiliesRS
+        {
+            FareFamilies = s.Families.Select(f => new FareFamily
+            {
+                FamilyCode = f.Code, FamilyName = f.Name, CabinClass = f.Cabin, Description = f.Description, BaggageAllowance = f.Bags,
+                SeatSelectionAllowed = f.SeatSelection, SeatSelectionCharged = !f.SeatSelection,
+                AncillaryItemSetsAllowed = s.Ancillaries.Select(a => a.Group).ToArray(),
+            }).ToArray(),
+            FareFamilyDetailKeys = new[]
+            {
+                new FareFamilyDetailKey { Title = "Baggage", SortOrder = 1, FamilyDetails = s.Families.Select(f => new FareFamilyDetail { FamilyCode = f.Code, Value = f.Bags + " kg" }).ToArray() },
+                new FareFamilyDetailKey { Title = "Refunds", SortOrder = 2, FamilyDetails = s.Families.Select(f => new FareFamilyDetail { FamilyCode = f.Code, Value = f.Refundable ? "Yes" : "No" }).ToArray() },
+                new FareFamilyDetailKey { Title = "Seat selection", SortOrder = 3, FamilyDetails = s.Families.Select(f => new FareFamilyDetail { FamilyCode = f.Code, Value = f.SeatSelection ? "Free" : "Charged" }).ToArray() },
+            }
+        };
+
+        public PNRTermsAndConditionsRS PNRTermsAndConditions(PNRTermsAndConditionsRQ rq) =>
+            new PNRTermsAndConditionsRS { PNRStage = rq.PNRStage, TermsAndConditions = Terms(rq.PNRStage) };
+
+        // ------------------------------------------------------------------ flights and fares
+
+        FlightSegment Segment(Store.Leg l, DateTime dep, DateTime arr, int block, string booking) => new FlightSegment
+        {
+            OriginCode = l.From, DestinationCode = l.To, FlightNumber = (uint)l.Flight, SegmentBlock = (uint)block, BookingCode = booking,
+            DepartureDateTime = Store.Time(dep), DepartureDateTimeScheduled = Store.Time(dep), DepartureUTCOffset = s.City(l.From).Utc,
+            ArrivalDateTime = Store.Time(arr), ArrivalDateTimeScheduled = Store.Time(arr), ArrivalUTCOffset = s.City(l.To).Utc,
+            MarketingCarrier = s.Airline.Code, OperatingCarrier = s.Airline.Code, OperatingCarrierFullName = s.Airline.Name,
+            OperatingFlightNumber = l.Flight, AircraftType = l.Equipment, FlightStatusCode = FlightStatusCode.ONTIME,
+        };
+
+        int SeatsLeft(Store.Leg l, DateTime dep, string cabin) =>
+            (l.Seats.TryGetValue(cabin, out var n) ? n : 0) - s.Sold.GetValueOrDefault(Store.FlightKey(l.Flight, Store.Time(dep), cabin));
+
+        static int Seated(PaxTypeCount[] pax) => (int)pax.Where(p => p.PaxCode != "INF").Sum(p => p.PaxCount);
+
+        PaxTypeFare PaxFare(string code, decimal legFare, Store.Family f)
+        {
+            var baseFare = Math.Round(legFare * f.Factor * s.PaxFactors.GetValueOrDefault(code, 1m));
+            var tax = Math.Round(baseFare * s.TaxRate);
+            return new PaxTypeFare
+            {
+                PassengerCode = code, CurrencyCode = Currency, BaseFare = baseFare, BaseFarePreDiscount = baseFare, TotalTaxes = tax, TotalFare = baseFare + tax,
+                FareBasisCode = f.Booking + f.Code,
+            };
+        }
+
+        public LowFareSearchRS LowFareSearch(LowFareSearchRQ rq)
+        {
+            var pax = rq.PaxTypes?.Length > 0 ? rq.PaxTypes : new[] { new PaxTypeCount { PaxCode = "ADT", PaxCount = 1 } };
+            var reference = s.NewKey();
+            var options = new List<OriginDestinationOptions>();
+            for (int i = 0; i < rq.OriginDestinationInformation.Length; i++)
+            {
+                var od = rq.OriginDestinationInformation[i];
+                var day = DateTime.Parse(od.DepartureDateTime).Date;
+                for (var d = day.AddDays(-rq.DaysBack); d <= day.AddDays(rq.DaysForward); d = d.AddDays(1))
+                {
+                    var sets = s.Flights(od.OriginCode, od.DestinationCode, d).Where(f => f.dep > DateTime.Now).Select(f => new FlightSegmentSet
+                    {
+                        PricedFlightSegmentGroups = new[]
+                        {
+                            new PricedFlightSegmentsGroup
+                            {
+                                FlightSegments = new[] { Segment(f.leg, f.dep, f.arr, i + 1, null) },
+                                FaresAvailable = s.Families.Select(fam => Quote(f.leg, f.dep, f.arr, i + 1, fam, pax)).ToArray(),
+                            }
+                        }
+                    }).ToArray();
+                    if (sets.Length > 0)
+                        options.Add(new OriginDestinationOptions
+                        {
+                            OriginCode = od.OriginCode, DestinationCode = od.DestinationCode, SegmentBlock = (uint)(i + 1),
+                            DepartureDateTime = Store.Day(d), DepartureDateFound = Store.Day(d), FlightSegmentSets = sets,
+                        });
+                }
+            }
+            return new LowFareSearchRS { Currency = Currency, FareSearchReference = reference, OriginDestinationOptions = options.ToArray(), ReferencePNR = rq.ReferencePNR };
+        }
+
+        FareDetails Quote(Store.Leg l, DateTime dep, DateTime arr, int block, Store.Family f, PaxTypeCount[] pax)
+        {
+            var left = SeatsLeft(l, dep, f.Cabin);
+            var fares = pax.Select(p => PaxFare(p.PaxCode, l.Fare, f)).ToArray(); // per person, one per passenger type
+            var fare = new FareDetails
+            {
+                FareReferenceCode = s.NewKey(), FamilyCode = f.Code, FamilyName = f.Name, CabinClass = f.Cabin, BookingCode = f.Booking,
+                SeatsAvailable = Math.Max(left, 0), PaxTypeFares = fares, TotalFare = pax.Zip(fares).Sum(x => x.First.PaxCount * x.Second.TotalFare),
+                ReservationStatusCode = left >= Seated(pax) ? FlightReservationStatusCode.AVAILABLE : FlightReservationStatusCode.SOLDOUT,
+            };
+            s.Quotes[fare.FareReferenceCode] = new Store.Quote { Fare = fare, Segment = Segment(l, dep, arr, block, f.Booking), Cabin = f.Cabin, Pax = pax };
+            return fare;
+        }
+
+        public HoldSeatsRS HoldSeats(HoldSeatsRQ rq)
+        {
+            var quotes = (rq.FareReferenceCodes ?? new string[0]).Select(r => s.Quotes.GetValueOrDefault(r)).ToArray();
+            if (quotes.Length == 0 || quotes.Any(q => q == null))
+                return new HoldSeatsRS { HoldStatus = HoldSeatsStatusValues.SessionNotFound };
+            var seats = Seated(quotes[0].Pax);
+            var statuses = quotes.Select(q =>
+            {
+                var key = Store.FlightKey((int)q.Segment.FlightNumber, q.Segment.DepartureDateTime, q.Cabin);
+                var leg = s.Schedule.First(l => l.Flight == q.Segment.FlightNumber);
+                var ok = leg.Seats.GetValueOrDefault(q.Cabin) - s.Sold.GetValueOrDefault(key) >= seats;
+                return new HoldSeatsSegmentStatus
+                {
+                    AirlineCode = s.Airline.Code, FlightNumber = (int)q.Segment.FlightNumber, Origin = q.Segment.OriginCode, Destination = q.Segment.DestinationCode,
+                    DepartureDateTime = q.Segment.DepartureDateTime, ArrivalDateTime = q.Segment.ArrivalDateTime, BookingCode = q.Fare.BookingCode,
+                    MarketingCarrier = s.Airline.Code, MarketingFlightNumber = q.Segment.FlightNumber, MarketingBookingCode = q.Fare.BookingCode,
+                    NumberOfSeats = seats, HoldStatus = ok ? HoldSeatsStatusValues.SeatsHeldOK : HoldSeatsStatusValues.SeatsNotAvailable,
+                };
+            }).ToArray();
+            if (statuses.Any(x => x.HoldStatus != HoldSeatsStatusValues.SeatsHeldOK))
+                return new HoldSeatsRS { HoldStatus = HoldSeatsStatusValues.SeatsNotAvailable, HoldSegmentStatuses = statuses };
+            foreach (var q in quotes)
+            {
+                var key = Store.FlightKey((int)q.Segment.FlightNumber, q.Segment.DepartureDateTime, q.Cabin);
+                s.Sold[key] = s.Sold.GetValueOrDefault(key) + seats;
+            }
+            var hold = new Store.Hold { Reference = s.NewKey(), Quotes = quotes, Seats = seats };
+            s.Holds[hold.Reference] = hold;
+            var international = quotes.Any(q => s.City(q.Segment.OriginCode).Country != s.City(q.Segment.DestinationCode).Country);
+            return new HoldSeatsRS
+            {
+                HeldSeatsReference = hold.Reference, HoldStatus = HoldSeatsStatusValues.SeatsHeldOK, HoldSegmentStatuses = statuses, IsInternationalItinerary = international,
+                PaxTravelDocsRequired = international ? quotes[0].Pax.Select(p => new PaxTypeTravelDocsRequired { PaxType = Enum.Parse<StandardPassengerTypes>(p.PaxCode), DocTypesRequired = new[] { IDDocumentType.Passport } }).ToArray() : new PaxTypeTravelDocsRequired[0],
+            };
+        }
+
+        void Release(Store.Hold hold)
+        {
+            foreach (var q in hold.Quotes)
+            {
+                var key = Store.FlightKey((int)q.Segment.FlightNumber, q.Segment.DepartureDateTime, q.Cabin);
+                s.Sold[key] = s.Sold.GetValueOrDefault(key) - hold.Seats;
+            }
+        }
+
+        public UnholdSeatsRS UnholdSeats(UnholdSeatsRQ rq)
+        {
+            if (rq.HeldSeatsReference == null || !s.Holds.Remove(rq.HeldSeatsReference, out var hold))
+                return Error<UnholdSeatsRS>("310", "No seats are held under this reference");
+            Release(hold);
+            return new UnholdSeatsRS();
+        }
+
+        // ------------------------------------------------------------------ reservations
+
+        public ReserveSeatsRS ReserveSeats(ReserveSeatsRQ rq)
+        {
+            if (rq.HeldSeatsReference == null || !s.Holds.Remove(rq.HeldSeatsReference, out var hold))
+                return Error<ReserveSeatsRS>("310", "The held seats have expired. Search again.");
+            var loc = s.Locator();
+            var reference = s.Next().ToString();
+            var segments = hold.Quotes.Select((q, j) => { var seg = q.Segment; seg.SegmentBlock = seg.SegmentBlock; return seg; }).ToArray();
+            var international = segments.Any(x => s.City(x.OriginCode).Country != s.City(x.DestinationCode).Country);
+            var tickets = (rq.PassengersDetails ?? new PassengerDetails[0]).Select((p, i) =>
+            {
+                var t = Copy<PassengerTicketDetails>(p);
+                t.PassengerReference = (i + 1).ToString();
+                t.CouponDetails = hold.Quotes.Select((q, j) =>
+                {
+                    var family = s.Families.First(f => f.Code == q.Fare.FamilyCode);
+                    var pf = PaxFare(p.PaxType ?? p.PaxCode ?? "ADT", s.Schedule.First(l => l.Flight == q.Segment.FlightNumber).Fare, family);
+                    return new TicketCouponDetails
+                    {
+                        CouponReference = $"{loc}{i + 1}{j + 1}", CouponNumber = j + 1, SegmentNumber = j + 1, Status = "RESERVED",
+                        MarketingCarrier = s.Airline.Code, OperatingCarrier = s.Airline.Code, FreeBaggage = new BaggageDetail { Quantity = family.Bags, MeasurementType = "KG" },
+                        ActionsAllowed = family.Refundable ? new[] { CouponActionsAllowed.CANCEL, CouponActionsAllowed.EXCHANGE, CouponActionsAllowed.REFUND } : new[] { CouponActionsAllowed.CANCEL, CouponActionsAllowed.EXCHANGE },
+                        FareDetails = new CouponFareDetails
+                        {
+                            FamilyCode = family.Code, FamilyName = family.Name, CabinClass = family.Cabin, BookingCode = family.Booking, FareBasisCode = pf.FareBasisCode,
+                            CurrencyCode = Currency, BaseFare = pf.BaseFare, TotalTaxes = pf.TotalTaxes, TotalFare = pf.TotalFare,
+                            Taxes = new[] { new TaxDetails { Code = "YQ", Description = "Government tax", TotalAmount = pf.TotalTaxes } },
+                        },
+                    };
+                }).ToArray();
+                return t;
+            }).ToArray();
+            var total = tickets.SelectMany(t => t.CouponDetails).Sum(c => c.FareDetails.TotalFare);
+            var id = new PNRID { PNRNumber = loc, PNRReference = reference };
+            var pnr = new PNRDisplayData
+            {
+                PNRNumber = loc, PNRReference = reference, PNRStatus = PNRStatusType.Reserved, FlightSegments = segments, PassengerTickets = tickets,
+                ReservationDateTime = Store.Time(DateTime.Now), ExpirationDateTime = Store.Time(DateTime.Now.AddHours(24)), IsInternationalItinerary = international,
+                SystemAirlineCode = s.Airline.Code, SystemAirlineName = s.Airline.Name, TermsAndConditions = Terms(TermsAndConditionsPNRStages.PNR_Reserved),
+                ActionsAllowed = new[] { PNRActionsAllowed.CANCEL_RESERVATION, PNRActionsAllowed.ISSUE_TICKETS, PNRActionsAllowed.ACCEPT_CREDIT_CARD, PNRActionsAllowed.ACCEPT_MFS_PAYMENT },
+                PaymentDetails = new[]
+                {
+                    new PNRPaymentDetails
+                    {
+                        PaymentStatus = PaymentStatusType.Unpaid, PaymentRecID = s.Next(),
+                        LineItems = new[] { new PNRPaymentLineItems { PNRReference = id, Description = "Air fare", CurrencyCode = Currency, TotalFare = total } },
+                        Payments = new[] { new PNRPaymentMethodDetails { Amount = total, CurrencyCode = Currency } },
+                    }
+                },
+            };
+            s.Pnrs[loc] = pnr;
+            return new ReserveSeatsRS { PNRNumber = loc, ExpirationDateTime = pnr.ExpirationDateTime, PNRData = pnr };
+        }
+
+        PNRDisplayData Find(string number, params string[] proofs)
+        {
+            var pnr = number == null ? null : s.Pnrs.GetValueOrDefault(number.Trim().ToUpperInvariant());
+            if (pnr == null) return null;
+            bool ok(string p) => !string.IsNullOrWhiteSpace(p) && (p == pnr.PNRReference
+                || pnr.PassengerTickets.Any(t => string.Equals(t.LastName?.Trim(), p.Trim(), StringComparison.OrdinalIgnoreCase)));
+            return proofs.Any(ok) ? pnr : null;
+        }
+
+        public RetrievePNRRS RetrievePNR(RetrievePNRRQ rq)
+        {
+            var pnr = Find(rq.PNRNumber, rq.AuthorizationCode, rq.PNRReferenceNumber);
+            return pnr == null ? Error<RetrievePNRRS>("302", "No reservation was found for this record locator and last name") : new RetrievePNRRS { PNRData = pnr };
+        }
+
+        public UpdatePassengerInfoRS UpdatePassengerInfo(UpdatePassengerInfoRQ rq)
+        {
+            var pnr = rq.PNRNumber == null ? null : s.Pnrs.GetValueOrDefault(rq.PNRNumber);
+            if (pnr == null) return Error<UpdatePassengerInfoRS>("302", "Reservation not found");
+            foreach (var u in rq.PassengerUpdateInfos ?? new PassengerUpdateInfo[0])
+            {
+                var t = pnr.PassengerTickets.FirstOrDefault(x => u.TicketReference != null && (x.PassengerReference == u.TicketReference || x.Tickets?.Any(k => k.TicketReference == u.TicketReference) == true || x.CouponDetails.Any(c => c.CouponReference == u.TicketReference)))
+                    ?? pnr.PassengerTickets.FirstOrDefault(x => string.Equals(x.FirstName, u.FirstName, StringComparison.OrdinalIgnoreCase) && string.Equals(x.LastName, u.LastName, StringComparison.OrdinalIgnoreCase));
+                if (t == null) return Error<UpdatePassengerInfoRS>("303", "Passenger not found in the reservation");
+                foreach (var p in typeof(PassengerBaseInfo).GetProperties().Where(p => p.GetCustomAttribute<DataMemberAttribute>() != null))
+                    if (p.GetValue(u) is object v) p.SetValue(t, v);
+            }
+            return new UpdatePassengerInfoRS { Success = true, PNRNumber = pnr.PNRNumber };
+        }
+
+        public CancelReservationRS CancelReservation(CancelReservationRQ rq)
+        {
+            var pnr = Find(rq.PNRNumber, rq.PNRReferenceNumber);
+            if (pnr == null) return Error<CancelReservationRS>("302", "Reservation not found");
+            var coupons = pnr.PassengerTickets.SelectMany(t => t.CouponDetails).Where(c => rq.CouponReferences == null || rq.CouponReferences.Length == 0 || rq.CouponReferences.Contains(c.CouponReference)).ToList();
+            foreach (var c in coupons.Where(c => c.Status != "CANCELED" && c.Status != "REFUNDED"))
+            {
+                var seg = pnr.FlightSegments[c.SegmentNumber - 1];
+                var key = Store.FlightKey((int)seg.FlightNumber, seg.DepartureDateTime, c.FareDetails.CabinClass);
+                if (pnr.PassengerTickets.First(t => t.CouponDetails.Contains(c)).PaxType != "INF") s.Sold[key] = s.Sold.GetValueOrDefault(key) - 1;
+                c.Status = "CANCELED";
+                c.ActionsAllowed = new CouponActionsAllowed[0];
+            }
+            if (pnr.PassengerTickets.SelectMany(t => t.CouponDetails).All(c => c.Status == "CANCELED"))
+            {
+                pnr.PNRStatus = PNRStatusType.Cancelled;
+                pnr.ActionsAllowed = new PNRActionsAllowed[0];
+                pnr.TermsAndConditions = Terms(TermsAndConditionsPNRStages.PNR_Cancelled);
+            }
+            return new CancelReservationRS { Success = true };
+        }
+
+        public IssueETicketsRS IssueETickets(IssueETicketsRQ rq)
+        {
+            var pnr = Find(rq.PNRNumber, rq.PNRReferenceNumber);
+            if (pnr == null) return Error<IssueETicketsRS>("302", "Reservation not found");
+            if (pnr.PNRStatus != PNRStatusType.Reserved) return Error<IssueETicketsRS>("320", "Only a reserved booking can be ticketed");
+            // The billing check stays in force: tickets are issued only against an approved payment.
+            var paid = s.Payments.Values.Any(t => t.Pnr == pnr.PNRNumber && t.Status == Melmelor.CCGateway.API.CCStatus.APPROVED)
+                || pnr.PaymentDetails.All(p => p.PaymentStatus == PaymentStatusType.Paid);
+            if (!paid) return Error<IssueETicketsRS>("321", "The reservation has not been paid");
+            Ticket(pnr);
+            return new IssueETicketsRS { Success = true, PNRData = pnr };
+        }
+
+        public void Ticket(PNRDisplayData pnr)
+        {
+            pnr.PNRStatus = PNRStatusType.Ticketed;
+            pnr.TicketedDateTime = Store.Time(DateTime.Now);
+            pnr.TermsAndConditions = Terms(TermsAndConditionsPNRStages.PNR_Ticketed);
+            pnr.ActionsAllowed = new[] { PNRActionsAllowed.EXCHANGE, PNRActionsAllowed.CANCEL_TICKETS };
+            foreach (var p in pnr.PaymentDetails) { p.PaymentStatus = PaymentStatusType.Paid; p.DateOfPayment = Store.Time(DateTime.Now); }
+            foreach (var t in pnr.PassengerTickets.Where(t => t.Tickets == null))
+            {
+                t.DateOfIssue = Store.Day(DateTime.Today);
+                foreach (var c in t.CouponDetails.Where(c => c.Status == "RESERVED")) c.Status = "OK";
+                t.Tickets = new[] { new TicketDetails { TicketNumber = $"214{s.Next():D10}", TicketReference = t.CouponDetails[0].CouponReference[..^1], CouponDetails = t.CouponDetails } };
+            }
+        }
+
+        public SplitPassengersRS SplitPassengers(SplitPassengersRQ rq)
+        {
+            var pnr = Find(rq.PNRNumber, rq.PNRReferenceNumber);
+            if (pnr == null) return Error<SplitPassengersRS>("302", "Reservation not found");
+            var refs = rq.TicketReferences ?? new string[0];
+            bool split(PassengerTicketDetails t) => refs.Contains(t.PassengerReference) || t.Tickets?.Any(k => refs.Contains(k.TicketReference)) == true || t.CouponDetails.Any(c => refs.Contains(c.CouponReference));
+            var moving = pnr.PassengerTickets.Where(split).ToArray();
+            if (moving.Length == 0 || moving.Length == pnr.PassengerTickets.Length)
+                return Error<SplitPassengersRS>("330", "Choose some, but not all, of the passengers to split off");
+            var loc = s.Locator();
+            var copy = (PNRDisplayData)new DataContractSerializer(typeof(PNRDisplayData)).Let(x => { var m = new MemoryStream(); x.WriteObject(m, pnr); m.Position = 0; return x.ReadObject(m); });
+            copy.PNRNumber = loc;
+            copy.PNRReference = s.Next().ToString();
+            copy.PassengerTickets = copy.PassengerTickets.Where(t => moving.Any(m => m.PassengerReference == t.PassengerReference)).ToArray();
+            copy.SplitFromPNR = new PNRID { PNRNumber = pnr.PNRNumber, PNRReference = pnr.PNRReference };
+            pnr.PassengerTickets = pnr.PassengerTickets.Except(moving).ToArray();
+            pnr.SplitToPNRs = (pnr.SplitToPNRs ?? new PNRID[0]).Append(new PNRID { PNRNumber = loc, PNRReference = copy.PNRReference }).ToArray();
+            foreach (var p in copy.PaymentDetails.SelectMany(p => p.LineItems ?? new PNRPaymentLineItems[0])) p.PNRReference = new PNRID { PNRNumber = loc, PNRReference = copy.PNRReference };
+            s.Pnrs[loc] = copy;
+            return new SplitPassengersRS { PNRNumber = loc, PNRReferenceNumber = copy.PNRReference, PNRData = copy };
+        }
+
+        // ------------------------------------------------------------------ refunds
+
+        IEnumerable<TicketCouponDetails> Refundable(PNRDisplayData pnr, string[] refs) =>
+            pnr.PassengerTickets.SelectMany(t => t.CouponDetails).Where(c => c.Status == "OK" && c.ActionsAllowed?.Contains(CouponActionsAllowed.REFUND) == true && (refs == null || refs.Length == 0 || refs.Contains(c.CouponReference)));
+
+        const decimal CancelFee = 1000;
+
+        public GetRefundDetailsRS GetRefundDetails(GetRefundDetailsRQ rq)
+        {
+            var pnr = Find(rq.PNRNumber, rq.PNRReferenceNumber);
+            if (pnr == null) return Error<GetRefundDetailsRS>("302", "Reservation not found");
+            var tickets = pnr.PassengerTickets.Select(t => new RefundTicketInformation
+            {
+                TicketReference = t.Tickets?.FirstOrDefault()?.TicketReference ?? t.PassengerReference, CancelFee = CancelFee,
+                CouponReferences = Refundable(pnr, rq.CouponReferences).Where(c => t.CouponDetails.Contains(c)).Select(c => new RefundCouponInformation { CouponReference = c.CouponReference, RefundAmount = c.FareDetails.TotalFare }).ToArray(),
+            }).Where(t => t.CouponReferences.Length > 0).ToArray();
+            if (tickets.Length == 0) return Error<GetRefundDetailsRS>("340", "Nothing in this booking can be refunded");
+            var amount = tickets.Sum(t => t.CouponReferences.Sum(c => c.RefundAmount));
+            var fees = tickets.Sum(t => t.CancelFee);
+            var refundRef = s.NewKey();
+            s.Refunds[refundRef] = (pnr.PNRNumber, tickets.SelectMany(t => t.CouponReferences).Select(c => c.CouponReference).ToArray());
+            return new GetRefundDetailsRS
+            {
+                RefundDetails = new RefundInformation
+                {
+                    RefundReference = refundRef, CanSelectCoupons = true, RefundTicketsInfo = tickets,
+                    MethodsOfPayment = new[] { new MethodOfPaymentDetail { SystemMethodOfPayment = MethodOfPaymentType.Credit_Card, EndUserFormOfPayment = MethodOfPaymentType.Credit_Card } },
+                    RefundPaymentMethodInfo = new[] { new RefundPaymentMethodInformation { PmtMethod = "CC", PmtMethodNum = "1", Currency = Currency, AmountWOFee = amount, AmountWithFee = amount - fees, MaxBalance = amount - fees } },
+                }
+            };
+        }
+
+        public RefundCouponsRS RefundCoupons(RefundCouponsRQ rq)
+        {
+            if (rq.RefundReference == null || !s.Refunds.Remove(rq.RefundReference, out var refund) || refund.pnr != rq.PNRNumber)
+                return Error<RefundCouponsRS>("341", "Refund details have expired. Start the refund again.");
+            var pnr = s.Pnrs[refund.pnr];
+            foreach (var c in Refundable(pnr, refund.coupons).ToList())
+            {
+                c.Status = "REFUNDED";
+                c.ActionsAllowed = new CouponActionsAllowed[0];
+                var seg = pnr.FlightSegments[c.SegmentNumber - 1];
+                var key = Store.FlightKey((int)seg.FlightNumber, seg.DepartureDateTime, c.FareDetails.CabinClass);
+                s.Sold[key] = s.Sold.GetValueOrDefault(key) - 1;
+            }
+            if (pnr.PassengerTickets.SelectMany(t => t.CouponDetails).All(c => c.Status == "REFUNDED" || c.Status == "CANCELED"))
+                pnr.PNRStatus = PNRStatusType.Cancelled;
+            return new RefundCouponsRS { Success = true };
+        }
+
+        // ------------------------------------------------------------------ seats and extras
+
+        public SeatMapRS SeatMap(SeatMapRQ rq)
+        {
+            var q = rq.FlightQuery;
+            var day = DateTime.Parse(q.DepartureDate).Date;
+            var f = s.Flights(q.OriginCode, q.DestinationCode, day, q.FlightNumber).FirstOrDefault();
+            if (f.leg == null) return Error<SeatMapRS>("350", "No such flight");
+            var cabin = s.SeatMap.FirstOrDefault(c => c.Code == rq.CabinCode) ?? s.SeatMap.FirstOrDefault(c => c.Type == rq.CabinType.ToString()) ?? s.SeatMap.Last();
+            var family = s.Families.FirstOrDefault(x => x.Code == rq.FareFamilyCode);
+            var flightKey = Store.FlightKey(f.leg.Flight, Store.Time(f.dep), cabin.Code);
+            return new SeatMapRS
+            {
+                FlightSegmentInfo = new SeatMapFlightSegmentInfo { AirlineCode = s.Airline.Code, FlightNumber = f.leg.Flight, Origin = f.leg.From, Destination = f.leg.To, DepartureDateTime = Store.Time(f.dep), EquipmentType = f.leg.Equipment },
+                SeatMapDetails = new SeatMapDetails
+                {
+                    CabinClass = new SeatMapCabinClassDetails
+                    {
+                        Code = cabin.Code, Name = cabin.Type, Type = Enum.Parse<SeatMapCabinType>(cabin.Type),
+                        AirRows = Enumerable.Range(cabin.FirstRow, cabin.LastRow - cabin.FirstRow + 1).Select(r => new RowDetails
+                        {
+                            RowNumber = r, MaxNumberOfSeats = cabin.Letters.Length,
+                            RowCharacteristics = cabin.ExitRows.Contains(r) ? new[] { RowCharacteristicCode.Exit_row } : new RowCharacteristicCode[0],
+                            Seats = cabin.Letters.Select((l, i) => new SeatDetails
+                            {
+                                SeatNumber = l.ToString(),
+                                SeatAvailablity = s.SeatsTaken.ContainsKey($"{flightKey}/{r}{l}") ? SeatAvailabilityCode.Assigned : SeatAvailabilityCode.Available,
+                                SeatCharacteristics = i == 0 || i == cabin.Letters.Length - 1 ? new[] { SeatCharacteristicCode.Window } : new[] { SeatCharacteristicCode.Aisle_seat },
+                                SeatCostAmount = family?.SeatSelection == true ? 0 : cabin.Price, SeatCostCurrency = Currency,
+                            }).ToArray(),
+                        }).ToArray(),
+                    }
+                }
+            };
+        }
+
+        public AncillaryItemsRS AncillaryItems(AncillaryItemsRQ rq) => new AncillaryItemsRS
+        {
+            AncillaryItemSets = s.Ancillaries.Select(g => new AncillaryItemSet
+            {
+                GroupCode = g.Group, GroupTitle = g.Title, GroupDescription = g.Title, GroupLevel = AncillaryItemLevel.COUPON, MultipleChoice = g.Multiple,
+                AncillaryItems = g.Items.Select(i => new AncillaryItem { ItemCode = i.Code, ItemTitle = i.Title, Description = i.Title, ChargeCode = i.Code, InventoryCode = i.Code, SSRCode = i.Ssr, IsRefundable = false, DisplayGroup = g.Group }).ToArray(),
+            }).ToArray(),
+            AncillaryChargeAmounts = s.Ancillaries.SelectMany(g => g.Items).Select(i => new AncillaryCharge { ChargeCode = i.Code, Currency = Currency, Value = i.Price }).ToArray(),
+            AncillaryInventoryAvailable = s.Ancillaries.SelectMany(g => g.Items).Select(i => new AncillaryInventory { InventoryCode = i.Code, InventoryAvailable = i.Inventory - s.ItemsSold.GetValueOrDefault(i.Code) }).ToArray(),
+        };
+
+        public AncillaryItemSelectionsRS AncillaryItemSelections(AncillaryItemSelectionsRQ rq)
+        {
+            var pnr = rq.PNRNumber == null ? null : s.Pnrs.GetValueOrDefault(rq.PNRNumber);
+            if (pnr == null) return Error<AncillaryItemSelectionsRS>("302", "Reservation not found");
+            foreach (var sel in rq.PassengerFlightSelections ?? new PassengerFlightSelections[0])
+            {
+                var coupon = pnr.PassengerTickets.SelectMany(t => t.CouponDetails).FirstOrDefault(c => c.CouponReference == sel.CouponReference);
+                if (coupon == null) return Error<AncillaryItemSelectionsRS>("303", "Coupon not found: " + sel.CouponReference);
+                if (!string.IsNullOrEmpty(sel.SeatNumber))
+                {
+                    var err = TakeSeat(pnr, coupon, sel.SeatNumber);
+                    if (err != null) return Error<AncillaryItemSelectionsRS>("351", err);
+                }
+                if (sel.AncillaryItemSelections != null)
+                {
+                    foreach (var old in coupon.AncillaryItemSelections ?? new AncillaryItemSelection[0]) s.ItemsSold[old.ItemCode] = s.ItemsSold.GetValueOrDefault(old.ItemCode) - (int)(old.ItemCount ?? 1);
+                    coupon.AncillaryItemSelections = sel.AncillaryItemSelections.Select(a =>
+                    {
+                        var item = s.Ancillaries.SelectMany(g => g.Items).FirstOrDefault(i => i.Code == a.ItemCode);
+                        a.ChargeAmount = item?.Price ?? 0; a.ChargeCurrency = Currency; a.ItemTitle ??= item?.Title; a.IsCurrent = true;
+                        s.ItemsSold[a.ItemCode] = s.ItemsSold.GetValueOrDefault(a.ItemCode) + (int)(a.ItemCount ?? 1);
+                        return a;
+                    }).ToArray();
+                }
+            }
+            return new AncillaryItemSelectionsRS { Success = true, PNRData = rq.ReturnFullPNRDetails ? pnr : null };
+        }
+
+        /// <summary>Puts the coupon's passenger in a seat ("12C") of its flight, freeing the seat held before; null when done.</summary>
+        string TakeSeat(PNRDisplayData pnr, TicketCouponDetails coupon, string seat)
+        {
+            var row = int.Parse(new string(seat.TakeWhile(char.IsDigit).ToArray()));
+            var letter = new string(seat.SkipWhile(char.IsDigit).ToArray()).ToUpperInvariant();
+            var seg = pnr.FlightSegments[coupon.SegmentNumber - 1];
+            var cabin = s.SeatMap.FirstOrDefault(c => row >= c.FirstRow && row <= c.LastRow && c.Letters.Contains(letter));
+            if (cabin == null) return $"Seat {seat} does not exist on this aircraft";
+            var flight = Store.FlightKey((int)seg.FlightNumber, seg.DepartureDateTime, cabin.Code);
+            if (s.SeatsTaken.TryGetValue($"{flight}/{row}{letter}", out var holder) && holder != coupon.CouponReference) return $"Seat {seat} is taken";
+            foreach (var k in s.SeatsTaken.Where(x => x.Value == coupon.CouponReference).Select(x => x.Key).ToList()) s.SeatsTaken.Remove(k);
+            s.SeatsTaken[$"{flight}/{row}{letter}"] = coupon.CouponReference;
+            coupon.Seats = new[] { new PassengerSeatType { RowNumber = (uint)row, SeatNumber = letter } };
+            return null;
+        }
+
+        // ------------------------------------------------------------------ flight status
+
+        public FlightInfoRS FlightInfo(FlightInfoRQ rq)
+        {
+            var q = rq.FlightQuery;
+            var day = DateTime.TryParse(q.DepartureDate, out var d) ? d.Date : DateTime.Today;
+            var flights = s.Flights(string.IsNullOrEmpty(q.OriginCode) ? null : q.OriginCode, string.IsNullOrEmpty(q.DestinationCode) ? null : q.DestinationCode, day, q.FlightNumber).ToArray();
+            if (flights.Length == 0) return Error<FlightInfoRS>("360", "No flights found");
+            return new FlightInfoRS
+            {
+                FlightsData = flights.Select(f =>
+                {
+                    var status = DateTime.Now > f.arr ? "ARRIVED" : DateTime.Now > f.dep ? "DEPARTED" : "ONTIME";
+                    return new FlightInfoData
+                    {
+                        FlightNumber = f.leg.Flight, MarketingAirlineCode = s.Airline.Code, OperatingAirlineCode = s.Airline.Code, TotalFlightTime = (uint)f.leg.Minutes, TotalTripTime = (uint)f.leg.Minutes, MessageStatus = status,
+                        FlightLegsInfo = new[]
+                        {
+                            new FlightLegInfo
+                            {
+                                FlightNumber = f.leg.Flight, DepartureAirportCode = f.leg.From, ArrivalAirportCode = f.leg.To, Equipment = f.leg.Equipment, JourneyDuration = (uint)f.leg.Minutes,
+                                DepartureDateTimeScheduled = Store.Time(f.dep), DepartureDateTimeEstimated = Store.Time(f.dep), DepartureUTCOffset = s.City(f.leg.From).Utc,
+                                ArrivalDateTimeScheduled = Store.Time(f.arr), ArrivalDateTimeEstimated = Store.Time(f.arr), ArrivalUTCOffset = s.City(f.leg.To).Utc,
+                                DepartureDateTimeActual = DateTime.Now > f.dep ? Store.Time(f.dep) : null, ArrivalDateTimeActual = DateTime.Now > f.arr ? Store.Time(f.arr) : null,
+                                DepartureFlightStatus = status, ArrivalFlightStatus = status,
+                            }
+                        }
+                    };
+                }).ToArray()
+            };
+        }
+
+        // ------------------------------------------------------------------ check-in
+
+        /// <summary>Check-in is open from 48 hours to 1 hour before departure, for ticketed coupons.</summary>
+        static bool CheckInOpen(FlightSegment seg, TicketCouponDetails c)
+        {
+            var hours = (DateTime.Parse(seg.DepartureDateTime) - DateTime.Now).TotalHours;
+            return (c.Status == "OK" || c.Status == "CHECKEDIN") && hours <= 48 && hours >= 1;
+        }
+
+        public DCSAvailabilityRS DCSAvailability(DCSAvailabilityRQ rq)
+        {
+            var details = new List<PnrDetails>();
+            foreach (var number in rq.Pnrs ?? new string[0])
+            {
+                var pnr = s.Pnrs.GetValueOrDefault(number?.Trim().ToUpperInvariant() ?? "");
+                if (pnr == null) return Error<DCSAvailabilityRS>("901", $"Booking {number} was not found");
+                if (pnr.PNRStatus != PNRStatusType.Ticketed) return Error<DCSAvailabilityRS>("901", "Only ticketed bookings can be checked in");
+                details.Add(new PnrDetails
+                {
+                    Pnr = pnr.PNRNumber,
+                    CouponDetails = pnr.PassengerTickets.SelectMany(t => t.CouponDetails).Select(c =>
+                    {
+                        var seg = pnr.FlightSegments[c.SegmentNumber - 1];
+                        return new CouponDetail { CouponReference = c.CouponReference, CouponStatus = c.Status, CityPair = seg.OriginCode + seg.DestinationCode, CheckInAvailable = CheckInOpen(seg, c), HomeBoardingPassAccepted = true };
+                    }).ToArray(),
+                });
+            }
+            return new DCSAvailabilityRS { PnrDetails = details.ToArray() };
+        }
+
+        (PNRDisplayData pnr, PassengerTicketDetails pax, TicketCouponDetails coupon) Coupon(string reference) =>
+            s.Pnrs.Values.SelectMany(p => p.PassengerTickets.SelectMany(t => t.CouponDetails.Select(c => (p, t, c)))).FirstOrDefault(x => x.c.CouponReference == reference);
+
+        public DCSSeatRS DCSSeat(DCSSeatRQ rq)
+        {
+            foreach (var p in rq.PassengerDetails ?? new PassengerSeatRQ[0])
+            {
+                var (pnr, _, coupon) = Coupon(p.CouponReference);
+                if (coupon == null) return Error<DCSSeatRS>("901", "Passenger coupon not found");
+                if (!CheckInOpen(pnr.FlightSegments[coupon.SegmentNumber - 1], coupon)) return Error<DCSSeatRS>("901", "Check-in is not open for this flight");
+                var err = TakeSeat(pnr, coupon, $"{p.RowNumber}{p.SeatLetter}");
+                if (err != null) return Error<DCSSeatRS>("901", err);
+                if (s.CheckedIn.TryGetValue(coupon.CouponReference, out var pass)) { pass.RowNumber = p.RowNumber; pass.SeatLetter = p.SeatLetter?.ToUpperInvariant(); }
+            }
+            return new DCSSeatRS();
+        }
+
+        public DCSCheckInRS DCSCheckIn(DCSCheckInRQ rq)
+        {
+            var passes = new List<PassengerDetail>();
+            var errors = new List<ErrorType>();
+            foreach (var p in rq.PassengerDetails ?? new PassengerCheckInRQ[0])
+            {
+                var (pnr, pax, coupon) = Coupon(p.CouponReference);
+                if (coupon == null) { errors.Add(new ErrorType { Code = "901", Value = "Passenger coupon not found", ShortText = "Not found" }); continue; }
+                var seg = pnr.FlightSegments[coupon.SegmentNumber - 1];
+                if (!CheckInOpen(seg, coupon)) { errors.Add(new ErrorType { Code = "901", Value = $"Check-in is not open for {pax.FirstName} {pax.LastName} on flight {seg.FlightNumber}", ShortText = "Closed" }); continue; }
+                if (!s.CheckedIn.TryGetValue(coupon.CouponReference, out var pass))
+                {
+                    if (coupon.Seats == null || coupon.Seats.Length == 0) AutoSeat(pnr, coupon);
+                    var dep = DateTime.Parse(seg.DepartureDateTime);
+                    var flightKey = $"{seg.FlightNumber}/{Store.Day(dep)}";
+                    var seq = s.Sequences[flightKey] = s.Sequences.GetValueOrDefault(flightKey) + 1;
+                    var seat = coupon.Seats[0];
+                    pass = new PassengerDetail
+                    {
+                        CouponReference = coupon.CouponReference, FirstName = pax.FirstName, LastName = pax.LastName, PaxType = pax.PaxType ?? pax.PaxCode, Status = "CHECKEDIN",
+                        RowNumber = (int)seat.RowNumber, SeatLetter = seat.SeatNumber, SequenceNumber = seq, Gate = "A" + (seg.FlightNumber % 12 + 1), BoardingDateTime = dep.AddMinutes(-40),
+                        BarcodeType = "PKBarcodeFormatPDF417", BarcodeEncoding = "iso-8859-1",
+                        BarcodeText = $"M1{(pax.LastName + "/" + pax.FirstName).ToUpperInvariant(),-20}E{pnr.PNRNumber,-7}{seg.OriginCode}{seg.DestinationCode}{s.Airline.Code,-3}{seg.FlightNumber:D4} {dep.DayOfYear:D3}{coupon.FareDetails.BookingCode}{seat.RowNumber:D3}{seat.SeatNumber}{seq:D4}1",
+                    };
+                    s.CheckedIn[coupon.CouponReference] = pass;
+                    coupon.Status = "CHECKEDIN";
+                }
+                passes.Add(pass);
+            }
+            return new DCSCheckInRS { PassengerDetails = passes.ToArray(), Errors = errors.Count > 0 ? new ErrorsType { Errors = errors.ToArray() } : null };
+        }
+
+        void AutoSeat(PNRDisplayData pnr, TicketCouponDetails coupon)
+        {
+            var cabin = s.SeatMap.FirstOrDefault(c => c.Code == coupon.FareDetails.CabinClass) ?? s.SeatMap.Last();
+            var seg = pnr.FlightSegments[coupon.SegmentNumber - 1];
+            var flight = Store.FlightKey((int)seg.FlightNumber, seg.DepartureDateTime, cabin.Code);
+            var free = Enumerable.Range(cabin.FirstRow, cabin.LastRow - cabin.FirstRow + 1).Where(r => !cabin.ExitRows.Contains(r))
+                .SelectMany(r => cabin.Letters.Select(l => $"{r}{l}")).First(x => !s.SeatsTaken.ContainsKey($"{flight}/{x}"));
+            TakeSeat(pnr, coupon, free);
+        }
+
+        // ------------------------------------------------------------------ loyalty club
+
+        Store.Member Member(string token, int memberId, string hashedPassword, out string code)
+        {
+            code = null;
+            if (!string.IsNullOrEmpty(token))
+            {
+                if (s.Tokens.TryGetValue(token, out var id)) return s.Members.First(m => m.Id == id);
+                code = "803"; return null;
+            }
+            var m = s.Members.FirstOrDefault(x => x.Id == memberId);
+            if (m == null) { code = "803"; return null; }
+            if (!string.Equals(Hash(m.Password), hashedPassword, StringComparison.OrdinalIgnoreCase)) { code = "804"; return null; }
+            return m;
+        }
+
+        string Token(Store.Member m)
+        {
+            var token = s.NewKey();
+            s.Tokens[token] = m.Id;
+            return token;
+        }
+
+        MemberData Data(Store.Member m) => new MemberData
+        {
+            MemberID = m.Id, MemberEmail = m.Email, MilesBalance = m.Miles, TierMilesBalance = m.TierMiles,
+            AccountData = new AccountData { ID = m.Id, CardStatus = m.Tier, TierCode = m.Tier, MemberSinceDate = DateTime.Today.AddYears(-2), LastLoginDate = DateTime.Now },
+            ContactData = new ContactData { Title = m.Title, FirstName = m.First, LastName = m.Last, Email = m.Email, CountryCode = m.Country, PhoneCountryCode = m.PhoneCc, Phone = m.Phone, PhoneTypeCode = "M" },
+            DocumentData = new DocumentData { DateOfBirth = string.IsNullOrEmpty(m.Dob) ? null : DateTime.Parse(m.Dob), Nationality = m.Country },
+            PreferencesData = new PreferenceData { ReceiveNews = false },
+            PaymentOptions = s.Cards.GetValueOrDefault(m.Id)?.ToArray() ?? new PaymentOptionData[0],
+            Transactions = Transactions(m.Id, null, null),
+            UpcomingTravelData = s.Pnrs.Values.Where(p => p.PNRStatus == PNRStatusType.Ticketed || p.PNRStatus == PNRStatusType.Reserved)
+                .SelectMany(p => p.PassengerTickets.Where(t => t.LoyaltyNumber == m.Id.ToString()).SelectMany(t => t.CouponDetails.Select(c => (p, c))))
+                .Where(x => DateTime.Parse(x.p.FlightSegments[x.c.SegmentNumber - 1].DepartureDateTime) > DateTime.Now)
+                .Select(x =>
+                {
+                    var seg = x.p.FlightSegments[x.c.SegmentNumber - 1];
+                    return new UpcomingTravelData { PNR = x.p.PNRNumber, CouponRef = x.c.CouponReference, FlightNumber = seg.FlightNumber.ToString(), FlightRoute = seg.OriginCode + "-" + seg.DestinationCode, FirstFlightDate = DateTime.Parse(seg.DepartureDateTime), EntryDate = DateTime.Parse(x.p.ReservationDateTime), Description = $"{s.Airline.Code}{seg.FlightNumber} {seg.OriginCode}-{seg.DestinationCode}" };
+                }).ToArray(),
+        };
+
+        TransactionData[] Transactions(int member, DateTime? from, DateTime? to) =>
+            s.Activities.Where(a => a.Member == member).Select(a => new TransactionData
+            {
+                RecID = a.GetHashCode() & 0xFFFFF, MemberID = member, EntryDate = DateTime.Today.AddDays(a.Day), FlightDate = DateTime.Today.AddDays(a.Day), Description = a.Description, Rewards = a.Miles, IsTierMile = a.Flight != 0,
+                FlightNumber = a.Flight == 0 ? null : a.Flight, Origin = a.Route.Split('-')[0], Destination = a.Route.Contains('-') ? a.Route.Split('-')[1] : "", FlightInfo = a.Route,
+            }).Where(t => (from == null || t.EntryDate >= from.Value.Date) && (to == null || t.EntryDate <= to.Value.Date.AddDays(1))).OrderByDescending(t => t.EntryDate).ToArray();
+
+        public ClubMemberGetRS ClubMemberGet(ClubMemberGetRQ rq)
+        {
+            var m = Member(rq.Token, rq.MemberID ?? 0, rq.HashedPassword, out var code);
+            if (m == null) return Error<ClubMemberGetRS>(code, code == "804" ? "Incorrect password" : "Unknown member or token");
+            return new ClubMemberGetRS { MemberData = Data(m), Token = string.IsNullOrEmpty(rq.Token) ? Token(m) : rq.Token };
+        }
+
+        public ClubMemberCreateRS ClubMemberCreate(ClubMemberCreateRQ rq)
+        {
+            var c = rq.ContactData;
+            if (c == null || string.IsNullOrWhiteSpace(c.Email) || string.IsNullOrWhiteSpace(rq.Password))
+                return Error<ClubMemberCreateRS>("810", "Name, e-mail and password are required");
+            if (s.Members.Any(m => string.Equals(m.Email, c.Email, StringComparison.OrdinalIgnoreCase)))
+                return Error<ClubMemberCreateRS>("811", "A member with this e-mail address already exists");
+            var member = new Store.Member
+            {
+                Id = s.Members.Max(m => m.Id) + 1, Password = rq.Password, Title = c.Title, First = c.FirstName, Last = c.LastName, Email = c.Email, Country = c.CountryCode,
+                PhoneCc = c.PhoneCountryCode, Phone = c.Phone, Dob = rq.DocumentData?.DateOfBirth?.ToString("yyyy-MM-dd"), Tier = "BLUE",
+            };
+            s.Members.Add(member);
+            return new ClubMemberCreateRS { MemberData = Data(member) };
+        }
+
+        public ClubMemberUpdateRS ClubMemberUpdate(ClubMemberUpdateRQ rq)
+        {
+            var m = Member(rq.Token, rq.MemberID ?? 0, rq.HashedPassword, out var code);
+            if (m == null) return Error<ClubMemberUpdateRS>(code, "Unknown member, token or password");
+            if (!string.IsNullOrEmpty(rq.Token) && !string.IsNullOrEmpty(rq.HashedPassword) && !string.Equals(Hash(m.Password), rq.HashedPassword, StringComparison.OrdinalIgnoreCase))
+                return Error<ClubMemberUpdateRS>("804", "Incorrect password");
+            if (rq.ContactData is ContactData c)
+            {
+                m.Title = c.Title ?? m.Title; m.First = c.FirstName ?? m.First; m.Last = c.LastName ?? m.Last; m.Email = c.Email ?? m.Email;
+                m.Country = c.CountryCode ?? m.Country; m.PhoneCc = c.PhoneCountryCode ?? m.PhoneCc; m.Phone = c.Phone ?? m.Phone;
+            }
+            if (rq.DocumentData?.DateOfBirth is DateTime dob) m.Dob = dob.ToString("yyyy-MM-dd");
+            var data = Data(m);
+            if (rq.DocumentData != null) data.DocumentData = rq.DocumentData;
+            return new ClubMemberUpdateRS { MemberData = data, Token = string.IsNullOrEmpty(rq.Token) ? Token(m) : rq.Token };
+        }
+
+        public ClubMemberChangePasswordRS ClubMemberChangePassword(ClubMemberChangePasswordRQ rq)
+        {
+            var m = Member(rq.Token, 0, null, out var code);
+            if (m == null) return Error<ClubMemberChangePasswordRS>(code, "Unknown member or token");
+            if (!string.Equals(Hash(m.Password), rq.HashedPassword, StringComparison.OrdinalIgnoreCase))
+                return Error<ClubMemberChangePasswordRS>("804", "The current password is not correct");
+            if (string.IsNullOrWhiteSpace(rq.NewPassword)) return Error<ClubMemberChangePasswordRS>("805", "The new password is empty");
+            m.Password = rq.NewPassword;
+            return new ClubMemberChangePasswordRS { Success = true };
+        }
+
+        public ClubMemberTransactionsRS ClubMemberTransactions(ClubMemberTransactionsRQ rq)
+        {
+            var m = Member(rq.Token, 0, null, out var code);
+            return m == null ? Error<ClubMemberTransactionsRS>(code, "Unknown member or token") : new ClubMemberTransactionsRS { Transactions = Transactions(m.Id, rq.StartDate, rq.EndDate) };
+        }
+
+        public ClubMemberCreatePaymentOptionRS ClubMemberCreatePaymentOption(ClubMemberCreatePaymentOptionRQ rq)
+        {
+            var m = Member(rq.Token, 0, null, out var code);
+            if (m == null) return Error<ClubMemberCreatePaymentOptionRS>(code, "Unknown member or token");
+            var card = rq.PaymentOptionData;
+            if (card == null || string.IsNullOrWhiteSpace(card.CCNumber)) return Error<ClubMemberCreatePaymentOptionRS>("820", "Card details are missing");
+            card.MemberID = m.Id; card.RecID = s.Next(); card.Active = true; card.TimeStamp = DateTime.Now;
+            card.PaymentToken ??= s.NewKey();
+            card.CCNumber = new string('*', Math.Max(0, card.CCNumber.Length - 4)) + card.CCNumber[^Math.Min(4, card.CCNumber.Length)..];
+            (s.Cards.TryGetValue(m.Id, out var list) ? list : s.Cards[m.Id] = new List<PaymentOptionData>()).Add(card);
+            return new ClubMemberCreatePaymentOptionRS();
+        }
+    }
+
+    static class Fn
+    {
+        public static R Let<T, R>(this T x, Func<T, R> f) => f(x);
+    }
+}
