@@ -503,8 +503,8 @@ namespace AirClient
         /// ItemCount of null counts as one item. For example, a fare of 100 plus a paid refundable
         /// item at 20 times 2 gives 140. Unpaid or non-refundable items add nothing.
         /// </summary>
-        public static Func<TicketCouponDetails, decimal> TotalEffectiveValue =
-            pc => pc.FareDetails.OrEmpty().TotalFare
+        public static decimal TotalEffectiveValue(this TicketCouponDetails pc) =>
+            pc.FareDetails.OrEmpty().TotalFare
                 + pc.AncillaryItemSelections.OrEmpty()
                 .Where(ais => ais.IsPaid && ais.IsRefundable)
                 .Sum(ais => ais.ChargeAmount * (ais.ItemCount ?? 1));
