@@ -47,7 +47,7 @@ namespace CalmeRia.AldaZo
 
         public override bool CanQueryTransaction { get { return true; } }
 
-        // The charge sends the card and the billing country only.
+        // The gateway is sent the card and (with a refund) the billing country; no address.
         public override List<Tuple<string, string>> RequiredBillingFields
         {
             get { return new List<Tuple<string, string>> { new Tuple<string, string>("all", "cbCCCountries") }; }
