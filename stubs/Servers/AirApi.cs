@@ -282,7 +282,7 @@ namespace Servers
                     new PNRPaymentDetails
                     {
                         PaymentStatus = PaymentStatusType.Unpaid, PaymentRecID = s.Next(),
-                        LineItems = new[] { new PNRPaymentLineItems { PNRReference = id, Description = "Air fare", CurrencyCode = Currency, TotalFare = total } },
+                        LineItems = new[] { new PNRPaymentLineItems { PNRReference = id, Description = "Reservation", CurrencyCode = Currency, BaseFare = total, TotalFare = total } },
                         Payments = new[] { new PNRPaymentMethodDetails { Amount = total, CurrencyCode = Currency } },
                     }
                 },
@@ -347,11 +347,9 @@ namespace Servers
         {
             var pnr = Find(rq.PNRNumber, rq.PNRReferenceNumber);
             if (pnr == null) return Error<IssueETicketsRS>("302", "Reservation not found");
-            if (pnr.PNRStatus != PNRStatusType.Reserved) return Error<IssueETicketsRS>("320", "Only a reserved booking can be ticketed");
+            if (pnr.PNRStatus != PNRStatusType.Reserved && pnr.PNRStatus != PNRStatusType.Ticketed) return Error<IssueETicketsRS>("320", "Only a reserved booking can be ticketed");
             // The billing check stays in force: tickets are issued only against an approved payment.
-            var paid = s.Payments.Values.Any(t => t.Pnr == pnr.PNRNumber && t.Status == Melmelor.CCGateway.API.CCStatus.APPROVED)
-                || pnr.PaymentDetails.All(p => p.PaymentStatus == PaymentStatusType.Paid);
-            if (!paid) return Error<IssueETicketsRS>("321", "The reservation has not been paid");
+            if (pnr.PaymentDetails.Any(p => p.PaymentStatus == PaymentStatusType.Unpaid)) return Error<IssueETicketsRS>("321", "The reservation has not been paid");
             Ticket(pnr);
             return new IssueETicketsRS { Success = true, PNRData = pnr };
         }
@@ -362,7 +360,7 @@ namespace Servers
             pnr.TicketedDateTime = Store.Time(DateTime.Now);
             pnr.TermsAndConditions = Terms(TermsAndConditionsPNRStages.PNR_Ticketed);
             pnr.ActionsAllowed = new[] { PNRActionsAllowed.EXCHANGE, PNRActionsAllowed.CANCEL_TICKETS };
-            foreach (var p in pnr.PaymentDetails) { p.PaymentStatus = PaymentStatusType.Paid; p.DateOfPayment = Store.Time(DateTime.Now); }
+            foreach (var a in pnr.PassengerTickets.SelectMany(t => t.CouponDetails).SelectMany(c => c.AncillaryItemSelections ?? new AncillaryItemSelection[0])) a.IsPaid = true;
             foreach (var t in pnr.PassengerTickets.Where(t => t.Tickets == null))
             {
                 t.DateOfIssue = Store.Day(DateTime.Today);
@@ -505,16 +503,29 @@ namespace Servers
                 }
                 if (sel.AncillaryItemSelections != null)
                 {
-                    foreach (var old in coupon.AncillaryItemSelections ?? new AncillaryItemSelection[0]) s.ItemsSold[old.ItemCode] = s.ItemsSold.GetValueOrDefault(old.ItemCode) - (int)(old.ItemCount ?? 1);
+                    var before = coupon.AncillaryItemSelections ?? new AncillaryItemSelection[0];
+                    foreach (var old in before) s.ItemsSold[old.ItemCode] = s.ItemsSold.GetValueOrDefault(old.ItemCode) - (int)(old.ItemCount ?? 1);
                     coupon.AncillaryItemSelections = sel.AncillaryItemSelections.Select(a =>
                     {
                         var item = s.Ancillaries.SelectMany(g => g.Items).FirstOrDefault(i => i.Code == a.ItemCode);
                         a.ChargeAmount = item?.Price ?? 0; a.ChargeCurrency = Currency; a.ItemTitle ??= item?.Title; a.IsCurrent = true;
+                        a.IsPaid = before.Any(o => o.ItemCode == a.ItemCode && o.IsPaid);
                         s.ItemsSold[a.ItemCode] = s.ItemsSold.GetValueOrDefault(a.ItemCode) + (int)(a.ItemCount ?? 1);
                         return a;
                     }).ToArray();
                 }
             }
+            // Items not yet paid are owed in one unpaid "Ancillary Reservation" payment.
+            var owed = pnr.PassengerTickets.SelectMany(t => t.CouponDetails).SelectMany(c => c.AncillaryItemSelections ?? new AncillaryItemSelection[0]).Where(a => !a.IsPaid).Sum(a => a.ChargeAmount * (a.ItemCount ?? 1));
+            var id = new PNRID { PNRNumber = pnr.PNRNumber, PNRReference = pnr.PNRReference };
+            pnr.PaymentDetails = pnr.PaymentDetails.Where(p => p.PaymentStatus == PaymentStatusType.Paid || p.LineItems[0].Description != "Ancillary Reservation").ToArray();
+            if (owed > 0)
+                pnr.PaymentDetails = pnr.PaymentDetails.Append(new PNRPaymentDetails
+                {
+                    PaymentStatus = PaymentStatusType.Unpaid, PaymentRecID = s.Next(),
+                    LineItems = new[] { new PNRPaymentLineItems { PNRReference = id, Description = "Ancillary Reservation", CurrencyCode = Currency, TotalAncillaryPrice = owed, TotalFare = owed } },
+                    Payments = new[] { new PNRPaymentMethodDetails { Amount = owed, CurrencyCode = Currency } },
+                }).ToArray();
             return new AncillaryItemSelectionsRS { Success = true, PNRData = rq.ReturnFullPNRDetails ? pnr : null };
         }
 

@@ -72,8 +72,14 @@ namespace Servers
         public CCTransactionUpdateRS CCTransactionUpdate(CCTransactionUpdateRQ rq)
         {
             var d = rq.TransactionUpdateData;
-            if (d?.CCTransactionRefNum == null || !s.Payments.TryGetValue(d.CCTransactionRefNum, out var payment))
-                return Fail<CCTransactionUpdateRS>("404", "Transaction not found");
+            // A status query sends the order id alone.
+            var payment = d == null ? null : s.Payments.GetValueOrDefault(d.CCTransactionRefNum ?? "") ?? s.Payments.Values.LastOrDefault(p => d.OrderID != null && p.OrderId == d.OrderID);
+            if (payment == null)
+            {
+                var rs = Fail<CCTransactionUpdateRS>("404", "Transaction not found");
+                rs.OldStatus = rs.NewStatus = CCStatus.NOT_FOUND;
+                return rs;
+            }
             var old = payment.Status;
             payment.OrderId ??= d.OrderID;
             // The billing check stays in force: an approval counts only when the billing stand-in approved the order.

@@ -26,7 +26,7 @@ namespace Servers
             lock (s)
             {
                 if (seg[0] == "pay" && seg.Length >= 3)
-                    return Pay(s, seg[1], seg[2], headers, body);
+                    return Pay(s, seg[1], seg[2], url, headers, body);
                 if (path.EndsWith(p.PushAuthenticate))
                 {
                     var form = HttpUtility.ParseQueryString(body);
@@ -85,11 +85,15 @@ namespace Servers
         class Order { public string Id, Gateway, Token, Amount, Type; }
         static readonly Dictionary<string, Order> orders = new();
 
-        static (int, string, string) Pay(Store s, string gateway, string action, NameValueCollection headers, string body)
+        static (int, string, string) Pay(Store s, string gateway, string action, Uri url, NameValueCollection headers, string body)
         {
             var props = s.Gateways.Where(g => g.Path == gateway).SelectMany(g => g.Props).GroupBy(x => x.Key).ToDictionary(x => x.Key, x => x.First().Value);
             var rq = body.TrimStart().StartsWith("{") ? JsonNode.Parse(body).AsObject() : new JsonObject();
-            string f(string name) => rq[name]?.ToString();
+            var form = HttpUtility.ParseQueryString(url.Query);
+            if (!body.TrimStart().StartsWith("{")) form.Add(HttpUtility.ParseQueryString(body));
+            string f(string name) => rq[name]?.ToString() ?? form[name];
+            Order add(string id, string amount, string type) => orders[id ?? ""] = new Order { Id = id, Gateway = gateway, Amount = amount, Type = type, Token = Random.Shared.Next(100000, 999999).ToString() };
+            Order find(string id) => orders.GetValueOrDefault(id ?? "") ?? orders.Values.FirstOrDefault(o => o.Token == id);
             switch (gateway)
             {
                 case "easypaisa":
@@ -140,13 +144,74 @@ namespace Servers
                     json["pp_SecureHash"] = JazzHash(salt, reply);
                     return (200, Json, json.ToJsonString());
                 }
+                case "hbl":
+                {
+                    // CyberSource Secure Acceptance: a signed card form; the card is declined unless a test approved the order.
+                    if (action == "charge")
+                    {
+                        var fields = form.AllKeys.ToDictionary(k => k, k => form[k]);
+                        var signed = string.Join(",", (form["signed_field_names"] ?? "").Split(',').Select(n => n.Trim() + "=" + form[n.Trim()]));
+                        var valid = Convert.ToBase64String(HMACSHA256.HashData(Encoding.UTF8.GetBytes(props["-SECRETKEY"]), Encoding.UTF8.GetBytes(signed))) == form["signature"];
+                        var o = add(form["reference_number"], form["amount"], "card");
+                        var ok = valid && s.Billing.IsApproved(o.Id);
+                        var reply = new Dictionary<string, string>
+                        {
+                            ["decision"] = !valid ? "ERROR" : ok ? "ACCEPT" : "DECLINE", ["reason_code"] = !valid ? "102" : ok ? "100" : "203",
+                            ["message"] = !valid ? "Invalid signature" : ok ? "Request was processed successfully." : "General decline of the card.",
+                            ["req_reference_number"] = o.Id, ["req_amount"] = o.Amount, ["transaction_id"] = o.Token, ["auth_code"] = ok ? o.Token : "",
+                            ["req_card_number"] = "xxxxxxxxxxxx" + (form["card_number"] ?? "0000")[^4..], ["req_bill_to_forename"] = form["bill_to_forename"], ["req_bill_to_surname"] = form["bill_to_surname"],
+                        };
+                        reply["signed_field_names"] = string.Join(",", reply.Keys) + ",signed_field_names";
+                        reply["signature"] = Convert.ToBase64String(HMACSHA256.HashData(Encoding.UTF8.GetBytes(props["-SECRETKEY"]), Encoding.UTF8.GetBytes(string.Join(",", reply.Select(x => x.Key + "=" + x.Value)))));
+                        return (200, Html, "<html><body><form method=\"post\">" + string.Concat(reply.Select(x => $"<input type=\"hidden\" name=\"{x.Key}\" value=\"{HttpUtility.HtmlAttributeEncode(x.Value)}\"/>")) + "</form></body></html>");
+                    }
+                    var basic = "Basic " + Convert.ToBase64String(Encoding.Latin1.GetBytes(props["-ADMIN_USERNAME"] + ":" + props["-ADMIN_PASSWORD"]));
+                    if (headers["Authorization"] != basic) return (401, Text, "unauthorized");
+                    var q = find(form["merchantReferenceNumber"]);
+                    const string ns = "https://ebctest.cybersource.com/ebctest/reports/dtd/tdr_1_8.dtd";
+                    var approved = q != null && s.Billing.IsApproved(q.Id);
+                    var data = q == null ? "" : $"<PaymentData><ProcessorResponseCode>{(approved ? "00" : "05")}</ProcessorResponseCode><EventType>{(approved ? "PAYMENT" : "DECLINED")}</EventType><Amount>{q.Amount}</Amount><AuthorizationCode>{(approved ? q.Token : "")}</AuthorizationCode></PaymentData>";
+                    return (200, "text/xml; charset=utf-8", $"<Report xmlns=\"{ns}\" MerchantID=\"{form["merchantID"]}\"><Requests><Request MerchantReferenceNumber=\"{q?.Id}\">{data}</Request></Requests></Report>");
+                }
+                case "flutterwave":
+                {
+                    // Flutterwave v2: fields come TripleDES-encrypted with the API key; every card is declined unless approved.
+                    var key = props["-api_key"];
+                    string dec(string x) => string.IsNullOrEmpty(x) ? x : Encoding.UTF8.GetString(TripleDes(key).DecryptEcb(Convert.FromBase64String(x), PaddingMode.PKCS7));
+                    object answer(string code, string message, Order o) => new { status = "success", data = new { responsecode = code, responsemessage = message, transactionreference = o?.Token, responsetoken = o?.Token } };
+                    if (action == "tokenize")
+                        return (200, Json, JsonSerializer.Serialize(answer("00", "Successful", add(Guid.NewGuid().ToString("N"), "0", "token"))));
+                    if (action == "charge")
+                    {
+                        var o = add(dec(f("custid")), dec(f("amount")), "card");
+                        return (200, Json, JsonSerializer.Serialize(s.Billing.IsApproved(o.Id) ? answer("00", "Approved", o) : answer("2", "Declined by the card issuer", o)));
+                    }
+                    var q = find(dec(f("data")) ?? f("transactionreference"));
+                    return (200, Json, JsonSerializer.Serialize(q == null ? answer("RR-RR", "Transaction not found", null) : s.Billing.IsApproved(q.Id) ? answer("00", "Approved", q) : answer("2", "Declined by the card issuer", q)));
+                }
                 default:
-                    // Card gateways (Flutterwave, HBL, RenroVik's server side): every charge is declined and every status
-                    // query answers declined unless the order was approved by a test.
-                    var order = f("orderId") ?? f("txRef") ?? f("tran_id") ?? f("reference_number") ?? "";
-                    var ok = s.Billing.IsApproved(order);
-                    return (200, Json, JsonSerializer.Serialize(new { status = ok ? "success" : "declined", orderId = order, responseCode = ok ? "00" : "05", responseMessage = ok ? "Approved" : "Declined by the card issuer" }));
+                {
+                    // RenroVik's server side: a session for the payment page; validation and status answer FAILED
+                    // unless a test approved the order.
+                    if (action == "charge")
+                    {
+                        var o = add(form["tran_id"], form["total_amount"] ?? form["amount"], "card");
+                        return (200, Json, JsonSerializer.Serialize(new { status = "SUCCESS", sessionkey = o.Token, GatewayPageURL = $"{Server.BaseUrl}pay/{gateway}/page?session={o.Token}" }));
+                    }
+                    var q = find(form["tran_id"] ?? form["val_id"]);
+                    var item = q == null ? "" : $"<status>{(s.Billing.IsApproved(q.Id) ? "VALID" : "FAILED")}</status><tran_id>{q.Id}</tran_id><val_id>{q.Token}</val_id><amount>{q.Amount}</amount>";
+                    return (200, "text/xml; charset=utf-8", action == "verify"
+                        ? $"<RenroVikValidation>{(q == null ? "<status>INVALID_TRANSACTION</status>" : item)}</RenroVikValidation>"
+                        : $"<RenroVikValidation><element>{(q == null ? "" : "<item>" + item + "</item>")}</element></RenroVikValidation>");
+                }
             }
+        }
+
+        static TripleDES TripleDes(string key)
+        {
+            var des = TripleDES.Create();
+            des.Key = MD5.HashData(Encoding.UTF8.GetBytes(key));
+            return des;
         }
 
         /// <summary>JazzCash's integrity hash: HMAC-SHA256 (key = salt) of "salt&amp;v1&amp;v2…" over the non-empty values in key order, upper-case hex.</summary>
