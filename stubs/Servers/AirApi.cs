@@ -267,6 +267,7 @@ namespace Servers
                         },
                     };
                 }).ToArray();
+                t.Tickets = new[] { new TicketDetails { TicketReference = $"{loc}{i + 1}", CouponDetails = t.CouponDetails } };
                 return t;
             }).ToArray();
             var total = tickets.SelectMany(t => t.CouponDetails).Sum(c => c.FareDetails.TotalFare);
@@ -361,11 +362,12 @@ namespace Servers
             pnr.TermsAndConditions = Terms(TermsAndConditionsPNRStages.PNR_Ticketed);
             pnr.ActionsAllowed = new[] { PNRActionsAllowed.EXCHANGE, PNRActionsAllowed.CANCEL_TICKETS };
             foreach (var a in pnr.PassengerTickets.SelectMany(t => t.CouponDetails).SelectMany(c => c.AncillaryItemSelections ?? new AncillaryItemSelection[0])) a.IsPaid = true;
-            foreach (var t in pnr.PassengerTickets.Where(t => t.Tickets == null))
+            foreach (var t in pnr.PassengerTickets.Where(t => t.Tickets[0].TicketNumber == null))
             {
                 t.DateOfIssue = Store.Day(DateTime.Today);
                 foreach (var c in t.CouponDetails.Where(c => c.Status == "RESERVED")) c.Status = "OK";
-                t.Tickets = new[] { new TicketDetails { TicketNumber = $"214{s.Next():D10}", TicketReference = t.CouponDetails[0].CouponReference[..^1], CouponDetails = t.CouponDetails } };
+                t.Tickets[0].TicketNumber = $"214{s.Next():D10}";
+                t.Tickets[0].CouponDetails = t.CouponDetails;
             }
         }
 
@@ -404,7 +406,7 @@ namespace Servers
             if (pnr == null) return Error<GetRefundDetailsRS>("302", "Reservation not found");
             var tickets = pnr.PassengerTickets.Select(t => new RefundTicketInformation
             {
-                TicketReference = t.Tickets?.FirstOrDefault()?.TicketReference ?? t.PassengerReference, CancelFee = CancelFee,
+                TicketReference = t.Tickets[0].TicketReference, CancelFee = CancelFee,
                 CouponReferences = Refundable(pnr, rq.CouponReferences).Where(c => t.CouponDetails.Contains(c)).Select(c => new RefundCouponInformation { CouponReference = c.CouponReference, RefundAmount = c.FareDetails.TotalFare }).ToArray(),
             }).Where(t => t.CouponReferences.Length > 0).ToArray();
             if (tickets.Length == 0) return Error<GetRefundDetailsRS>("340", "Nothing in this booking can be refunded");

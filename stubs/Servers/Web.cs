@@ -210,7 +210,9 @@ namespace Servers
         static TripleDES TripleDes(string key)
         {
             var des = TripleDES.Create();
-            des.Key = MD5.HashData(Encoding.UTF8.GetBytes(key));
+            var k = MD5.HashData(Encoding.UTF8.GetBytes(key));
+            des.Key = k.Concat(k.Take(8)).ToArray(); // two-key 3DES (K1 K2 K1), as the adapter's 16-byte key
+
             return des;
         }
 
