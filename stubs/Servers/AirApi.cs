@@ -139,11 +139,17 @@ namespace Servers
         public LowFareSearchRS LowFareSearch(LowFareSearchRQ rq)
         {
             var pax = rq.PaxTypes?.Length > 0 ? rq.PaxTypes : new[] { new PaxTypeCount { PaxCode = "ADT", PaxCount = 1 } };
-            var reference = s.NewKey();
+            // An exchange searches for the passengers of the booking's coupons being exchanged, and credits their fares.
+            var reference = rq.ReferencePNR?.PNRNumber == null ? null : s.Pnrs.GetValueOrDefault(rq.ReferencePNR.PNRNumber);
             var options = new List<OriginDestinationOptions>();
             for (int i = 0; i < rq.OriginDestinationInformation.Length; i++)
             {
                 var od = rq.OriginDestinationInformation[i];
+                var block = od.SegmentBlock > 0 ? (int)od.SegmentBlock : i + 1;
+                var credit = reference?.PassengerTickets.SelectMany(t => t.CouponDetails.Where(c => od.ExchangeFromCouponReferences?.Contains(c.CouponReference) == true)
+                    .Select(c => new ExchangeFromPaxTypeFare { PassengerCode = t.PaxType ?? "ADT", TotalFare = c.FareDetails.TotalFare, CurrencyCode = Currency })).ToArray();
+                if (credit?.Length > 0)
+                    pax = credit.GroupBy(c => c.PassengerCode).Select(g => new PaxTypeCount { PaxCode = g.Key, PaxCount = (uint)g.Count() }).ToArray();
                 var day = DateTime.Parse(od.DepartureDateTime).Date;
                 for (var d = day.AddDays(-rq.DaysBack); d <= day.AddDays(rq.DaysForward); d = d.AddDays(1))
                 {
@@ -153,23 +159,23 @@ namespace Servers
                         {
                             new PricedFlightSegmentsGroup
                             {
-                                FlightSegments = new[] { Segment(f.leg, f.dep, f.arr, i + 1, null) },
-                                FaresAvailable = s.Families.Select(fam => Quote(f.leg, f.dep, f.arr, i + 1, fam, pax)).ToArray(),
+                                FlightSegments = new[] { Segment(f.leg, f.dep, f.arr, block, null) },
+                                FaresAvailable = s.Families.Select(fam => Quote(f.leg, f.dep, f.arr, block, fam, pax, credit?.Length > 0 ? reference.PNRNumber : null, od.ExchangeFromCouponReferences)).ToArray(),
                             }
                         }
                     }).ToArray();
                     if (sets.Length > 0)
                         options.Add(new OriginDestinationOptions
                         {
-                            OriginCode = od.OriginCode, DestinationCode = od.DestinationCode, SegmentBlock = (uint)(i + 1),
-                            DepartureDateTime = Store.Day(d), DepartureDateFound = Store.Day(d), FlightSegmentSets = sets,
+                            OriginCode = od.OriginCode, DestinationCode = od.DestinationCode, SegmentBlock = (uint)block,
+                            DepartureDateTime = Store.Day(d), DepartureDateFound = Store.Day(d), FlightSegmentSets = sets, ExchangeFromPaxTypeFares = credit?.Length > 0 ? credit : null,
                         });
                 }
             }
-            return new LowFareSearchRS { Currency = Currency, FareSearchReference = reference, OriginDestinationOptions = options.ToArray(), ReferencePNR = rq.ReferencePNR };
+            return new LowFareSearchRS { Currency = Currency, FareSearchReference = s.NewKey(), OriginDestinationOptions = options.ToArray(), ReferencePNR = rq.ReferencePNR };
         }
 
-        FareDetails Quote(Store.Leg l, DateTime dep, DateTime arr, int block, Store.Family f, PaxTypeCount[] pax)
+        FareDetails Quote(Store.Leg l, DateTime dep, DateTime arr, int block, Store.Family f, PaxTypeCount[] pax, string exchangeFrom = null, string[] coupons = null)
         {
             var left = SeatsLeft(l, dep, f.Cabin);
             var fares = pax.Select(p => PaxFare(p.PaxCode, l.Fare, f)).ToArray(); // per person, one per passenger type
@@ -179,7 +185,7 @@ namespace Servers
                 SeatsAvailable = Math.Max(left, 0), PaxTypeFares = fares, TotalFare = pax.Zip(fares).Sum(x => x.First.PaxCount * x.Second.TotalFare),
                 ReservationStatusCode = left >= Seated(pax) ? FlightReservationStatusCode.AVAILABLE : FlightReservationStatusCode.SOLDOUT,
             };
-            s.Quotes[fare.FareReferenceCode] = new Store.Quote { Fare = fare, Segment = Segment(l, dep, arr, block, f.Booking), Cabin = f.Cabin, Pax = pax };
+            s.Quotes[fare.FareReferenceCode] = new Store.Quote { Fare = fare, Segment = Segment(l, dep, arr, block, f.Booking), Cabin = f.Cabin, Pax = pax, ExchangeFrom = exchangeFrom, ExchangeCoupons = coupons };
             return fare;
         }
 
@@ -246,7 +252,11 @@ namespace Servers
             var reference = s.Next().ToString();
             var segments = hold.Quotes.Select((q, j) => { var seg = q.Segment; seg.SegmentBlock = seg.SegmentBlock; return seg; }).ToArray();
             var international = segments.Any(x => s.City(x.OriginCode).Country != s.City(x.DestinationCode).Country);
-            var tickets = (rq.PassengersDetails ?? new PassengerDetails[0]).Select((p, i) =>
+            var old = hold.Quotes.Select(q => q.ExchangeFrom).FirstOrDefault(x => x != null) is string from ? s.Pnrs[from] : null;
+            var exchanged = old?.PassengerTickets.SelectMany(t => t.CouponDetails).Where(c => hold.Quotes.Any(q => q.ExchangeCoupons?.Contains(c.CouponReference) == true)).ToList();
+            var people = rq.PassengersDetails?.Length > 0 ? rq.PassengersDetails
+                : old?.PassengerTickets.Where(t => t.CouponDetails.Any(exchanged.Contains)).Select(t => Copy<PassengerDetails>(t)).ToArray() ?? new PassengerDetails[0];
+            var tickets = people.Select((p, i) =>
             {
                 var t = Copy<PassengerTicketDetails>(p);
                 t.PassengerReference = (i + 1).ToString();
@@ -270,11 +280,18 @@ namespace Servers
                 t.Tickets = new[] { new TicketDetails { TicketReference = $"{loc}{i + 1}", CouponDetails = t.CouponDetails } };
                 return t;
             }).ToArray();
-            var total = tickets.SelectMany(t => t.CouponDetails).Sum(c => c.FareDetails.TotalFare);
             var id = new PNRID { PNRNumber = loc, PNRReference = reference };
+            var total = tickets.SelectMany(t => t.CouponDetails).Sum(c => c.FareDetails.TotalFare);
+            if (old != null)
+            {
+                // The exchanged coupons' value is credited; what is left to pay is the difference, if any.
+                total = Math.Max(0, total - exchanged.Sum(c => c.FareDetails.TotalFare));
+                foreach (var c in exchanged) { c.Status = "EXCHANGED"; c.ActionsAllowed = new CouponActionsAllowed[0]; c.ExchangedToPNRs = new[] { id }; }
+            }
             var pnr = new PNRDisplayData
             {
                 PNRNumber = loc, PNRReference = reference, PNRStatus = PNRStatusType.Reserved, FlightSegments = segments, PassengerTickets = tickets,
+                ExchangedFromPNR = old == null ? null : new PNRID { PNRNumber = old.PNRNumber, PNRReference = old.PNRReference },
                 ReservationDateTime = Store.Time(DateTime.Now), ExpirationDateTime = Store.Time(DateTime.Now.AddHours(24)), IsInternationalItinerary = international,
                 SystemAirlineCode = s.Airline.Code, SystemAirlineName = s.Airline.Name, TermsAndConditions = Terms(TermsAndConditionsPNRStages.PNR_Reserved),
                 ActionsAllowed = new[] { PNRActionsAllowed.CANCEL_RESERVATION, PNRActionsAllowed.ISSUE_TICKETS, PNRActionsAllowed.ACCEPT_CREDIT_CARD, PNRActionsAllowed.ACCEPT_MFS_PAYMENT },
@@ -282,7 +299,7 @@ namespace Servers
                 {
                     new PNRPaymentDetails
                     {
-                        PaymentStatus = PaymentStatusType.Unpaid, PaymentRecID = s.Next(),
+                        PaymentStatus = total > 0 ? PaymentStatusType.Unpaid : PaymentStatusType.Paid, PaymentRecID = s.Next(),
                         LineItems = new[] { new PNRPaymentLineItems { PNRReference = id, Description = "Reservation", CurrencyCode = Currency, BaseFare = total, TotalFare = total } },
                         Payments = new[] { new PNRPaymentMethodDetails { Amount = total, CurrencyCode = Currency } },
                     }

@@ -69,7 +69,7 @@ namespace Servers
         readonly Random random = new();
         int sequence = 1000;
 
-        public class Quote { public FareDetails Fare; public FlightSegment Segment; public string Cabin; public PaxTypeCount[] Pax; }
+        public class Quote { public FareDetails Fare; public FlightSegment Segment; public string Cabin; public PaxTypeCount[] Pax; public string ExchangeFrom; public string[] ExchangeCoupons; }
         public class Hold { public string Reference; public Quote[] Quotes; public int Seats; }
         public class Payment { public string Reference; public string Pnr; public string OrderId; public string Gateway; public decimal Amount; public Melmelor.CCGateway.API.CCStatus Status; }
 
