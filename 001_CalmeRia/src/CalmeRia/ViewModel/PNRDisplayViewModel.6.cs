@@ -1,10 +1,8 @@
 namespace CalmeRia.ViewModel
 {
     using CalmeRia.Base;
-    using CalmeRia.Domain.AvailableFlightsSelection.ViewModels;
     using CalmeRia.Domain.FlightSegment;
     using CalmeRia.Domain.PNRDisplay.ViewModels;
-    using CalmeRia.Globals;
     using CalmeRia.Model;
     using System;
 	using System.Collections;
@@ -26,8 +24,6 @@ namespace CalmeRia.ViewModel
     using CalmeRia.Validation;
     using AirClient;
     using AirClient.Utilities;
-    using CalmeRia.Resx;
-    using MB9.Standard;
     using AldaZo;
 
 	public partial class PNRDisplayViewModel : BaseViewModel
@@ -469,7 +465,7 @@ namespace CalmeRia.ViewModel
 				if (gatewayInfo is not null)
 				{
 					var gateway = new Gateway() { GatewayInfo = gatewayInfo };
-					var gatewayService = new GatewayService(gateway, PNRData, new CCUserData(), Total, isNevis: false);
+					var gatewayService = new GatewayService(gateway, PNRData, new CCUserData(), Total, isExchange: false);
 
 					try
 					{

@@ -7,7 +7,6 @@ using System.Windows.Input;
 using AirClient;
 using AirClient.Utilities;
 
-using CalmeRia.AncillaryItems;
 using CalmeRia.Base;
 using CalmeRia.Domain.FlightSegment;
 using CalmeRia.Model;
@@ -1003,11 +1002,11 @@ public class SeatMapViewModel : BaseViewModel
     /// </summary>
     /// <param name="coupon"></param>
     /// <returns></returns>
-    private bool CouponCanBeModifiedForSeat(TicketCouponDetails coupon) => coupon?.Status.Equals("OK") == true || coupon?.Status.Equals("WAITLISTOK") ?? false;
+    private bool CouponCanBeModifiedForSeat(TicketCouponDetails coupon) => coupon?.Status.Equals("OK") == true || (coupon?.Status.Equals("WAITLISTOK") ?? false);
     /// <summary>
     /// Extras accept every status that seats accept, plus WAITLIST.
     /// </summary>
-    private bool CouponCanBeModifiedForAncillary(TicketCouponDetails coupon) => CouponCanBeModifiedForSeat(coupon) || coupon?.Status.Equals("WAITLIST") ?? false;
+    private bool CouponCanBeModifiedForAncillary(TicketCouponDetails coupon) => CouponCanBeModifiedForSeat(coupon) || (coupon?.Status.Equals("WAITLIST") ?? false);
     /// <summary>
     /// Loads the bookable extras for one segment. The segment number must exist in
     /// FlightSegmentsList, or currentSegment is null and the query throws. selectedCategory picks
