@@ -50,18 +50,23 @@ namespace Xamarin.CommunityToolkit.UI.Views
                 Children.Remove(old);
                 if (header) old.GestureRecognizers.Remove(headerTap);
             }
-            if (now != null)
+            if (now != null && header)
             {
-                Children.Insert(header ? 0 : Children.Count, now);
-                if (header) now.GestureRecognizers.Add(headerTap);
+                Children.Insert(0, now);
+                now.GestureRecognizers.Add(headerTap);
             }
             ShowContent();
         }
 
+        // The content is in the layout only while expanded.
         void ShowContent()
         {
-            if (Content != null)
-                Content.IsVisible = IsExpanded;
+            if (Content == null)
+                return;
+            if (!IsExpanded)
+                Children.Remove(Content);
+            else if (!Children.Contains(Content))
+                Children.Add(Content);
         }
 
         void OnHeaderTapped()
