@@ -347,7 +347,7 @@ namespace CalmeRia.ViewModel
                 if (result.MemberData != null)
                     result.MemberData.SaveMemberDataPreferences();
 
-                await result.Token.SaveUserSavedTokenAsync();
+                await MemberDataHelper.SaveUserSavedTokenAsync(result.Token);
 
                 await Shell.Current.DisplayAlert("Success", "Contact info updated successfully", "Ok");
                 await Shell.Current.Navigation.PopAsync();

@@ -240,7 +240,7 @@ namespace CalmeRia.ViewModel
                                 // behind once the user chooses to start a new payment.
                                 if (previousPendingPayment.Status.Equals("pending", StringComparison.InvariantCultureIgnoreCase))
                                 {
-                                    var gatewayInfo = await RequestGatewayInfoAsync(previousPendingPayment.CCGatewayName);
+                                    var gatewayInfo = await LookupThisPaymentGoesToGateway(previousPendingPayment.CCGatewayName);
                                     var gatewayService = new GatewayService(gatewayInfo, PNRData, new CCUserData(), Total, false);
                                     try
                                     {
@@ -479,7 +479,7 @@ namespace CalmeRia.ViewModel
                 pax.IsNationalCitizen = NationalCitizensOnly;
             }
 
-            var vm = new ItineraryViewModel(passengers: PassengerInfoList.ToList(), pnr: PNRData, nationalCitizensOnly: NationalCitizensOnly, isModify: true);
+            var vm = new ItineraryViewModel(passengers: PassengerInfoList.ToList(), pnr: PNRData, nationalCitizensOnly: NationalCitizensOnly, isUpdate: true);
             await Shell.Current.Navigation.PushAsync(new PassengerInfoPage
             {
                 UpdateMode = true,

@@ -277,9 +277,9 @@ namespace CalmeRia.ViewModel
                                                                                .FirstOrDefault();
                 if (validityPeriod != null)
                 {
-                    ruleSegment.expiration = validityPeriod.ExpirationUTC;
-                    ruleSegment.exchangeFrom = validityPeriod.ExchangeFromUTC;
-                    ruleSegment.exchangeThru = validityPeriod.ExchangeThruUTC;
+                    ruleSegment.expiration = validityPeriod.ExpirationUTC.GetDate();
+                    ruleSegment.exchangeFrom = validityPeriod.ExchangeFromUTC.GetDate();
+                    ruleSegment.exchangeThru = validityPeriod.ExchangeThruUTC.GetDate();
 
                     // The exchange window is shown only when both ends are present.
                     if (ruleSegment.exchangeFrom != null && ruleSegment.exchangeThru != null)

@@ -461,7 +461,7 @@ namespace CalmeRia.ViewModel
 			// positive amount.
 			if (paymentDetails is not null || (ccgatewayname is not null && orderid is not null && amount > 0.0))
 			{
-				var gatewayInfo = await RequestGatewayInfoAsync(ccgatewayname);
+				var gatewayInfo = await LookupThisPaymentGoesToGateway(ccgatewayname);
 				if (gatewayInfo is not null)
 				{
 					var gateway = new Gateway() { GatewayInfo = gatewayInfo };

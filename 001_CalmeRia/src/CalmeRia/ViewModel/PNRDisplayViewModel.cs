@@ -467,9 +467,9 @@ namespace CalmeRia.ViewModel
 				.AddAssociatedPNR(PNRData.SplitFromPNR, BookingType.SplitFrom)
 				.AddAssociatedPNR(PNRData.SplitToPNRs, BookingType.SplitTo)
 				.AddAssociatedPNR(PNRData.ExchangedFromPNR,
-					PNRStatus.Equals(PNRStatusType.Ticketed) ? BookingType.Doc : BookingType.Exchange)
+					PNRStatus.Equals(PNRStatusType.Ticketed) ? BookingType.ExchangeFrom : BookingType.eTicket)
 				.AddAssociatedPNR(exchangedPnrs,
-					(CouponStatuses?.Any(c => c?.ToUpper() == "EXCHANGED") ?? false) ? BookingType.Exchange : BookingType.Normal)
+					(CouponStatuses?.Any(c => c?.ToUpper() == "EXCHANGED") ?? false) ? BookingType.ExchangeTo : BookingType.Reservation)
 				.GetTransactionsByAssociatedType(PNRData.PaymentDetails);
 		}
 
