@@ -8,7 +8,7 @@ using Xamarin.Forms;
 using Melmelor.Air.API;
 using Melmelor.Air.API.Client;
 using Melmelor.CCGateway.API;
-using Melmelor.CCGateway.API.CCGatewayClient;
+using static Melmelor.CCGateway.API.CCGatewayClient;
 using CalmeRia;
 using CalmeRia.Model;
 using CalmeRia.Utils;
@@ -69,7 +69,7 @@ namespace CalmeRia.Services
         /// Returns false on backend errors or any exception and never throws. transactionId is not
         /// used here.
         /// </summary>
-        public async Task<bool> RecordPendingTransactionAsync(string orderId, string transactionId)
+        public async Task<bool> RecordPendingTransactionAsync(string orderId, string transactionId = null)
         {
             try
             {
