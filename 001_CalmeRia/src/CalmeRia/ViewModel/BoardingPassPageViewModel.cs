@@ -21,6 +21,7 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Melmelor.Air.API;
 using Melmelor.Air.API.Client;
+using City = CalmeRia.Model.City;
 
 namespace CalmeRia.ViewModel
 {

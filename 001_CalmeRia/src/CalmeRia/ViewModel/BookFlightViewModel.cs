@@ -19,6 +19,7 @@ using Melmelor.Air.API;
 using Melmelor.Air.API.Client;
 using CalmeRia.Utils;
 using CalmeRia.Database;
+using City = CalmeRia.Model.City;
 
 namespace CalmeRia.ViewModel
 {

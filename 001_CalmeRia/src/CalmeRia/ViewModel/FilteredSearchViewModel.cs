@@ -3,6 +3,7 @@ using CalmeRia.Model;
 using CalmeRia.CustomControl;
 using Xamarin.Forms;
 using Melmelor.Air.API.Client;
+using City = CalmeRia.Model.City;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

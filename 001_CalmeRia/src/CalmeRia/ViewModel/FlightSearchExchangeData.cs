@@ -59,7 +59,7 @@ namespace CalmeRia.ViewModel
                     {
                         PNRNumber = pnrData.PNRNumber,
                         PNRReference = pnrData.PNRReference,
-                        ChangeType = EvenExchange ? PNRChangeType.Change : PNRChangeType.Exchange
+                        ChangeType = EvenExchange ? PNRChangeType.ItineraryEvenExchange : PNRChangeType.ItineraryExchange
                     },
                     OriginDestinationInformation = odis.ToArray(),
                     DaysBack = 1,

@@ -560,9 +560,9 @@ namespace CalmeRia.ViewModel
             return Extensions.LoadBase(new PNRTermsAndConditionsRQ()
             {
                 PNRStage = TermsAndConditionsPNRStages.PreReservation,
-                TripType = Itinerary.SelectedSegments.Count() == 1 ? TermsAndConditionsTripTypes.OneWay
-                         : Itinerary.SelectedSegments.Count() == 2 ? TermsAndConditionsTripTypes.RoundTrip
-                         : TermsAndConditionsTripTypes.Other,
+                TripType = Itinerary.SelectedSegments.Count() == 1 ? TermsAndConditionsTripTypes.Oneway
+                         : Itinerary.SelectedSegments.Count() == 2 ? TermsAndConditionsTripTypes.Roundtrip
+                         : TermsAndConditionsTripTypes.MultiCity,
                 IsInternational = false,
                 MethodOfPayment = TermsAndConditionsMethodsOfPayment.Any,
                 DepartureDateTime = Itinerary.SelectedSegments.First().DepartureDate

@@ -19,6 +19,7 @@ namespace CalmeRia.ViewModel
 
     using Melmelor.Air.API;
     using Melmelor.Air.API.Client;
+    using City = CalmeRia.Model.City;
     using Melmelor.CCGateway.API;
     using CalmeRia.Utils;
     using CalmeRia.Validation;

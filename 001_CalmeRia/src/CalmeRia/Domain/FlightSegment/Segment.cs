@@ -4,6 +4,7 @@ namespace CalmeRia.Domain.FlightSegment
     using System.Linq;
     using CalmeRia.Model;
     using Melmelor.Air.API.Client;
+    using City = CalmeRia.Model.City;
 
     /// <summary>
     /// Display model for one flight leg, built from booking-service segment data through the
