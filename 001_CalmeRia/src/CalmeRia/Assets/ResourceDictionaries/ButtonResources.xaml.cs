@@ -3,6 +3,7 @@ using Xamarin.Forms.Xaml;
 
 namespace CalmeRia.Assets.ResourceDictionaries
 {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ButtonResources : ResourceDictionary
     {
         public ButtonResources()
