@@ -6,7 +6,7 @@ using System.Windows.Input;
 using CalmeRia.CustomControl.Effects;
 using CalmeRia.Model;
 using CalmeRia.Utils;
-using CalmeRia.View;
+using CalmeRia.Views;
 using CalmeRia.ViewModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
