@@ -54,7 +54,7 @@ namespace Android.App
 
         public virtual void FinishAffinity() => Console.WriteLine("[activity] " + GetType().Name + " finished with its task");
 
-        protected virtual void OnCreate(Android.OS.Bundle savedInstanceState) { }
+        protected internal virtual void OnCreate(Android.OS.Bundle savedInstanceState) { }
 
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults) { }
 
@@ -62,6 +62,12 @@ namespace Android.App
         {
             public Display DefaultDisplay { get; } = new Display();
         }
+    }
+
+    // What the system uses to start an activity: the host starts MainActivity through it, as the phone does.
+    public class Instrumentation : Java.Lang.Object
+    {
+        public virtual void CallActivityOnCreate(Activity activity, Android.OS.Bundle icicle) => activity.OnCreate(icicle);
     }
 
     public class Application : ContextWrapper

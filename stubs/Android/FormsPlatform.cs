@@ -1,7 +1,6 @@
 // Stands in for Xamarin.Forms.Platform.Android (FormsAppCompatActivity, Forms.Init, ExportRenderer, the renderer
-// and effect base classes 002 derives from, ColorExtensions) and for the Android start-up calls of
-// Xamarin.Essentials (Platform), FFImageLoading (CachedImageRenderer.Init) and the HtmlLabel plugin
-// (HtmlLabelRenderer.Initialize). Headless: Forms.Init gives Xamarin.Forms platform services with no screen
+// and effect base classes 002 derives from, ColorExtensions) and for the Android half of Xamarin.Essentials
+// (Platform: the current activity). Headless: Forms.Init gives Xamarin.Forms platform services with no screen
 // (main-thread work runs at once on the calling thread, timers and the animation ticker run on the thread pool),
 // and LoadApplication starts the app. Renderers are registered but never made: there is nothing to draw on.
 using System;
@@ -56,7 +55,7 @@ namespace Xamarin.Forms.Platform.Android
         public static int TabLayoutResource { get; set; }
         public static int ToolbarResource { get; set; }
 
-        protected override void OnCreate(global::Android.OS.Bundle savedInstanceState) => base.OnCreate(savedInstanceState);
+        protected internal override void OnCreate(global::Android.OS.Bundle savedInstanceState) => base.OnCreate(savedInstanceState);
 
         protected void LoadApplication(Application application)
         {
@@ -264,23 +263,5 @@ namespace Xamarin.Essentials
 
         // Permissions are answered at once on the headless phone; there is no request to complete.
         public static void OnRequestPermissionsResult(int requestCode, string[] permissions, global::Android.Content.PM.Permission[] grantResults) { }
-    }
-}
-
-namespace FFImageLoading.Forms.Platform
-{
-    public class CachedImageRenderer
-    {
-        // Images are never drawn headless; the renderer has nothing to set up.
-        public static void Init(bool? enableFastRenderer) { }
-    }
-}
-
-namespace LabelHtml.Forms.Plugin.Droid
-{
-    public class HtmlLabelRenderer
-    {
-        // HTML labels are never drawn headless; the renderer has nothing to set up.
-        public static void Initialize() { }
     }
 }
