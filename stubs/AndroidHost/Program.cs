@@ -1,11 +1,15 @@
-// The start of the app on this machine, doing the phone's part and no more: it creates MainActivity and runs its
-// OnCreate (which loads new App()), then shows the current page as text and takes the user's commands from standard
+// The start of the app on this machine, doing the phone's part and no more: it starts the airline's servers
+// (stubs/Servers) in this process at the port config.xml names, creates MainActivity and runs its OnCreate (which
+// loads new App()), then shows the current page as text and takes the user's commands from standard
 // input, so a person or a script can use the app. What the app hands to the phone (browser and launcher requests,
 // intents, toasts) is printed by the Android and Essentials stand-ins as it happens.
 using System;
+using System.IO;
 using System.Threading;
+using System.Xml.Linq;
 using Android.App;
 using CalmeRia.Droid;
+using Servers;
 
 namespace AndroidHost
 {
@@ -16,6 +20,8 @@ namespace AndroidHost
         static void Main()
         {
             SynchronizationContext.SetSynchronizationContext(new SynchronizationContext()); // as on the phone's main thread
+            string address = XElement.Load(Path.Combine(AppContext.BaseDirectory, "Assets", "config.xml")).Element("ServiceAddress").Value;
+            Server.Start(new Uri("http://" + address).Port);
             var screen = new Screen(); // listens for alerts before the app can raise any
             new Instrumentation().CallActivityOnCreate(new MainActivity(), null);
             Console.WriteLine(Help);
