@@ -64,12 +64,6 @@ namespace Android.App
         }
     }
 
-    // What the system uses to start an activity: the host starts MainActivity through it, as the phone does.
-    public class Instrumentation : Java.Lang.Object
-    {
-        public virtual void CallActivityOnCreate(Activity activity, Android.OS.Bundle icicle) => activity.OnCreate(icicle);
-    }
-
     public class Application : ContextWrapper
     {
         Application() : base(null) { }

@@ -61,6 +61,7 @@ namespace Xamarin.Essentials
     }
 
     public enum BrowserLaunchMode { SystemPreferred, External }
+    public enum BrowserTitleMode { Default, Show, Hide }
 
     public static class Browser
     {

@@ -11,7 +11,7 @@ using Xamarin.Forms.Platform.Android;
 using Color = Android.Graphics.Color;
 using View = Android.Views.View;
 
-[assembly: ExportEffect(typeof(CalmeRia.Droid.CustomControl.Effects.RoundedBoxViewEffect), nameof(CalmeRia.CustomControl.RoundedBoxViewEffect))]
+[assembly: ExportEffect(typeof(CalmeRia.Droid.CustomControl.Effects.RoundedBoxViewEffect), nameof(CalmeRia.CustomControl.Effects.RoundedBoxViewEffect))]
 namespace CalmeRia.Droid.CustomControl.Effects
 {
     class RoundedBoxViewEffect : PlatformEffect
@@ -47,7 +47,7 @@ namespace CalmeRia.Droid.CustomControl.Effects
         {
             // Only a change to CornerRadius rebuilds the provider. Other property changes leave
             // the outline as it is.
-            if (args.PropertyName == CalmeRia.CustomControl.RoundedBoxViewEffect.CornerRadiusProperty.PropertyName)
+            if (args.PropertyName == CalmeRia.CustomControl.Effects.RoundedBoxViewEffect.CornerRadiusProperty.PropertyName)
             {
                 SetCornerRadius();
             }
@@ -65,7 +65,7 @@ namespace CalmeRia.Droid.CustomControl.Effects
         {
             // The radius is given in device-independent units and converted to pixels. For
             // example, 8 × density 2.75 = 22 px.
-            double cornerRadius = CalmeRia.CustomControl.RoundedBoxViewEffect.GetCornerRadius(Element) * GetDensity();
+            double cornerRadius = CalmeRia.CustomControl.Effects.RoundedBoxViewEffect.GetCornerRadius(Element) * GetDensity();
             Container.OutlineProvider = new RoundedOutlineProvider((float)cornerRadius);
         }
 

@@ -36,16 +36,7 @@ namespace CalmeRia.CustomControl.Effects
                 return;
 
             e.Cancel = true;
-            await Browser.OpenAsync(e.Url, new BrowserLaunchOptions
-            {
-                LaunchMode = LaunchMode,
-                TitleMode = TitleMode,
-                PreferredToolbarColor = ToSystem(ToolbarBackgroundColor),
-                PreferredControlColor = ToSystem(ToolbarForegroundColor)
-            });
+            await Browser.OpenAsync(e.Url, LaunchMode);
         }
-
-        static System.Drawing.Color ToSystem(Color color) =>
-            System.Drawing.Color.FromArgb((int)(color.A * 255), (int)(color.R * 255), (int)(color.G * 255), (int)(color.B * 255));
     }
 }
