@@ -19,6 +19,7 @@ namespace CalmeRia.ViewModel
 
     using Melmelor.Air.API;
     using Melmelor.Air.API.Client;
+    using City = CalmeRia.Model.City;
     using Melmelor.CCGateway.API;
     using CalmeRia.Utils;
     using CalmeRia.Validation;
@@ -461,7 +462,7 @@ namespace CalmeRia.ViewModel
 			// positive amount.
 			if (paymentDetails is not null || (ccgatewayname is not null && orderid is not null && amount > 0.0))
 			{
-				var gatewayInfo = await RequestGatewayInfoAsync(ccgatewayname);
+				var gatewayInfo = await LookupThisPaymentGoesToGateway(ccgatewayname);
 				if (gatewayInfo is not null)
 				{
 					var gateway = new Gateway() { GatewayInfo = gatewayInfo };
