@@ -87,7 +87,7 @@ namespace Servers
 
         public ConvenienceFeesRS ConvenienceFees(ConvenienceFeesRQ rq) => new ConvenienceFeesRS
         {
-            ConvenienceFees = s.Fees.Select(f => new ConvenienceFee { CCGatewayName = f.Gateway, IsPercent = f.Percent, Amount = f.Amount, MethodOfPayment = f.Mop, CurrencyCode = Currency, EffectiveFromDate = DateTime.Today.AddYears(-1) }).ToArray()
+            ConvenienceFees = s.Fees.Select(f => new ConvenienceFee { CCGatewayName = f.Gateway, IsPercent = f.Percent, Amount = f.Amount, MethodOfPayment = f.Mop, SalesChannel = f.Channel, CurrencyCode = Currency, EffectiveFromDate = DateTime.Today.AddYears(-1) }).ToArray()
         };
 
         public FareFamiliesRS FareFamilies(FareFamiliesRQ rq) => new FareFamiliesRS
