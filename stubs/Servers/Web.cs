@@ -65,7 +65,7 @@ namespace Servers
                     return (200, Json, JsonSerializer.Serialize(s.MediaItems.Where(m => m.Group == group[0]).Select(m => new
                     {
                         Guid = m.Guid, MediaGuid = m.Guid, AssetGuid = m.Asset, Title = m.Title, Subtitle = m.Subtitle, ContentSection = m.Button, FileExtension = m.Ext,
-                        TargetURL = m.Target, StyleSection = m.Style, IsTestMediaAsset = false, CSSClass = group.Length > 1 ? group[1] : null,
+                        TargetURL = m.Target.Replace("{site}", Server.BaseUrl), StyleSection = m.Style, IsTestMediaAsset = false, CSSClass = group.Length > 1 ? group[1] : null,
                     })));
                 }
                 if (method == "GET" && seg[0] == "web")
