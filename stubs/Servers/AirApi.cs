@@ -712,9 +712,9 @@ namespace Servers
         {
             MemberID = m.Id, MemberEmail = m.Email, MilesBalance = m.Miles, TierMilesBalance = m.TierMiles,
             AccountData = new AccountData { ID = m.Id, CardStatus = m.Tier, TierCode = m.Tier, MemberSinceDate = DateTime.Today.AddYears(-2), LastLoginDate = DateTime.Now },
-            ContactData = new ContactData { Title = m.Title, FirstName = m.First, LastName = m.Last, Email = m.Email, CountryCode = m.Country, PhoneCountryCode = m.PhoneCc, Phone = m.Phone, PhoneTypeCode = "M" },
-            DocumentData = new DocumentData { DateOfBirth = string.IsNullOrEmpty(m.Dob) ? null : DateTime.Parse(m.Dob), Nationality = m.Country },
-            PreferencesData = new PreferenceData { ReceiveNews = false },
+            ContactData = m.Contact ?? new ContactData { Title = m.Title, FirstName = m.First, LastName = m.Last, Email = m.Email, CountryCode = m.Country, PhoneCountryCode = m.PhoneCc, Phone = m.Phone, PhoneTypeCode = "M" },
+            DocumentData = m.Documents ?? new DocumentData { DateOfBirth = string.IsNullOrEmpty(m.Dob) ? null : DateTime.Parse(m.Dob), Nationality = m.Country },
+            PreferencesData = new PreferenceData { ReceiveNews = m.News },
             PaymentOptions = s.Cards.GetValueOrDefault(m.Id)?.ToArray() ?? new PaymentOptionData[0],
             Transactions = Transactions(m.Id, null, null),
             UpcomingTravelData = s.Pnrs.Values.Where(p => p.PNRStatus == PNRStatusType.Ticketed || p.PNRStatus == PNRStatusType.Reserved)
@@ -752,6 +752,7 @@ namespace Servers
             {
                 Id = s.Members.Max(m => m.Id) + 1, Password = rq.Password, Title = c.Title, First = c.FirstName, Last = c.LastName, Email = c.Email, Country = c.CountryCode,
                 PhoneCc = c.PhoneCountryCode, Phone = c.Phone, Dob = rq.DocumentData?.DateOfBirth?.ToString("yyyy-MM-dd"), Tier = "BLUE",
+                Contact = c, Documents = rq.DocumentData,
             };
             s.Members.Add(member);
             return new ClubMemberCreateRS { MemberData = Data(member) };
@@ -767,11 +768,10 @@ namespace Servers
             {
                 m.Title = c.Title ?? m.Title; m.First = c.FirstName ?? m.First; m.Last = c.LastName ?? m.Last; m.Email = c.Email ?? m.Email;
                 m.Country = c.CountryCode ?? m.Country; m.PhoneCc = c.PhoneCountryCode ?? m.PhoneCc; m.Phone = c.Phone ?? m.Phone;
+                m.Contact = c;
             }
-            if (rq.DocumentData?.DateOfBirth is DateTime dob) m.Dob = dob.ToString("yyyy-MM-dd");
-            var data = Data(m);
-            if (rq.DocumentData != null) data.DocumentData = rq.DocumentData;
-            return new ClubMemberUpdateRS { MemberData = data, Token = string.IsNullOrEmpty(rq.Token) ? Token(m) : rq.Token };
+            if (rq.DocumentData != null) m.Documents = rq.DocumentData;
+            return new ClubMemberUpdateRS { MemberData = Data(m), Token = string.IsNullOrEmpty(rq.Token) ? Token(m) : rq.Token };
         }
 
         public ClubMemberChangePasswordRS ClubMemberChangePassword(ClubMemberChangePasswordRQ rq)
