@@ -125,13 +125,14 @@ namespace Servers
 
         static int Seated(PaxTypeCount[] pax) => (int)pax.Where(p => p.PaxCode != "INF").Sum(p => p.PaxCount);
 
-        PaxTypeFare PaxFare(string code, decimal legFare, Store.Family f)
+        PaxTypeFare PaxFare(string code, decimal legFare, Store.Family f, decimal discount = 0)
         {
-            var baseFare = Math.Round(legFare * f.Factor * s.PaxFactors.GetValueOrDefault(code, 1m));
+            var fullFare = Math.Round(legFare * f.Factor * s.PaxFactors.GetValueOrDefault(code, 1m));
+            var baseFare = Math.Round(fullFare * (100 - discount) / 100);
             var tax = Math.Round(baseFare * s.TaxRate);
             return new PaxTypeFare
             {
-                PassengerCode = code, CurrencyCode = Currency, BaseFare = baseFare, BaseFarePreDiscount = baseFare, TotalTaxes = tax, TotalFare = baseFare + tax,
+                PassengerCode = code, CurrencyCode = Currency, BaseFare = baseFare, BaseFarePreDiscount = fullFare, TotalTaxes = tax, TotalFare = baseFare + tax,
                 FareBasisCode = f.Booking + f.Code,
             };
         }
@@ -139,6 +140,10 @@ namespace Servers
         public LowFareSearchRS LowFareSearch(LowFareSearchRQ rq)
         {
             var pax = rq.PaxTypes?.Length > 0 ? rq.PaxTypes : new[] { new PaxTypeCount { PaxCode = "ADT", PaxCount = 1 } };
+            var promo = rq.PromoCode?.Trim().ToUpperInvariant();
+            decimal discount = 0;
+            if (!string.IsNullOrEmpty(promo) && !s.PromoCodes.TryGetValue(promo, out discount))
+                return Error<LowFareSearchRS>("320", "PROMO CODE INVALID");
             // An exchange searches for the passengers of the booking's coupons being exchanged, and credits their fares.
             var reference = rq.ReferencePNR?.PNRNumber == null ? null : s.Pnrs.GetValueOrDefault(rq.ReferencePNR.PNRNumber);
             var options = new List<OriginDestinationOptions>();
@@ -160,7 +165,7 @@ namespace Servers
                             new PricedFlightSegmentsGroup
                             {
                                 FlightSegments = new[] { Segment(f.leg, f.dep, f.arr, block, null) },
-                                FaresAvailable = s.Families.Select(fam => Quote(f.leg, f.dep, f.arr, block, fam, pax, credit?.Length > 0 ? reference.PNRNumber : null, od.ExchangeFromCouponReferences)).ToArray(),
+                                FaresAvailable = s.Families.Select(fam => Quote(f.leg, f.dep, f.arr, block, fam, pax, discount, credit?.Length > 0 ? reference.PNRNumber : null, od.ExchangeFromCouponReferences)).ToArray(),
                             }
                         }
                     }).ToArray();
@@ -172,20 +177,24 @@ namespace Servers
                         });
                 }
             }
-            return new LowFareSearchRS { Currency = Currency, FareSearchReference = s.NewKey(), OriginDestinationOptions = options.ToArray(), ReferencePNR = rq.ReferencePNR };
+            return new LowFareSearchRS
+            {
+                Currency = Currency, FareSearchReference = s.NewKey(), OriginDestinationOptions = options.ToArray(), ReferencePNR = rq.ReferencePNR,
+                DiscountCode = discount > 0 ? new DiscountCode { PromoCode = promo, Title = $"{discount}% off", Description = $"{discount}% off the base fare" } : null,
+            };
         }
 
-        FareDetails Quote(Store.Leg l, DateTime dep, DateTime arr, int block, Store.Family f, PaxTypeCount[] pax, string exchangeFrom = null, string[] coupons = null)
+        FareDetails Quote(Store.Leg l, DateTime dep, DateTime arr, int block, Store.Family f, PaxTypeCount[] pax, decimal discount, string exchangeFrom, string[] coupons)
         {
             var left = SeatsLeft(l, dep, f.Cabin);
-            var fares = pax.Select(p => PaxFare(p.PaxCode, l.Fare, f)).ToArray(); // per person, one per passenger type
+            var fares = pax.Select(p => PaxFare(p.PaxCode, l.Fare, f, discount)).ToArray(); // per person, one per passenger type
             var fare = new FareDetails
             {
                 FareReferenceCode = s.NewKey(), FamilyCode = f.Code, FamilyName = f.Name, CabinClass = f.Cabin, BookingCode = f.Booking,
                 SeatsAvailable = Math.Max(left, 0), PaxTypeFares = fares, TotalFare = pax.Zip(fares).Sum(x => x.First.PaxCount * x.Second.TotalFare),
                 ReservationStatusCode = left >= Seated(pax) ? FlightReservationStatusCode.AVAILABLE : FlightReservationStatusCode.SOLDOUT,
             };
-            s.Quotes[fare.FareReferenceCode] = new Store.Quote { Fare = fare, Segment = Segment(l, dep, arr, block, f.Booking), Cabin = f.Cabin, Pax = pax, ExchangeFrom = exchangeFrom, ExchangeCoupons = coupons };
+            s.Quotes[fare.FareReferenceCode] = new Store.Quote { Fare = fare, Segment = Segment(l, dep, arr, block, f.Booking), Cabin = f.Cabin, Pax = pax, Discount = discount, ExchangeFrom = exchangeFrom, ExchangeCoupons = coupons };
             return fare;
         }
 
@@ -263,7 +272,7 @@ namespace Servers
                 t.CouponDetails = hold.Quotes.Select((q, j) =>
                 {
                     var family = s.Families.First(f => f.Code == q.Fare.FamilyCode);
-                    var pf = PaxFare(p.PaxType ?? p.PaxCode ?? "ADT", s.Schedule.First(l => l.Flight == q.Segment.FlightNumber).Fare, family);
+                    var pf = PaxFare(p.PaxType ?? p.PaxCode ?? "ADT", s.Schedule.First(l => l.Flight == q.Segment.FlightNumber).Fare, family, q.Discount);
                     return new TicketCouponDetails
                     {
                         CouponReference = $"{loc}{i + 1}{j + 1}", CouponNumber = j + 1, SegmentNumber = j + 1, Status = "RESERVED",

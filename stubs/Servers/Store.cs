@@ -38,6 +38,7 @@ namespace Servers
         public Fee[] Fees { get; set; }
         public Family[] Families { get; set; }
         public decimal TaxRate { get; set; }
+        public Dictionary<string, decimal> PromoCodes { get; set; }
         public Dictionary<string, decimal> PaxFactors { get; set; }
         public int Weeks { get; set; }
         public Leg[] Schedule { get; set; }
@@ -70,7 +71,7 @@ namespace Servers
         readonly Random random = new();
         int sequence = 1000;
 
-        public class Quote { public FareDetails Fare; public FlightSegment Segment; public string Cabin; public PaxTypeCount[] Pax; public string ExchangeFrom; public string[] ExchangeCoupons; }
+        public class Quote { public FareDetails Fare; public FlightSegment Segment; public string Cabin; public PaxTypeCount[] Pax; public decimal Discount; public string ExchangeFrom; public string[] ExchangeCoupons; }
         public class Hold { public string Reference; public Quote[] Quotes; public int Seats; }
         public class Payment { public string Reference; public string Pnr; public string OrderId; public string Gateway; public decimal Amount; public Melmelor.CCGateway.API.CCStatus Status; }
 
