@@ -43,8 +43,15 @@ namespace Servers
                     string b64(string x) => Convert.ToBase64String(Encoding.UTF8.GetBytes(x)).TrimEnd('=').Replace('+', '-').Replace('/', '_');
                     var head = b64("{\"alg\":\"HS256\",\"typ\":\"JWT\"}");
                     var claims = b64(JsonSerializer.Serialize(new { iss = s.Airline.Code, typ = "savetowallet", payload = JsonNode.Parse(body) }));
-                    var sig = Convert.ToBase64String(HMACSHA256.HashData(Encoding.UTF8.GetBytes(auth), Encoding.UTF8.GetBytes(head + "." + claims))).TrimEnd('=').Replace('+', '-').Replace('/', '_');
-                    return (200, Text, $"{head}.{claims}.{sig}");
+                    return (200, Text, $"{head}.{claims}.{Sign(s, head + "." + claims)}");
+                }
+                if (method == "GET" && seg.Length >= 2 && path.StartsWith("wallet/google/save/"))
+                {
+                    // The "save to wallet" link the app opens: a pass signed by the insert route above is saved.
+                    var jwt = seg[^1].Split('.');
+                    return jwt.Length == 3 && Sign(s, jwt[0] + "." + jwt[1]) == jwt[2]
+                        ? (200, Html, $"<html><body><p>Boarding pass saved to your wallet.</p></body></html>")
+                        : (400, Html, "<html><body><p>This pass is not valid.</p></body></html>");
                 }
                 if (path.EndsWith(p.PasswordReset) && method == "POST")
                 {
@@ -73,6 +80,9 @@ namespace Servers
                 return (404, Text, "Not found: " + path);
             }
         }
+
+        static readonly byte[] walletKey = RandomNumberGenerator.GetBytes(32);
+        static string Sign(Store s, string data) => Convert.ToBase64String(HMACSHA256.HashData(walletKey, Encoding.UTF8.GetBytes(data))).TrimEnd('=').Replace('+', '-').Replace('/', '_');
 
         static string Articles(Store s, IEnumerable<Store.Article> articles) => JsonSerializer.Serialize(articles.OrderByDescending(a => a.Day).Select(a => new
         {
