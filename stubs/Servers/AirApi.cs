@@ -580,7 +580,6 @@ namespace Servers
             var q = rq.FlightQuery;
             var day = DateTime.TryParse(q.DepartureDate, out var d) ? d.Date : DateTime.Today;
             var flights = s.Flights(string.IsNullOrEmpty(q.OriginCode) ? null : q.OriginCode, string.IsNullOrEmpty(q.DestinationCode) ? null : q.DestinationCode, day, q.FlightNumber).ToArray();
-            if (flights.Length == 0) return Error<FlightInfoRS>("360", "No flights found");
             return new FlightInfoRS
             {
                 FlightsData = flights.Select(f =>
