@@ -21,10 +21,15 @@ namespace Servers
         public static T Error<T>(string code, string text) where T : BaseRS, new() =>
             new T { Errors = new ErrorsType { Errors = new[] { new ErrorType { Code = code, ShortText = text, Value = text } } } };
 
-        /// <summary>Every request but UserAuthentication must carry an API key issued by UserAuthentication.</summary>
+        /// <summary>
+        /// Every request but UserAuthentication must carry the API key UserAuthentication issued to its agent that day
+        /// (or the day before). The key is derived from the agent and the day, so it outlives a restart of the servers
+        /// as the app's saved key outlives a restart of the app.
+        /// </summary>
         public object Refuse(object request, Type response)
         {
-            if (request is UserAuthenticationRQ || (request is BaseRQ rq && s.ApiKeys.Contains(rq.APIUserKey ?? "")))
+            if (request is UserAuthenticationRQ || (request is BaseRQ rq && rq.APIUserKey != null
+                && (rq.APIUserKey == ApiKey(rq.AgentID, DateTime.Today) || rq.APIUserKey == ApiKey(rq.AgentID, DateTime.Today.AddDays(-1)))))
                 return null;
             var rs = (BaseRS)Activator.CreateInstance(response);
             rs.Errors = Error<BaseRS>("197", "The API user key is missing or not valid. Authenticate first.").Errors;
@@ -42,6 +47,7 @@ namespace Servers
         }
 
         string Currency => s.Airline.Currency;
+        string ApiKey(string agent, DateTime day) => Convert.ToHexString(HMACSHA256.HashData(Encoding.UTF8.GetBytes(s.AgentLogin.KeySecret), Encoding.UTF8.GetBytes(agent + "|" + Store.Day(day))));
         static string Hash(string password) => Convert.ToHexString(SHA256.HashData(Encoding.UTF8.GetBytes(password ?? "")));
 
         TermsAndConditionsItem[] Terms(TermsAndConditionsPNRStages stage) =>
@@ -55,8 +61,7 @@ namespace Servers
         {
             if (rq.AgentID != s.AgentLogin.Id || (rq.AgentPassword ?? rq.APIUserPassword) != s.AgentLogin.Password)
                 return Error<UserAuthenticationRS>("101", "Agent ID or password not valid");
-            var key = s.NewKey();
-            s.ApiKeys.Add(key);
+            var key = ApiKey(rq.AgentID, DateTime.Today);
             return new UserAuthenticationRS
             {
                 UserData = new UserData { APIUserKey = key }, UserType = rq.UserType, AgentID = rq.AgentID, AgentName = rq.AgentID,
@@ -700,8 +705,9 @@ namespace Servers
             code = null;
             if (!string.IsNullOrEmpty(token))
             {
-                if (s.Tokens.TryGetValue(token, out var id)) return s.Members.First(m => m.Id == id);
-                code = "803"; return null;
+                var member = s.Members.FirstOrDefault(x => Token(x) == token);
+                if (member == null) code = "803";
+                return member;
             }
             var m = s.Members.FirstOrDefault(x => x.Id == memberId);
             if (m == null) { code = "803"; return null; }
@@ -709,12 +715,8 @@ namespace Servers
             return m;
         }
 
-        string Token(Store.Member m)
-        {
-            var token = s.NewKey();
-            s.Tokens[token] = m.Id;
-            return token;
-        }
+        /// <summary>A member's login token, derived from the member ID so that it outlives a restart of the servers.</summary>
+        string Token(Store.Member m) => m.Id + "." + Convert.ToHexString(HMACSHA256.HashData(Encoding.UTF8.GetBytes(s.AgentLogin.KeySecret), Encoding.UTF8.GetBytes("member|" + m.Id)));
 
         MemberData Data(Store.Member m) => new MemberData
         {

@@ -8,7 +8,7 @@ namespace Servers
     public class Store
     {
         public class AirlineData { public string Code { get; set; } public string Name { get; set; } public string Currency { get; set; } }
-        public class Agent { public string Id { get; set; } public string Password { get; set; } }
+        public class Agent { public string Id { get; set; } public string Password { get; set; } public string KeySecret { get; set; } }
         public class App { public string Name { get; set; } public string MinVersion { get; set; } public string WarnBelow { get; set; } public string Message { get; set; } }
         public class Country { public string Code { get; set; } public string A3 { get; set; } public string N3 { get; set; } public string Name { get; set; } public string Phone { get; set; } public bool Serviced { get; set; } }
         public class Currency { public string Code { get; set; } public string Name { get; set; } public string Country { get; set; } public int Precision { get; set; } }
@@ -53,9 +53,6 @@ namespace Servers
         public Routes Paths { get; set; }
 
         // ---- state ----
-        public readonly HashSet<string> ApiKeys = new();
-        public readonly Dictionary<string, int> Tokens = new();          // member token -> member id
-        public readonly HashSet<string> PushTokens = new();
         public readonly Dictionary<string, int> Sold = new();            // flight key (flight/date/cabin) -> seats taken
         public readonly Dictionary<string, Quote> Quotes = new();        // fare reference -> quoted fare
         public readonly Dictionary<string, Hold> Holds = new();

@@ -31,14 +31,15 @@ namespace Servers
                 {
                     var form = HttpUtility.ParseQueryString(body);
                     if (string.IsNullOrEmpty(form["deviceid"])) return (400, Text, "deviceid is required");
-                    var token = Convert.ToBase64String(SHA256.HashData(Encoding.UTF8.GetBytes(form["userid"] + "|" + form["deviceid"] + "|" + Guid.NewGuid())));
-                    s.PushTokens.Add(token);
-                    return (200, Text, token);
+                    return (200, Text, PushToken(s, form["userid"] + "|" + form["deviceid"]));
                 }
                 if (path.EndsWith(p.WalletInsert))
                 {
                     var auth = headers["Authorization"] ?? "";
-                    if (!auth.StartsWith("Bearer ") || !s.PushTokens.Contains(auth.Substring(7))) return (401, Text, "unauthorized");
+                    var bearer = auth.StartsWith("Bearer ") ? auth.Substring(7).Split(':') : new string[0];
+                    var user = new byte[bearer.FirstOrDefault()?.Length ?? 0];
+                    if (bearer.Length != 2 || !Convert.TryFromBase64String(bearer[0], user, out var n) || PushToken(s, Encoding.UTF8.GetString(user, 0, n)) != auth.Substring(7))
+                        return (401, Text, "unauthorized");
                     JsonNode.Parse(body);
                     string b64(string x) => Convert.ToBase64String(Encoding.UTF8.GetBytes(x)).TrimEnd('=').Replace('+', '-').Replace('/', '_');
                     var head = b64("{\"alg\":\"HS256\",\"typ\":\"JWT\"}");
@@ -81,8 +82,9 @@ namespace Servers
             }
         }
 
-        static readonly byte[] walletKey = RandomNumberGenerator.GetBytes(32);
-        static string Sign(Store s, string data) => Convert.ToBase64String(HMACSHA256.HashData(walletKey, Encoding.UTF8.GetBytes(data))).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+        // Tokens and pass signatures are derived with the data file's secret, so they outlive a restart of the servers.
+        static string Sign(Store s, string data) => Convert.ToBase64String(HMACSHA256.HashData(Encoding.UTF8.GetBytes(s.AgentLogin.KeySecret), Encoding.UTF8.GetBytes(data))).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+        static string PushToken(Store s, string user) => Convert.ToBase64String(Encoding.UTF8.GetBytes(user)) + ":" + Sign(s, "push|" + user);
 
         static string Articles(Store s, IEnumerable<Store.Article> articles) => JsonSerializer.Serialize(articles.OrderByDescending(a => a.Day).Select(a => new
         {
