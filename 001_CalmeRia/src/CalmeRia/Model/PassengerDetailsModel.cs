@@ -177,7 +177,7 @@ namespace CalmeRia.Model
                         if (App.Instance.Resources.TryGetValue("CountryCode", out object o) && o is string countryCode)
                         {
                             var defaultCountry = App.Instance.Countries.Where((c) => c.CountryCode == countryCode ).FirstOrDefault();
-                            PrimaryPhone.PhoneType = PrimaryPhone.PhoneType == 0 ? PhoneNumberType.MOBILE : PrimaryPhone.PhoneType;
+                            PrimaryPhone.PhoneType = PrimaryPhone.PhoneType == 0 ? PhoneNumberType.Mobile : PrimaryPhone.PhoneType;
                             PrimaryPhone.CountryCode = PrimaryPhone.CountryCode ?? defaultCountry;
                             AlternatePhone.CountryCode = AlternatePhone.CountryCode ?? defaultCountry;
                         }
@@ -562,7 +562,7 @@ namespace CalmeRia.Model
 
         private void UpdateIDFields(IDDocumentType docType)
         {
-            if (docType == IDDocumentType.NotSet) return;
+            if (docType == default(IDDocumentType)) return;
             // This throws if AvailableDocuments is null or has no entry for the requested type.
             IDInfo = AvailableDocuments[docType];
             if (SelectedIDDcoumentType == IDDocumentType.NationalID)
@@ -692,7 +692,7 @@ namespace CalmeRia.Model
                 // started from.
                 AncillaryItemSelections = AncillaryItems?.Where(item => item.IsSelected).Select(item => item.ToSelection())?.ToArray();
 
-                if(!string.IsNullOrEmpty(Name.Title) && PaxGender == PassengerGender.NotSet)
+                if(!string.IsNullOrEmpty(Name.Title) && PaxGender == default(PassengerGender))
                 {
                     // A title of Mr, Mstr or Male gives Male. Any other title gives Female. The
                     // gender is only derived when none has been set.
@@ -736,7 +736,7 @@ namespace CalmeRia.Model
 
         bool ValidateDocumentFields()
         {
-            if (IDInfo.DocumentType == IDDocumentType.NotSet) return false;
+            if (IDInfo.DocumentType == default(IDDocumentType)) return false;
 
             bool isValid = true ;
 
@@ -785,7 +785,7 @@ namespace CalmeRia.Model
         {
             var valid = true;
 
-            if (IDInfo.DocumentType.Equals(IDDocumentType.NotSet)) valid = false;
+            if (IDInfo.DocumentType.Equals(default(IDDocumentType))) valid = false;
 
             // A missing ID number flags the field and returns at once. The type-specific checks
             // below never run in that case.

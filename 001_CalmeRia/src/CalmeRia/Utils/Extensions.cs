@@ -89,13 +89,13 @@ namespace CalmeRia.Utils
 
         public static decimal LowestPrice(this OriginDestinationOptions options)
         {
-            // Flattens every fare across all segment sets and groups, keeping only confirmed or
+            // Flattens every fare across all segment sets and groups, keeping only available or
             // waitlisted ones. Returns zero when none qualify, so zero means no bookable fare, not
             // a free one.
             var lowestPrice = options.FlightSegmentSets.ToList()
                         .SelectAll(f => f.PricedFlightSegmentGroups)
                         .SelectAll(f => f.FaresAvailable)
-                        .Where(f => f.ReservationStatusCode == FlightReservationStatusCode.CONFIRMED || f.ReservationStatusCode == FlightReservationStatusCode.WAITLISTED)
+                        .Where(f => f.ReservationStatusCode == FlightReservationStatusCode.AVAILABLE || f.ReservationStatusCode == FlightReservationStatusCode.WAITLISTED)
                         .OrderBy(f => f.TotalFare)
                         .FirstOrDefault()?.TotalFare ?? decimal.Zero;
             return lowestPrice;

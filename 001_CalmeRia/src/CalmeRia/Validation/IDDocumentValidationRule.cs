@@ -25,8 +25,6 @@ namespace CalmeRia.Validation
                 case IDDocumentType.NationalID:
                     return ValidateNationalID(value, errors);
                 case IDDocumentType.Passport:
-                // A Nexus document goes through the same checks as a passport.
-                case IDDocumentType.Nexus:
                     return ValidatePassport(value, errors);
                 default:
                     break;
