@@ -54,7 +54,7 @@ namespace Android.App
 
         public virtual void FinishAffinity() => Console.WriteLine("[activity] " + GetType().Name + " finished with its task");
 
-        protected internal virtual void OnCreate(Android.OS.Bundle savedInstanceState) { }
+        protected virtual void OnCreate(Android.OS.Bundle savedInstanceState) { }
 
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults) { }
 

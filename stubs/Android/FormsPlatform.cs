@@ -55,7 +55,7 @@ namespace Xamarin.Forms.Platform.Android
         public static int TabLayoutResource { get; set; }
         public static int ToolbarResource { get; set; }
 
-        protected internal override void OnCreate(global::Android.OS.Bundle savedInstanceState) => base.OnCreate(savedInstanceState);
+        protected override void OnCreate(global::Android.OS.Bundle savedInstanceState) => base.OnCreate(savedInstanceState);
 
         protected void LoadApplication(Application application)
         {
