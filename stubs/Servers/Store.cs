@@ -13,14 +13,15 @@ namespace Servers
         public class Country { public string Code { get; set; } public string A3 { get; set; } public string N3 { get; set; } public string Name { get; set; } public string Phone { get; set; } public bool Serviced { get; set; } }
         public class Currency { public string Code { get; set; } public string Name { get; set; } public string Country { get; set; } public int Precision { get; set; } }
         public class CityData { public string Code { get; set; } public string Name { get; set; } public string Country { get; set; } public double Utc { get; set; } }
-        public class Fee { public string Gateway { get; set; } public bool Percent { get; set; } public double Amount { get; set; } public string Mop { get; set; } }
+        public class Fee { public string Gateway { get; set; } public bool Percent { get; set; } public double Amount { get; set; } public string Mop { get; set; } public string Channel { get; set; } }
         public class Family { public string Code { get; set; } public string Name { get; set; } public string Cabin { get; set; } public string Booking { get; set; } public int Bags { get; set; } public decimal Factor { get; set; } public bool Refundable { get; set; } public bool Exchangeable { get; set; } public bool SeatSelection { get; set; } public string Description { get; set; } }
         public class Leg { public int Flight { get; set; } public string From { get; set; } public string To { get; set; } public string Dep { get; set; } public int Minutes { get; set; } public string Days { get; set; } public decimal Fare { get; set; } public Dictionary<string, int> Seats { get; set; } public string Equipment { get; set; } }
         public class Cabin { public string Type { get; set; } public string Code { get; set; } public int FirstRow { get; set; } public int LastRow { get; set; } public string Letters { get; set; } public int[] ExitRows { get; set; } public double Price { get; set; } }
         public class Item { public string Code { get; set; } public string Title { get; set; } public decimal Price { get; set; } public int Inventory { get; set; } public string Ssr { get; set; } }
         public class ItemGroup { public string Group { get; set; } public string Title { get; set; } public bool Multiple { get; set; } public Item[] Items { get; set; } }
         public class Term { public string Stage { get; set; } public string Title { get; set; } public string Text { get; set; } }
-        public class Member { public int Id { get; set; } public string Password { get; set; } public string Title { get; set; } public string First { get; set; } public string Last { get; set; } public string Email { get; set; } public string Dob { get; set; } public string Country { get; set; } public string PhoneCc { get; set; } public string Phone { get; set; } public int Miles { get; set; } public int TierMiles { get; set; } public string Tier { get; set; } }
+        public class Member { public int Id { get; set; } public string Password { get; set; } public string Title { get; set; } public string First { get; set; } public string Last { get; set; } public string Email { get; set; } public string Dob { get; set; } public string Country { get; set; } public string PhoneCc { get; set; } public string Phone { get; set; } public int Miles { get; set; } public int TierMiles { get; set; } public string Tier { get; set; }
+            public ContactData Contact; public DocumentData Documents; public bool News; }
         public class Activity { public int Member { get; set; } public int Day { get; set; } public string Description { get; set; } public int Miles { get; set; } public string Route { get; set; } public int Flight { get; set; } }
         public class Article { public string Guid { get; set; } public string Group { get; set; } public string Title { get; set; } public string Summary { get; set; } public string Content { get; set; } public int Day { get; set; } }
         public class Media { public string Group { get; set; } public string Guid { get; set; } public string Asset { get; set; } public string Ext { get; set; } public string Title { get; set; } public string Subtitle { get; set; } public string Button { get; set; } public string Target { get; set; } public string Style { get; set; } }
@@ -37,6 +38,7 @@ namespace Servers
         public Fee[] Fees { get; set; }
         public Family[] Families { get; set; }
         public decimal TaxRate { get; set; }
+        public Dictionary<string, decimal> PromoCodes { get; set; }
         public Dictionary<string, decimal> PaxFactors { get; set; }
         public int Weeks { get; set; }
         public Leg[] Schedule { get; set; }
@@ -69,7 +71,7 @@ namespace Servers
         readonly Random random = new();
         int sequence = 1000;
 
-        public class Quote { public FareDetails Fare; public FlightSegment Segment; public string Cabin; public PaxTypeCount[] Pax; }
+        public class Quote { public FareDetails Fare; public FlightSegment Segment; public string Cabin; public PaxTypeCount[] Pax; public decimal Discount; public string ExchangeFrom; public string[] ExchangeCoupons; }
         public class Hold { public string Reference; public Quote[] Quotes; public int Seats; }
         public class Payment { public string Reference; public string Pnr; public string OrderId; public string Gateway; public decimal Amount; public Melmelor.CCGateway.API.CCStatus Status; }
 
