@@ -28,42 +28,23 @@ namespace CalmeRia.ViewModel
         /// </summary>
         ObservableCollection<SegmentAncillarySelection> GetAncillarySelections(string groupCode, PassengerTicketDetails ticketDetails)
         {
-            // "SEAT" rows read the chosen seat from the flight segment's seat list, indexed by
-            // coupon segment number; every other group code reads its item from the coupon's own
+            // Each row is headed by its segment's origin and destination, indexed by coupon
+            // segment number; group codes other than "SEAT" read their item from the coupon's own
             // selections matched by inventory code.
             return groupCode.Equals("SEAT")
                 ? new ObservableCollection<SegmentAncillarySelection>(
                     ticketDetails.CouponDetails?.Select(cd => (cd.SegmentNumber, cd))?.DefaultIfEmpty()
                     .Select(cd => new SegmentAncillarySelection()
                     {
-                        SegmentNumber = cd.SegmentNumber,
-                        AncillaryLabel = GetAncillaryItemLabel(groupCode, cd.cd, cd.SegmentNumber),
-                        SegmentID = this.PNRData.FlightSegments[cd.SegmentNumber].FlightSegMentID,
-                        PassengerID = ticketDetails.PaxId,
-                        ItemID = PNRData.FlightSegments[cd.SegmentNumber].SegmentSeats?.FirstOrDefault(x => x.PassengerID.Equals(ticketDetails.PaxId))?.ItemID,
-                        ItemCode = PNRData.FlightSegments[cd.SegmentNumber].SegmentSeats?.FirstOrDefault(x => x.PassengerID.Equals(ticketDetails.PaxId))?.Code,
-                        Label = label,
-                        ChooseControlVisible = !isEditable && canChooseNewAncillaries,
-                        RemoveControlVisible = !hasSeat && hasAncillary,
-                        SelectCommand = Commands["OpenSeatMap"],
-                        ChangeCommand = Commands["OpenSeatMap"],
-                        RemoveCommand = Commands["RemoveSeat"]
+                        Segment = $"{PNRData.FlightSegments[cd.SegmentNumber].OriginCode}-{PNRData.FlightSegments[cd.SegmentNumber].DestinationCode}",
+                        AncillaryItemLabel = GetAncillaryItemLabel(groupCode, cd.cd, (int)cd.SegmentNumber)
                     }).DefaultIfEmpty().ToList())
                 : new ObservableCollection<SegmentAncillarySelection>(ticketDetails.CouponDetails?.Select(cd => (cd, cd.AncillaryItemSelections))?.Select(cd => (cd.cd, ais: cd.AncillaryItemSelections?.FirstOrDefault(ais => ais.InventoryCode?.Equals(groupCode) ?? false)))?.DefaultIfEmpty()
                     .Select(ais => new SegmentAncillarySelection()
                     {
-                        SegmentNumber = ais.cd.SegmentNumber,
-                        AncillaryLabel = GetAncillaryItemLabel(groupCode, ais.cd, ais.cd.SegmentNumber),
-                        SegmentID = ais.cd.SegmentID,
-                        PassengerID = ticketDetails.PaxId,
-                        ItemID = ais.ais.ItemID,
-                        ItemCode = ais.ais.ItemCode,
-                        Label = label,
-                        ChooseControlVisible = !isEditable && canChooseNewAncillaries,
-                        RemoveControlVisible = hasAncillary && !hasSeat,
-                        SelectCommand = GetAncillaryCommand(groupCode),
-                        ChangeCommand = GetAncillaryCommand(groupCode),
-                        RemoveCommand = Commands["RemoveAncillary"]
+                        Segment = $"{PNRData.FlightSegments[ais.cd.SegmentNumber].OriginCode}-{PNRData.FlightSegments[ais.cd.SegmentNumber].DestinationCode}",
+                        AncillaryItemLabel = GetAncillaryItemLabel(groupCode, ais.cd, (int)ais.cd.SegmentNumber),
+                        AncillaryItem = ais.ais == null ? null : new AncillaryItemModel { ItemCode = ais.ais.ItemCode }
                     }).DefaultIfEmpty().ToList());
         }
 
@@ -225,8 +206,8 @@ namespace CalmeRia.ViewModel
                             {
                                 Origin = seg.OriginCode,
                                 Destination = seg.DestinationCode,
-                                DepartureTime = seg.DepartureDateTime.HasValue ? seg.DepartureDateTime.Value : seg.DepartureDateTimeScheduled,
-                                ArrivalTime = seg.ArrivalDateTime.HasValue ? seg.ArrivalDateTime.Value : seg.ArrivalDateTimeScheduled,
+                                DepartureTime = seg.DepartureDateTime ?? seg.DepartureDateTimeScheduled,
+                                ArrivalTime = seg.ArrivalDateTime ?? seg.ArrivalDateTimeScheduled,
                                 SelectedCabin = cd.FareDetails.FamilyName,
                                 SegmentBlock = cd.SegmentNumber + 1
                             },

@@ -479,7 +479,7 @@ namespace CalmeRia.ViewModel
                 pax.IsNationalCitizen = NationalCitizensOnly;
             }
 
-            var vm = new ItineraryViewModel(passengers: PassengerInfoList.ToList(), pnr: PNRData, nationalCitizensOnly: NationalCitizensOnly, isUpdate: true);
+            var vm = new ItineraryViewModel(null, null, passengers: PassengerInfoList.ToList(), pnr: PNRData, nationalCitizensOnly: NationalCitizensOnly, isUpdate: true);
             await Shell.Current.Navigation.PushAsync(new PassengerInfoPage
             {
                 UpdateMode = true,

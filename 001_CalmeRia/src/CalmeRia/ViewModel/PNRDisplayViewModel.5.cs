@@ -227,11 +227,9 @@ namespace CalmeRia.ViewModel
                 { Melmelor.Air.API.ModificationType.CHANGE, new[] { TEXT.PNR.MODIFICATIONS.FEES.MSG_CHANGE_NONE, TEXT.PNR.MODIFICATIONS.FEES.MSG_CHANGE_ALL } },
                 { Melmelor.Air.API.ModificationType.TRANSFER, new[] { TEXT.PNR.MODIFICATIONS.FEES.MSG_TRANSFER_NONE, TEXT.PNR.MODIFICATIONS.FEES.MSG_TRANSFER_ALL } }
             };
-            // Takes the first line-item discount code among payment details that themselves carry
-            // a discount code, or null when there is none.
+            // Takes the first line-item discount code, or null when there is none.
             Melmelor.Air.API.Client.DiscountCode discountCode = PNRData.PaymentDetails
                                                                       .OrEmpty()
-                                                                      .Where(paymentDetail => paymentDetail.DiscountCode != null)
                                                                       .SelectMany(paymentDetail => paymentDetail.LineItems, (paymentDetail, lineItem) => new { paymentDetail, lineItem })
                                                                       .Where(a => a.lineItem?.DiscountCode != null)
                                                                       .Select(a => a.lineItem?.DiscountCode)
@@ -245,7 +243,7 @@ namespace CalmeRia.ViewModel
             foreach (IGrouping<int, int> block in blockSegments)
             {
                 IEnumerable<Melmelor.Air.API.Client.FlightSegment> flights = PNRData.FlightSegments
-                                                                                   .Where(flightSegment => block.Contains(flightSegment.SegmentNumber));
+                                                                                   .Where((flightSegment, position) => block.Contains(position));
                 // A block with no matching flight segments is skipped, so First and Last below
                 // always have a flight.
                 if (flights == null || flights.Count() <= 0)
@@ -297,7 +295,7 @@ namespace CalmeRia.ViewModel
                 // the enum name, and lets the block filter each group into a condition-to-fee map
                 // for this block's segments.
                 ruleSegment.feesByType = rules.GroupBy(rule => rule.ModificationType)
-                                              .ToDictionary(ruleType => ruleType.Key.ToString(), block.GetTypeModificationRules);
+                                              .ToDictionary(ruleType => ruleType.Key.ToString(), ruleType => GetTypeModificationRules(block, ruleType, rulePaxTypes, ruleDisplayOverrides.GetValueOrDefault(ruleType.Key)));
                 // Drops conditions whose fee text is empty. A blank condition key becomes "" when
                 // it is the only entry and "Otherwise" when other conditions sit beside it, so a
                 // catch-all reads as the fallback. If two blank keys survive, ToDictionary throws
@@ -330,6 +328,42 @@ namespace CalmeRia.ViewModel
             {
                 BindingContext = this
             });
+        }
+
+        /// <summary>
+        /// The fee texts of one modification type for the block's segments and the booking's
+        /// passenger types, keyed by the time window they apply in ("" when the rule has none).
+        /// </summary>
+        Dictionary<string, string[]> GetTypeModificationRules(IGrouping<int, int> block, IGrouping<Melmelor.Air.API.ModificationType, Melmelor.Air.API.Client.PNRModificationRule> rules, List<Melmelor.Air.API.StandardPassengerTypes> paxTypes, string[] displayOverride) =>
+            rules.Where(rule => block.Contains((int)rule.SegmentNumber) && paxTypes.Contains(rule.PassengerType))
+                 .GroupBy(RuleTimeText)
+                 .ToDictionary(group => group.Key, group => group.Select(rule => RuleFeeText(rule, displayOverride)).Distinct().ToArray());
+
+        /// <summary>
+        /// A fixed fee reads "USD 50"; a percentage reads "25% of fare"; no amount gives the
+        /// type's "none" message and 100% its "all" message when it has one.
+        /// </summary>
+        static string RuleFeeText(Melmelor.Air.API.Client.PNRModificationRule rule, string[] displayOverride) =>
+            rule.Amount == 0M ? displayOverride?[0] ?? "NO FEE"
+            : rule.FixedFee ? $"{rule.CurrencyCode} {rule.Amount}"
+            : (rule.Amount == 100 ? displayOverride?[1] : null) ?? string.Format("{0:#%} of fare", rule.Amount / 100);
+
+        /// <summary>
+        /// For example "within 24 hours of purchase and more than 48 hours before departure".
+        /// </summary>
+        static string RuleTimeText(Melmelor.Air.API.Client.PNRModificationRule rule)
+        {
+            string WindowText(double? min, double? max, string within, string over, string before, string after)
+            {
+                double? hours = min ?? max;
+                return hours <= 0d ? (min == null ? before : after) : string.Format(min == null ? within : over, hours, hours > 1 ? "hours" : "hour");
+            }
+
+            var purchase = rule.HoursAfterPurchaseMin != null || rule.HoursAfterPurchaseMax != null
+                ? WindowText(rule.HoursAfterPurchaseMin, rule.HoursAfterPurchaseMax, "within {0:0.#} {1} of purchase", "over {0:0.#} {1} after purchase", "before purchase", "after purchase") : "";
+            var departure = rule.HoursBeforeDepartureMin != null || rule.HoursBeforeDepartureMax != null
+                ? WindowText(rule.HoursBeforeDepartureMin, rule.HoursBeforeDepartureMax, "within {0:0.#} {1} of departure", "more than {0:0.#} {1} before departure", "after departure", "before departure") : "";
+            return string.Join(" and ", new[] { purchase, departure }.Where(text => text != ""));
         }
 
         public bool TransactionsEmpty

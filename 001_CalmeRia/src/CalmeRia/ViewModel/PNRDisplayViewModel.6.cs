@@ -34,8 +34,8 @@ namespace CalmeRia.ViewModel
 		{
 			// One segment is one-way; two segments count as round trip only when the trip ends
 			// where it began, e.g. ABC-DEF then DEF-ABC; anything else is multi-leg.
-			TermsAndConditionsTripTypes tripType = data.FlightSegments.Length == 1 ? TermsAndConditionsTripTypes.OneWay :
-								data.FlightSegments.Length == 2 && data.FlightSegments.First().OriginCode == data.FlightSegments.Last().DestinationCode ? TermsAndConditionsTripTypes.RoundTrip : TermsAndConditionsTripTypes.MultyLeg;
+			TermsAndConditionsTripTypes tripType = data.FlightSegments.Length == 1 ? TermsAndConditionsTripTypes.Oneway :
+								data.FlightSegments.Length == 2 && data.FlightSegments.First().OriginCode == data.FlightSegments.Last().DestinationCode ? TermsAndConditionsTripTypes.Roundtrip : TermsAndConditionsTripTypes.MultiCity;
 
 			string departureDate = data.FlightSegments.First().DepartureDateTime;
 
@@ -54,11 +54,6 @@ namespace CalmeRia.ViewModel
 		private List<PNRFlightViewModel> GetFlightSegmentsList()
 		{
       uint segmentBlock = 1;
-			string airlineCode = Preferences.Get("Airline", string.Empty);
-			bool showAddressFields = ConfigHelper.ShowPaxAddressFields;
-			// Extras blocked for this airline and address setting are dropped before any flight is
-			// built.
-			var ancillaryItems = App.Instance.AncillaryItems.Where(ai => !AncillaryBarrier(ai, airlineCode, null, showAddressFields)).ToArray();
 
 			// 2D Flights/Segments
 			var segmentGroups = PNRData.FlightSegments.GroupBy(seg => seg.SegmentBlock).ToList();
@@ -87,49 +82,16 @@ namespace CalmeRia.ViewModel
 						OriginCity = new City(firstSegment.OriginCode),
 						SegmentBlock = segmentBlock++,
                         Canceled = PNRExtentions.SegmentBlockCancelled(PNRData, (int)segmentGroup.FirstOrDefault().SegmentBlock),
-                        FlightCanceled = segmentGroup.Any(seg => seg.SegmentStatus.Equals("XX")) || segmentGroup.Any(seg => seg.SegmentStatus.Equals("UC")),
+                        FlightCanceled = segmentGroup.Any(seg => seg.FlightStatusCode == FlightStatusCode.CANCELLED),
 					}
 				};
-				flightModel.Flight.FlightSegments = segmentGroup.Select((x) =>
-					{
-            // Coupons of all passengers for this segment; one passenger with an eligible status is
-            // enough to unlock an extra for the segment.
-            var coupons = PNRData.PassengerTickets.SelectAll(p => p.CouponDetails).Where(c => c.SegmentNumber == x.SegmentNumber);
-						return new Segment
-						{
-							Arrival = x.ArrivalDateTime,
-							AircraftType = x.AirEquipType,
-							Date = DateTime.Parse(x.DepartureDateTime),
-							Departure = x.DepartureDateTime,
-							DepartureCity = new City(x.OriginCode),
-							DestinationCity = new City(x.DestinationCode),
-							DepartureAirport = new Airport(x.OriginCode),
-							ArrivalAirport = new Airport(x.DestinationCode),
-							FlightNumber = x.FlightNumber,
-							Status = x.SegmentStatus,
-							MarketingAirline = x.MarketingAirlineCode,
-							ClassOfService = x.ClassOfService,
-							Child = false,
-							Infant = false,
-							JourneyDuration = x.TotalJourneyDuration,
-							Mac = x.AirEquipType,
-							OperatingAirline = x.OperatingAirlineCode,
-							SegmentNumber = x.SegmentNumber,
-							#region Ancillaries Logic
-							SeatAssignments = PNRData.GetSeatsForAllPassengers(x),
-							Bags = CheckAncillaryEligibility(GroupCode.BaggageAlias, coupons) ? PNRData.BagsForSegment(x.SegmentNumber) : null,
-							Meals = CheckAncillaryEligibility(GroupCode.MealAlias, coupons) ? PNRData.MealsForSegment(x.SegmentNumber) : null,
-							Assistance = CheckAncillaryEligibility(GroupCode.AssistanceAlias, coupons) ? PNRData.AssistanceForSegment(x.SegmentNumber) : null,
-							OversizedItems = CheckAncillaryEligibility(GroupCode.FAMAlias, coupons) ? PNRData.FAMForSegment(x.SegmentNumber) : null,
-							MedicalEquipments = CheckAncillaryEligibility(GroupCode.MedicalAlias, coupons) ? PNRData.MedicalForSegment(x.SegmentNumber) : null,
-							MilitaryBaggages = CheckAncillaryEligibility(GroupCode.MilitaryAlias, coupons) ? PNRData.MilitaryForSegment(x.SegmentNumber) : null,
-							PetsInCabins = CheckAncillaryEligibility(GroupCode.PetAlias, coupons) ? PNRData.PetsForSegment(x.SegmentNumber) : null,
-							SportingGears = CheckAncillaryEligibility(GroupCode.SportingAlias, coupons) ? PNRData.SportingForSegment(x.SegmentNumber) : null,
-							Meet_N_Greets = CheckAncillaryEligibility(GroupCode.MeetNGreetAlias, coupons) ? PNRData.MeetNGreetsForSegment(x.SegmentNumber) : null,
-							Unaccompanieds = CheckAncillaryEligibility(GroupCode.UnaccompaniedMinorsAlias, coupons) ? PNRData.UnaccompaniedForSegment(x.SegmentNumber) : null
-							#endregion
-						};
-					}).ToList();
+				// Segments are numbered by their position in the booking, as coupons number them.
+				flightModel.Flight.FlightSegments = segmentGroup.Select(x =>
+				{
+					var segment = (Segment)x;
+					segment.SegmentNumber = (uint)Array.IndexOf(PNRData.FlightSegments, x);
+					return segment;
+				}).ToList();
 				result.Add(flightModel);
 			}
 
@@ -160,80 +122,20 @@ namespace CalmeRia.ViewModel
 
 			var paxList = PNRData.PassengerTickets.Select((pax) =>
 			{
-				var result = new PassengerDetailsModel(App.Instance.AncillaryItems,PNRData.FlightSegments.Length,PNRData.IsInternationalItinerary)
+				var result = new PassengerDetailsModel()
 				{
-					Title = GetPassengerTitle(pax),
-					FirstName = pax.FirstName,
-					LastName = pax.LastName,
+					Name = new PassengerName { Title = GetPassengerTitle(pax), FirstName = pax.FirstName, LastName = pax.LastName },
 					PaxCode = pax.PaxCode,
-          Gender = pax.PaxGender,
-					Age = pax.Age,
-					SurnameBirthday = $"{pax.LastName} ({pax.PaxDOB})",
-					PaxDOB = pax.PaxDOB,
-					Infant = pax.PaxName[0].InfantFirstName,
-					InfDOB = pax.PaxName[0].DateOfBirth,
-					PaxIndex = i,
-					Fields = new System.Collections.Generic.Dictionary<string, object>(),
-					Address = new AddressModel(),
-          ContactMethods = new ObservableCollection<ContactMethod>()
+					PaxGender = pax.PaxGender,
+					BirthDate = pax.DateOfBirth.GetDate(),
+					PassengerIndex = i,
+					PassengerReference = pax.PassengerReference,
+					AccountID = pax.LoyaltyNumber,
+					AncillaryItemSelections = pax.AncillaryItemSelections
 				};
-				// Contact entries are separated by ';'; each entry's first character is its kind
-				// and the value starts at the third character, so "E:x" yields kind 'E' and value
-				// "x".
-				foreach (var contacts in String.IsNullOrEmpty(pax.Contact)? new string[0]: pax.Contact.Split(';'))
-				{
-					result.ContactMethods.Add(new ContactMethod()
-					{
-						Disambiguation = contacts[0],
-						Value = contacts.Substring(2)
-					});
-				}
-
-				// Drops any fractional part so "11.5" parses as 11; the trimmed value is written
-				// back onto the booking passenger.
-				pax.Age = pax.Age.Split('.')[0];
-				if (Int32.TryParse(pax.Age, out int age))
-				{
-					// The booked code is trusted only when the age fits it: adult at 12 or over,
-					// child under 12, infant under 2; otherwise the type is Unknown. An unparsable
-					// age leaves the type unchanged.
-					result.CurrentPassengerType = (pax.PaxCode.Equals("ADT") && age >= 12) || pax.PaxCode.Equals("CH") && age < 12 || pax.PaxCode.Equals("INF") && age < 2 ? result.PassengerTypeChangesDict[pax.PaxCode] : PassengerType.Unknown;
-					// A child code with an age under 2 is treated as Unknown rather than Child.
-					if (result.CurrentPassengerType == PassengerType.Child && pax.PaxCode.Equals("CH") && age < 2)
-						result.CurrentPassengerType = PassengerType.Unknown;
-				}
-
-
-				result.FareDetails = PassengerFareDetailsModel.GetPassengerFareDetailsModel(pax.CouponDetails);
-				result.SelectedServices = new SelectedServicesModel(StringResources.ServicesCategories);
-
-				// Address
-				var address = result.Address;
-				var addressKeys = StringResources.AddressKeys;
-				address.Address1 = result.GetAddressField(nameof(address.Address1), addressKeys);
-				address.Address2 = result.GetAddressField(nameof(address.Address2), addressKeys);
-				address.City = result.GetAddressField(nameof(address.City), addressKeys);
-				address.Country = result.GetAddressField(nameof(address.Country), addressKeys);
 
 				// ID Documents
-				result.IDDocumentInfo = GetDocuments(pax, result);
-				result.TravelDocsAreRequired = _validationService.RequireTravelDocsAtPax;
-				result.GenerateGlobalCategoryWithAllServices(App.Instance.AncillaryItems, result.PaxCode);
-
-				// Counters run per type, giving labels like Adult 1, Adult 2, Child 1; Unknown
-				// passengers get no number.
-				switch (result.CurrentPassengerType)
-				{
-					case PassengerType.Adult:
-						result.PassengerNumber = result.CurrentPassengerType.DescriptionWithNumber(adult++);
-						break;
-					case PassengerType.Child:
-						result.PassengerNumber = result.CurrentPassengerType.DescriptionWithNumber(child++);
-						break;
-					case PassengerType.Infant:
-						result.PassengerNumber = result.CurrentPassengerType.DescriptionWithNumber(inf++);
-						break;
-				}
+				result.IDInfo = GetDocuments(pax, result);
 				i++;
 				return result;
 			}).ToList();
@@ -449,7 +351,7 @@ namespace CalmeRia.ViewModel
 
 		internal async void LoadSeatMapAsync()
 		{
-			await FlightServices.GetSeatmapForBenchmarks();
+			GetSeatDetails();
 		}
 
 		#endregion Private Methods
@@ -457,7 +359,7 @@ namespace CalmeRia.ViewModel
 		internal async Task QueryTransactionStatusAsync(string ccgatewayname = null, string orderid = null, double amount = 0, bool refresh = true)
 		{
 			Reserving = true;
-			var paymentDetails = PNRData.PaymentDetails?.SelectAll(pd => pd?.Payments)?.FirstOrDefault(washPayment);
+			var paymentDetails = PNRData.PaymentDetails?.SelectAll(pd => pd?.Payments)?.FirstOrDefault(CalmeRia.Utils.Extensions.IsStatusIsPendingOrPayAtBank);
 			// Runs with a recorded payment or, when none, with explicit gateway name, order id and
 			// positive amount.
 			if (paymentDetails is not null || (ccgatewayname is not null && orderid is not null && amount > 0.0))
@@ -466,7 +368,7 @@ namespace CalmeRia.ViewModel
 				if (gatewayInfo is not null)
 				{
 					var gateway = new Gateway() { GatewayInfo = gatewayInfo };
-					var gatewayService = new GatewayService(gateway, PNRData, new CCUserData(), Total, isExchange: false);
+					var gatewayService = new GatewayService(gateway, PNRData, new global::AldaZo.CCUserData(), Total, isExchange: false);
 
 					try
 					{
