@@ -5,7 +5,7 @@ using Android.Widget;
 using CalmeRia.CustomControl.Effects;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
-[assembly: ResolutionGroupName("Melmelor")]
+[assembly: ResolutionGroupName("Xamarin")]
 [assembly: ExportEffect(typeof(CalmeRia.Droid.CustomControl.Effects.AllCapsEntryEffect), "AllCapsEntryEffect")]
 namespace CalmeRia.Droid.CustomControl.Effects
 {
