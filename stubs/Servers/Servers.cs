@@ -98,7 +98,7 @@ namespace Servers
                 (int status, string type, string text) reply = soapAction != null
                     ? Soap(soapAction, body)
                     : Web.Handle(Store, rq.HttpMethod, rq.Url, rq.Headers, body);
-                var bytes = Encoding.UTF8.GetBytes(reply.text ?? "");
+                var bytes = reply.type.StartsWith("image/") ? Convert.FromBase64String(reply.text) : Encoding.UTF8.GetBytes(reply.text ?? "");
                 rs.StatusCode = reply.status;
                 rs.ContentType = reply.type;
                 rs.ContentLength64 = bytes.Length;

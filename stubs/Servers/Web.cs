@@ -76,6 +76,8 @@ namespace Servers
                         TargetURL = m.Target.Replace("{site}", Server.BaseUrl), StyleSection = m.Style, IsTestMediaAsset = false, CSSClass = group.Length > 1 ? group[1] : null,
                     })));
                 }
+                if (method == "GET" && seg[0] == "web" && seg.Length > 2 && seg[1] == "media" && s.MediaItems.Any(m => m.Asset + m.Ext == seg[2]))
+                    return (200, "image/png", "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg=="); // a media image: one pixel
                 if (method == "GET" && seg[0] == "web")
                     return (200, Html, $"<html><body><h1>{s.Airline.Name}</h1><p>{HttpUtility.HtmlEncode(path.Substring(3))}</p></body></html>");
                 return (404, Text, "Not found: " + path);
