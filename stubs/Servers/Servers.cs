@@ -95,9 +95,16 @@ namespace Servers
                 string body;
                 using (var r = new StreamReader(rq.InputStream, Encoding.UTF8)) body = r.ReadToEnd();
                 var soapAction = rq.Headers["SOAPAction"]?.Trim('"');
-                (int status, string type, string text) reply = soapAction != null
-                    ? Soap(soapAction, body)
-                    : Web.Handle(Store, rq.HttpMethod, rq.Url, rq.Headers, body);
+                (int status, string type, string text) reply;
+                try
+                {
+                    reply = soapAction != null ? Soap(soapAction, body) : Web.Handle(Store, rq.HttpMethod, rq.Url, rq.Headers, body);
+                }
+                catch (Exception e) when (e is XmlException or SerializationException or FormatException or InvalidOperationException)
+                {
+                    Console.Error.WriteLine("Servers: bad request: " + e.Message);
+                    reply = soapAction != null ? (500, "text/xml; charset=utf-8", Fault(e.Message)) : (400, "text/plain; charset=utf-8", e.Message);
+                }
                 var bytes = reply.type.StartsWith("image/") ? Convert.FromBase64String(reply.text) : Encoding.UTF8.GetBytes(reply.text ?? "");
                 rs.StatusCode = reply.status;
                 rs.ContentType = reply.type;
