@@ -42,7 +42,8 @@ namespace Servers
             listener = new HttpListener();
             listener.Prefixes.Add(BaseUrl);
             listener.Start();
-            _ = Task.Run(Loop);
+            var l = listener;
+            _ = Task.Run(() => Loop(l));
             return port;
         }
 
@@ -75,9 +76,8 @@ namespace Servers
             }
         }
 
-        static async Task Loop()
+        static async Task Loop(HttpListener l)
         {
-            var l = listener;
             while (l != null && l.IsListening)
             {
                 HttpListenerContext ctx;
