@@ -1,5 +1,6 @@
-// Stands in for LabelHtml.Forms.Plugin.Abstractions.HtmlLabel: a Label showing the text of the HTML in Text, line breaks
-// kept. A link is a span; tapping it raises Navigating and, unless cancelled, opens its address with the Launcher.
+// Stands in for LabelHtml.Forms.Plugin.Abstractions.HtmlLabel: a Label showing, as its FormattedText, the text of the
+// HTML in Text, line breaks kept. A link is a span; tapping it raises Navigating and, unless cancelled, opens its
+// address with the Launcher.
 using System.Net;
 using System.Text.RegularExpressions;
 using Xamarin.Essentials;
@@ -11,16 +12,15 @@ namespace LabelHtml.Forms.Plugin.Abstractions
     {
         static readonly Regex Link = new Regex("<a\\s[^>]*href\\s*=\\s*[\"']([^\"']*)[\"'][^>]*>(.*?)</a>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
+        // The HTML is kept apart from Label.Text, which Label clears whenever FormattedText is set.
+        public static new readonly BindableProperty TextProperty = BindableProperty.Create(nameof(Text), typeof(string), typeof(HtmlLabel),
+            propertyChanged: (b, o, n) => ((HtmlLabel)b).FormattedText = n == null ? null : ((HtmlLabel)b).ToSpans((string)n));
+
+        public new string Text { get => (string)GetValue(TextProperty); set => SetValue(TextProperty, value); }
+
         public bool AndroidLegacyMode { get; set; }
 
         public event System.EventHandler<WebNavigatingEventArgs> Navigating;
-
-        protected override void OnPropertyChanged(string propertyName = null)
-        {
-            base.OnPropertyChanged(propertyName);
-            if (propertyName == TextProperty.PropertyName)
-                FormattedText = Text == null ? null : ToSpans(Text);
-        }
 
         FormattedString ToSpans(string html)
         {
