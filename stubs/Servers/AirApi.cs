@@ -87,7 +87,7 @@ namespace Servers
 
         public ConvenienceFeesRS ConvenienceFees(ConvenienceFeesRQ rq) => new ConvenienceFeesRS
         {
-            ConvenienceFees = s.Fees.Select(f => new ConvenienceFee { CCGatewayName = f.Gateway, IsPercent = f.Percent, Amount = f.Amount, MethodOfPayment = f.Mop, CurrencyCode = Currency, EffectiveFromDate = DateTime.Today.AddYears(-1) }).ToArray()
+            ConvenienceFees = s.Fees.Select(f => new ConvenienceFee { CCGatewayName = f.Gateway, IsPercent = f.Percent, Amount = f.Amount, MethodOfPayment = f.Mop, SalesChannel = f.Channel, CurrencyCode = Currency, EffectiveFromDate = DateTime.Today.AddYears(-1) }).ToArray()
         };
 
         public FareFamiliesRS FareFamilies(FareFamiliesRQ rq) => new FareFamiliesRS
@@ -125,13 +125,14 @@ namespace Servers
 
         static int Seated(PaxTypeCount[] pax) => (int)pax.Where(p => p.PaxCode != "INF").Sum(p => p.PaxCount);
 
-        PaxTypeFare PaxFare(string code, decimal legFare, Store.Family f)
+        PaxTypeFare PaxFare(string code, decimal legFare, Store.Family f, decimal discount = 0)
         {
-            var baseFare = Math.Round(legFare * f.Factor * s.PaxFactors.GetValueOrDefault(code, 1m));
+            var fullFare = Math.Round(legFare * f.Factor * s.PaxFactors.GetValueOrDefault(code, 1m));
+            var baseFare = Math.Round(fullFare * (100 - discount) / 100);
             var tax = Math.Round(baseFare * s.TaxRate);
             return new PaxTypeFare
             {
-                PassengerCode = code, CurrencyCode = Currency, BaseFare = baseFare, BaseFarePreDiscount = baseFare, TotalTaxes = tax, TotalFare = baseFare + tax,
+                PassengerCode = code, CurrencyCode = Currency, BaseFare = baseFare, BaseFarePreDiscount = fullFare, TotalTaxes = tax, TotalFare = baseFare + tax,
                 FareBasisCode = f.Booking + f.Code,
             };
         }
@@ -139,11 +140,21 @@ namespace Servers
         public LowFareSearchRS LowFareSearch(LowFareSearchRQ rq)
         {
             var pax = rq.PaxTypes?.Length > 0 ? rq.PaxTypes : new[] { new PaxTypeCount { PaxCode = "ADT", PaxCount = 1 } };
-            var reference = s.NewKey();
+            var promo = rq.PromoCode?.Trim().ToUpperInvariant();
+            decimal discount = 0;
+            if (!string.IsNullOrEmpty(promo) && !s.PromoCodes.TryGetValue(promo, out discount))
+                return Error<LowFareSearchRS>("320", "PROMO CODE INVALID");
+            // An exchange searches for the passengers of the booking's coupons being exchanged, and credits their fares.
+            var reference = rq.ReferencePNR?.PNRNumber == null ? null : s.Pnrs.GetValueOrDefault(rq.ReferencePNR.PNRNumber);
             var options = new List<OriginDestinationOptions>();
             for (int i = 0; i < rq.OriginDestinationInformation.Length; i++)
             {
                 var od = rq.OriginDestinationInformation[i];
+                var block = od.SegmentBlock > 0 ? (int)od.SegmentBlock : i + 1;
+                var credit = reference?.PassengerTickets.SelectMany(t => t.CouponDetails.Where(c => od.ExchangeFromCouponReferences?.Contains(c.CouponReference) == true)
+                    .Select(c => new ExchangeFromPaxTypeFare { PassengerCode = t.PaxType ?? "ADT", TotalFare = c.FareDetails.TotalFare, CurrencyCode = Currency })).ToArray();
+                if (credit?.Length > 0)
+                    pax = credit.GroupBy(c => c.PassengerCode).Select(g => new PaxTypeCount { PaxCode = g.Key, PaxCount = (uint)g.Count() }).ToArray();
                 var day = DateTime.Parse(od.DepartureDateTime).Date;
                 for (var d = day.AddDays(-rq.DaysBack); d <= day.AddDays(rq.DaysForward); d = d.AddDays(1))
                 {
@@ -153,33 +164,37 @@ namespace Servers
                         {
                             new PricedFlightSegmentsGroup
                             {
-                                FlightSegments = new[] { Segment(f.leg, f.dep, f.arr, i + 1, null) },
-                                FaresAvailable = s.Families.Select(fam => Quote(f.leg, f.dep, f.arr, i + 1, fam, pax)).ToArray(),
+                                FlightSegments = new[] { Segment(f.leg, f.dep, f.arr, block, null) },
+                                FaresAvailable = s.Families.Select(fam => Quote(f.leg, f.dep, f.arr, block, fam, pax, discount, credit?.Length > 0 ? reference.PNRNumber : null, od.ExchangeFromCouponReferences)).ToArray(),
                             }
                         }
                     }).ToArray();
                     if (sets.Length > 0)
                         options.Add(new OriginDestinationOptions
                         {
-                            OriginCode = od.OriginCode, DestinationCode = od.DestinationCode, SegmentBlock = (uint)(i + 1),
-                            DepartureDateTime = Store.Day(d), DepartureDateFound = Store.Day(d), FlightSegmentSets = sets,
+                            OriginCode = od.OriginCode, DestinationCode = od.DestinationCode, SegmentBlock = (uint)block,
+                            DepartureDateTime = Store.Day(d), DepartureDateFound = Store.Day(d), FlightSegmentSets = sets, ExchangeFromPaxTypeFares = credit?.Length > 0 ? credit : null,
                         });
                 }
             }
-            return new LowFareSearchRS { Currency = Currency, FareSearchReference = reference, OriginDestinationOptions = options.ToArray(), ReferencePNR = rq.ReferencePNR };
+            return new LowFareSearchRS
+            {
+                Currency = Currency, FareSearchReference = s.NewKey(), OriginDestinationOptions = options.ToArray(), ReferencePNR = rq.ReferencePNR,
+                DiscountCode = discount > 0 ? new DiscountCode { PromoCode = promo, Title = $"{discount}% off", Description = $"{discount}% off the base fare" } : null,
+            };
         }
 
-        FareDetails Quote(Store.Leg l, DateTime dep, DateTime arr, int block, Store.Family f, PaxTypeCount[] pax)
+        FareDetails Quote(Store.Leg l, DateTime dep, DateTime arr, int block, Store.Family f, PaxTypeCount[] pax, decimal discount, string exchangeFrom, string[] coupons)
         {
             var left = SeatsLeft(l, dep, f.Cabin);
-            var fares = pax.Select(p => PaxFare(p.PaxCode, l.Fare, f)).ToArray(); // per person, one per passenger type
+            var fares = pax.Select(p => PaxFare(p.PaxCode, l.Fare, f, discount)).ToArray(); // per person, one per passenger type
             var fare = new FareDetails
             {
                 FareReferenceCode = s.NewKey(), FamilyCode = f.Code, FamilyName = f.Name, CabinClass = f.Cabin, BookingCode = f.Booking,
                 SeatsAvailable = Math.Max(left, 0), PaxTypeFares = fares, TotalFare = pax.Zip(fares).Sum(x => x.First.PaxCount * x.Second.TotalFare),
                 ReservationStatusCode = left >= Seated(pax) ? FlightReservationStatusCode.AVAILABLE : FlightReservationStatusCode.SOLDOUT,
             };
-            s.Quotes[fare.FareReferenceCode] = new Store.Quote { Fare = fare, Segment = Segment(l, dep, arr, block, f.Booking), Cabin = f.Cabin, Pax = pax };
+            s.Quotes[fare.FareReferenceCode] = new Store.Quote { Fare = fare, Segment = Segment(l, dep, arr, block, f.Booking), Cabin = f.Cabin, Pax = pax, Discount = discount, ExchangeFrom = exchangeFrom, ExchangeCoupons = coupons };
             return fare;
         }
 
@@ -246,14 +261,18 @@ namespace Servers
             var reference = s.Next().ToString();
             var segments = hold.Quotes.Select((q, j) => { var seg = q.Segment; seg.SegmentBlock = seg.SegmentBlock; return seg; }).ToArray();
             var international = segments.Any(x => s.City(x.OriginCode).Country != s.City(x.DestinationCode).Country);
-            var tickets = (rq.PassengersDetails ?? new PassengerDetails[0]).Select((p, i) =>
+            var old = hold.Quotes.Select(q => q.ExchangeFrom).FirstOrDefault(x => x != null) is string from ? s.Pnrs[from] : null;
+            var exchanged = old?.PassengerTickets.SelectMany(t => t.CouponDetails).Where(c => hold.Quotes.Any(q => q.ExchangeCoupons?.Contains(c.CouponReference) == true)).ToList();
+            var people = rq.PassengersDetails?.Length > 0 ? rq.PassengersDetails
+                : old?.PassengerTickets.Where(t => t.CouponDetails.Any(exchanged.Contains)).Select(t => Copy<PassengerDetails>(t)).ToArray() ?? new PassengerDetails[0];
+            var tickets = people.Select((p, i) =>
             {
                 var t = Copy<PassengerTicketDetails>(p);
                 t.PassengerReference = (i + 1).ToString();
                 t.CouponDetails = hold.Quotes.Select((q, j) =>
                 {
                     var family = s.Families.First(f => f.Code == q.Fare.FamilyCode);
-                    var pf = PaxFare(p.PaxType ?? p.PaxCode ?? "ADT", s.Schedule.First(l => l.Flight == q.Segment.FlightNumber).Fare, family);
+                    var pf = PaxFare(p.PaxType ?? p.PaxCode ?? "ADT", s.Schedule.First(l => l.Flight == q.Segment.FlightNumber).Fare, family, q.Discount);
                     return new TicketCouponDetails
                     {
                         CouponReference = $"{loc}{i + 1}{j + 1}", CouponNumber = j + 1, SegmentNumber = j + 1, Status = "RESERVED",
@@ -267,13 +286,21 @@ namespace Servers
                         },
                     };
                 }).ToArray();
+                t.Tickets = new[] { new TicketDetails { TicketReference = $"{loc}{i + 1}", CouponDetails = t.CouponDetails } };
                 return t;
             }).ToArray();
-            var total = tickets.SelectMany(t => t.CouponDetails).Sum(c => c.FareDetails.TotalFare);
             var id = new PNRID { PNRNumber = loc, PNRReference = reference };
+            var total = tickets.SelectMany(t => t.CouponDetails).Sum(c => c.FareDetails.TotalFare);
+            if (old != null)
+            {
+                // The exchanged coupons' value is credited; what is left to pay is the difference, if any.
+                total = Math.Max(0, total - exchanged.Sum(c => c.FareDetails.TotalFare));
+                foreach (var c in exchanged) { c.Status = "EXCHANGED"; c.ActionsAllowed = new CouponActionsAllowed[0]; c.ExchangedToPNRs = new[] { id }; }
+            }
             var pnr = new PNRDisplayData
             {
                 PNRNumber = loc, PNRReference = reference, PNRStatus = PNRStatusType.Reserved, FlightSegments = segments, PassengerTickets = tickets,
+                ExchangedFromPNR = old == null ? null : new PNRID { PNRNumber = old.PNRNumber, PNRReference = old.PNRReference },
                 ReservationDateTime = Store.Time(DateTime.Now), ExpirationDateTime = Store.Time(DateTime.Now.AddHours(24)), IsInternationalItinerary = international,
                 SystemAirlineCode = s.Airline.Code, SystemAirlineName = s.Airline.Name, TermsAndConditions = Terms(TermsAndConditionsPNRStages.PNR_Reserved),
                 ActionsAllowed = new[] { PNRActionsAllowed.CANCEL_RESERVATION, PNRActionsAllowed.ISSUE_TICKETS, PNRActionsAllowed.ACCEPT_CREDIT_CARD, PNRActionsAllowed.ACCEPT_MFS_PAYMENT },
@@ -281,8 +308,8 @@ namespace Servers
                 {
                     new PNRPaymentDetails
                     {
-                        PaymentStatus = PaymentStatusType.Unpaid, PaymentRecID = s.Next(),
-                        LineItems = new[] { new PNRPaymentLineItems { PNRReference = id, Description = "Air fare", CurrencyCode = Currency, TotalFare = total } },
+                        PaymentStatus = total > 0 ? PaymentStatusType.Unpaid : PaymentStatusType.Paid, PaymentRecID = s.Next(),
+                        LineItems = new[] { new PNRPaymentLineItems { PNRReference = id, Description = "Reservation", CurrencyCode = Currency, BaseFare = total, TotalFare = total } },
                         Payments = new[] { new PNRPaymentMethodDetails { Amount = total, CurrencyCode = Currency } },
                     }
                 },
@@ -347,11 +374,9 @@ namespace Servers
         {
             var pnr = Find(rq.PNRNumber, rq.PNRReferenceNumber);
             if (pnr == null) return Error<IssueETicketsRS>("302", "Reservation not found");
-            if (pnr.PNRStatus != PNRStatusType.Reserved) return Error<IssueETicketsRS>("320", "Only a reserved booking can be ticketed");
+            if (pnr.PNRStatus != PNRStatusType.Reserved && pnr.PNRStatus != PNRStatusType.Ticketed) return Error<IssueETicketsRS>("320", "Only a reserved booking can be ticketed");
             // The billing check stays in force: tickets are issued only against an approved payment.
-            var paid = s.Payments.Values.Any(t => t.Pnr == pnr.PNRNumber && t.Status == Melmelor.CCGateway.API.CCStatus.APPROVED)
-                || pnr.PaymentDetails.All(p => p.PaymentStatus == PaymentStatusType.Paid);
-            if (!paid) return Error<IssueETicketsRS>("321", "The reservation has not been paid");
+            if (pnr.PaymentDetails.Any(p => p.PaymentStatus == PaymentStatusType.Unpaid)) return Error<IssueETicketsRS>("321", "The reservation has not been paid");
             Ticket(pnr);
             return new IssueETicketsRS { Success = true, PNRData = pnr };
         }
@@ -362,12 +387,13 @@ namespace Servers
             pnr.TicketedDateTime = Store.Time(DateTime.Now);
             pnr.TermsAndConditions = Terms(TermsAndConditionsPNRStages.PNR_Ticketed);
             pnr.ActionsAllowed = new[] { PNRActionsAllowed.EXCHANGE, PNRActionsAllowed.CANCEL_TICKETS };
-            foreach (var p in pnr.PaymentDetails) { p.PaymentStatus = PaymentStatusType.Paid; p.DateOfPayment = Store.Time(DateTime.Now); }
-            foreach (var t in pnr.PassengerTickets.Where(t => t.Tickets == null))
+            foreach (var a in pnr.PassengerTickets.SelectMany(t => t.CouponDetails).SelectMany(c => c.AncillaryItemSelections ?? new AncillaryItemSelection[0])) a.IsPaid = true;
+            foreach (var t in pnr.PassengerTickets.Where(t => t.Tickets[0].TicketNumber == null))
             {
                 t.DateOfIssue = Store.Day(DateTime.Today);
                 foreach (var c in t.CouponDetails.Where(c => c.Status == "RESERVED")) c.Status = "OK";
-                t.Tickets = new[] { new TicketDetails { TicketNumber = $"214{s.Next():D10}", TicketReference = t.CouponDetails[0].CouponReference[..^1], CouponDetails = t.CouponDetails } };
+                t.Tickets[0].TicketNumber = $"214{s.Next():D10}";
+                t.Tickets[0].CouponDetails = t.CouponDetails;
             }
         }
 
@@ -406,7 +432,7 @@ namespace Servers
             if (pnr == null) return Error<GetRefundDetailsRS>("302", "Reservation not found");
             var tickets = pnr.PassengerTickets.Select(t => new RefundTicketInformation
             {
-                TicketReference = t.Tickets?.FirstOrDefault()?.TicketReference ?? t.PassengerReference, CancelFee = CancelFee,
+                TicketReference = t.Tickets[0].TicketReference, CancelFee = CancelFee,
                 CouponReferences = Refundable(pnr, rq.CouponReferences).Where(c => t.CouponDetails.Contains(c)).Select(c => new RefundCouponInformation { CouponReference = c.CouponReference, RefundAmount = c.FareDetails.TotalFare }).ToArray(),
             }).Where(t => t.CouponReferences.Length > 0).ToArray();
             if (tickets.Length == 0) return Error<GetRefundDetailsRS>("340", "Nothing in this booking can be refunded");
@@ -505,16 +531,29 @@ namespace Servers
                 }
                 if (sel.AncillaryItemSelections != null)
                 {
-                    foreach (var old in coupon.AncillaryItemSelections ?? new AncillaryItemSelection[0]) s.ItemsSold[old.ItemCode] = s.ItemsSold.GetValueOrDefault(old.ItemCode) - (int)(old.ItemCount ?? 1);
+                    var before = coupon.AncillaryItemSelections ?? new AncillaryItemSelection[0];
+                    foreach (var old in before) s.ItemsSold[old.ItemCode] = s.ItemsSold.GetValueOrDefault(old.ItemCode) - (int)(old.ItemCount ?? 1);
                     coupon.AncillaryItemSelections = sel.AncillaryItemSelections.Select(a =>
                     {
                         var item = s.Ancillaries.SelectMany(g => g.Items).FirstOrDefault(i => i.Code == a.ItemCode);
                         a.ChargeAmount = item?.Price ?? 0; a.ChargeCurrency = Currency; a.ItemTitle ??= item?.Title; a.IsCurrent = true;
+                        a.IsPaid = before.Any(o => o.ItemCode == a.ItemCode && o.IsPaid);
                         s.ItemsSold[a.ItemCode] = s.ItemsSold.GetValueOrDefault(a.ItemCode) + (int)(a.ItemCount ?? 1);
                         return a;
                     }).ToArray();
                 }
             }
+            // Items not yet paid are owed in one unpaid "Ancillary Reservation" payment.
+            var owed = pnr.PassengerTickets.SelectMany(t => t.CouponDetails).SelectMany(c => c.AncillaryItemSelections ?? new AncillaryItemSelection[0]).Where(a => !a.IsPaid).Sum(a => a.ChargeAmount * (a.ItemCount ?? 1));
+            var id = new PNRID { PNRNumber = pnr.PNRNumber, PNRReference = pnr.PNRReference };
+            pnr.PaymentDetails = pnr.PaymentDetails.Where(p => p.PaymentStatus == PaymentStatusType.Paid || p.LineItems[0].Description != "Ancillary Reservation").ToArray();
+            if (owed > 0)
+                pnr.PaymentDetails = pnr.PaymentDetails.Append(new PNRPaymentDetails
+                {
+                    PaymentStatus = PaymentStatusType.Unpaid, PaymentRecID = s.Next(),
+                    LineItems = new[] { new PNRPaymentLineItems { PNRReference = id, Description = "Ancillary Reservation", CurrencyCode = Currency, TotalAncillaryPrice = owed, TotalFare = owed } },
+                    Payments = new[] { new PNRPaymentMethodDetails { Amount = owed, CurrencyCode = Currency } },
+                }).ToArray();
             return new AncillaryItemSelectionsRS { Success = true, PNRData = rq.ReturnFullPNRDetails ? pnr : null };
         }
 
@@ -682,9 +721,9 @@ namespace Servers
         {
             MemberID = m.Id, MemberEmail = m.Email, MilesBalance = m.Miles, TierMilesBalance = m.TierMiles,
             AccountData = new AccountData { ID = m.Id, CardStatus = m.Tier, TierCode = m.Tier, MemberSinceDate = DateTime.Today.AddYears(-2), LastLoginDate = DateTime.Now },
-            ContactData = new ContactData { Title = m.Title, FirstName = m.First, LastName = m.Last, Email = m.Email, CountryCode = m.Country, PhoneCountryCode = m.PhoneCc, Phone = m.Phone, PhoneTypeCode = "M" },
-            DocumentData = new DocumentData { DateOfBirth = string.IsNullOrEmpty(m.Dob) ? null : DateTime.Parse(m.Dob), Nationality = m.Country },
-            PreferencesData = new PreferenceData { ReceiveNews = false },
+            ContactData = m.Contact ?? new ContactData { Title = m.Title, FirstName = m.First, LastName = m.Last, Email = m.Email, CountryCode = m.Country, PhoneCountryCode = m.PhoneCc, Phone = m.Phone, PhoneTypeCode = "M" },
+            DocumentData = m.Documents ?? new DocumentData { DateOfBirth = string.IsNullOrEmpty(m.Dob) ? null : DateTime.Parse(m.Dob), Nationality = m.Country },
+            PreferencesData = new PreferenceData { ReceiveNews = m.News },
             PaymentOptions = s.Cards.GetValueOrDefault(m.Id)?.ToArray() ?? new PaymentOptionData[0],
             Transactions = Transactions(m.Id, null, null),
             UpcomingTravelData = s.Pnrs.Values.Where(p => p.PNRStatus == PNRStatusType.Ticketed || p.PNRStatus == PNRStatusType.Reserved)
@@ -722,6 +761,7 @@ namespace Servers
             {
                 Id = s.Members.Max(m => m.Id) + 1, Password = rq.Password, Title = c.Title, First = c.FirstName, Last = c.LastName, Email = c.Email, Country = c.CountryCode,
                 PhoneCc = c.PhoneCountryCode, Phone = c.Phone, Dob = rq.DocumentData?.DateOfBirth?.ToString("yyyy-MM-dd"), Tier = "BLUE",
+                Contact = c, Documents = rq.DocumentData,
             };
             s.Members.Add(member);
             return new ClubMemberCreateRS { MemberData = Data(member) };
@@ -737,11 +777,10 @@ namespace Servers
             {
                 m.Title = c.Title ?? m.Title; m.First = c.FirstName ?? m.First; m.Last = c.LastName ?? m.Last; m.Email = c.Email ?? m.Email;
                 m.Country = c.CountryCode ?? m.Country; m.PhoneCc = c.PhoneCountryCode ?? m.PhoneCc; m.Phone = c.Phone ?? m.Phone;
+                m.Contact = c;
             }
-            if (rq.DocumentData?.DateOfBirth is DateTime dob) m.Dob = dob.ToString("yyyy-MM-dd");
-            var data = Data(m);
-            if (rq.DocumentData != null) data.DocumentData = rq.DocumentData;
-            return new ClubMemberUpdateRS { MemberData = data, Token = string.IsNullOrEmpty(rq.Token) ? Token(m) : rq.Token };
+            if (rq.DocumentData != null) m.Documents = rq.DocumentData;
+            return new ClubMemberUpdateRS { MemberData = Data(m), Token = string.IsNullOrEmpty(rq.Token) ? Token(m) : rq.Token };
         }
 
         public ClubMemberChangePasswordRS ClubMemberChangePassword(ClubMemberChangePasswordRQ rq)
