@@ -31,20 +31,28 @@ namespace Servers
                 {
                     var form = HttpUtility.ParseQueryString(body);
                     if (string.IsNullOrEmpty(form["deviceid"])) return (400, Text, "deviceid is required");
-                    var token = Convert.ToBase64String(SHA256.HashData(Encoding.UTF8.GetBytes(form["userid"] + "|" + form["deviceid"] + "|" + Guid.NewGuid())));
-                    s.PushTokens.Add(token);
-                    return (200, Text, token);
+                    return (200, Text, PushToken(s, form["userid"] + "|" + form["deviceid"]));
                 }
                 if (path.EndsWith(p.WalletInsert))
                 {
                     var auth = headers["Authorization"] ?? "";
-                    if (!auth.StartsWith("Bearer ") || !s.PushTokens.Contains(auth.Substring(7))) return (401, Text, "unauthorized");
+                    var bearer = auth.StartsWith("Bearer ") ? auth.Substring(7).Split(':') : new string[0];
+                    var user = new byte[bearer.FirstOrDefault()?.Length ?? 0];
+                    if (bearer.Length != 2 || !Convert.TryFromBase64String(bearer[0], user, out var n) || PushToken(s, Encoding.UTF8.GetString(user, 0, n)) != auth.Substring(7))
+                        return (401, Text, "unauthorized");
                     JsonNode.Parse(body);
                     string b64(string x) => Convert.ToBase64String(Encoding.UTF8.GetBytes(x)).TrimEnd('=').Replace('+', '-').Replace('/', '_');
                     var head = b64("{\"alg\":\"HS256\",\"typ\":\"JWT\"}");
                     var claims = b64(JsonSerializer.Serialize(new { iss = s.Airline.Code, typ = "savetowallet", payload = JsonNode.Parse(body) }));
-                    var sig = Convert.ToBase64String(HMACSHA256.HashData(Encoding.UTF8.GetBytes(auth), Encoding.UTF8.GetBytes(head + "." + claims))).TrimEnd('=').Replace('+', '-').Replace('/', '_');
-                    return (200, Text, $"{head}.{claims}.{sig}");
+                    return (200, Text, $"{head}.{claims}.{Sign(s, head + "." + claims)}");
+                }
+                if (method == "GET" && seg.Length >= 2 && path.StartsWith("wallet/google/save/"))
+                {
+                    // The "save to wallet" link the app opens: a pass signed by the insert route above is saved.
+                    var jwt = seg[^1].Split('.');
+                    return jwt.Length == 3 && Sign(s, jwt[0] + "." + jwt[1]) == jwt[2]
+                        ? (200, Html, $"<html><body><p>Boarding pass saved to your wallet.</p></body></html>")
+                        : (400, Html, "<html><body><p>This pass is not valid.</p></body></html>");
                 }
                 if (path.EndsWith(p.PasswordReset) && method == "POST")
                 {
@@ -68,11 +76,17 @@ namespace Servers
                         TargetURL = m.Target.Replace("{site}", Server.BaseUrl), StyleSection = m.Style, IsTestMediaAsset = false, CSSClass = group.Length > 1 ? group[1] : null,
                     })));
                 }
+                if (method == "GET" && seg[0] == "web" && seg.Length > 2 && seg[1] == "media" && s.MediaItems.Any(m => m.Asset + m.Ext == seg[2]))
+                    return (200, "image/png", "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg=="); // a media image: one pixel
                 if (method == "GET" && seg[0] == "web")
                     return (200, Html, $"<html><body><h1>{s.Airline.Name}</h1><p>{HttpUtility.HtmlEncode(path.Substring(3))}</p></body></html>");
                 return (404, Text, "Not found: " + path);
             }
         }
+
+        // Tokens and pass signatures are derived with the data file's secret, so they outlive a restart of the servers.
+        static string Sign(Store s, string data) => Convert.ToBase64String(HMACSHA256.HashData(Encoding.UTF8.GetBytes(s.AgentLogin.KeySecret), Encoding.UTF8.GetBytes(data))).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+        static string PushToken(Store s, string user) => Convert.ToBase64String(Encoding.UTF8.GetBytes(user)) + ":" + Sign(s, "push|" + user);
 
         static string Articles(Store s, IEnumerable<Store.Article> articles) => JsonSerializer.Serialize(articles.OrderByDescending(a => a.Day).Select(a => new
         {
