@@ -781,10 +781,10 @@ namespace CalmeRia.ViewModel
                 // Only J and W map to their own cabins. Any other code falls back to economy.
                 var cabinType = cabinCode switch
                 {
-                    null => SeatMapCabinType.Y, // default to Economy cabin
-                    string x when x == "J" => SeatMapCabinType.J,
-                    string x when x == "W" => SeatMapCabinType.W,
-                    _ => SeatMapCabinType.Y // default to Economy cabin
+                    null => SeatMapCabinType.Economy, // default to Economy cabin
+                    string x when x == "J" => SeatMapCabinType.Business,
+                    string x when x == "W" => SeatMapCabinType.PremiumEconomy,
+                    _ => SeatMapCabinType.Economy // default to Economy cabin
                 };
 
 

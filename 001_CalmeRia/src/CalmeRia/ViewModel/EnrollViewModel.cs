@@ -130,7 +130,7 @@ namespace CalmeRia.ViewModel
 				requiredFieldErrors.Add("Email invalid");
 			}
 
-			if (EnrollPageData.PhoneType == PhoneNumberType.None)
+			if (EnrollPageData.PhoneType == default(PhoneNumberType))
 			{
 				EnrollPageData.PhoneTypeInvalid = true;
 				requiredFieldErrors.Add("Phone type invalid");

@@ -50,10 +50,10 @@ namespace CalmeRia.ViewModel
             if (fareBasis == null)
                 fareBasis = string.Empty;
 
-            // Cabin letter "J" maps to Business, "W" to Premium, and any other letter or none to
-            // Economy.
+            // Cabin letter "J" maps to Business, "W" to Premium Economy, and any other letter or
+            // none to Economy.
             SeatMapCabinType cabinType = fareBasis == "J" ? SeatMapCabinType.Business
-            : fareBasis == "W" ? SeatMapCabinType.Premium
+            : fareBasis == "W" ? SeatMapCabinType.PremiumEconomy
             : SeatMapCabinType.Economy;
 
             PNRStatusType status = PNRData.PNRStatus;
