@@ -20,6 +20,7 @@ using Melmelor.Air.AppVersion.Client;
 using Melmelor.CCGateway.API;
 using CountryType = Melmelor.Air.API.Client.CountryType;
 using CurrencyType = Melmelor.Air.API.Client.CurrencyType;
+using City = CalmeRia.Model.City;
 
 namespace CalmeRia
 {
