@@ -1,7 +1,7 @@
 using System.Linq;
 using Xamarin.Forms;
 
-namespace CalmeRia.CustomControl
+namespace CalmeRia.CustomControl.Effects
 {
     public class RoundedBoxViewEffect : RoutingEffect
     {
@@ -10,7 +10,7 @@ namespace CalmeRia.CustomControl
         /// </summary>
         public static BindableProperty CornerRadiusProperty = BindableProperty.Create("CornerRadius", typeof(int), typeof(RoundedBoxViewEffect), 0, BindingMode.TwoWay, null, OnCornerRadiusChanged, null, null, null);
 
-        protected RoundedBoxViewEffect() : base("Melmelor.RoundedBoxViewEffect")
+        protected RoundedBoxViewEffect() : base("Xamarin.RoundedBoxViewEffect")
         {
         }
 

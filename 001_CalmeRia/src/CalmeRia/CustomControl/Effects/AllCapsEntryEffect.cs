@@ -7,6 +7,6 @@ namespace CalmeRia.CustomControl.Effects
         /// <summary>
         /// Resolves the platform effect registered under this exact group-qualified name.
         /// </summary>
-        public AllCapsEntryEffect() : base("Melmelor.AllCapsEntryEffect") { }
+        public AllCapsEntryEffect() : base("Xamarin.AllCapsEntryEffect") { }
     }
 }

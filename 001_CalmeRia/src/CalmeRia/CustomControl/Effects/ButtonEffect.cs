@@ -7,6 +7,6 @@ namespace CalmeRia.CustomControl.Effects
         /// <summary>
         /// Resolves the platform effect registered under this exact group-qualified name.
         /// </summary>
-        public ButtonEffect() : base("Melmelor.ButtonEffect") { }
+        public ButtonEffect() : base("Xamarin.ButtonEffect") { }
     }
 }
