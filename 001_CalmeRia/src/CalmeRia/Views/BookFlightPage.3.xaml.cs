@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using Microsoft.AppCenter.Analytics;
 
 using CalmeRia.Model;
-using CalmeRia.Helper;
 using CalmeRia.CustomControl;
 using FFImageLoading.Svg.Forms;
 

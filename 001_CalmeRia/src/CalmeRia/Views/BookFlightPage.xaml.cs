@@ -41,6 +41,8 @@ namespace CalmeRia.Views
 			BindingContext = VM;
 			Searching = true;
 			InitializeComponent();
+			BindableLayout.SetItemTemplate(TripSegmentsLayout, CreateTripSegmentTemplate());
+			BindableLayout.SetItemTemplate(RecentSearchesLayout, CreateRecentSearchTemplate());
 			// The container fills the parent height minus the action bar height.
 			RelativeLayout.SetHeightConstraint(Container, Constraint.RelativeToParent(p => p.Height - actionBar.Height));
 		}

@@ -9,6 +9,8 @@ namespace CalmeRia.Views
 	{
 		private sealed partial class ArticleTemplate
 		{
+			internal object[] parentValues;
+
 			internal object LoadDataTemplate()
 			{
 				var expander = new Expander();

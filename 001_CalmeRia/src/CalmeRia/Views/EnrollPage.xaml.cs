@@ -1,8 +1,4 @@
 using CalmeRia.CustomControl;
-using CalmeRia.IService;
-using CalmeRia.Languages;
-using CalmeRia.Objects;
-using CalmeRia.Objects.Request;
 using CalmeRia.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

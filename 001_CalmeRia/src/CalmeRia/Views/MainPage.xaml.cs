@@ -1,11 +1,7 @@
-using CalmeRia.Assets.Resources;
 using CalmeRia.Database;
 using CalmeRia.Utils;
 using CalmeRia.Services;
-using CalmeRia.Services.API;
 using CalmeRia.ViewModel;
-using CalmeRia.Views.FlightFinder;
-using CalmeRia.Views.PointsOptions;
 using CalmeRia.Views.Templates;
 using FFImageLoading.Forms;
 using System;

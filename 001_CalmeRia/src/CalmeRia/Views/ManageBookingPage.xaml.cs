@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using FFImageLoading.Forms;
-using ZXing.UPCA;
 using ZXing;
 using ZXing.Common;
 using SkiaSharp;

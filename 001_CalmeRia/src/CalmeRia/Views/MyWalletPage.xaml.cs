@@ -1,5 +1,4 @@
 using CalmeRia.CustomControl;
-using CalmeRia.Support;
 using CalmeRia.ViewModel;
 using System;
 using Xamarin.Forms;

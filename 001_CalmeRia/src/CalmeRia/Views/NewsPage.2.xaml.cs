@@ -5,13 +5,14 @@ using FFImageLoading.Forms;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using Xamarin.Forms.Xaml;
+using Application = Xamarin.Forms.Application;
+using ScrollView = Xamarin.Forms.ScrollView;
 
 namespace CalmeRia.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class NewsPage : ContentPage
     {
-        public NewsPage(NewsViewModel viewModel) => InitializeComponent();
+        public NewsPage(NewsPageViewModel viewModel) => InitializeComponent();
 
         /// <summary>
         /// Templates are added before the selector so FindResource can find them.
@@ -21,11 +22,11 @@ namespace CalmeRia.Views
             On<Xamarin.Forms.PlatformConfiguration.iOS>().SetUseSafeArea(true);
             Shell.SetNavBarIsVisible(this, false);
 
-            Resources.Add("EmptyArticleTemplate", new DataTemplate(CreateEmptyArticleView));
-            Resources.Add("FullArticleTemplate", new DataTemplate(CreateFullArticleView));
-            Resources.Add("SummaryArticleTemplate", new DataTemplate(CreateSummaryArticleView));
-            Resources.Add("ExtendedSummaryArticleTemplate", new DataTemplate(CreateExtendedSummaryArticleView));
-            Resources.Add("TitleOnlyArticleTemplate", new DataTemplate(CreateTitleOnlyArticleView));
+            Resources.Add("EmptyArticleTemplate", CreateNoNewsTemplate());
+            Resources.Add("FullArticleTemplate", new DataTemplate(new ArticleTemplate { parentValues = new object[] { this } }.LoadDataTemplate));
+            Resources.Add("SummaryArticleTemplate", CreateArticleTemplate());
+            Resources.Add("ExtendedSummaryArticleTemplate", new DataTemplate(new ahg().LoadDataTemplate));
+            Resources.Add("TitleOnlyArticleTemplate", new DataTemplate(new ahh { parentValues = new object[] { this } }.LoadDataTemplate));
 
             var templateSelector = new NewsArticlesTemplateSelector
             {

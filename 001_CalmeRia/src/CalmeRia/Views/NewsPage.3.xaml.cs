@@ -8,14 +8,9 @@ using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.Xaml;
 
 namespace CalmeRia.Views {
-  [XamlCompilation(XamlCompilationOptions.Compile)]
   public partial class NewsPage : ContentPage {
 
     Color newColor = Color.FromRgb(244, 82, 39);
-
-    public NewsPage() {
-      InitializeComponent();
-    }
 
     DataTemplate CreateNoNewsTemplate() {
       // Each call of the factory builds a fresh frame and label.

@@ -3,7 +3,6 @@ namespace CalmeRia.Views {
     using System.Web;
     using CalmeRia;
     using CalmeRia.Model;
-    using CalmeRia.ViewModels;
     using Xamarin.CommunityToolkit.Extensions;
     using Xamarin.CommunityToolkit.UI.Views;
     using Xamarin.Essentials;

@@ -1,8 +1,6 @@
 using System.ServiceModel;
 using System.Xml.Serialization;
-using CalmeRia.Localization;
 using CalmeRia.Model;
-using CalmeRia.Properties;
 using CalmeRia.ViewModel;
 using Newtonsoft.Json;
 using Xamarin.Forms;
@@ -10,20 +8,8 @@ using Xamarin.Forms.Xaml;
 
 namespace CalmeRia.Views
 {
-	[XamlCompilation (XamlCompilationOptions.Compile)]
 	public partial class NewsPage : ContentPage
 	{
-		/// <summary>
-		/// Looks in the page's own resources first, then falls back to the application's resources.
-		/// The fallback indexer throws if the key is in neither.
-		/// </summary>
-		private object FindResource (string key)
-		{
-			if (Resources != null && Resources.TryGetValue (key, out var value))
-				return value;
-			return Application.Current.Resources[key];
-		}
-
 		private DataTemplate CreateArticleTemplate ()
 		{
 			// The factory runs once per card, so every card gets its own views and bindings.

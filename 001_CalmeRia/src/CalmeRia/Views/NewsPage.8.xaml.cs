@@ -9,6 +9,8 @@ namespace CalmeRia.Views
     {
         private sealed partial class ahh
         {
+            internal object[] parentValues;
+
             internal object LoadDataTemplate()
             {
                 var titleLabel = new Label

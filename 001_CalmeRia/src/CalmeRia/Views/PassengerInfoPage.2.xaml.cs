@@ -1,10 +1,6 @@
 using CalmeRia.CustomControl;
-using CalmeRia.Model.Request;
-using CalmeRia.Model.Response;
 using CalmeRia.Services;
-using CalmeRia.Services.Booking;
 using CalmeRia.ViewModel;
-using CalmeRia.Views.Popups;
 using CalmeRia.Views.Templates;
 using FFImageLoading.Forms;
 using Microsoft.AppCenter.Analytics;
@@ -18,6 +14,13 @@ namespace CalmeRia.Views
 {
     public partial class PassengerInfoPage : ContentPage
     {
+        private PassengerInfoPage PassengerInfoPageContent;
+        private CheckBox addressCheckBox;
+        private RelativeLayout Container;
+        private ActionBar actionBar;
+        private ScrollView ScrollContainer;
+        private StackLayout ScrollContainerConent, sl_passengerInfo;
+
         /// <summary>
         /// Builds the page in code; the local resources dictionary is assigned first so later
         /// LookupResource calls can find "toggleButtons", "addressView" and the converters added
@@ -131,7 +134,7 @@ namespace CalmeRia.Views
             };
             RelativeLayout.SetHeightConstraint(background, Constraint.RelativeToParent(parent => parent.Height * 1));
             RelativeLayout.SetWidthConstraint(background, Constraint.RelativeToParent(parent => parent.Width * 1));
-            Container.Children.Add(background);
+            Container.Children.Add(background, (Constraint)null);
 
             actionBar = new ActionBar
             {
@@ -267,15 +270,68 @@ namespace CalmeRia.Views
             ScrollContainerConent.Children.Add(saveAndReturnButton);
 
             ScrollContainer.Content = ScrollContainerConent;
-            Container.Children.Add(ScrollContainer);
+            Container.Children.Add(ScrollContainer, (Constraint)null);
 
             var activityIndicator = new ActivityIndicatorTemplate();
             activityIndicator.SetBinding(ActivityIndicatorTemplate.IsLoadingProperty, new Binding("Reserving"));
-            Container.Children.Add(activityIndicator);
+            Container.Children.Add(activityIndicator, (Constraint)null);
 
-            Container.Children.Add(actionBar);
+            Container.Children.Add(actionBar, (Constraint)null);
 
             Content = Container;
+        }
+
+        /// <summary>
+        /// One passenger's form (a PassengerDetailsModel): name, documents, phone, e-mail, address
+        /// and the extra services offered.
+        /// </summary>
+        private object LoadPassengerInfoTemplate()
+        {
+            var layout = new StackLayout { Margin = new Thickness(0, 8) };
+
+            var heading = new Label { Style = (Style)LookupResource("SubtitleBold") };
+            heading.SetBinding(Label.TextProperty, "HeadingLabel");
+            layout.Children.Add(heading);
+
+            var name = new PassengerNameView { EditEnabled = true };
+            name.SetBinding(PassengerNameView.PassengerNameModelProperty, "Name");
+            layout.Children.Add(name);
+
+            var documents = new IDDocumentTemplate();
+            documents.SetBinding(IDDocumentTemplate.IDDocumentProperty, "IDInfo");
+            documents.SetBinding(IDDocumentTemplate.IDDocumentTypeOptionsProperty, "IDDocumentOptions");
+            documents.SetBinding(IDDocumentTemplate.DateOfBirthFieldIsVisibleProperty, "BirthDateFieldIsVisible");
+            documents.SetBinding(VisualElement.IsVisibleProperty, "IDDocumentSectionVisible");
+            layout.Children.Add(documents);
+
+            var phone = new PassengerPhoneNumberTemplate();
+            phone.SetBinding(PassengerPhoneNumberTemplate.NumberProperty, "PrimaryPhone");
+            phone.SetBinding(PassengerPhoneNumberTemplate.PhoneNumberInvalidProperty, "PrimaryPhoneNumberInvalid");
+            phone.SetBinding(VisualElement.IsVisibleProperty, "NeedsContactInfo");
+            layout.Children.Add(phone);
+
+            var email = new MainEntry { Placeholder = "Email", Keyboard = Keyboard.Email };
+            email.SetBinding(MainEntry.TextProperty, "EmailAddress");
+            email.SetBinding(MainEntry.InvalidProperty, "EmailAddressInvalid");
+            email.SetBinding(VisualElement.IsVisibleProperty, "NeedsEmail");
+            layout.Children.Add(email);
+
+            var address = new ResidentialAddressTemplate();
+            address.SetBinding(ResidentialAddressTemplate.PassengerAddressProperty, "PassengerAddress");
+            address.SetBinding(VisualElement.IsVisibleProperty, "ShowPaxAddressFields");
+            layout.Children.Add(address);
+
+            var ancillaryLabel = new Label { Style = (Style)LookupResource("SubtitleBold") };
+            ancillaryLabel.SetBinding(Label.TextProperty, "AncillaryItemsLabel");
+            ancillaryLabel.SetBinding(VisualElement.IsVisibleProperty, "ShowAncillaryItems");
+            layout.Children.Add(ancillaryLabel);
+
+            var ancillaries = new FlexLayout { Wrap = Xamarin.Forms.FlexWrap.Wrap };
+            ancillaries.SetBinding(BindableLayout.ItemsSourceProperty, "AncillaryItems");
+            BindableLayout.SetItemTemplate(ancillaries, CreateAncillaryItemTemplate());
+            layout.Children.Add(ancillaries);
+
+            return layout;
         }
 
         /// <summary>

@@ -1,10 +1,10 @@
 using CalmeRia.CustomControl;
 using CalmeRia.ViewModel;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
 namespace CalmeRia.Views
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class PaymentInfoPage : ContentPage
 	{
 		private ControlTemplate CreateContactDetailsTemplate()

@@ -1,8 +1,4 @@
 using System;
-using CalmeRia.Cache;
-using CalmeRia.Models;
-using CalmeRia.Popups;
-using CalmeRia.Utility;
 using CalmeRia.ViewModel;
 using CalmeRia.Views.Templates;
 using Xamarin.Forms;
@@ -25,6 +21,9 @@ namespace CalmeRia.Views
             // must follow it.
             InitializeComponent();
             content.BindingContext = vm;
+            Resources.Add(MOBILE_VIEW, CreateContactDetailsTemplate());
+            Resources.Add(EMAIL_VIEW, new ControlTemplate(() => CreateEmailEntryTemplate().CreateContent()));
+            Resources.Add(CASH_VIEW, new ControlTemplate(() => CreateCashPaymentTemplate().CreateContent()));
             SetContent(vm);
             // Scroller height tracks the parent minus the action bar, e.g. a 800 parent with a 56
             // bar gives 744, recomputed on layout.

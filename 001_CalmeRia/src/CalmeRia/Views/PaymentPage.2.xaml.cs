@@ -25,8 +25,8 @@ namespace CalmeRia.Views
             Shell.SetNavBarIsVisible(this, false);
 
             Resources.Add("rowHeightConverter", new Converters.RowHeightConverter());
-            Resources.Add("creditCardTemplate", new DataTemplate(LoadCreditCardTemplate));
-            Resources.Add("mobileAccountTemplate", new DataTemplate(LoadMobileAccountTemplate));
+            Resources.Add("creditCardTemplate", new DataTemplate(CreatePaymentOptionView));
+            Resources.Add("mobileAccountTemplate", new DataTemplate(new PaymentOptionTemplate().LoadDataTemplate));
             var walletTemplateSelector = new WalletTemplateSelector();
             walletTemplateSelector.CardTemplate = (DataTemplate)FindResource("creditCardTemplate");
             walletTemplateSelector.MobileTemplate = (DataTemplate)FindResource("mobileAccountTemplate");
@@ -124,7 +124,7 @@ namespace CalmeRia.Views
             gatewaysList.BackgroundColor = (Color)FindResource("MutedColorLight");
             gatewaysList.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("AvailableGateways"));
             gatewaysList.Spacing = 1;
-            BindableLayout.SetItemTemplate(gatewaysList, new DataTemplate(LoadGatewayTemplate));
+            BindableLayout.SetItemTemplate(gatewaysList, new DataTemplate(new aic { parentValues = new object[] { this } }.LoadDataTemplate));
             gatewaysStack.Children.Add(gatewaysList);
             selectorsStack.Children.Add(gatewaysStack);
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using CalmeRia.Utility;
 using CalmeRia.ViewModel;
 using CalmeRia.Views.Templates;
 using System.Runtime.CompilerServices;

@@ -7,6 +7,8 @@ namespace CalmeRia.Views
 	{
 		private sealed partial class aic
 		{
+			internal object[] parentValues;
+
 			internal object LoadDataTemplate()
 			{
 				var grid = new Grid

@@ -3,7 +3,6 @@ namespace CalmeRia.Views {
     using Xamarin.Forms.Xaml;
     using CalmeRia.ViewModel;
 
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PaymentPage : ContentPage {
 
         private sealed partial class PaymentOptionTemplate {

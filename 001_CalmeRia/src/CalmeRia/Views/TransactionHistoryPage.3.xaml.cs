@@ -1,11 +1,8 @@
 using CalmeRia.Services;
 using CalmeRia.Utils;
-using CalmeRia.Utils.Base;
 using CalmeRia.ViewModel;
 using CalmeRia.CustomControl;
-using CalmeRia.Views.Base;
 using CalmeRia.Views.Templates;
-using CalmeRia.Utils.Response;
 using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -13,7 +10,6 @@ using Xamarin.Forms.Xaml;
 
 namespace CalmeRia.Views
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class TransactionHistoryPage : ContentPage
 	{
 		/// <summary>

@@ -9,6 +9,12 @@ namespace CalmeRia.Views.Templates
 {
     public partial class FlightInfo : ContentView
     {
+        private FlightInfo FlightInfoTemplate;
+        private Grid grid, StopsAndConenctionsDots, StopsAndConenctionsLabels;
+        private BoxView topBorder, line, farePriceBox, bottomBorder;
+        private Label departureLabel, arrivalLabel, farePriceTopLabel, farePriceLabel;
+        private StackLayout labelsStack;
+
         private void InitializeComponent()
         {
             FlightInfoTemplate = this;

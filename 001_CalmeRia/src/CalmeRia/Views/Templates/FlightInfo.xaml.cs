@@ -24,9 +24,9 @@ namespace CalmeRia.Views.Templates
     {
 
         /// <summary>
-        /// This must match the visual state name declared on the grid in the XAML.
+        /// This must match the visual state name declared on the grid in InitializeComponent.
         /// </summary>
-        public static string DISABLED = "disabled";
+        public static string DISABLED = "Disabled";
 
         public bool ShowLowestFare
         {

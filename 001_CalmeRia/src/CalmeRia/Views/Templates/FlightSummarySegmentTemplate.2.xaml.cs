@@ -3,11 +3,15 @@ using CalmeRia.CustomControl;
 using CalmeRia.ViewModel;
 using Xamarin.CommunityToolkit.UI.Views;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
 
 namespace CalmeRia.Views.Templates {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class FlightSummarySegmentTemplate : ContentView {
+        private FlightSummarySegmentTemplate FlightSummarySegmentTemplateContent;
+        private Expander FareDetailsFrame;
+        private StackLayout stack;
+
         /// <summary>
         /// Local resources win over application-wide ones; the application lookup throws
         /// KeyNotFoundException when neither dictionary has the key.
@@ -188,7 +192,7 @@ namespace CalmeRia.Views.Templates {
                 source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(ObservableSegments))));
             Grid.SetColumnSpan(fareItemsStack, 5);
             fareItemsStack.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("SelectedFare.MergedPaxTypeFare"));
-            BindableLayout.SetItemTemplate(fareItemsStack, new DataTemplate(LoadFareItemTemplate));
+            BindableLayout.SetItemTemplate(fareItemsStack, new DataTemplate(LoadSegmentRowTemplate));
 
             var breakdownGrid = new Grid {
                 ColumnSpacing = 0,
@@ -231,6 +235,10 @@ namespace CalmeRia.Views.Templates {
             FlightSummarySegmentTemplateContent = this;
             FareDetailsFrame = fareDetailsExpander;
             stack = fareItemsStack;
+            // The fare rows look the stack up by name.
+            INameScope nameScope = new NameScope();
+            NameScope.SetNameScope(this, nameScope);
+            nameScope.RegisterName("stack", fareItemsStack);
 
             Content = segmentFrame;
         }

@@ -11,11 +11,13 @@ using Xamarin.Forms.Xaml;
 
 namespace CalmeRia.Views.Templates
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("Views\\Generic-Templates\\HomeTemplate.xaml")]
     public partial class HomeTemplate : ContentView
     {
-        public HomeTemplate() { InitializeComponent(); }
+        private HomeTemplate HomeTemplateView;
+        private Expander FFSectionExpander;
+        private ScrollView scrollView;
+        private MediaCarousel mediaCarousel;
+        private MediaStackLayout mediaStackLayout;
 
         private static T GetResource<T>(string key)
         {
@@ -58,22 +60,10 @@ namespace CalmeRia.Views.Templates
             StyleId = "HomeTemplateView";
             BindingContext = new AccountViewModel();
 
-            var travelWithButtonTemplate = new DataTemplate();
-            var travelWithButtonContent = new TravelWithButtonTemplateContent
-            {
-                parentValues = new object[] { travelWithButtonTemplate, this },
-                root = this
-            };
-            ((IDataTemplate)travelWithButtonTemplate).LoadTemplate = travelWithButtonContent.LoadDataTemplate;
+            var travelWithButtonTemplate = upcomingTravelWithButtonTemplate;
             Resources.Add("TravelWithButtonTemplate", travelWithButtonTemplate);
 
-            var travelTemplate = new DataTemplate();
-            var travelContent = new TravelTemplateContent
-            {
-                parentValues = new object[] { travelTemplate, this },
-                root = this
-            };
-            ((IDataTemplate)travelTemplate).LoadTemplate = travelContent.LoadDataTemplate;
+            var travelTemplate = upcomingTravelTemplate;
             Resources.Add("TravelTemplate", travelTemplate);
 
             var upcomingTravelsSelector = new UpcomingTravelsDataTemplateSelector
@@ -342,6 +332,10 @@ namespace CalmeRia.Views.Templates
             Content = refreshView;
 
             HomeTemplateView = this;
+            // MainPage looks the expander up by name.
+            INameScope nameScope = new NameScope();
+            NameScope.SetNameScope(this, nameScope);
+            nameScope.RegisterName("FFSectionExpander", expander);
             FFSectionExpander = expander;
             scrollView = contentScroll;
             mediaCarousel = carousel;

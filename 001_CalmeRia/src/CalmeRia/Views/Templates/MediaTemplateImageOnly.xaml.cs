@@ -1,6 +1,5 @@
 using CalmeRia.Model;
 using CalmeRia.Services;
-using CalmeRia.ViewModel.DataPages;
 using System;
 using FFImageLoading.Forms;
 using System.Threading.Tasks;

@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 using CalmeRia.Model;
 using CalmeRia.ViewModel;
 using System.Windows.Input;
-using CalmeRia.Utility;
 using static CalmeRia.ViewModel.BookFlightViewModel;
 using FFImageLoading;
 using CalmeRia.CustomControl;
