@@ -24,6 +24,7 @@ using City = CalmeRia.Model.City;
 
 namespace CalmeRia
 {
+    [Xamarin.Forms.Xaml.XamlCompilation(Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
     public partial class App : Application, INotifyPropertyChanged
     {
         public LoginHelper MemberLogin

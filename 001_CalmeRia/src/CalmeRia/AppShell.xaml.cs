@@ -10,6 +10,7 @@ using System.Threading.Tasks;
 
 namespace CalmeRia
 {
+    [Xamarin.Forms.Xaml.XamlCompilation(Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
     public partial class AppShell : Shell
     {
         private IFontSizeReset _fontScaler;
