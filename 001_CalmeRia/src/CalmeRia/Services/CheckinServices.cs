@@ -11,6 +11,7 @@ using Melmelor.Air.API.Client;
 using Melmelor.Air.APICommon;
 using System.Text.RegularExpressions;
 
+[assembly: Xamarin.Forms.Dependency(typeof(CalmeRia.Services.CheckinServices))]
 namespace CalmeRia.Services
 {
     /// <summary>

@@ -8,6 +8,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Melmelor.Air.API.Client;
 
+[assembly: Xamarin.Forms.Dependency(typeof(CalmeRia.Services.ConvenienceFeesService))]
 namespace CalmeRia.Services
 {
     /// <summary>
