@@ -16,8 +16,8 @@ namespace CalmeRia.Services
         {
             var query = flightInfo;
 
-            // Business maps to J, First (the premium cabin) to W, and every other cabin type to Y.
-            string cabinCode = cabinType == SeatMapCabinType.Business ? "J" : cabinType == SeatMapCabinType.First ? "W" : "Y";
+            // Business maps to J, premium economy to W, and every other cabin type to Y.
+            string cabinCode = cabinType == SeatMapCabinType.Business ? "J" : cabinType == SeatMapCabinType.PremiumEconomy ? "W" : "Y";
             string currencyCode = currency;
 
             SeatMapRQ seatMapRQ = SeatMapHelper.MakeSeatMapRequest(query,

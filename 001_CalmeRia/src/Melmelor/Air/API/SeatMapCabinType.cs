@@ -17,5 +17,8 @@ namespace Melmelor.Air.API {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Economy = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        PremiumEconomy = 3,
     }
 }
