@@ -42,7 +42,8 @@ namespace Servers
             listener = new HttpListener();
             listener.Prefixes.Add(BaseUrl);
             listener.Start();
-            _ = Task.Run(Loop);
+            var l = listener;
+            _ = Task.Run(() => Loop(l));
             return port;
         }
 
@@ -54,6 +55,17 @@ namespace Servers
 
         /// <summary>What a test's own call may do to the billing stand-in: approve a payment by order id.</summary>
         public static void ApprovePayment(string orderId) => Store.Billing.Approve(orderId);
+
+        /// <summary>Approves the order of the booking's latest recorded card transaction (CCTransactionRecord); returns its order id.</summary>
+        public static string ApproveLatestPayment(string pnr)
+        {
+            lock (Store)
+            {
+                var order = Store.Payments.Values.LastOrDefault(p => p.Pnr == pnr && p.OrderId != null)?.OrderId;
+                if (order != null) Store.Billing.Approve(order);
+                return order;
+            }
+        }
 
         public static void Main(string[] args)
         {
@@ -75,9 +87,8 @@ namespace Servers
             }
         }
 
-        static async Task Loop()
+        static async Task Loop(HttpListener l)
         {
-            var l = listener;
             while (l != null && l.IsListening)
             {
                 HttpListenerContext ctx;
@@ -95,10 +106,17 @@ namespace Servers
                 string body;
                 using (var r = new StreamReader(rq.InputStream, Encoding.UTF8)) body = r.ReadToEnd();
                 var soapAction = rq.Headers["SOAPAction"]?.Trim('"');
-                (int status, string type, string text) reply = soapAction != null
-                    ? Soap(soapAction, body)
-                    : Web.Handle(Store, rq.HttpMethod, rq.Url, rq.Headers, body);
-                var bytes = Encoding.UTF8.GetBytes(reply.text ?? "");
+                (int status, string type, string text) reply;
+                try
+                {
+                    reply = soapAction != null ? Soap(soapAction, body) : Web.Handle(Store, rq.HttpMethod, rq.Url, rq.Headers, body);
+                }
+                catch (Exception e) when (e is XmlException or SerializationException or FormatException or InvalidOperationException)
+                {
+                    Console.Error.WriteLine("Servers: bad request: " + e.Message);
+                    reply = soapAction != null ? (500, "text/xml; charset=utf-8", Fault(e.Message)) : (400, "text/plain; charset=utf-8", e.Message);
+                }
+                var bytes = reply.type.StartsWith("image/") ? Convert.FromBase64String(reply.text) : Encoding.UTF8.GetBytes(reply.text ?? "");
                 rs.StatusCode = reply.status;
                 rs.ContentType = reply.type;
                 rs.ContentLength64 = bytes.Length;

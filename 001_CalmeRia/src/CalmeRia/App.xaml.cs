@@ -20,9 +20,11 @@ using Melmelor.Air.AppVersion.Client;
 using Melmelor.CCGateway.API;
 using CountryType = Melmelor.Air.API.Client.CountryType;
 using CurrencyType = Melmelor.Air.API.Client.CurrencyType;
+using City = CalmeRia.Model.City;
 
 namespace CalmeRia
 {
+    [Xamarin.Forms.Xaml.XamlCompilation(Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
     public partial class App : Application, INotifyPropertyChanged
     {
         public LoginHelper MemberLogin
