@@ -14,8 +14,7 @@ namespace CalmeRia.Validation
         {
             var valid = true;
 
-            // This checks AddressLine1, not a city field, so the result follows the address line.
-            if (string.IsNullOrEmpty(value.AddressLine1))
+            if (string.IsNullOrEmpty(value.City))
             { errors.Add("City is missing"); value.CityInvalid = true; valid = false; }
 
             return valid;
