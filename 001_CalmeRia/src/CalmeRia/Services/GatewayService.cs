@@ -69,7 +69,7 @@ namespace CalmeRia.Services
         /// Returns false on backend errors or any exception and never throws. transactionId is not
         /// used here.
         /// </summary>
-        public async Task<bool> RecordPendingTransactionAsync(string orderId, string transactionId = null)
+        public async Task<bool> RecordPendingTransactionAsync(string orderId, string transactionId)
         {
             try
             {

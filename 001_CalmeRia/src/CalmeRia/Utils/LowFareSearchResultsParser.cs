@@ -19,7 +19,7 @@ namespace CalmeRia.Utils
         private const string DATE_FORMAT = "yyyy-MM-ddTHH:mm:ss";
         private readonly int MAX_FLEX_DATES;
 
-        public LowFareSearchResultsParser(FlightSearchModel searchData, string currency, int maxFlexDates = 0)
+        public LowFareSearchResultsParser(FlightSearchModel searchData, string currency, int maxFlexDates)
 		{
 			FlightSearchData = searchData;
 			CurrencyCodeToSymbolConverter currenyConverter = new CurrencyCodeToSymbolConverter();
