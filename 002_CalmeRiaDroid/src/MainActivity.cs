@@ -10,6 +10,7 @@ using CalmeRia.Utils;
 using FFImageLoading.Forms.Platform;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using Configuration = Android.Content.Res.Configuration;
 
 namespace CalmeRia.Droid
 {

@@ -202,7 +202,7 @@ namespace Xamarin.Forms.Platform.Android
             return response.IsSuccessStatusCode ? await response.Content.ReadAsStreamAsync(cancellationToken) : null;
         }
 
-        public IIsolatedStorageFile GetUserStoreForApplication() => throw new PlatformNotSupportedException("No isolated storage on the headless phone.");
+        public IIsolatedStorageFile GetUserStoreForApplication() => new HeadlessStore();
 
         public void OpenUriAction(Uri uri) => Console.WriteLine("[launcher] " + uri);
 
@@ -213,6 +213,25 @@ namespace Xamarin.Forms.Platform.Android
     }
 
     // Drives Xamarin.Forms animations about 60 times a second while any is running.
+    // The app's isolated storage (Forms caches downloaded images in it): a folder in the host's data folder.
+    sealed class HeadlessStore : IIsolatedStorageFile
+    {
+        static readonly string Root = Path.Combine(Environment.GetEnvironmentVariable("CALMERIA_DATA") is { Length: > 0 } d ? d
+            : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "CalmeRia"), "isolated");
+
+        static string Full(string path) => Path.Combine(Root, path);
+        public Task CreateDirectoryAsync(string path) => Task.FromResult(Directory.CreateDirectory(Full(path)));
+        public Task<bool> GetDirectoryExistsAsync(string path) => Task.FromResult(Directory.Exists(Full(path)));
+        public Task<bool> GetFileExistsAsync(string path) => Task.FromResult(File.Exists(Full(path)));
+        public Task<DateTimeOffset> GetLastWriteTimeAsync(string path) => Task.FromResult(new DateTimeOffset(File.GetLastWriteTimeUtc(Full(path))));
+        public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access) => OpenFileAsync(path, mode, access, FileShare.Read);
+        public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(Full(path)));
+            return Task.FromResult<Stream>(new FileStream(Full(path), mode, access, share));
+        }
+    }
+
     sealed class HeadlessTicker : Ticker
     {
         Timer timer;
