@@ -212,7 +212,6 @@ namespace Xamarin.Forms.Platform.Android
         public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest(new Size(0, 0));
     }
 
-    // Drives Xamarin.Forms animations about 60 times a second while any is running.
     // The app's isolated storage (Forms caches downloaded images in it): a folder in the host's data folder.
     sealed class HeadlessStore : IIsolatedStorageFile
     {
@@ -232,6 +231,7 @@ namespace Xamarin.Forms.Platform.Android
         }
     }
 
+    // Drives Xamarin.Forms animations about 60 times a second while any is running.
     sealed class HeadlessTicker : Ticker
     {
         Timer timer;
