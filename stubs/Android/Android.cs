@@ -186,8 +186,10 @@ namespace Android.Content.Res
 {
     public class AssetManager : Java.Lang.Object
     {
-        // The app's assets ship in the Assets folder beside the running program.
-        public Stream Open(string fileName) => File.OpenRead(Path.Combine(AppContext.BaseDirectory, "Assets", fileName));
+        // The app's assets ship in the Assets folder beside the running program; a test may name its own folder in
+        // $CALMERIA_ASSETS (a config.xml pointing at the port of its servers).
+        public Stream Open(string fileName) => File.OpenRead(Path.Combine(Environment.GetEnvironmentVariable("CALMERIA_ASSETS") is { Length: > 0 } folder
+            ? folder : Path.Combine(AppContext.BaseDirectory, "Assets"), fileName));
     }
 
     public class ColorStateList : Java.Lang.Object
