@@ -49,7 +49,7 @@ namespace AndroidHost
             for (int attempt = 0; ; attempt++)
             {
                 try { return Draw(); }
-                catch (InvalidOperationException) when (attempt < 5) { Thread.Sleep(50); } // the app changed a list meanwhile
+                catch (Exception) when (attempt < 5) { Thread.Sleep(50); } // the app changed the page meanwhile
             }
         }
 
