@@ -41,7 +41,9 @@ namespace CalmeRia.Views
 			BindingContext = VM;
 			Searching = true;
 			InitializeComponent();
+			// The legs are bound after their template is set, so each child added is a leg's template.
 			BindableLayout.SetItemTemplate(TripSegmentsLayout, CreateTripSegmentTemplate());
+			TripSegmentsLayout.SetBinding(BindableLayout.ItemsSourceProperty, nameof(BookFlightViewModel.FlightSearchSegments));
 			BindableLayout.SetItemTemplate(RecentSearchesLayout, CreateRecentSearchTemplate());
 			// The container fills the parent height minus the action bar height.
 			RelativeLayout.SetHeightConstraint(Container, Constraint.RelativeToParent(p => p.Height - actionBar.Height));

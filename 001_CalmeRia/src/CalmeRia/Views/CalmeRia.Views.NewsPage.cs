@@ -184,7 +184,7 @@ namespace CalmeRia.Views
 					if (parent is VisualElement element && element.Resources.TryGetValue(key, out object value))
 						return value;
 				}
-				return Application.Current.Resources[key];
+				return (Application.Current.Resources.TryGetValue(key, out var found) ? found : throw new System.Collections.Generic.KeyNotFoundException(key));
 			}
 		}
 	}

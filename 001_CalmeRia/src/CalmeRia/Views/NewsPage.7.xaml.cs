@@ -161,7 +161,7 @@ namespace CalmeRia.Views
             /// InvalidCastException if the stored value is not a T, so every key used here must
             /// exist with a matching type.
             /// </summary>
-            private static T Resource<T>(string key) => (T)Application.Current.Resources[key];
+            private static T Resource<T>(string key) => (T)(Application.Current.Resources.TryGetValue(key, out var found) ? found : throw new System.Collections.Generic.KeyNotFoundException(key));
         }
     }
 }

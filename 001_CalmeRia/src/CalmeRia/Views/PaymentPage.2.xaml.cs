@@ -237,7 +237,7 @@ namespace CalmeRia.Views
             // used.
             if (Resources.TryGetValue(key, out var value))
                 return value;
-            return Application.Current.Resources[key];
+            return (Application.Current.Resources.TryGetValue(key, out var found) ? found : throw new System.Collections.Generic.KeyNotFoundException(key));
         }
     }
 }

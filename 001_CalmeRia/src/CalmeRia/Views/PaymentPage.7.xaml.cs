@@ -82,7 +82,7 @@ namespace CalmeRia.Views
 							return value;
 					}
 				}
-				return Application.Current.Resources[key];
+				return (Application.Current.Resources.TryGetValue(key, out var found) ? found : throw new System.Collections.Generic.KeyNotFoundException(key));
 			}
 		}
 	}

@@ -6,6 +6,10 @@ namespace CalmeRia.Views {
     public partial class PaymentPage : ContentPage {
 
         private sealed partial class PaymentOptionTemplate {
+            // Searches the application resources with the dictionaries merged into them.
+            private static object Resource(string key) =>
+                Application.Current.Resources.TryGetValue(key, out var found) ? found : throw new System.Collections.Generic.KeyNotFoundException(key);
+
             internal object LoadDataTemplate() {
                 var grid = new Grid {
                     Padding = new Thickness(6),
@@ -26,8 +30,8 @@ namespace CalmeRia.Views {
 
                 var ring = new Frame {
                     Padding = new Thickness(0),
-                    BackgroundColor = (Color)Application.Current.Resources["MutedColorLight"],
-                    BorderColor = (Color)Application.Current.Resources["MutedColor"],
+                    BackgroundColor = (Color)Resource("MutedColorLight"),
+                    BorderColor = (Color)Resource("MutedColor"),
                     CornerRadius = 8,
                     HeightRequest = 16,
                     HorizontalOptions = LayoutOptions.Center,
@@ -41,7 +45,7 @@ namespace CalmeRia.Views {
 
                 var dot = new Frame {
                     Padding = new Thickness(0),
-                    BackgroundColor = (Color)Application.Current.Resources["MutedColor"],
+                    BackgroundColor = (Color)Resource("MutedColor"),
                     CornerRadius = 3,
                     HeightRequest = 6,
                     HorizontalOptions = LayoutOptions.Center,
@@ -55,14 +59,14 @@ namespace CalmeRia.Views {
                 grid.Children.Add(dot);
 
                 var title = new Label {
-                    Style = (Style)Application.Current.Resources["Text"],
+                    Style = (Style)Resource("Text"),
                     Text = "Jazzcash Mobile"
                 };
                 Grid.SetColumn(title, 1);
                 grid.Children.Add(title);
 
                 var account = new Label {
-                    Style = (Style)Application.Current.Resources["Text"]
+                    Style = (Style)Resource("Text")
                 };
                 Grid.SetRow(account, 1);
                 Grid.SetColumn(account, 1);

@@ -19,7 +19,7 @@ namespace CalmeRia.Views.Templates {
         private object FindResource(string key) {
             if (Resources.TryGetValue(key, out var value))
                 return value;
-            return Application.Current.Resources[key];
+            return (Application.Current.Resources.TryGetValue(key, out var found) ? found : throw new System.Collections.Generic.KeyNotFoundException(key));
         }
 
         /// <summary>

@@ -110,7 +110,7 @@ namespace CalmeRia.Views.Templates
             // return null.
             if (Resources != null && Resources.TryGetValue(key, out var value))
                 return value;
-            return Application.Current.Resources[key];
+            return (Application.Current.Resources.TryGetValue(key, out var found) ? found : throw new System.Collections.Generic.KeyNotFoundException(key));
         }
     }
 }

@@ -23,7 +23,7 @@ namespace CalmeRia.Views.Templates
         {
             // A missing key throws from the dictionary indexer and a value of another type throws
             // on the cast, so every key here must exist in the app resources with exactly type T.
-            return (T)Application.Current.Resources[key];
+            return (T)(Application.Current.Resources.TryGetValue(key, out var found) ? found : throw new System.Collections.Generic.KeyNotFoundException(key));
         }
 
         private static void AddDivider(Grid grid, int row)
