@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace CalmeRia.Views 
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AncillaryItemsPage : ContentPage
     {
         public AncillaryItemsPage()

@@ -1,5 +1,3 @@
-using CalmeRia.CustomControls;
-using CalmeRia.Model.Utility;
 using CalmeRia.ViewModel;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Essentials;
@@ -8,8 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace CalmeRia.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("Views\\ExchangeBookingPage.xaml")]
     public partial class ExchangeBookingPage : ContentPage
     {
         public ExchangeBookingPage() : base()

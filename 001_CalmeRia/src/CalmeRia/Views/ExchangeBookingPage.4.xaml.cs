@@ -2,18 +2,13 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using CalmeRia.Model;
 using CalmeRia.Services;
-using CalmeRia.ViewModels;
-using CalmeRia.ViewModels.Base;
 using FFImageLoading;
 using FFImageLoading.Transformations;
 using Xamarin.Essentials;
-using ZXing.Net.Mobile.Forms;
 using ZXing;
-using CalmeRia.Resx;
 
 namespace CalmeRia.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ExchangeBookingPage : ContentPage
     {
         /// <summary>

@@ -1,45 +1,10 @@
-using CalmeRia.Abstraction.Services;
-using CalmeRia.Model;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace CalmeRia.Views
 {
-    [QueryProperty(nameof(PNRNumber), "pnr")]
-    [QueryProperty(nameof(PNRLastName), "lastname")]
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PNRDisplayPage : ContentPage
     {
-        public PNRDisplayPage()
-        {
-            /// <summary>
-            /// Constructor of the class.
-            /// </summary>
-            InitializeComponent();
-        }
-
-        private DataTemplate CreateAssociatedPNRTemplate()
-        {
-            return new DataTemplate(() =>
-            {
-                // Bold is set on the span rather than the label, so any spans added later keep
-                // their own weight.
-                var codeSpan = new Span { FontAttributes = FontAttributes.Bold };
-                codeSpan.SetBinding(Span.TextProperty, nameof(Booking.PNRCode));
-
-                var formattedText = new FormattedString();
-                formattedText.Spans.Add(codeSpan);
-
-                // The template delegate runs once per item, so each item gets its own frame and
-                // label, and resources are looked up again each time.
-                return new Frame
-                {
-                    Style = (Style)FindResource("AssociatedPNRButton"),
-                    Content = new Label { FormattedText = formattedText }
-                };
-            });
-        }
-
         private DataTemplate CreateCurrentReservationTemplate()
         {
             return new DataTemplate(() =>

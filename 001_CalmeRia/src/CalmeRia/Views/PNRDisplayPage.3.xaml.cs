@@ -1,28 +1,15 @@
 using System;
 using System.Net.Http;
-using CalmeRia.Common;
 using CalmeRia.Domain.PNRDisplay.ViewModels;
 using CalmeRia.Domain.PNRDisplay.Views;
-using CalmeRia.Domain.PNRModels;
 using CalmeRia.Model;
-using CalmeRia.Model.AEMModels;
-using CalmeRia.Shared;
-using CalmeRia.ViewModels;
-using CalmeRia.ViewModels.ContentPage;
-using CalmeRia.Views.ContentPage;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using CarViewModel = CalmeRia.Domain.PNRDisplay.ViewModels.CarViewModel;
 using Device = Xamarin.Forms.Device;
-using HotelViewModel = CalmeRia.Domain.PNRModels.HotelViewModel;
-using ResumeLaterItinerary = CalmeRia.ViewModels.ContentPage.ResumeLaterItinerary;
 
 namespace CalmeRia.Views
 {
-    [QueryProperty("PNRNumber", "pnr")]
-    [QueryProperty("PNRLastName", "lastname")]
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PNRDisplayPage : ContentPage
     {
         /// <summary>

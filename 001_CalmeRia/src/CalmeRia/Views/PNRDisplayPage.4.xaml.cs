@@ -10,23 +10,8 @@ using Xamarin.Forms.Xaml;
 
 namespace CalmeRia.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
-    [QueryProperty(nameof(PNRNumber), "pnr")]
-    [QueryProperty(nameof(PNRLastName), "lastname")]
     public partial class PNRDisplayPage : ContentPage
     {
-        public PNRDisplayPage()
-        {
-            InitializeComponent();
-
-            // The view model is built here rather than bound in XAML, so each page instance gets
-            // its own; ToastPopupOffset is fixed at 80.
-            BindingContext = new PNRDisplayViewModel()
-            {
-                ToastPopupOffset = 80
-            };
-        }
-
         private DataTemplate CreateAssociatedPNRTemplate()
         {
             // The factory runs once per item, so every card gets fresh spans, label and frame

@@ -4,10 +4,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 using CalmeRia.ViewModel;
-using CalmeRia.DataModels;
-using CalmeRia.Models;
 using CalmeRia.Views.Templates;
-using CalmeRia.Utility;
 
 namespace CalmeRia.Views
 {
@@ -44,6 +41,8 @@ namespace CalmeRia.Views
             Menu = new MenuPNRDisplayOptions() { IsVisible = false};
             Container.Children.Add(Menu,0,0);
             Grid.SetRowSpan(Menu, 3);
+            BindableLayout.SetItemTemplate(SegmentsList, new DataTemplate(CreateFlightSummaryTemplate));
+            BindableLayout.SetItemTemplate(AncillaryGroupsList, CreateAncillarySectionTemplate());
             // Before layout Height is still -1, so this offset only hides the menu once it has
             // been measured; IsVisible=false keeps it hidden until then.
             Menu.TranslationY = - Menu.Height;

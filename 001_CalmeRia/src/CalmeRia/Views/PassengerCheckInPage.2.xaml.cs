@@ -9,12 +9,6 @@ using Xamarin.Forms.Xaml;
 
 namespace CalmeRia.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
-    [QueryProperty(nameof(PNRNumber), "pnr")]
-    [QueryProperty(nameof(PNRLastName), "lastname")]
-    [QueryProperty(nameof(Segment), "segment")]
-    [QueryProperty(nameof(LoadSeatMap), "loadseatmap")]
-    [QueryProperty(nameof(CheckInTnCPresented), "checkintncpresented")]
     public partial class PassengerCheckInPage : ContentPage
     {
         private PassengerCheckInPage passengerCheckInPage;
@@ -33,23 +27,6 @@ namespace CalmeRia.Views
         private SeatMapView ScrollViewSeats;
         private Frame actionButtons;
 
-        public PassengerCheckInPage()
-        {
-            InitializeComponent();
-
-            // The view model receives this page's Navigation, so its commands push and pop from
-            // the page's own stack.
-            BindingContext = new CheckInPageViewModel(Navigation);
-
-            // Runs right after InitializeComponent, before any layout pass, so ParentLayout.Height
-            // may not be measured yet; phones reserve 120 units for the action buttons below.
-            PageContent.HeightRequest = Device.Idiom == TargetIdiom.Phone ? ParentLayout.Height - 120 : ParentLayout.Height;
-
-            // The back button shares the Done button's command, so both leave the page the same
-            // way.
-            actionBar.BackButtonCommand = ((CheckInPageViewModel)BindingContext).BackButtonCommand;
-        }
-
         private void InitializeComponent()
         {
             passengerCheckInPage = this;
@@ -60,7 +37,7 @@ namespace CalmeRia.Views
             var actionButtonStyle = new Style(typeof(Frame));
             actionButtonStyle.Setters.Add(new Setter { Property = View.VerticalOptionsProperty, Value = LayoutOptions.FillAndExpand });
             actionButtonStyle.Setters.Add(new Setter { Property = View.VerticalOptionsProperty, Value = LayoutOptions.FillAndExpand });
-            actionButtonStyle.Setters.Add(new Setter { Property = Layout.PaddingProperty, Value = new Thickness(4, 12) });
+            actionButtonStyle.Setters.Add(new Setter { Property = Xamarin.Forms.Layout.PaddingProperty, Value = new Thickness(4, 12) });
             actionButtonStyle.Setters.Add(new Setter { Property = Frame.CornerRadiusProperty, Value = 6f });
             actionButtonStyle.Setters.Add(new Setter { Property = VisualElement.BackgroundColorProperty, Value = GetResource<object>("MutedColorLight") });
             Resources.Add("ActionButton", actionButtonStyle);
@@ -84,7 +61,7 @@ namespace CalmeRia.Views
             {
                 Style = GetResource<Style>("ActionBarWithBackButton")
             };
-            ParentLayout.Children.Add(actionBar);
+            ParentLayout.Children.Add(actionBar, (Constraint)null);
 
             PageContent = new StackLayout
             {
@@ -188,7 +165,7 @@ namespace CalmeRia.Views
             Grid.SetColumn(FullPaxList, 0);
             Grid.SetColumnSpan(FullPaxList, 2);
             FullPaxList.SetBinding(BindableLayout.ItemsSourceProperty, "FilteredPassengers");
-            BindableLayout.SetItemTemplate(FullPaxList, new DataTemplate(LoadPassengerItemTemplate));
+            BindableLayout.SetItemTemplate(FullPaxList, CreatePassengerTemplate());
 
             expander.Content = FullPaxList;
             ContentGrid.Children.Add(expander);
@@ -372,7 +349,7 @@ namespace CalmeRia.Views
             ScrollViewSeats.SetBinding(SeatMapView.SeatMapEnabledProperty, new Binding("SelectedPassenger.IsCheckedIn", converter: GetResource<IValueConverter>("boolInverter"), source: checkInPageSource));
             PageContent.Children.Add(ScrollViewSeats);
 
-            ParentLayout.Children.Add(PageContent);
+            ParentLayout.Children.Add(PageContent, (Constraint)null);
 
             actionButtons = new Frame
             {
@@ -421,7 +398,7 @@ namespace CalmeRia.Views
             actionButtonsRow.Children.Add(nextButton);
 
             actionButtons.Content = actionButtonsRow;
-            ParentLayout.Children.Add(actionButtons);
+            ParentLayout.Children.Add(actionButtons, (Constraint)null);
 
             Content = ParentLayout;
         }
@@ -440,25 +417,12 @@ namespace CalmeRia.Views
             return (T)Application.Current.Resources[key];
         }
 
-        protected override void OnAppearing()
-        {
-            var viewModel = ((CheckInPageViewModel)BindingContext);
-
-            // The title is rebuilt on every appearance because the leg can change between visits;
-            // FlightSegmentForCheckIn and both stations must already be set.
-            viewModel.ActionBarTitle = GetUpdatedActionBarTitle();
-
-            ViewModel.Utilities.TransitionsHelper.FadeIn(this);
-
-            base.OnAppearing();
-        }
-
         private string GetUpdatedActionBarTitle()
         {
             return string.Format(
                                     "In-App Check In - {0} > {1}",
-                                    ((CheckInPageViewModel)BindingContext).FlightSegmentForCheckIn.Origin.StationName,
-                                    ((CheckInPageViewModel)BindingContext).FlightSegmentForCheckIn.Destination.StationName
+                                    ((CheckInPageViewModel)BindingContext).FlightSegmentForCheckIn.Origin,
+                                    ((CheckInPageViewModel)BindingContext).FlightSegmentForCheckIn.Destination
                                 );
         }
 

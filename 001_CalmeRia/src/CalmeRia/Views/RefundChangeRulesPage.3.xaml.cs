@@ -1,20 +1,11 @@
 using CalmeRia.CustomControl;
-using CalmeRia.Data;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace CalmeRia.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class RefundChangeRulesPage : ContentPage
     {
-        public RefundChangeRulesPage()
-        {
-            // This is set before InitializeComponent, so a Title set in the XAML would replace
-            // this value.
-            Title = "Applicable Fees";
-            InitializeComponent(); 
-        }
 
         /// <summary>
         /// Looks in the page's own resources first, then falls back to the application's. The

@@ -4,10 +4,6 @@ namespace CalmeRia.Views
 {
     public partial class RefundChangeRulesPage : ContentPage
     {
-        public RefundChangeRulesPage()
-        {
-            InitializeComponent();
-        }
 
         /// <summary>
         /// Builds the template for one rule group: the group's Key becomes a bold heading, its

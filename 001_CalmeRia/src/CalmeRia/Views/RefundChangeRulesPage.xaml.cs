@@ -1,10 +1,6 @@
-using CalmeRia.Models;
-using CalmeRia.DataService.Implementations;
-using CalmeRia.DataService.GlobalModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Xamarin.Essentials;
-using CalmeRia.DataService.Models;
 using CalmeRia.Views.Templates;
 
 namespace CalmeRia.Views

@@ -9,10 +9,8 @@ using Xamarin.Forms.Xaml;
 
 namespace CalmeRia.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class RefundPage : ContentPage
     {
-        public RefundPage() => InitializeComponent();
 
         /// <summary>
         /// Builds the page in code. Resources is replaced first so the converters exist before any

@@ -1,12 +1,10 @@
 using CalmeRia.ViewModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using CalmeRia.Models.Entity;
 using Xamarin.Essentials;
 
 namespace CalmeRia.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class RefundPage : ContentPage
     {
         public RefundPage()

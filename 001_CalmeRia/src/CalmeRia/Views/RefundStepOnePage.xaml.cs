@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 namespace CalmeRia.Views
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("Views\\RefundStepOnePage.xaml")]
     public partial class RefundPage : ContentPage
     {
         public RefundPage(RefundStepOnePageViewModel vm)

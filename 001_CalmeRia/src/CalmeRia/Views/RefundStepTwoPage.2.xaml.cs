@@ -1,6 +1,5 @@
 using CalmeRia.Model;
 using CalmeRia.Services;
-using CalmeRia.Views.TableView;
 using Newtonsoft.Json;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -8,7 +7,6 @@ using Xamarin.Forms.Xaml;
 
 namespace CalmeRia.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class RefundStepTwoPage : ContentPage
     {
         /// <summary>

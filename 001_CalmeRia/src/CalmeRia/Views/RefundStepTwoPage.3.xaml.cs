@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace CalmeRia.Views
 {
-  [XamlCompilation(XamlCompilationOptions.Compile)]
   public partial class RefundStepTwoPage : ContentPage
   {
     /// <summary>

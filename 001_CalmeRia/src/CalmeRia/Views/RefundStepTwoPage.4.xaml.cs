@@ -1,13 +1,10 @@
 using System.Collections.Generic;
-using CalmeRia.Resx;
 using CalmeRia.ViewModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace CalmeRia.Views;
 
-[XamlCompilation(XamlCompilationOptions.Compile)]
-[XamlFilePath("Views\\RefundStepTwoPage.xaml")]
 public partial class RefundStepTwoPage : ContentPage
 {
     private DataTemplate CreateCouponTemplate()

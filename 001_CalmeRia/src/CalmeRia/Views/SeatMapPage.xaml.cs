@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Input;
-using CalmeRia.Controller;
 using CalmeRia.CustomControl;
 using CalmeRia.ViewModel;
 using CalmeRia.Views.Templates;
@@ -61,7 +60,7 @@ namespace CalmeRia.Views
                     // it.
                     _ddl = new DropdownList(DropdownTemplate.SeatMapTemplate) { TapCommand = (BindingContext as SeatMapSegmentViewModel).SelectPassengerCommand, IsVisible = false };
                     triangle.SetBinding(CalmeRia.CustomControl.Triangle.IsFlippedProperty, new Binding(nameof(_ddl.IsVisible), source: _ddl));
-                    _ddl.SetBinding(DropdownList.ListItemsProperty, new Binding(nameof(PageViewModelBase.FilteredPassengerData), source: BindingContext));
+                    _ddl.SetBinding(DropdownList.ListItemsProperty, new Binding(nameof(SeatMapSegmentViewModel.FilteredPassengerData), source: BindingContext));
 
                     Move = GridInfo.Y - _ddl.Height;
                     ParentContainer.Children.Add(_ddl, null, Constraint.Constant(Move), Constraint.RelativeToParent((p) => { return p.Width; }));

@@ -8,10 +8,8 @@ using Xamarin.Forms.Xaml;
 
 namespace CalmeRia.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SplitPNRPage : ContentPage
     {
-        private SplitPNRPageViewModel _vm;
         private Page _navigationParentPage;
         private bool _needLoadData;
 
@@ -19,24 +17,12 @@ namespace CalmeRia.Views
         private StackLayout PassengersList;
         private StackLayout PassengersToSplitList;
 
-        /// <summary>
-        /// Builds a new split PNR page
-        /// </summary>
-        /// <param name="viewModel"></param>
-        public SplitPNRPage(SplitPNRPageViewModel viewModel)
-        {
-            InitializeComponent();
-            // The binding context is set after the view tree is built, so every binding on the
-            // page resolves against this view model.
-            BindingContext = _vm = viewModel;
-        }
-
         private void InitializeComponent()
         {
             // Page resources
             var listIsNullOrEmpty = new ListIsNullOrEmptyConverter();
             var textToLower = new TextCaseConverter { Type = TextCaseType.Lower };
-            var passengerTemplate = new DataTemplate(LoadSplitPNRPassengerTemplate);
+            var passengerTemplate = new DataTemplate(new PassengerItemTemplate { root = this }.LoadDataTemplate);
             Resources.Add("ListIsNullOrEmpty", listIsNullOrEmpty);
             Resources.Add("TextToLower", textToLower);
             Resources.Add("SplitPNRPassengerTemplate", passengerTemplate);

@@ -8,6 +8,8 @@ namespace CalmeRia.Views
     {
         private sealed partial class PassengerItemTemplate
         {
+            internal SplitPNRPage root;
+
             /// <summary>
             /// Builds one passenger row: a three-column grid holding the tick box, the infant icon
             /// and the name, with triggers driven by the row's binding context.

@@ -1,12 +1,10 @@
 using CalmeRia.Model;
-using CalmeRia.ViewModels;
 using Xamarin.CommunityToolkit.UI.Views.Options;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace CalmeRia.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SplitPNRPage : ContentPage
     {
         public SplitPNRPage()

@@ -1,6 +1,4 @@
-using CalmeRia.Controls;
 using CalmeRia.CustomControl;
-using CalmeRia.ExtendedControls;
 using CalmeRia.Model;
 using CalmeRia.ViewModel;
 using CalmeRia.Views.Templates;

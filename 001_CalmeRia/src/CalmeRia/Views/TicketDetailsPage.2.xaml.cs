@@ -10,7 +10,6 @@ using Xamarin.Forms.Xaml;
 
 namespace CalmeRia.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TicketDetailsPage : ContentPage
     {
         /// <summary>

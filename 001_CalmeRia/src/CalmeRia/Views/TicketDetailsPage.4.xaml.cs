@@ -12,7 +12,7 @@ namespace CalmeRia.Views
         /// SegmentBlock, DepartureDate, Origin, OriginName, Destination, DestinationName,
         /// SelectedCabin) and, at its own level, FareBasis, FreeBaggageLabel and Status.
         /// </summary>
-        private sealed class SegmentTemplate
+        private sealed partial class SegmentTemplate
         {
             /// <summary>
             /// Returns object so the method fits the Func&lt;object&gt; that a DataTemplate takes.

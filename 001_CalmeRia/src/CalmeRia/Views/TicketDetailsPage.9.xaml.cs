@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace CalmeRia.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TicketDetailsPage : ContentPage
     {
         private sealed partial class SegmentTemplate

@@ -1,23 +1,16 @@
 using System;
 using CalmeRia.ViewModel;
-using ZXing.Net.Mobile.Forms;
 
 namespace CalmeRia.Views
 {
     using CalmeRia.CustomControl;
-    using CalmeRia.Helpers;
 
     using Xamarin.Essentials;
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;
 
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TransactionsDetailsPage : ContentPage
     {
-        public TransactionsDetailsPage()
-        {
-            InitializeComponent();
-        }
 
         /// <summary>
         /// Looks in the page's own resources first and falls back to the application resources; if

@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace CalmeRia.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TransactionsDetailsPage : ContentPage
     {
         private DataTemplate CreateChargeTemplate()
@@ -109,15 +108,5 @@ namespace CalmeRia.Views
             return row;
         }
 
-        /// <summary>
-        /// Looks in the page's own resources first, then falls back to the application's; the
-        /// application indexer fails if the key is absent there too.
-        /// </summary>
-        private object GetResource(string key)
-        {
-            if (Resources != null && Resources.TryGetValue(key, out var value))
-                return value;
-            return Application.Current.Resources[key];
-        }
     }
 }

@@ -1,15 +1,7 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using CalmeRia.Helpers;
-using CalmeRia.Helpers.Constants;
-using CalmeRia.Services.Localization;
-using CalmeRia.Services.Soap.Managers;
-using CalmeRia.Services.Soap.Models;
-using CalmeRia.Services.Timers;
-using CalmeRia.ViewControllers.Transactions;
 using CalmeRia.Views.Templates;
-using CalmeRia.Managers.Text;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 

@@ -5,14 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace CalmeRia.Views.Templates
 {
-    public enum DropdownTemplate
-    {
-        GenericTemplate,
-        CheckInTemplate,
-        AncillaryTemplate,
-        SeatMapTemplate,
-        SegmentTemplate
-    }
 
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class DropdownList : ContentView
@@ -39,7 +31,7 @@ namespace CalmeRia.Views.Templates
         /// </summary>
         public static BindableProperty TapCommandProperty =
             BindableProperty.Create(
-                nameof(TapCommand), typeof(ICommand), typeof(DropdownList), null, mode: BindingMode.OneWay);
+                nameof(TapCommand), typeof(ICommand), typeof(DropdownList), null, defaultBindingMode: BindingMode.OneWay);
 
         /// <summary>
         /// The shown templates pass their own item or passenger reference instead of reading this
@@ -47,7 +39,7 @@ namespace CalmeRia.Views.Templates
         /// </summary>
         public static BindableProperty TapCommandParameterProperty =
             BindableProperty.Create(
-                nameof(TapCommandParameter), typeof(object), typeof(DropdownList), null, mode: BindingMode.OneWay);
+                nameof(TapCommandParameter), typeof(object), typeof(DropdownList), null, defaultBindingMode: BindingMode.OneWay);
 
         /// <summary>
         /// Plain property, not bindable, so bindings and change notifications do not reach it.

@@ -4,17 +4,11 @@ using System.Windows.Input;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using CalmeRia.Model;
-using static CalmeRia.Constants.Constants;
 
 namespace CalmeRia.Views.Templates
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PNRPagePassengerSectionTemplate : ContentView
     {
-        public static readonly BindableProperty TapCommandProperty = BindableProperty.Create(nameof(TapCommand),
-            typeof(ICommand), typeof(PNRPagePassengerSectionTemplate), null, BindingMode.TwoWay);
-
-        public ICommand TapCommand { get; set; }
 
         private DataTemplate CreateTitleItemTemplate()
         {

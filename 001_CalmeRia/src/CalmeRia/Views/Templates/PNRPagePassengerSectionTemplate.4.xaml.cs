@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace CalmeRia.Views.Templates
 {
-  [XamlCompilation(XamlCompilationOptions.Compile)]
   public partial class PNRPagePassengerSectionTemplate : ContentView
   {
     /// <summary>

@@ -1,11 +1,9 @@
-using CalmeRia.Logic;
 using CalmeRia.ViewModel;
 
 using CalmeRia;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using CalmeRia.Service;
 using CalmeRia.Views.Templates;
 
 namespace CalmeRia.Views.Templates

@@ -7,9 +7,19 @@ using CalmeRia.ViewModel;
 
 namespace CalmeRia.Views.Templates
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PassengerCheckInDataTemplate : DropDownSelectableTemplate
     {
+        private PassengerCheckInDataTemplate passengerCheckInDataTemplate;
+        private Grid parentLayout;
+        private Label nameLabel;
+        private BoxView LeftTapBox;
+        private Label SeatLabel;
+        private Frame seatButton;
+        private Frame boardingPassButton;
+        private Frame checkInButton;
+        private Frame bigCheckInButton;
+        private Label labelUnavailable;
+
         /// <summary>
         /// Visual state setters find elements by the names registered in the name scope, so a
         /// renamed registration silently breaks that state.
@@ -20,7 +30,7 @@ namespace CalmeRia.Views.Templates
             var actionButtonStyle = new Style(typeof(Frame));
             actionButtonStyle.Setters.Add(new Setter { Property = View.HorizontalOptionsProperty, Value = LayoutOptions.FillAndExpand });
             actionButtonStyle.Setters.Add(new Setter { Property = View.VerticalOptionsProperty, Value = LayoutOptions.Center });
-            actionButtonStyle.Setters.Add(new Setter { Property = Layout.PaddingProperty, Value = new Thickness(4, 12) });
+            actionButtonStyle.Setters.Add(new Setter { Property = Xamarin.Forms.Layout.PaddingProperty, Value = new Thickness(4, 12) });
             actionButtonStyle.Setters.Add(new Setter { Property = Frame.CornerRadiusProperty, Value = 6f });
             actionButtonStyle.Setters.Add(new Setter { Property = VisualElement.BackgroundColorProperty, Value = FindResource("MutedColorLight") });
 

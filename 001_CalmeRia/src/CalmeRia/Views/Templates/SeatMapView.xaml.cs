@@ -19,6 +19,7 @@ namespace CalmeRia.Views.Templates
     public partial class SeatMapView : ContentView
     {
         private SeatMapSegmentViewModel _vm;
+        private Color PricedSeatColor, FreeColor, OverwingColor, ExitRowColor;
 
         public static BindableProperty ViewModelProperty = BindableProperty.Create(
             propertyName: nameof(ViewModel),

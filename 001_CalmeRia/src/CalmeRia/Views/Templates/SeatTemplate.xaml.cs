@@ -2,7 +2,6 @@ using CalmeRia.Converters;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using static CalmeRia.ViewModel.BuyFlight.CheckIn.CheckInPageViewModel;
 
 namespace CalmeRia.Views.Templates
 {
