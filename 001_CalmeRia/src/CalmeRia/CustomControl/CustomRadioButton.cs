@@ -5,6 +5,7 @@ namespace CalmeRia.CustomControl
     /// <summary>
     /// A RadioButton with the extra look settings the refund page gives it.
     /// </summary>
+    [ContentProperty(nameof(Content))]
     public class CustomRadioButton : RadioButton
     {
         public static BindableProperty CheckedColorProperty = BindableProperty.Create(nameof(CheckedColor), typeof(Color), typeof(CustomRadioButton), Color.Default);

@@ -6,6 +6,7 @@ namespace CalmeRia.Views {
     public partial class ExchangeBookingPage : global::Xamarin.Forms.ContentPage {
 
         private sealed partial class SegmentItemTemplate {
+            internal ExchangeBookingPage root;
 
             internal object LoadDataTemplate() {
                 Grid grid1 = new Grid();

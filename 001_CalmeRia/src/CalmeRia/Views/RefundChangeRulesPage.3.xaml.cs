@@ -229,9 +229,9 @@ namespace CalmeRia.Views
             // Binding paths are matched to property names case-sensitively. The item type must
             // expose exactly "zoneFees", or the list stays empty and no exception is raised.
             zoneFeesLayout.SetBinding(BindableLayout.ItemsSourceProperty, "zoneFees");
-            // Each zone fee item gets its own view, built by CreateZoneFeeView, with that item as
+            // Each zone fee item gets its own view, built by CreateRuleGroupTemplate, with that item as
             // its BindingContext.
-            BindableLayout.SetItemTemplate(zoneFeesLayout, new DataTemplate(CreateZoneFeeView));
+            BindableLayout.SetItemTemplate(zoneFeesLayout, CreateRuleGroupTemplate());
             segmentLayout.Children.Add(zoneFeesLayout);
 
             segmentFrame.Content = segmentLayout;

@@ -124,11 +124,11 @@ namespace CalmeRia.Views
         Margin = new Thickness(4d, 0d),
         BackgroundColor = (Color)GetStaticResource("WhiteColor")
       };
-      // Each element of RefundItems becomes a child made by CreateRefundItemView. An empty or null
+      // Each element of RefundItems becomes a child made by CreateCouponTemplate. An empty or null
       // list leaves no rows below the headings.
       refundItemsLayout.SetBinding(BindableLayout.ItemsSourceProperty, "RefundItems");
       refundItemsLayout.Spacing = 0d;
-      BindableLayout.SetItemTemplate(refundItemsLayout, new DataTemplate(CreateRefundItemView));
+      BindableLayout.SetItemTemplate(refundItemsLayout, CreateCouponTemplate());
       ticketLayout.Children.Add(refundItemsLayout);
 
       return ticketLayout;

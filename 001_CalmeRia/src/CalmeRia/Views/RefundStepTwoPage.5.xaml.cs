@@ -9,6 +9,9 @@ namespace CalmeRia.Views
     {
         private sealed partial class ajb
         {
+            internal object[] parentValues;
+            internal RefundStepTwoPage root;
+
             /// <summary>
             /// Builds one refund payment-method row. Two full-row transparent frames sit on top,
             /// and only one is visible at a time. While not editing, a tap starts the edit; while

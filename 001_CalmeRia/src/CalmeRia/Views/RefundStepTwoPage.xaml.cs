@@ -17,6 +17,7 @@ namespace CalmeRia.Views
             _vm = vm;
             BindingContext = _vm;
             InitializeComponent();
+            BindableLayout.SetItemTemplate(PassengersList, new DataTemplate(CreateTicketView));
             // Handlers attach only to rows that exist once InitializeComponent has run, so rows
             // added to the list later get no focus handler.
             RefundPaymentsMethodsList.Children?.ToList()?.ForEach(paymentMethodTemplate =>

@@ -220,9 +220,9 @@ namespace CalmeRia.Views
             lineItemsFrame.Style = (Style)GetResource("SegmentBlock");
             var lineItemsLayout = new StackLayout();
             lineItemsLayout.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("lineItems"));
-            // Each line item gets its own view built by LoadLineItemTemplate; an empty or null
+            // Each line item gets its own view built by CreateChargeTemplate; an empty or null
             // lineItems list produces no children, leaving an empty frame when it is open.
-            BindableLayout.SetItemTemplate(lineItemsLayout, new DataTemplate(LoadLineItemTemplate));
+            BindableLayout.SetItemTemplate(lineItemsLayout, CreateChargeTemplate());
             lineItemsFrame.Content = lineItemsLayout;
             content.Children.Add(lineItemsFrame);
 

@@ -11,6 +11,7 @@ namespace CalmeRia.Views.Templates
         /// Plain auto-property; changing it raises no change notification.
         /// </summary>
         public Double Amount { set; get; }
+        public Color Color { set; get; }
     }
 
     [XamlCompilation(XamlCompilationOptions.Compile)]
