@@ -313,7 +313,7 @@ namespace CalmeRia.ViewModel
         private async Task ShowSendByEmailPage()
         {
             if (MenuIsOpen) ToggleMenu();
-            await Shell.Current.Navigation.PushAsync(new PNRSendByEmailPage());
+            await Shell.Current.Navigation.PushAsync(new PNRSendByEmailPage { PNRData = PNRData });
         }
 
         private void ToggleTransactionVisibility(Transaction transaction)
