@@ -25,8 +25,8 @@ namespace CalmeRia.Views
             Resources = resources;
             resources.Add("IsNotNullOrEmptyConverter", new IsNotNullOrEmptyConverter());
             resources.Add("LabelFontResizeBehavior", new LabelFontResizeBehavior());
-            resources.Add("FlightSegment", new DataTemplate(LoadFlightSegmentTemplate));
-            resources.Add("FlightSegmentWithPricing", new DataTemplate(LoadFlightSegmentWithPricingTemplate));
+            resources.Add("FlightSegment", new DataTemplate(new SegmentTemplate().LoadDataTemplate));
+            resources.Add("FlightSegmentWithPricing", new DataTemplate(new SegmentDetailsTemplate(this).LoadDataTemplate));
             var templateSelector = new TicketDetailsFlightSegmentTemplateSelector
             {
                 FlightSegmentTemplate = (DataTemplate)FindStaticResource("FlightSegment"),
@@ -192,6 +192,26 @@ namespace CalmeRia.Views
                 return value;
             }
             return Application.Current.Resources[key];
+        }
+
+        // One passenger's ticket: the name, then each coupon through the segment template selector.
+        private object LoadTicketDetailsItemTemplate()
+        {
+            var name = new Label { Style = (Style)FindStaticResource("SubtitleBold") };
+            name.SetBinding(Label.TextProperty, new Binding("Passenger.FullName"));
+            var segments = new StackLayout();
+            segments.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("TicketDetails"));
+            BindableLayout.SetItemTemplateSelector(segments, (DataTemplateSelector)FindStaticResource("FlightSegmentTemplateSelector"));
+            return new StackLayout { Children = { name, segments } };
+        }
+
+        // One passenger's pricing: a fare block per coupon.
+        private object LoadTicketPricingItemTemplate()
+        {
+            var fares = new StackLayout();
+            fares.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("TicketDetails"));
+            BindableLayout.SetItemTemplate(fares, new DataTemplate(new SegmentTemplate.FareTemplate { root = this, parentValues = new object[] { fares, this } }.LoadDataTemplate));
+            return fares;
         }
     }
 }

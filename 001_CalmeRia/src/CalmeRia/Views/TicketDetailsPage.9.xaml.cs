@@ -11,6 +11,17 @@ namespace CalmeRia.Views
         {
             internal sealed partial class FareTemplate
             {
+                internal object[] parentValues;
+                internal TicketDetailsPage root;
+
+                // A fare detail row is a charge row.
+                private sealed class FareDetailTemplate
+                {
+                    internal object[] parentValues;
+                    internal TicketDetailsPage root;
+                    internal object LoadDataTemplate() => root.CreateChargeItemView();
+                }
+
                 /// <summary>
                 /// Each call builds a fresh layout with its own name scope, so names registered for
                 /// one rendered segment never collide with another.
