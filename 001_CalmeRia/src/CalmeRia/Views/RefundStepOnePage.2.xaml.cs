@@ -5,6 +5,7 @@ using CalmeRia.Views.Templates;
 using FFImageLoading.Forms;
 using Xamarin.CommunityToolkit.Converters;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
 
 namespace CalmeRia.Views
@@ -69,12 +70,12 @@ namespace CalmeRia.Views
             passengersLayout.SetBinding(BindableLayout.ItemsSourceProperty, "Passengers");
             passengersLayout.Spacing = 8d;
             var passengerTemplate = new DataTemplate();
-            var passengerTemplateLoader = new PassengerTemplateLoader
+            var passengerTemplateLoader = new aiv
             {
                 parentValues = new object[] { passengerTemplate, passengersLayout, contentGrid, scrollView, mainGrid, rootGrid, this },
                 root = this
             };
-            passengerTemplate.LoadTemplate = passengerTemplateLoader.LoadDataTemplate;
+            ((IDataTemplate)passengerTemplate).LoadTemplate = passengerTemplateLoader.LoadDataTemplate;
             BindableLayout.SetItemTemplate(passengersLayout, passengerTemplate);
             contentGrid.Children.Add(passengersLayout);
 

@@ -7,7 +7,65 @@ namespace CalmeRia.Views {
 
     public partial class RefundPage : ContentPage {
 
+        /// <summary>
+        /// One coupon row of a passenger card (the row RefundStepOnePage.xaml lays out): tick box,
+        /// date, route, coupon statuses or REFUNDED; a tap toggles the coupon.
+        /// </summary>
+        private sealed class aiw {
+            internal object[] parentValues;
+            internal RefundPage root;
+
+            internal object LoadDataTemplate() {
+                var grid = new Grid { Padding = new Thickness(8), ColumnDefinitions = (ColumnDefinitionCollection)new ColumnDefinitionCollectionTypeConverter().ConvertFromInvariantString("16, *, *, *") };
+                grid.SetBinding(VisualElement.IsEnabledProperty, new Binding("CanBeSelected"));
+                var selected = new DataTrigger(typeof(Grid)) { Binding = new Binding("IsSelected"), Value = true };
+                selected.Setters.Add(new Setter { Property = VisualElement.BackgroundColorProperty, Value = Resource("PrimaryColorLight") });
+                grid.Triggers.Add(selected);
+                var notAllowed = new DataTrigger(typeof(Grid)) { Binding = new Binding("RefundIsAllowed"), Value = false };
+                notAllowed.Setters.Add(new Setter { Property = VisualElement.BackgroundColorProperty, Value = Resource("MutedColorLight") });
+                grid.Triggers.Add(notAllowed);
+                var tap = new TapGestureRecognizer();
+                tap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.RefundItemTappedCommand", source: root));
+                tap.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
+                grid.GestureRecognizers.Add(tap);
+
+                var checkIcon = new ImageIcon { IconImageColor = (Color)Resource("PrimaryColor"), ImageSource = (string)Resource("fontAwesomeCheckSquareSolid"), Style = (Style)Resource("TinyImageIcon") };
+                checkIcon.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsSelected"));
+                var checkFrame = new Frame { BorderColor = (Color)Resource("PrimaryColor"), Padding = new Thickness(0), CornerRadius = 2f, VerticalOptions = LayoutOptions.Center, Content = checkIcon };
+                checkFrame.SetBinding(VisualElement.IsVisibleProperty, new Binding("CanBeSelected"));
+                grid.Children.Add(checkFrame, 0, 0);
+
+                var date = new Label { Style = (Style)Resource("TextSmallBold"), HorizontalTextAlignment = TextAlignment.Center, VerticalOptions = LayoutOptions.Center };
+                date.SetBinding(Label.TextProperty, new Binding("DepartureDateTime", stringFormat: "{0:yyyy-MM-dd}"));
+                grid.Children.Add(date, 1, 0);
+
+                var route = new Label { Style = (Style)Resource("TextSmallBold"), HorizontalTextAlignment = TextAlignment.Center, VerticalOptions = LayoutOptions.Center };
+                route.SetBinding(Label.TextProperty, new MultiBinding { Bindings = { new Binding("OriginCityCode"), new Binding("DestinationCityCode") }, StringFormat = "{0}-{1}" });
+                grid.Children.Add(route, 2, 0);
+
+                var statuses = new StackLayout { Spacing = 0, HorizontalOptions = LayoutOptions.Center, VerticalOptions = LayoutOptions.Center };
+                statuses.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("CouponStatuses"));
+                statuses.SetBinding(VisualElement.IsVisibleProperty, new Binding("Refunded", converter: (IValueConverter)Resource("boolInverter")));
+                BindableLayout.SetItemTemplate(statuses, root.CreateCenteredTextItemTemplate());
+                grid.Children.Add(statuses, 3, 0);
+
+                var refunded = new Label { Style = (Style)Resource("TextSmallBold"), Text = "REFUNDED", TextColor = Color.DarkRed, HorizontalTextAlignment = TextAlignment.Center, VerticalOptions = LayoutOptions.Center };
+                refunded.SetBinding(VisualElement.IsVisibleProperty, new Binding("Refunded"));
+                grid.Children.Add(refunded, 3, 0);
+                return grid;
+            }
+
+            private object Resource(string key) {
+                foreach (object parent in parentValues)
+                    if (parent is VisualElement element && element.Resources != null && element.Resources.TryGetValue(key, out object value))
+                        return value;
+                return Application.Current.Resources[key];
+            }
+        }
+
         private sealed partial class aiv {
+            internal object[] parentValues;
+            internal RefundPage root;
 
             /// <summary>
             /// Builds one passenger entry: a tappable card, a segment header row and a segment
@@ -94,7 +152,7 @@ namespace CalmeRia.Views {
                 var passengerNameLabel = new Label();
                 // Registered in the template's own name scope so each generated card has its own
                 // PassengerNameLabel without name clashes between items.
-                nameScope.RegisterName("PassengerNameLabel", passengerNameLabel);
+                ((INameScope)nameScope).RegisterName("PassengerNameLabel", passengerNameLabel);
                 if (passengerNameLabel.StyleId == null) passengerNameLabel.StyleId = "PassengerNameLabel";
                 Grid.SetColumn(passengerNameLabel, 1);
                 passengerNameLabel.Style = (Style)FindStaticResource("TextSmall");
