@@ -23,6 +23,10 @@ namespace CalmeRia.Views.Templates
         {
             // Must run first so the compiled XAML builds the section's controls.
             InitializeComponent();
+            var ssrTemplateSelector = (CalmeRia.TemplateSelectors.SSRTemplateSelector)Resources["SSRTemplateSelector"];
+            ssrTemplateSelector.SSRTemplate = CreateTitleItemTemplate();
+            ssrTemplateSelector.SSRWithCommentTemplate = CreateTitleWithFreeTextItemTemplate();
+            BindableLayout.SetItemTemplate(StackPassengers, new DataTemplate(CreatePassengerItemView));
         }
     }
 }
