@@ -1,20 +1,11 @@
 using CalmeRia.CustomControl;
-using CalmeRia.Data;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace CalmeRia.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class RefundChangeRulesPage : ContentPage
     {
-        public RefundChangeRulesPage()
-        {
-            // This is set before InitializeComponent, so a Title set in the XAML would replace
-            // this value.
-            Title = "Applicable Fees";
-            InitializeComponent(); 
-        }
 
         /// <summary>
         /// Looks in the page's own resources first, then falls back to the application's. The
@@ -238,9 +229,9 @@ namespace CalmeRia.Views
             // Binding paths are matched to property names case-sensitively. The item type must
             // expose exactly "zoneFees", or the list stays empty and no exception is raised.
             zoneFeesLayout.SetBinding(BindableLayout.ItemsSourceProperty, "zoneFees");
-            // Each zone fee item gets its own view, built by CreateZoneFeeView, with that item as
+            // Each zone fee item gets its own view, built by CreateRuleGroupTemplate, with that item as
             // its BindingContext.
-            BindableLayout.SetItemTemplate(zoneFeesLayout, new DataTemplate(CreateZoneFeeView));
+            BindableLayout.SetItemTemplate(zoneFeesLayout, CreateRuleGroupTemplate());
             segmentLayout.Children.Add(zoneFeesLayout);
 
             segmentFrame.Content = segmentLayout;

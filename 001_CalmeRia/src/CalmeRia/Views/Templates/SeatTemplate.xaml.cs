@@ -2,7 +2,6 @@ using CalmeRia.Converters;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using static CalmeRia.ViewModel.BuyFlight.CheckIn.CheckInPageViewModel;
 
 namespace CalmeRia.Views.Templates
 {
@@ -12,6 +11,7 @@ namespace CalmeRia.Views.Templates
         /// Plain auto-property; changing it raises no change notification.
         /// </summary>
         public Double Amount { set; get; }
+        public Color Color { set; get; }
     }
 
     [XamlCompilation(XamlCompilationOptions.Compile)]
