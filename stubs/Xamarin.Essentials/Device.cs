@@ -69,6 +69,8 @@ namespace Xamarin.Essentials
 
         public static Task OpenAsync(string uri) => OpenAsync(uri, BrowserLaunchMode.SystemPreferred);
 
+        public static Task OpenAsync(Uri uri) => OpenAsync(uri.AbsoluteUri, BrowserLaunchMode.SystemPreferred);
+
         public static Task OpenAsync(string uri, BrowserLaunchMode launchMode)
         {
             lock (Opened) Opened.Add(uri);

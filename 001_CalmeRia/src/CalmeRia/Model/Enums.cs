@@ -63,6 +63,7 @@ namespace CalmeRia.Model
         SeatsColor,
         RewardsColor,
         RefundsColor,
+        ChangeFeesColor,
         XColor
     }
 }

@@ -8,7 +8,7 @@ namespace CalmeRia.Utils
     /// <summary>
     /// The settings of config.xml as ConfigHelper.LoadConfigFromFile reads them.
     /// </summary>
-    public class Configuration
+    internal class Configuration
     {
         public string ApiClientID { get; set; }
         public string ApiClientKey { get; set; }
