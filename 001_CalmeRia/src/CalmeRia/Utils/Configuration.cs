@@ -8,7 +8,7 @@ namespace CalmeRia.Utils
     /// <summary>
     /// The settings of config.xml as ConfigHelper.LoadConfigFromFile reads them.
     /// </summary>
-    internal class Configuration
+    public class Configuration
     {
         public string ApiClientID { get; set; }
         public string ApiClientKey { get; set; }
