@@ -20,6 +20,7 @@ namespace AndroidHost
         readonly Dictionary<(ItemsView, object), View> itemViews = new Dictionary<(ItemsView, object), View>();
         readonly List<(string verbs, Action<string> act)> actions = new List<(string, Action<string>)>();
         readonly StringBuilder text = new StringBuilder();
+        Page shown;
         bool busy;
 
         public Screen()
@@ -61,10 +62,16 @@ namespace AndroidHost
             Page main = Application.Current?.MainPage;
             if (main == null)
                 return "(no page)";
-            main.IsPlatformEnabled = true; // as if drawn: Xamarin.Forms now sends the alerts the page asked for
+            // As if drawn: Xamarin.Forms now sends the alerts the page asked for, and the page is told it appears.
+            main.IsPlatformEnabled = true;
+            main.SendAppearing();
             IReadOnlyList<Page> modals = main.Navigation.ModalStack;
             Page page = Visible(modals.Count > 0 ? modals[modals.Count - 1] : main);
+            if (page != shown)
+                shown?.SendDisappearing();
+            shown = page;
             page.IsPlatformEnabled = true;
+            page.SendAppearing();
             text.AppendLine("=== " + (string.IsNullOrEmpty(page.Title) ? page.GetType().Name : page.Title) + (page.IsBusy ? " (busy)" : ""));
             if (modals.Count == 0 && main is Shell shell && shell.CurrentItem != null)
                 text.AppendLine("tabs: " + string.Join("  ", ((IShellItemController)shell.CurrentItem).GetItems().Select(tab =>
@@ -80,7 +87,7 @@ namespace AndroidHost
 
         static Page Visible(Page page) => page switch
         {
-            Shell shell => shell.CurrentPage ?? shell,
+            Shell shell => shell.CurrentPage ?? (shell.CurrentItem?.CurrentItem?.CurrentItem as IShellContentController)?.GetOrCreateContent() ?? shell,
             NavigationPage navigation => Visible(navigation.CurrentPage),
             TabbedPage tabbed when tabbed.CurrentPage != null => Visible(tabbed.CurrentPage),
             FlyoutPage flyout => Visible(flyout.Detail),
