@@ -304,10 +304,13 @@ namespace CalmeRia.Views
             documents.SetBinding(VisualElement.IsVisibleProperty, "IDDocumentSectionVisible");
             layout.Children.Add(documents);
 
+            // The phone template works on the phone number itself; its flags come from the passenger.
             var phone = new PassengerPhoneNumberTemplate();
-            phone.SetBinding(PassengerPhoneNumberTemplate.NumberProperty, "PrimaryPhone");
-            phone.SetBinding(PassengerPhoneNumberTemplate.PhoneNumberInvalidProperty, "PrimaryPhoneNumberInvalid");
-            phone.SetBinding(VisualElement.IsVisibleProperty, "NeedsContactInfo");
+            phone.SetBinding(BindingContextProperty, "PrimaryPhone");
+            phone.SetBinding(PassengerPhoneNumberTemplate.PhoneTypeInvalidProperty, new Binding("BindingContext.PrimaryPhoneTypeInvalid", source: layout));
+            phone.SetBinding(PassengerPhoneNumberTemplate.PhoneCountryCodeInvalidProperty, new Binding("BindingContext.PrimaryPhoneCountryCodeInvalid", source: layout));
+            phone.SetBinding(PassengerPhoneNumberTemplate.PhoneNumberInvalidProperty, new Binding("BindingContext.PrimaryPhoneNumberInvalid", source: layout));
+            phone.SetBinding(VisualElement.IsVisibleProperty, new Binding("BindingContext.NeedsContactInfo", source: layout));
             layout.Children.Add(phone);
 
             var email = new MainEntry { Placeholder = "Email", Keyboard = Keyboard.Email };
