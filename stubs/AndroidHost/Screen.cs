@@ -80,7 +80,8 @@ namespace AndroidHost
 
         static Page Visible(Page page) => page switch
         {
-            Shell shell => shell.CurrentPage ?? shell,
+            // the tab's page is made when first shown, as the phone's Shell renderer does
+            Shell shell => shell.CurrentPage ?? ((IShellContentController)shell.CurrentItem?.CurrentItem?.CurrentItem)?.GetOrCreateContent() ?? shell,
             NavigationPage navigation => Visible(navigation.CurrentPage),
             TabbedPage tabbed when tabbed.CurrentPage != null => Visible(tabbed.CurrentPage),
             FlyoutPage flyout => Visible(flyout.Detail),
