@@ -1,0 +1,192 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Text.RegularExpressions;
+using AldaZo;
+using CalmeRia.AldaZo;
+using Melmelor.CCGateway.API;
+using Servers;
+using Xunit;
+
+namespace CalmeRia.Tests
+{
+    public sealed class ServersFixture : IDisposable
+    {
+        public ServersFixture() { Server.Start(); }
+        public void Dispose() { Server.Stop(); }
+    }
+
+    [CollectionDefinition("Servers")]
+    public class ServersCollection : ICollectionFixture<ServersFixture> { }
+
+    // J14/J30: each gateway adapter signs its request as its gateway checks it, and reads the answer as
+    // approved, declined or pending; the stand-in answers unpaid until the test approves the order.
+    [Collection("Servers")]
+    public class GatewayRulesTests
+    {
+        static GatewayInfo Gateway(string reference, string prop = null, string value = null)
+        {
+            var gw = new CCGateway(Server.Store).CCGatewayData(new CCGatewayDataRQ { GatewayRefNum = reference }).GatewaysData[0];
+            if (prop != null) gw.DataProperties.First(p => p.Name == prop).Value = value;
+            return gw;
+        }
+
+        static string NewOrder() => "T" + Guid.NewGuid().ToString("N").Substring(0, 12);
+
+        static string JazzCharge(string order)
+        {
+            var fields = new Dictionary<string, string>();
+            string id = null;
+            var charge = new GatewayJazzCashMobileDirect().ChargeTheCard("ABC123", order, 1234.56m, "PKR", new CCUserData { MobileNumber = "03001234567" }, ref id, Gateway("JC01"), ESystemType.Development, null, ref fields);
+            Assert.NotEqual(CCStatus.ERROR, charge.Status); // a wrong pp_SecureHash is answered 402 and ends in ERROR
+            return fields["GatewayResponse"];
+        }
+
+        [Fact]
+        public void JazzCashWalletChargeIsSignedAndWaitsForTheCustomer()
+        {
+            Assert.Equal("Approve the payment in your JazzCash app.", JazzCharge(NewOrder()));
+        }
+
+        [Fact]
+        public void JazzCashQueryIsPendingUntilPaidThenApprovedAtTheChargedAmount()
+        {
+            var order = NewOrder();
+            JazzCharge(order);
+            var data = new CCTransactionUpdateData { OrderID = order };
+            Assert.False(new GatewayJazzCashMobileDirect().QueryTransactionStatus(ref data, Gateway("JC01"), ESystemType.Development, 1234.56m));
+            Assert.Equal(CCStatus.PENDING, data.Status);
+
+            Server.ApprovePayment(order);
+            data = new CCTransactionUpdateData { OrderID = order };
+            Assert.True(new GatewayJazzCashMobileDirect().QueryTransactionStatus(ref data, Gateway("JC01"), ESystemType.Development, 1234.56m));
+            Assert.Equal(CCStatus.APPROVED, data.Status);
+            Assert.Equal(1234.56m, data.AmountPaid);
+            Assert.False(string.IsNullOrEmpty(data.AuthCode));
+        }
+
+        [Fact]
+        public void JazzCashUnknownOrderIsDeclined()
+        {
+            var data = new CCTransactionUpdateData { OrderID = NewOrder() };
+            Assert.False(new GatewayJazzCashMobileDirect().QueryTransactionStatus(ref data, Gateway("JC01"), ESystemType.Development, 10m));
+            Assert.Equal(CCStatus.DECLINED, data.Status);
+        }
+
+        [Fact]
+        public void JazzCashAnswerWithAWrongHashStaysPendingEvenWhenPaid()
+        {
+            var order = NewOrder();
+            JazzCharge(order);
+            Server.ApprovePayment(order);
+            var data = new CCTransactionUpdateData { OrderID = order };
+            Assert.False(new GatewayJazzCashMobileDirect().QueryTransactionStatus(ref data, Gateway("JC01", "-INTEGRITYSALT", "other-salt"), ESystemType.Development, 10m));
+            Assert.Equal(CCStatus.PENDING, data.Status);
+            Assert.Contains("secure hash error", data.ResponseMessage);
+        }
+
+        static CCTransactionUpdateData EasypaisaCharge(string order, GatewayInfo gw, ref string token)
+        {
+            var fields = new Dictionary<string, string>();
+            return new GatewayEasypaisa().ChargeTheCard("ABC123", order, 1500m, "PKR", new CCUserData { MobileNumber = "03001234567", Email = "a@b.pk" }, ref token, gw,
+                ESystemType.Development, null, ref fields, new PNRTimes { TimeOfExpirationUTC = DateTime.UtcNow.AddDays(1) });
+        }
+
+        [Fact]
+        public void EasypaisaCounterOrderGivesATokenAndIsApprovedOnlyOncePaid()
+        {
+            var order = NewOrder();
+            string token = null;
+            Assert.Equal(CCStatus.PENDING, EasypaisaCharge(order, Gateway("EZP01"), ref token).Status);
+            Assert.False(string.IsNullOrEmpty(token));
+
+            var data = new CCTransactionUpdateData { OrderID = order };
+            Assert.False(new GatewayEasypaisa().QueryTransactionStatus(ref data, Gateway("EZP01"), ESystemType.Development, 1500m));
+            Assert.NotEqual(CCStatus.APPROVED, data.Status);
+
+            Server.ApprovePayment(order);
+            data = new CCTransactionUpdateData { OrderID = order };
+            Assert.True(new GatewayEasypaisa().QueryTransactionStatus(ref data, Gateway("EZP01"), ESystemType.Development, 0m));
+            Assert.Equal(CCStatus.APPROVED, data.Status);
+            Assert.Equal(1500m, data.AmountPaid);
+            Assert.Equal(token, data.TransactionID);
+        }
+
+        [Fact]
+        public void EasypaisaWrongCredentialsEndInError()
+        {
+            string token = null;
+            Assert.Equal(CCStatus.ERROR, EasypaisaCharge(NewOrder(), Gateway("EZP01", "-PASSWORD", "wrong"), ref token).Status);
+            Assert.Null(token);
+        }
+
+        static CCTransactionUpdateData FlutterwaveCharge(string order)
+        {
+            var fields = new Dictionary<string, string>();
+            string id = null;
+            var card = new CCUserData { IsCounselor = true, CardName = "Visa", CardType = "CREDIT", CardNumber = "4111111111111111", ExpMonth = 12, ExpYear = 2030, CVVNumber = "123" };
+            return new GatewayFlutterwave().ChargeTheCard("ABC123", order, 500m, "NGN", card, ref id, Gateway("FLW01"), ESystemType.Development, "", ref fields, null, null);
+        }
+
+        [Fact]
+        public void FlutterwaveCardIsDeclinedUnlessPaid()
+        {
+            Assert.Equal(CCStatus.DECLINED, FlutterwaveCharge(NewOrder()).Status);
+        }
+
+        [Fact]
+        public void FlutterwavePaidCardIsApprovedAndItsQueryToo()
+        {
+            var order = NewOrder();
+            Server.ApprovePayment(order); // the encrypted custid must read back as this order id
+            var charge = FlutterwaveCharge(order);
+            Assert.Equal(CCStatus.APPROVED, charge.Status);
+
+            var data = new CCTransactionUpdateData { TransactionID = order };
+            Assert.True(new GatewayFlutterwave().QueryTransactionStatus(ref data, Gateway("FLW01"), ESystemType.Development));
+            Assert.Equal(CCStatus.APPROVED, data.Status);
+            Assert.Equal(charge.TransactionID, data.TransactionID);
+        }
+
+        static NameValueCollection HblAnswer(string order, Func<string, string, string> tamper = null)
+        {
+            var fields = new Dictionary<string, string>();
+            string id = null;
+            var gw = Gateway("HBL01");
+            new GatewayHBLDirect().ChargeTheCard("ABC123", order, 1234.5m, "PKR", new CCUserData { PaymentToken = "saved-card" }, ref id, gw, ESystemType.Development, "", ref fields);
+            using var http = new HttpClient();
+            var html = http.PostAsync(gw.ServerURL, new FormUrlEncodedContent(fields)).Result.Content.ReadAsStringAsync().Result;
+            var answer = new NameValueCollection();
+            foreach (Match m in Regex.Matches(html, "name=\"([^\"]*)\" value=\"([^\"]*)\""))
+                answer[m.Groups[1].Value] = (tamper ?? ((k, v) => v))(m.Groups[1].Value, WebUtility.HtmlDecode(m.Groups[2].Value));
+            return answer;
+        }
+
+        static CCTransactionUpdateData HblResult(NameValueCollection answer) =>
+            new GatewayHBLDirect().PostProcess(null, null, null, new NameValueCollection { ["req"] = "upd" }, answer, Gateway("HBL01"), ESystemType.Development, null);
+
+        [Fact]
+        public void HblSignedCardIsDeclinedUnlessPaid()
+        {
+            Assert.Equal(CCStatus.DECLINED, HblResult(HblAnswer(NewOrder())).Status);
+        }
+
+        [Fact]
+        public void HblPaidAnswerIsApprovedOnlyWhenItsSignatureHolds()
+        {
+            var order = NewOrder();
+            Server.ApprovePayment(order);
+            var paid = HblResult(HblAnswer(order));
+            Assert.Equal(CCStatus.APPROVED, paid.Status);
+            Assert.Equal(1234.5m, paid.AmountPaid);
+            Assert.Equal(order, paid.OrderID);
+
+            var forged = NewOrder();
+            Server.ApprovePayment(forged);
+            Assert.Equal(CCStatus.ERROR, HblResult(HblAnswer(forged, (k, v) => k == "req_amount" ? "1.00" : v)).Status);
+        }
+    }
+}
