@@ -13,18 +13,9 @@ using Xunit;
 
 namespace CalmeRia.Tests
 {
-    public sealed class ServersFixture : IDisposable
-    {
-        public ServersFixture() { Server.Start(); }
-        public void Dispose() { Server.Stop(); }
-    }
-
-    [CollectionDefinition("Servers")]
-    public class ServersCollection : ICollectionFixture<ServersFixture> { }
-
     // J14/J30: each gateway adapter signs its request as its gateway checks it, and reads the answer as
     // approved, declined or pending; the stand-in answers unpaid until the test approves the order.
-    [Collection("Servers")]
+    [Collection("app")] // the servers run once in the process, started with the app
     public class GatewayRulesTests
     {
         static GatewayInfo Gateway(string reference, string prop = null, string value = null)

@@ -1,0 +1,53 @@
+using System;
+using System.IO;
+using System.Threading;
+using Android.App;
+using CalmeRia.Droid;
+using Xunit;
+
+namespace CalmeRia.Tests
+{
+    // Starts the program as the host does: the servers in this process on a free port, the app's own config.xml
+    // pointed at that port through the assets folder the phone's stand-in reads ($CALMERIA_ASSETS), a fresh data
+    // folder ($CALMERIA_DATA), then MainActivity.OnCreate, which loads new App().
+    public sealed class AppFixture : IDisposable
+    {
+        public int Port { get; }
+
+        public AppFixture()
+        {
+            string data = Directory.CreateTempSubdirectory("calmeria-data").FullName;
+            string assets = Directory.CreateTempSubdirectory("calmeria-assets").FullName;
+            Environment.SetEnvironmentVariable("CALMERIA_DATA", data);
+            Environment.SetEnvironmentVariable("CALMERIA_ASSETS", assets);
+            Port = Servers.Server.Start();
+            string config = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Assets", "config.xml"));
+            File.WriteAllText(Path.Combine(assets, "config.xml"), config.Replace("127.0.0.1:5080", "127.0.0.1:" + Port));
+            new Instrumentation().CallActivityOnCreate(new MainActivity(), null);
+            Wait(() => App.Instance.IsFinishedLoading && App.Instance.Currencies != null && App.Instance.Countries != null);
+        }
+
+        // Polls until the app has done what the test waits for (its start-up and server calls run in the background).
+        public static void Wait(Func<bool> done, int seconds = 60)
+        {
+            var end = DateTime.UtcNow.AddSeconds(seconds);
+            while (!Try(done))
+            {
+                if (DateTime.UtcNow > end)
+                    throw new TimeoutException("The app did not get there in time.");
+                Thread.Sleep(100);
+            }
+        }
+
+        static bool Try(Func<bool> done)
+        {
+            try { return done(); }
+            catch (Exception) { return false; } // App.Countries throws until the countries are cached
+        }
+
+        public void Dispose() => Servers.Server.Stop();
+    }
+
+    [CollectionDefinition("app")]
+    public class AppCollection : ICollectionFixture<AppFixture> { }
+}
