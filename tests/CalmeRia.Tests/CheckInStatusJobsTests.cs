@@ -1,0 +1,70 @@
+using System.Linq;
+using System.Threading.Tasks;
+using CalmeRia.ViewModel;
+using CalmeRia.Views;
+using Servers;
+using Xamarin.Essentials;
+using Xamarin.Forms;
+using Xunit;
+
+namespace CalmeRia.Tests
+{
+    // J26 flight status, J28 news: driven through the Status/More tabs' pages and view models as the app runs them.
+    [Collection("app")]
+    public class CheckInStatusJobsTests
+    {
+        // The page on screen, told it appears as the host's screen does (the pages start their work in OnAppearing).
+        static T Shown<T>() where T : Page
+        {
+            Page page = null;
+            AppFixture.Wait(() => (page = Shell.Current.CurrentPage ?? (Shell.Current.CurrentItem.CurrentItem.CurrentItem as IShellContentController).GetOrCreateContent()) is T);
+            page.IsPlatformEnabled = true;
+            Device.BeginInvokeOnMainThread(page.SendAppearing);
+            return (T)page;
+        }
+
+        [Fact]
+        public async Task FlightStatusByRouteAndByFlightNumber()
+        {
+            await Shell.Current.GoToAsync("//flight_status");
+            var search = (FlightStatusViewModel)Shown<FlightStatusPage>().BindingContext;
+
+            search.OriginText = "khi";
+            search.DestinationText = "LHE";
+            search.SelectDayCommand.Execute("tomorrow");
+            await search.SearchCommand.ExecuteAsync();
+            var byRoute = (FlightStatusResultsPageViewModel)Shown<FlightStatusResultsPage>().BindingContext;
+            AppFixture.Wait(() => byRoute.FlightStatusResults != null);
+            var leg = byRoute.FlightStatusResults.FlightsData.Single().FlightLegsInfo.Single();
+            Assert.Equal(("KHI", "LHE", 301), (leg.DepartureAirportCode, leg.ArrivalAirportCode, (int)leg.FlightNumber));
+            Assert.StartsWith(System.DateTime.Today.AddDays(1).ToString("yyyy-MM-dd"), leg.DepartureDateTimeScheduled);
+            await byRoute.BackButtonCommand.ExecuteAsync();
+
+            search.ClearOriginDestination();
+            search.FlightNumber = "402";
+            await search.SearchCommand.ExecuteAsync();
+            var byNumber = (FlightStatusResultsPageViewModel)Shown<FlightStatusResultsPage>().BindingContext;
+            AppFixture.Wait(() => byNumber.FlightStatusResults != null);
+            leg = byNumber.FlightStatusResults.FlightsData.Single().FlightLegsInfo.Single();
+            Assert.Equal(("ISB", "KHI", 402), (leg.DepartureAirportCode, leg.ArrivalAirportCode, (int)leg.FlightNumber));
+            await byNumber.BackButtonCommand.ExecuteAsync();
+            await Shell.Current.GoToAsync("//home");
+        }
+
+        [Fact]
+        public async Task NewsListsTheMainNewsArticlesAndOpensOne()
+        {
+            await Shell.Current.GoToAsync("//more");
+            ((MorePageViewModel)Shown<MorePage>().BindingContext).NewsPageCommand.Execute(null);
+            var news = (NewsPageViewModel)Shown<NewsPage>().BindingContext;
+            var expected = Server.Store.Articles.Where(a => a.Group == Preferences.Get("CMSArticlesMainNewsGUID", "")).OrderByDescending(a => a.Day).ToList();
+            AppFixture.Wait(() => news.NewsArticles.Count == expected.Count);
+            Assert.Equal(expected.Select(a => a.Title), news.NewsArticles.Select(a => a.Title));
+
+            news.OpenArticleCommand.Execute(news.NewsArticles[0]);
+            AppFixture.Wait(() => Browser.Opened.LastOrDefault()?.Contains(expected[0].Guid) == true);
+            await news.BackButtonCommand.ExecuteAsync();
+            await Shell.Current.GoToAsync("//home");
+        }
+    }
+}
