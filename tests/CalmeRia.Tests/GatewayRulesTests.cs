@@ -188,5 +188,33 @@ namespace CalmeRia.Tests
             Server.ApprovePayment(forged);
             Assert.Equal(CCStatus.ERROR, HblResult(HblAnswer(forged, (k, v) => k == "req_amount" ? "1.00" : v)).Status);
         }
+
+        // J30: the SDK's "VALID" is trusted only as far as the gateway's validation of the order confirms it.
+        static CCTransactionUpdateData RenroVikResult(string order)
+        {
+            var gw = Gateway("RV01");
+            var fields = new Dictionary<string, string> { ["CCBins"] = "" };
+            string id = null, query = null;
+            new RenroVik().PreProcess(null, "ABC123", order, 2500m, "BDT", null, null, ref id, ref query, ref fields, gw, "http://127.0.0.1/", ESystemType.Development,
+                new CCGatewayClient.FlightInfo { DepartureDateTime = DateTime.Now.AddDays(3), CompleteRoute = "DAC-CGP" }, new CCGatewayClient.CustomerInfo { FullName = "Ann Lee" });
+            Assert.Contains("session=", gw.ServerURL); // the payment page the session answer points at
+            return new RenroVik().DoPostProcess(new SSLCTransactionModel { TranId = order, Status = "VALID", ValId = order }, "CC1", gw);
+        }
+
+        [Fact]
+        public void RenroVikValidAnswerIsDeclinedWhileTheGatewaySaysUnpaid()
+        {
+            Assert.Equal(CCStatus.DECLINED, RenroVikResult(NewOrder()).Status);
+        }
+
+        [Fact]
+        public void RenroVikValidAnswerIsApprovedAtTheValidatedAmountOncePaid()
+        {
+            var order = NewOrder();
+            Server.ApprovePayment(order);
+            var result = RenroVikResult(order);
+            Assert.Equal(CCStatus.APPROVED, result.Status);
+            Assert.Equal(2500m, result.AmountPaid);
+        }
     }
 }
