@@ -34,13 +34,16 @@ namespace CalmeRia.Tests
             return gw;
         }
 
+        // The adapter is the one GatewayBase picks for the gateway's name (J14).
+        static T Adapter<T>(string reference) where T : GatewayBase => (T)GatewayBase.GetGateway(Gateway(reference).GatewayName);
+
         static string NewOrder() => "T" + Guid.NewGuid().ToString("N").Substring(0, 12);
 
         static string JazzCharge(string order)
         {
             var fields = new Dictionary<string, string>();
             string id = null;
-            var charge = new GatewayJazzCashMobileDirect().ChargeTheCard("ABC123", order, 1234.56m, "PKR", new CCUserData { MobileNumber = "03001234567" }, ref id, Gateway("JC01"), ESystemType.Development, null, ref fields);
+            var charge = Adapter<GatewayJazzCashMobileDirect>("JC01").ChargeTheCard("ABC123", order, 1234.56m, "PKR", new CCUserData { MobileNumber = "03001234567" }, ref id, Gateway("JC01"), ESystemType.Development, null, ref fields);
             Assert.NotEqual(CCStatus.ERROR, charge.Status); // a wrong pp_SecureHash is answered 402 and ends in ERROR
             return fields["GatewayResponse"];
         }
@@ -57,12 +60,12 @@ namespace CalmeRia.Tests
             var order = NewOrder();
             JazzCharge(order);
             var data = new CCTransactionUpdateData { OrderID = order };
-            Assert.False(new GatewayJazzCashMobileDirect().QueryTransactionStatus(ref data, Gateway("JC01"), ESystemType.Development, 1234.56m));
+            Assert.False(Adapter<GatewayJazzCashMobileDirect>("JC01").QueryTransactionStatus(ref data, Gateway("JC01"), ESystemType.Development, 1234.56m));
             Assert.Equal(CCStatus.PENDING, data.Status);
 
             Server.ApprovePayment(order);
             data = new CCTransactionUpdateData { OrderID = order };
-            Assert.True(new GatewayJazzCashMobileDirect().QueryTransactionStatus(ref data, Gateway("JC01"), ESystemType.Development, 1234.56m));
+            Assert.True(Adapter<GatewayJazzCashMobileDirect>("JC01").QueryTransactionStatus(ref data, Gateway("JC01"), ESystemType.Development, 1234.56m));
             Assert.Equal(CCStatus.APPROVED, data.Status);
             Assert.Equal(1234.56m, data.AmountPaid);
             Assert.False(string.IsNullOrEmpty(data.AuthCode));
@@ -72,7 +75,7 @@ namespace CalmeRia.Tests
         public void JazzCashUnknownOrderIsDeclined()
         {
             var data = new CCTransactionUpdateData { OrderID = NewOrder() };
-            Assert.False(new GatewayJazzCashMobileDirect().QueryTransactionStatus(ref data, Gateway("JC01"), ESystemType.Development, 10m));
+            Assert.False(Adapter<GatewayJazzCashMobileDirect>("JC01").QueryTransactionStatus(ref data, Gateway("JC01"), ESystemType.Development, 10m));
             Assert.Equal(CCStatus.DECLINED, data.Status);
         }
 
@@ -83,7 +86,7 @@ namespace CalmeRia.Tests
             JazzCharge(order);
             Server.ApprovePayment(order);
             var data = new CCTransactionUpdateData { OrderID = order };
-            Assert.False(new GatewayJazzCashMobileDirect().QueryTransactionStatus(ref data, Gateway("JC01", "-INTEGRITYSALT", "other-salt"), ESystemType.Development, 10m));
+            Assert.False(Adapter<GatewayJazzCashMobileDirect>("JC01").QueryTransactionStatus(ref data, Gateway("JC01", "-INTEGRITYSALT", "other-salt"), ESystemType.Development, 10m));
             Assert.Equal(CCStatus.PENDING, data.Status);
             Assert.Contains("secure hash error", data.ResponseMessage);
         }
@@ -91,7 +94,7 @@ namespace CalmeRia.Tests
         static CCTransactionUpdateData EasypaisaCharge(string order, GatewayInfo gw, ref string token)
         {
             var fields = new Dictionary<string, string>();
-            return new GatewayEasypaisa().ChargeTheCard("ABC123", order, 1500m, "PKR", new CCUserData { MobileNumber = "03001234567", Email = "a@b.pk" }, ref token, gw,
+            return Adapter<GatewayEasypaisa>("EZP01").ChargeTheCard("ABC123", order, 1500m, "PKR", new CCUserData { MobileNumber = "03001234567", Email = "a@b.pk" }, ref token, gw,
                 ESystemType.Development, null, ref fields, new PNRTimes { TimeOfExpirationUTC = DateTime.UtcNow.AddDays(1) });
         }
 
@@ -104,12 +107,12 @@ namespace CalmeRia.Tests
             Assert.False(string.IsNullOrEmpty(token));
 
             var data = new CCTransactionUpdateData { OrderID = order };
-            Assert.False(new GatewayEasypaisa().QueryTransactionStatus(ref data, Gateway("EZP01"), ESystemType.Development, 1500m));
+            Assert.False(Adapter<GatewayEasypaisa>("EZP01").QueryTransactionStatus(ref data, Gateway("EZP01"), ESystemType.Development, 1500m));
             Assert.NotEqual(CCStatus.APPROVED, data.Status);
 
             Server.ApprovePayment(order);
             data = new CCTransactionUpdateData { OrderID = order };
-            Assert.True(new GatewayEasypaisa().QueryTransactionStatus(ref data, Gateway("EZP01"), ESystemType.Development, 0m));
+            Assert.True(Adapter<GatewayEasypaisa>("EZP01").QueryTransactionStatus(ref data, Gateway("EZP01"), ESystemType.Development, 0m));
             Assert.Equal(CCStatus.APPROVED, data.Status);
             Assert.Equal(1500m, data.AmountPaid);
             Assert.Equal(token, data.TransactionID);
@@ -128,7 +131,7 @@ namespace CalmeRia.Tests
             var fields = new Dictionary<string, string>();
             string id = null;
             var card = new CCUserData { IsCounselor = true, CardName = "Visa", CardType = "CREDIT", CardNumber = "4111111111111111", ExpMonth = 12, ExpYear = 2030, CVVNumber = "123" };
-            return new GatewayFlutterwave().ChargeTheCard("ABC123", order, 500m, "NGN", card, ref id, Gateway("FLW01"), ESystemType.Development, "", ref fields, null, null);
+            return Adapter<GatewayFlutterwave>("FLW01").ChargeTheCard("ABC123", order, 500m, "NGN", card, ref id, Gateway("FLW01"), ESystemType.Development, "", ref fields, null, null);
         }
 
         [Fact]
@@ -146,7 +149,7 @@ namespace CalmeRia.Tests
             Assert.Equal(CCStatus.APPROVED, charge.Status);
 
             var data = new CCTransactionUpdateData { TransactionID = order };
-            Assert.True(new GatewayFlutterwave().QueryTransactionStatus(ref data, Gateway("FLW01"), ESystemType.Development));
+            Assert.True(Adapter<GatewayFlutterwave>("FLW01").QueryTransactionStatus(ref data, Gateway("FLW01"), ESystemType.Development));
             Assert.Equal(CCStatus.APPROVED, data.Status);
             Assert.Equal(charge.TransactionID, data.TransactionID);
         }
@@ -156,7 +159,7 @@ namespace CalmeRia.Tests
             var fields = new Dictionary<string, string>();
             string id = null;
             var gw = Gateway("HBL01");
-            new GatewayHBLDirect().ChargeTheCard("ABC123", order, 1234.5m, "PKR", new CCUserData { PaymentToken = "saved-card" }, ref id, gw, ESystemType.Development, "", ref fields);
+            Adapter<GatewayHBLDirect>("HBL01").ChargeTheCard("ABC123", order, 1234.5m, "PKR", new CCUserData { PaymentToken = "saved-card" }, ref id, gw, ESystemType.Development, "", ref fields);
             using var http = new HttpClient();
             var html = http.PostAsync(gw.ServerURL, new FormUrlEncodedContent(fields)).Result.Content.ReadAsStringAsync().Result;
             var answer = new NameValueCollection();
@@ -166,7 +169,7 @@ namespace CalmeRia.Tests
         }
 
         static CCTransactionUpdateData HblResult(NameValueCollection answer) =>
-            new GatewayHBLDirect().PostProcess(null, null, null, new NameValueCollection { ["req"] = "upd" }, answer, Gateway("HBL01"), ESystemType.Development, null);
+            Adapter<GatewayHBLDirect>("HBL01").PostProcess(null, null, null, new NameValueCollection { ["req"] = "upd" }, answer, Gateway("HBL01"), ESystemType.Development, null);
 
         [Fact]
         public void HblSignedCardIsDeclinedUnlessPaid()
@@ -195,10 +198,10 @@ namespace CalmeRia.Tests
             var gw = Gateway("RV01");
             var fields = new Dictionary<string, string> { ["CCBins"] = "" };
             string id = null, query = null;
-            new RenroVik().PreProcess(null, "ABC123", order, 2500m, "BDT", null, null, ref id, ref query, ref fields, gw, "http://127.0.0.1/", ESystemType.Development,
+            Adapter<RenroVik>("RV01").PreProcess(null, "ABC123", order, 2500m, "BDT", null, null, ref id, ref query, ref fields, gw, "http://127.0.0.1/", ESystemType.Development,
                 new CCGatewayClient.FlightInfo { DepartureDateTime = DateTime.Now.AddDays(3), CompleteRoute = "DAC-CGP" }, new CCGatewayClient.CustomerInfo { FullName = "Ann Lee" });
             Assert.Contains("session=", gw.ServerURL); // the payment page the session answer points at
-            return new RenroVik().DoPostProcess(new SSLCTransactionModel { TranId = order, Status = "VALID", ValId = order }, "CC1", gw);
+            return Adapter<RenroVik>("RV01").DoPostProcess(new SSLCTransactionModel { TranId = order, Status = "VALID", ValId = order }, "CC1", gw);
         }
 
         [Fact]
