@@ -1,0 +1,53 @@
+using System;
+using CalmeRia.Database;
+using CalmeRia.Utils;
+using Melmelor.Air.API;
+using Melmelor.Air.API.Client;
+using Xunit;
+
+namespace CalmeRia.Tests
+{
+    public class UtilsRulesTests
+    {
+        // J8/J14: a saved card stays usable through its whole expiry month; a past month or an unreadable date is expired.
+        [Fact]
+        public void SavedCardIsValidThroughItsExpiryMonth()
+        {
+            static bool Expired(DateTime d) => new PaymentOptionDBModel { ExpDate = d.ToString("yyyy-MM-dd") }.CheckSavedCardExpired();
+            var thisMonth = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
+            Assert.False(Expired(thisMonth));
+            Assert.False(Expired(new DateTime(DateTime.Now.Year + 1, 1, 1)));
+            Assert.True(Expired(thisMonth.AddMonths(-1)));
+            Assert.True(new PaymentOptionDBModel { ExpDate = "soon" }.CheckSavedCardExpired());
+        }
+
+        // J14: an earlier payment left pending (or to pay at a bank) is found whatever the case of its status.
+        [Fact]
+        public void PendingCardPaymentIsFoundByStatusInAnyCase()
+        {
+            PNRPaymentDetails Paid(params string[] statuses) => new PNRPaymentDetails
+            {
+                Payments = new[] { new PNRPaymentMethodDetails { CreditCardPaymentDetails = Array.ConvertAll(statuses, s => new CreditCardDetails { Status = s, OrderID = s }) } }
+            };
+            var pnr = new PNRDisplayData { PaymentDetails = new[] { Paid("APPROVED"), Paid("DECLINED", "Pay at Bank"), Paid("pending") } };
+            Assert.Equal("Pay at Bank", pnr.LookupPendingCreditCardDetailsItem().OrderID);
+            Assert.Null(new PNRDisplayData { PaymentDetails = new[] { Paid("APPROVED") } }.LookupPendingCreditCardDetailsItem());
+        }
+
+        // J12/J20: the price shown for a day is its lowest fare that can be booked (available or waitlisted).
+        [Fact]
+        public void LowestPriceCountsOnlyBookableFares()
+        {
+            FareDetails Fare(decimal total, FlightReservationStatusCode status) => new FareDetails { TotalFare = total, ReservationStatusCode = status };
+            var options = new OriginDestinationOptions
+            {
+                FlightSegmentSets = new[]
+                {
+                    new FlightSegmentSet { PricedFlightSegmentGroups = new[] { new PricedFlightSegmentsGroup { FaresAvailable = new[] { Fare(50m, FlightReservationStatusCode.SOLDOUT), Fare(300m, FlightReservationStatusCode.AVAILABLE) } } } },
+                    new FlightSegmentSet { PricedFlightSegmentGroups = new[] { new PricedFlightSegmentsGroup { FaresAvailable = new[] { Fare(200m, FlightReservationStatusCode.WAITLISTED) } } } },
+                }
+            };
+            Assert.Equal(200m, options.LowestPrice());
+        }
+    }
+}
