@@ -4,7 +4,6 @@
 // input, so a person or a script can use the app. What the app hands to the phone (browser and launcher requests,
 // intents, toasts) is printed by the Android and Essentials stand-ins as it happens.
 using System;
-using System.IO;
 using System.Threading;
 using System.Xml.Linq;
 using Android.App;
@@ -20,7 +19,7 @@ namespace AndroidHost
         static void Main()
         {
             SynchronizationContext.SetSynchronizationContext(new SynchronizationContext()); // as on the phone's main thread
-            string address = XElement.Load(Path.Combine(AppContext.BaseDirectory, "Assets", "config.xml")).Element("ServiceAddress").Value;
+            string address = XElement.Load(Application.Context.Assets.Open("config.xml")).Element("ServiceAddress").Value;
             Server.Start(new Uri("http://" + address).Port);
             var screen = new Screen(); // listens for alerts before the app can raise any
             new Instrumentation().CallActivityOnCreate(new MainActivity(), null);
