@@ -9,10 +9,13 @@ using Xunit;
 
 namespace CalmeRia.Tests
 {
-    // J26 flight status, J28 news: driven through the Status/More tabs' pages and view models as the app runs them.
+    // J26 flight status, J27 More tab, J28 news: driven through the Status/More tabs' pages and view models as the app runs them.
     [Collection("app")]
     public class CheckInStatusJobsTests
     {
+        readonly AppFixture app;
+        public CheckInStatusJobsTests(AppFixture app) => this.app = app;
+
         // The page on screen, told it appears as the host's screen does (the pages start their work in OnAppearing).
         static T Shown<T>() where T : Page
         {
@@ -65,6 +68,31 @@ namespace CalmeRia.Tests
             AppFixture.Wait(() => Browser.Opened.LastOrDefault()?.Contains(expected[0].Guid) == true);
             await news.BackButtonCommand.ExecuteAsync();
             await Shell.Current.GoToAsync("//home");
+        }
+
+        // J27: each entry of the More tab opens its page; the web pages on the site's address from config.xml.
+        [Fact]
+        public async Task MoreTabEntriesOpenTheirPages()
+        {
+            await Shell.Current.GoToAsync("//more");
+            var more = (MorePageViewModel)Shown<MorePage>().BindingContext;
+            string site = "http://127.0.0.1:" + app.Port + "/web/";
+            Assert.IsType<ManageBookingPage>(await Open(more.FindBookingPageCommand));
+            Assert.IsType<AboutPage>(await Open(more.AboutPageCommand));
+            Assert.IsType<MediaLinksPage>(await Open(more.MediaLinksPageCommand));
+            foreach (var (command, url) in new[] { (more.TermsAndConditionsPageCommand, "terms"), (more.PrivacyPolicyPageCommand, "privacy"), (more.ContactUsPageCommand, "contact") })
+                Assert.Equal(site + url, ((WebPageViewModel)(await Open(command)).BindingContext).URL);
+            await Shell.Current.GoToAsync("//home");
+        }
+
+        static async Task<Page> Open(System.Windows.Input.ICommand command)
+        {
+            int depth = Shell.Current.Navigation.NavigationStack.Count;
+            command.Execute(null);
+            AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.Count > depth);
+            var page = Shell.Current.Navigation.NavigationStack.Last();
+            await Shell.Current.Navigation.PopAsync();
+            return page;
         }
     }
 }
