@@ -1,5 +1,7 @@
 using System.Linq;
 using System.Threading.Tasks;
+using CalmeRia.CustomControl;
+using CalmeRia.Services;
 using CalmeRia.ViewModel;
 using CalmeRia.Views;
 using Servers;
@@ -85,13 +87,39 @@ namespace CalmeRia.Tests
             await Shell.Current.GoToAsync("//home");
         }
 
-        static async Task<Page> Open(System.Windows.Input.ICommand command)
+        // J29: a CMS media item of the Status tab's carousel and deep links on the site's address open the app's pages.
+        [Fact]
+        public async Task MediaLinksOpenTheirPages()
+        {
+            await Shell.Current.GoToAsync("//flight_status");
+            var carousel = (MediaControlViewModel)Shown<FlightStatusPage>().FindByName<MediaCarousel>("mediaCarousel").BindingContext;
+            AppFixture.Wait(() => carousel.Media.Any());
+            var links = DependencyService.Get<IMediaPresentationService>();
+            Assert.IsType<EnrollPage>(await Open(() => links.NavigateToMediaLinkAsync(carousel.Media.First().TargetURL)));
+
+            string site = "http://127.0.0.1:" + app.Port + "/";
+            var results = (FlightStatusResultsPage)await Open(() => links.NavigateToMediaLinkAsync(site + "flightstatusresults?contenttype=apppage&date=tomorrow&flightnumber=302"), false);
+            results.SendAppearing();
+            var status = (FlightStatusResultsPageViewModel)results.BindingContext;
+            AppFixture.Wait(() => status.FlightStatusResults != null);
+            Assert.Equal(302, (int)status.FlightStatusResults.FlightsData.Single().FlightNumber);
+            await Shell.Current.Navigation.PopAsync();
+            var web = (WebPageViewModel)(await Open(() => links.NavigateToMediaLinkAsync(site + "web/news?contenttype=webcontent"))).BindingContext;
+            Assert.Equal(site + "web/news", web.URL);
+            await Shell.Current.GoToAsync("//home");
+        }
+
+        // The page the command or link pushes, popped again unless the test still needs it.
+        static Task<Page> Open(System.Windows.Input.ICommand command) => Open(() => Task.Run(() => command.Execute(null)));
+
+        static async Task<Page> Open(System.Func<Task> navigate, bool pop = true)
         {
             int depth = Shell.Current.Navigation.NavigationStack.Count;
-            command.Execute(null);
+            await navigate();
             AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.Count > depth);
             var page = Shell.Current.Navigation.NavigationStack.Last();
-            await Shell.Current.Navigation.PopAsync();
+            if (pop)
+                await Shell.Current.Navigation.PopAsync();
             return page;
         }
     }
