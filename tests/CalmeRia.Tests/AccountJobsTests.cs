@@ -51,5 +51,49 @@ namespace CalmeRia.Tests
             Assert.Equal("SILVER", Account.Tier);
             Logout();
         }
+
+        static void ChangePassword(string current, string next)
+        {
+            Account.Commands["ResetPassword"].Execute(null);
+            AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.LastOrDefault() is Views.ChangePasswordPage);
+            Account.ChangePasswordCurrent = current;
+            Account.ChangePasswordNew = Account.ChangePasswordNewConfirm = next;
+            Account.Commands["SaveChangePassword"].Execute(null);
+        }
+
+        [Fact]
+        public void J6_ChangePasswordChecksTheOldOne()
+        {
+            Login();
+            AppFixture.Alerts.Clear();
+            ChangePassword("Wrong-Pass1", "New-Pass2");
+            AppFixture.Wait(() => AppFixture.Alerts.Contains("Error"));
+            Assert.True(App.Instance.UserIsLoggedIn);
+            Account.Commands["CancelChangePassword"].Execute(null);
+            ChangePassword("Sky-Pass1", "New-Pass2");
+            AppFixture.Wait(() => !App.Instance.UserIsLoggedIn && AppFixture.Alerts.Contains("Success"));
+            Login("1000001", "New-Pass2");
+            ChangePassword("New-Pass2", "Sky-Pass1"); // leave the member as found
+            AppFixture.Wait(() => !App.Instance.UserIsLoggedIn);
+            AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.Count == 1);
+        }
+
+        [Fact]
+        public void J9_MilesHistoryLoadsSortsAndExpandsTheRange()
+        {
+            Login();
+            Account.Commands["TransactionHistory"].Execute(null);
+            AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.LastOrDefault() is Views.TransactionHistoryPage);
+            var history = (TransactionHistoryViewModel)Shell.Current.Navigation.NavigationStack.Last().BindingContext;
+            history.TransactionHistoryData.StartDate = System.DateTime.Today.AddDays(-30);
+            history.TransactionHistoryData.EndDate = System.DateTime.Today;
+            history.LoadTransactionsCommand.ExecuteAsync().Wait();
+            history.SortClubMilesCommand.Execute(null);
+            AppFixture.Wait(() => history.TransactionHistoryData.Transactions.Select(t => t.Miles).SequenceEqual(new[] { 1500, 1200 }));
+            history.ExpandCollapseAllTransactionsCommand.Execute(null);
+            Assert.Equal(new[] { false, true }, history.TransactionHistoryData.Transactions.Select(t => t.IsExpanded));
+            Shell.Current.Navigation.PopToRootAsync().Wait();
+            Logout();
+        }
     }
 }
