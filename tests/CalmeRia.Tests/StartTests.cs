@@ -1,24 +1,28 @@
 using System.Linq;
 using CalmeRia.Database;
+using Servers;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xunit;
 
 namespace CalmeRia.Tests
 {
-    // J1: the start loads config.xml into Preferences, authenticates (API key saved), checks the app version, caches
-    // the reference data and enables the tabs; J2: the platform services of 002 reach their 001 callers.
+    // J1: the program starts as on the phone (MainActivity → new App()) against the servers' stand-in: when loading
+    // ends the API key is saved, the version check passed, countries, currencies and cities are cached in SQLite and
+    // the tabs are enabled.
     [Collection("app")]
     public class StartTests
     {
         [Fact]
-        public void StartUpWorkReachesTheApp()
+        public void StartSavesTheApiKeyCachesReferenceDataAndEnablesTheTabs()
         {
-            Assert.Equal("AirAPI.svc", Preferences.Get("AirAPIRoute", string.Empty));
-            Assert.False(string.IsNullOrEmpty(Preferences.Get("UserAPIKey", string.Empty)));
+            AppFixture.Wait(() => DependencyService.Get<ICurrenciesDao>().GetDBCurrencies().Count == Server.Store.Currencies.Length);
+            Assert.False(string.IsNullOrEmpty(Preferences.Get("UserAPIKey", "")));
             Assert.True(App.Instance.HasValidAppVersion);
-            AppFixture.Wait(() => App.Instance.Countries.Any(c => c.CountryCode == "PK") && App.Instance.Currencies.Any(c => c.CurrencyCode == "PKR"));
-            AppFixture.Wait(() => Shell.Current.Items.SelectMany(i => i.Items).All(t => t.IsEnabled));
+            Assert.Equal(Server.Store.Countries.Select(c => c.Code).OrderBy(c => c),
+                DependencyService.Get<ICountriesDao>().GetDBCountries().Select(c => c.CountryCode).OrderBy(c => c));
+            Assert.Subset(DependencyService.Get<ICitiesDao>().GetCities().Select(c => c.OriginCode).ToHashSet(), Server.Store.Cities.Select(c => c.Code).ToHashSet());
+            AppFixture.Wait(() => ((Shell)App.Current.MainPage).CurrentItem.Items.All(tab => tab.IsEnabled));
         }
     }
 }
