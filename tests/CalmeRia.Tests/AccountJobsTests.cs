@@ -1,0 +1,99 @@
+using System.Linq;
+using CalmeRia.Utils;
+using CalmeRia.ViewModel;
+using Xamarin.Essentials;
+using Xamarin.Forms;
+using Xunit;
+
+namespace CalmeRia.Tests
+{
+    // Account jobs: J3 login/log out on Home, J10 Home signed in, J6 change password, J9 miles history.
+    [Collection("app")]
+    public class AccountJobsTests
+    {
+        static MainPageViewModel Home => App.Instance.MainPageViewModelInstance;
+        static AccountViewModel Account => App.Instance.AccountViewModelInstance;
+
+        static void Login(string id = "1000001", string password = "Sky-Pass1")
+        {
+            Home.LoginID = id;
+            Home.Password = password;
+            Home.LoginCommand.Execute(null);
+            AppFixture.Wait(() => App.Instance.UserIsLoggedIn && !Home.AttemptingToLogin);
+        }
+
+        static void Logout()
+        {
+            Shell.Current.IsPlatformEnabled = true; // as if drawn: the alert reaches the screen
+            Account.Commands["Logout"].Execute(null);
+            AppFixture.Wait(() => !App.Instance.UserIsLoggedIn && MemberDataHelper.MemberID == string.Empty);
+        }
+
+        [Fact]
+        public void J3_LoginSavesTheProfileAndLogOutWipesIt()
+        {
+            Login();
+            Assert.Equal("1000001", MemberDataHelper.MemberID);
+            Assert.Equal("ali.khan@example.com", MemberDataHelper.Email);
+            Assert.Equal(12500, MemberDataHelper.MemberData.MilesBalance);
+            Assert.False(string.IsNullOrEmpty(SecureStorage.GetAsync("Token").Result));
+            Logout();
+            Assert.Equal(string.Empty, MemberDataHelper.Email);
+            Assert.True(string.IsNullOrEmpty(SecureStorage.GetAsync("Token").Result));
+        }
+
+        [Fact]
+        public void J10_HomeSignedInShowsTheMember()
+        {
+            Login();
+            AppFixture.Wait(() => Account.Name == "MR Ali Khan");
+            Assert.Equal("12500", Account.EarnedMiles);
+            Assert.Equal("SILVER", Account.Tier);
+            Logout();
+        }
+
+        static void ChangePassword(string current, string next)
+        {
+            Account.Commands["ResetPassword"].Execute(null);
+            AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.LastOrDefault() is Views.ChangePasswordPage);
+            Account.ChangePasswordCurrent = current;
+            Account.ChangePasswordNew = Account.ChangePasswordNewConfirm = next;
+            Account.Commands["SaveChangePassword"].Execute(null);
+        }
+
+        [Fact]
+        public void J6_ChangePasswordChecksTheOldOne()
+        {
+            Login();
+            AppFixture.Alerts.Clear();
+            ChangePassword("Wrong-Pass1", "New-Pass2");
+            AppFixture.Wait(() => AppFixture.Alerts.Contains("Error"));
+            Assert.True(App.Instance.UserIsLoggedIn);
+            Account.Commands["CancelChangePassword"].Execute(null);
+            ChangePassword("Sky-Pass1", "New-Pass2");
+            AppFixture.Wait(() => !App.Instance.UserIsLoggedIn && AppFixture.Alerts.Contains("Success"));
+            Login("1000001", "New-Pass2");
+            ChangePassword("New-Pass2", "Sky-Pass1"); // leave the member as found
+            AppFixture.Wait(() => !App.Instance.UserIsLoggedIn);
+            AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.Count == 1);
+        }
+
+        [Fact]
+        public void J9_MilesHistoryLoadsSortsAndExpandsTheRange()
+        {
+            Login();
+            Account.Commands["TransactionHistory"].Execute(null);
+            AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.LastOrDefault() is Views.TransactionHistoryPage);
+            var history = (TransactionHistoryViewModel)Shell.Current.Navigation.NavigationStack.Last().BindingContext;
+            history.TransactionHistoryData.StartDate = System.DateTime.Today.AddDays(-30);
+            history.TransactionHistoryData.EndDate = System.DateTime.Today;
+            history.LoadTransactionsCommand.ExecuteAsync().Wait();
+            history.SortClubMilesCommand.Execute(null);
+            AppFixture.Wait(() => history.TransactionHistoryData.Transactions.Select(t => t.Miles).SequenceEqual(new[] { 1500, 1200 }));
+            history.ExpandCollapseAllTransactionsCommand.Execute(null);
+            Assert.Equal(new[] { false, true }, history.TransactionHistoryData.Transactions.Select(t => t.IsExpanded));
+            Shell.Current.Navigation.PopToRootAsync().Wait();
+            Logout();
+        }
+    }
+}
