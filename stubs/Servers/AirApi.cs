@@ -288,6 +288,7 @@ namespace Servers
                             FamilyCode = family.Code, FamilyName = family.Name, CabinClass = family.Cabin, BookingCode = family.Booking, FareBasisCode = pf.FareBasisCode,
                             CurrencyCode = Currency, BaseFare = pf.BaseFare, TotalTaxes = pf.TotalTaxes, TotalFare = pf.TotalFare,
                             Taxes = new[] { new TaxDetails { Code = "YQ", Description = "Government tax", TotalAmount = pf.TotalTaxes } },
+                            Surcharges = new SurchargeDetails[0], Fees = new FeeDetails[0],
                         },
                     };
                 }).ToArray();

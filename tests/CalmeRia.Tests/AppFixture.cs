@@ -3,6 +3,8 @@ using System.IO;
 using System.Threading;
 using Android.App;
 using CalmeRia.Droid;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xunit;
 
 namespace CalmeRia.Tests
@@ -23,9 +25,15 @@ namespace CalmeRia.Tests
             Port = Servers.Server.Start();
             string config = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Assets", "config.xml"));
             File.WriteAllText(Path.Combine(assets, "config.xml"), config.Replace("127.0.0.1:5080", "127.0.0.1:" + Port));
+            MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, a) => { Alerts.Enqueue(a.Title); a.SetResult(Accept); });
             new Instrumentation().CallActivityOnCreate(new MainActivity(), null);
             Wait(() => App.Instance.IsFinishedLoading && App.Instance.Currencies != null && App.Instance.Countries != null);
+            Xamarin.Forms.Application.Current.MainPage.IsPlatformEnabled = true; // as if drawn: Xamarin.Forms now sends the alerts
         }
+
+        // The alerts the app raised (titles), answered as a user taps: the accept button when Accept is set.
+        public static readonly System.Collections.Concurrent.ConcurrentQueue<string> Alerts = new();
+        public static bool Accept = true;
 
         // Polls until the app has done what the test waits for (its start-up and server calls run in the background).
         public static void Wait(Func<bool> done, int seconds = 60)

@@ -217,14 +217,14 @@ namespace CalmeRia.Views.Templates
 
     /// <summary>
     /// Looks up the key first in this view's own Resources, then in the application-wide resources.
-    /// Application.Current.Resources[key] throws if the key exists in neither place, so every key
-    /// used above must be defined in one of them.
+    /// The application's keys sit in dictionaries merged into a merged one, which only TryGetValue
+    /// searches; Application.Current.Resources[key] throws if the key exists in neither place.
     /// </summary>
     private object FindTemplateResource(string key)
     {
       if (Resources != null && Resources.TryGetValue(key, out var value))
         return value;
-      return Application.Current.Resources[key];
+      return Application.Current.Resources.TryGetValue(key, out value) ? value : Application.Current.Resources[key];
     }
   }
 }
