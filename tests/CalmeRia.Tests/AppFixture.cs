@@ -28,6 +28,7 @@ namespace CalmeRia.Tests
             MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, a) => { Alerts.Enqueue(a.Title); a.SetResult(Accept); });
             new Instrumentation().CallActivityOnCreate(new MainActivity(), null);
             Wait(() => App.Instance.IsFinishedLoading && App.Instance.Currencies != null && App.Instance.Countries != null);
+            Xamarin.Forms.Application.Current.MainPage.IsPlatformEnabled = true; // as if drawn: Xamarin.Forms now sends the alerts
         }
 
         // The alerts the app raised (titles), answered as a user taps: the accept button when Accept is set.
