@@ -1,0 +1,126 @@
+using System.Linq;
+using System.Threading.Tasks;
+using CalmeRia.CustomControl;
+using CalmeRia.Services;
+using CalmeRia.ViewModel;
+using CalmeRia.Views;
+using Servers;
+using Xamarin.Essentials;
+using Xamarin.Forms;
+using Xunit;
+
+namespace CalmeRia.Tests
+{
+    // J26 flight status, J27 More tab, J28 news: driven through the Status/More tabs' pages and view models as the app runs them.
+    [Collection("app")]
+    public class CheckInStatusJobsTests
+    {
+        readonly AppFixture app;
+        public CheckInStatusJobsTests(AppFixture app) => this.app = app;
+
+        // The page on screen, told it appears as the host's screen does (the pages start their work in OnAppearing).
+        static T Shown<T>() where T : Page
+        {
+            Page page = null;
+            AppFixture.Wait(() => (page = Shell.Current.CurrentPage ?? (Shell.Current.CurrentItem.CurrentItem.CurrentItem as IShellContentController).GetOrCreateContent()) is T);
+            page.IsPlatformEnabled = true;
+            Device.BeginInvokeOnMainThread(page.SendAppearing);
+            return (T)page;
+        }
+
+        [Fact]
+        public async Task FlightStatusByRouteAndByFlightNumber()
+        {
+            await Shell.Current.GoToAsync("//flight_status");
+            var search = (FlightStatusViewModel)Shown<FlightStatusPage>().BindingContext;
+
+            search.OriginText = "khi";
+            search.DestinationText = "LHE";
+            search.SelectDayCommand.Execute("tomorrow");
+            await search.SearchCommand.ExecuteAsync();
+            var byRoute = (FlightStatusResultsPageViewModel)Shown<FlightStatusResultsPage>().BindingContext;
+            AppFixture.Wait(() => byRoute.FlightStatusResults != null);
+            var leg = byRoute.FlightStatusResults.FlightsData.Single().FlightLegsInfo.Single();
+            Assert.Equal(("KHI", "LHE", 301), (leg.DepartureAirportCode, leg.ArrivalAirportCode, (int)leg.FlightNumber));
+            Assert.StartsWith(System.DateTime.Today.AddDays(1).ToString("yyyy-MM-dd"), leg.DepartureDateTimeScheduled);
+            await byRoute.BackButtonCommand.ExecuteAsync();
+
+            search.ClearOriginDestination();
+            search.FlightNumber = "402";
+            await search.SearchCommand.ExecuteAsync();
+            var byNumber = (FlightStatusResultsPageViewModel)Shown<FlightStatusResultsPage>().BindingContext;
+            AppFixture.Wait(() => byNumber.FlightStatusResults != null);
+            leg = byNumber.FlightStatusResults.FlightsData.Single().FlightLegsInfo.Single();
+            Assert.Equal(("ISB", "KHI", 402), (leg.DepartureAirportCode, leg.ArrivalAirportCode, (int)leg.FlightNumber));
+            await byNumber.BackButtonCommand.ExecuteAsync();
+            await Shell.Current.GoToAsync("//home");
+        }
+
+        [Fact]
+        public async Task NewsListsTheMainNewsArticlesAndOpensOne()
+        {
+            await Shell.Current.GoToAsync("//more");
+            ((MorePageViewModel)Shown<MorePage>().BindingContext).NewsPageCommand.Execute(null);
+            var news = (NewsPageViewModel)Shown<NewsPage>().BindingContext;
+            var expected = Server.Store.Articles.Where(a => a.Group == Preferences.Get("CMSArticlesMainNewsGUID", "")).OrderByDescending(a => a.Day).ToList();
+            AppFixture.Wait(() => news.NewsArticles.Count == expected.Count);
+            Assert.Equal(expected.Select(a => a.Title), news.NewsArticles.Select(a => a.Title));
+
+            news.OpenArticleCommand.Execute(news.NewsArticles[0]);
+            AppFixture.Wait(() => Browser.Opened.LastOrDefault()?.Contains(expected[0].Guid) == true);
+            await news.BackButtonCommand.ExecuteAsync();
+            await Shell.Current.GoToAsync("//home");
+        }
+
+        // J27: each entry of the More tab opens its page; the web pages on the site's address from config.xml.
+        [Fact]
+        public async Task MoreTabEntriesOpenTheirPages()
+        {
+            await Shell.Current.GoToAsync("//more");
+            var more = (MorePageViewModel)Shown<MorePage>().BindingContext;
+            string site = "http://127.0.0.1:" + app.Port + "/web/";
+            Assert.IsType<ManageBookingPage>(await Open(more.FindBookingPageCommand));
+            Assert.IsType<AboutPage>(await Open(more.AboutPageCommand));
+            Assert.IsType<MediaLinksPage>(await Open(more.MediaLinksPageCommand));
+            foreach (var (command, url) in new[] { (more.TermsAndConditionsPageCommand, "terms"), (more.PrivacyPolicyPageCommand, "privacy"), (more.ContactUsPageCommand, "contact") })
+                Assert.Equal(site + url, ((WebPageViewModel)(await Open(command)).BindingContext).URL);
+            await Shell.Current.GoToAsync("//home");
+        }
+
+        // J29: a CMS media item of the Status tab's carousel and deep links on the site's address open the app's pages.
+        [Fact]
+        public async Task MediaLinksOpenTheirPages()
+        {
+            await Shell.Current.GoToAsync("//flight_status");
+            var carousel = (MediaControlViewModel)Shown<FlightStatusPage>().FindByName<MediaCarousel>("mediaCarousel").BindingContext;
+            AppFixture.Wait(() => carousel.Media.Any());
+            var links = DependencyService.Get<IMediaPresentationService>();
+            Assert.IsType<EnrollPage>(await Open(() => links.NavigateToMediaLinkAsync(carousel.Media.First().TargetURL)));
+
+            string site = "http://127.0.0.1:" + app.Port + "/";
+            var results = (FlightStatusResultsPage)await Open(() => links.NavigateToMediaLinkAsync(site + "flightstatusresults?contenttype=apppage&date=tomorrow&flightnumber=302"), false);
+            results.SendAppearing();
+            var status = (FlightStatusResultsPageViewModel)results.BindingContext;
+            AppFixture.Wait(() => status.FlightStatusResults != null);
+            Assert.Equal(302, (int)status.FlightStatusResults.FlightsData.Single().FlightNumber);
+            await Shell.Current.Navigation.PopAsync();
+            var web = (WebPageViewModel)(await Open(() => links.NavigateToMediaLinkAsync(site + "web/news?contenttype=webcontent"))).BindingContext;
+            Assert.Equal(site + "web/news", web.URL);
+            await Shell.Current.GoToAsync("//home");
+        }
+
+        // The page the command or link pushes, popped again unless the test still needs it.
+        static Task<Page> Open(System.Windows.Input.ICommand command) => Open(() => Task.Run(() => command.Execute(null)));
+
+        static async Task<Page> Open(System.Func<Task> navigate, bool pop = true)
+        {
+            int depth = Shell.Current.Navigation.NavigationStack.Count;
+            await navigate();
+            AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.Count > depth);
+            var page = Shell.Current.Navigation.NavigationStack.Last();
+            if (pop)
+                await Shell.Current.Navigation.PopAsync();
+            return page;
+        }
+    }
+}
