@@ -16,6 +16,7 @@ namespace CalmeRia.Tests
 
         static void Login(string id = "1000001", string password = "Sky-Pass1")
         {
+            Shell.Current.IsPlatformEnabled = true; // as if drawn: alerts reach the screen
             Home.LoginID = id;
             Home.Password = password;
             Home.LoginCommand.Execute(null);
@@ -24,7 +25,6 @@ namespace CalmeRia.Tests
 
         static void Logout()
         {
-            Shell.Current.IsPlatformEnabled = true; // as if drawn: the alert reaches the screen
             Account.Commands["Logout"].Execute(null);
             AppFixture.Wait(() => !App.Instance.UserIsLoggedIn && MemberDataHelper.MemberID == string.Empty);
         }
@@ -46,7 +46,7 @@ namespace CalmeRia.Tests
         public void J10_HomeSignedInShowsTheMember()
         {
             Login();
-            AppFixture.Wait(() => Account.Name == "MR Ali Khan");
+            AppFixture.Wait(() => Account.Name.ToUpper() == "MR ALI KHAN"); // J7 saves the names in capitals
             Assert.Equal("12500", Account.EarnedMiles);
             Assert.Equal("SILVER", Account.Tier);
             Logout();
@@ -93,6 +93,36 @@ namespace CalmeRia.Tests
             history.ExpandCollapseAllTransactionsCommand.Execute(null);
             Assert.Equal(new[] { false, true }, history.TransactionHistoryData.Transactions.Select(t => t.IsExpanded));
             Shell.Current.Navigation.PopToRootAsync().Wait();
+            Logout();
+        }
+
+        static void SaveEmail(string email)
+        {
+            AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.LastOrDefault() is Views.ContactPage);
+            var contact = (ContactInfoViewModel)Shell.Current.Navigation.NavigationStack.Last().BindingContext;
+            contact.ContactInfoData.Email = email;
+            contact.SaveCommand.ExecuteAsync();
+            AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.LastOrDefault() is Views.LoginPrompt);
+            var page = Shell.Current.Navigation.NavigationStack.Last();
+            var prompt = (LoginPromptViewModel)page.BindingContext;
+            prompt.LoginPromptData.Password = "Sky-Pass1";
+            prompt.Commands["LoginCommand"].Execute(null);
+            AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.LastOrDefault() is Views.ContactPage);
+            page.SendDisappearing(); // as the screen tells the page it left
+            AppFixture.Wait(() => MemberDataHelper.Email == email && Shell.Current.Navigation.NavigationStack.Count == 1);
+        }
+
+        [Fact]
+        public void J7_ContactInfoSavedAfterThePassword()
+        {
+            Login();
+            Account.Commands["ContactPage"].Execute(null);
+            SaveEmail("ali.k@example.org");
+            Logout();
+            Login(); // the server kept it
+            Assert.Equal("ali.k@example.org", MemberDataHelper.Email);
+            Account.Commands["ContactPage"].Execute(null);
+            SaveEmail("ali.khan@example.com");
             Logout();
         }
     }
