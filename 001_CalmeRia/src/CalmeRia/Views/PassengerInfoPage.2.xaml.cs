@@ -301,6 +301,7 @@ namespace CalmeRia.Views
             documents.SetBinding(IDDocumentTemplate.IDDocumentProperty, "IDInfo");
             documents.SetBinding(IDDocumentTemplate.IDDocumentTypeOptionsProperty, "IDDocumentOptions");
             documents.SetBinding(IDDocumentTemplate.DateOfBirthFieldIsVisibleProperty, "BirthDateFieldIsVisible");
+            documents.SetBinding(IDDocumentTemplate.DocumentTypeChangedCommandProperty, "DocumentTypeChangedCommand");
             documents.SetBinding(VisualElement.IsVisibleProperty, "IDDocumentSectionVisible");
             layout.Children.Add(documents);
 
