@@ -85,6 +85,7 @@ namespace CalmeRia.Tests
             Account.Commands["TransactionHistory"].Execute(null);
             AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.LastOrDefault() is Views.TransactionHistoryPage);
             var history = (TransactionHistoryViewModel)Shell.Current.Navigation.NavigationStack.Last().BindingContext;
+            AppFixture.Wait(() => !history.RequestInProgress); // the page's own first load
             history.TransactionHistoryData.StartDate = System.DateTime.Today.AddDays(-30);
             history.TransactionHistoryData.EndDate = System.DateTime.Today;
             history.LoadTransactionsCommand.ExecuteAsync().Wait();
