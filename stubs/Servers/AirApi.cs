@@ -280,7 +280,7 @@ namespace Servers
                     var pf = PaxFare(p.PaxType ?? p.PaxCode ?? "ADT", s.Schedule.First(l => l.Flight == q.Segment.FlightNumber).Fare, family, q.Discount);
                     return new TicketCouponDetails
                     {
-                        CouponReference = $"{loc}{i + 1}{j + 1}", CouponNumber = j + 1, SegmentNumber = j + 1, Status = "RESERVED",
+                        CouponReference = $"{loc}{i + 1}{j + 1}", CouponNumber = j + 1, SegmentNumber = j, Status = "RESERVED",
                         MarketingCarrier = s.Airline.Code, OperatingCarrier = s.Airline.Code, FreeBaggage = new BaggageDetail { Quantity = family.Bags, MeasurementType = "KG" },
                         ActionsAllowed = family.Refundable ? new[] { CouponActionsAllowed.CANCEL, CouponActionsAllowed.EXCHANGE, CouponActionsAllowed.REFUND } : new[] { CouponActionsAllowed.CANCEL, CouponActionsAllowed.EXCHANGE },
                         FareDetails = new CouponFareDetails
@@ -361,7 +361,7 @@ namespace Servers
             var coupons = pnr.PassengerTickets.SelectMany(t => t.CouponDetails).Where(c => rq.CouponReferences == null || rq.CouponReferences.Length == 0 || rq.CouponReferences.Contains(c.CouponReference)).ToList();
             foreach (var c in coupons.Where(c => c.Status != "CANCELED" && c.Status != "REFUNDED"))
             {
-                var seg = pnr.FlightSegments[c.SegmentNumber - 1];
+                var seg = pnr.FlightSegments[c.SegmentNumber];
                 var key = Store.FlightKey((int)seg.FlightNumber, seg.DepartureDateTime, c.FareDetails.CabinClass);
                 if (pnr.PassengerTickets.First(t => t.CouponDetails.Contains(c)).PaxType != "INF") s.Sold[key] = s.Sold.GetValueOrDefault(key) - 1;
                 c.Status = "CANCELED";
@@ -466,7 +466,7 @@ namespace Servers
             {
                 c.Status = "REFUNDED";
                 c.ActionsAllowed = new CouponActionsAllowed[0];
-                var seg = pnr.FlightSegments[c.SegmentNumber - 1];
+                var seg = pnr.FlightSegments[c.SegmentNumber];
                 var key = Store.FlightKey((int)seg.FlightNumber, seg.DepartureDateTime, c.FareDetails.CabinClass);
                 s.Sold[key] = s.Sold.GetValueOrDefault(key) - 1;
             }
@@ -568,7 +568,7 @@ namespace Servers
         {
             var row = int.Parse(new string(seat.TakeWhile(char.IsDigit).ToArray()));
             var letter = new string(seat.SkipWhile(char.IsDigit).ToArray()).ToUpperInvariant();
-            var seg = pnr.FlightSegments[coupon.SegmentNumber - 1];
+            var seg = pnr.FlightSegments[coupon.SegmentNumber];
             var cabin = s.SeatMap.FirstOrDefault(c => row >= c.FirstRow && row <= c.LastRow && c.Letters.Contains(letter));
             if (cabin == null) return $"Seat {seat} does not exist on this aircraft";
             var flight = Store.FlightKey((int)seg.FlightNumber, seg.DepartureDateTime, cabin.Code);
@@ -632,7 +632,7 @@ namespace Servers
                     Pnr = pnr.PNRNumber,
                     CouponDetails = pnr.PassengerTickets.SelectMany(t => t.CouponDetails).Select(c =>
                     {
-                        var seg = pnr.FlightSegments[c.SegmentNumber - 1];
+                        var seg = pnr.FlightSegments[c.SegmentNumber];
                         return new CouponDetail { CouponReference = c.CouponReference, CouponStatus = c.Status, CityPair = seg.OriginCode + seg.DestinationCode, CheckInAvailable = CheckInOpen(seg, c), HomeBoardingPassAccepted = true };
                     }).ToArray(),
                 });
@@ -649,7 +649,7 @@ namespace Servers
             {
                 var (pnr, _, coupon) = Coupon(p.CouponReference);
                 if (coupon == null) return Error<DCSSeatRS>("901", "Passenger coupon not found");
-                if (!CheckInOpen(pnr.FlightSegments[coupon.SegmentNumber - 1], coupon)) return Error<DCSSeatRS>("901", "Check-in is not open for this flight");
+                if (!CheckInOpen(pnr.FlightSegments[coupon.SegmentNumber], coupon)) return Error<DCSSeatRS>("901", "Check-in is not open for this flight");
                 var err = TakeSeat(pnr, coupon, $"{p.RowNumber}{p.SeatLetter}");
                 if (err != null) return Error<DCSSeatRS>("901", err);
                 if (s.CheckedIn.TryGetValue(coupon.CouponReference, out var pass)) { pass.RowNumber = p.RowNumber; pass.SeatLetter = p.SeatLetter?.ToUpperInvariant(); }
@@ -665,7 +665,7 @@ namespace Servers
             {
                 var (pnr, pax, coupon) = Coupon(p.CouponReference);
                 if (coupon == null) { errors.Add(new ErrorType { Code = "901", Value = "Passenger coupon not found", ShortText = "Not found" }); continue; }
-                var seg = pnr.FlightSegments[coupon.SegmentNumber - 1];
+                var seg = pnr.FlightSegments[coupon.SegmentNumber];
                 if (!CheckInOpen(seg, coupon)) { errors.Add(new ErrorType { Code = "901", Value = $"Check-in is not open for {pax.FirstName} {pax.LastName} on flight {seg.FlightNumber}", ShortText = "Closed" }); continue; }
                 if (!s.CheckedIn.TryGetValue(coupon.CouponReference, out var pass))
                 {
@@ -692,7 +692,7 @@ namespace Servers
         void AutoSeat(PNRDisplayData pnr, TicketCouponDetails coupon)
         {
             var cabin = s.SeatMap.FirstOrDefault(c => c.Code == coupon.FareDetails.CabinClass) ?? s.SeatMap.Last();
-            var seg = pnr.FlightSegments[coupon.SegmentNumber - 1];
+            var seg = pnr.FlightSegments[coupon.SegmentNumber];
             var flight = Store.FlightKey((int)seg.FlightNumber, seg.DepartureDateTime, cabin.Code);
             var free = Enumerable.Range(cabin.FirstRow, cabin.LastRow - cabin.FirstRow + 1).Where(r => !cabin.ExitRows.Contains(r))
                 .SelectMany(r => cabin.Letters.Select(l => $"{r}{l}")).First(x => !s.SeatsTaken.ContainsKey($"{flight}/{x}"));
@@ -730,10 +730,10 @@ namespace Servers
             Transactions = Transactions(m.Id, null, null),
             UpcomingTravelData = s.Pnrs.Values.Where(p => p.PNRStatus == PNRStatusType.Ticketed || p.PNRStatus == PNRStatusType.Reserved)
                 .SelectMany(p => p.PassengerTickets.Where(t => t.LoyaltyNumber == m.Id.ToString()).SelectMany(t => t.CouponDetails.Select(c => (p, c))))
-                .Where(x => DateTime.Parse(x.p.FlightSegments[x.c.SegmentNumber - 1].DepartureDateTime) > DateTime.Now)
+                .Where(x => DateTime.Parse(x.p.FlightSegments[x.c.SegmentNumber].DepartureDateTime) > DateTime.Now)
                 .Select(x =>
                 {
-                    var seg = x.p.FlightSegments[x.c.SegmentNumber - 1];
+                    var seg = x.p.FlightSegments[x.c.SegmentNumber];
                     return new UpcomingTravelData { PNR = x.p.PNRNumber, CouponRef = x.c.CouponReference, FlightNumber = seg.FlightNumber.ToString(), FlightRoute = seg.OriginCode + "-" + seg.DestinationCode, FirstFlightDate = DateTime.Parse(seg.DepartureDateTime), EntryDate = DateTime.Parse(x.p.ReservationDateTime), Description = $"{s.Airline.Code}{seg.FlightNumber} {seg.OriginCode}-{seg.DestinationCode}" };
                 }).ToArray(),
         };
