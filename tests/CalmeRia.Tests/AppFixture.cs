@@ -18,8 +18,8 @@ namespace CalmeRia.Tests
 
         public AppFixture()
         {
-            string data = Directory.CreateTempSubdirectory("calmeria-data").FullName;
-            string assets = Directory.CreateTempSubdirectory("calmeria-assets").FullName;
+            data = Directory.CreateTempSubdirectory("calmeria-data").FullName;
+            assets = Directory.CreateTempSubdirectory("calmeria-assets").FullName;
             Environment.SetEnvironmentVariable("CALMERIA_DATA", data);
             Environment.SetEnvironmentVariable("CALMERIA_ASSETS", assets);
             Port = Servers.Server.Start();
@@ -53,7 +53,14 @@ namespace CalmeRia.Tests
             catch (Exception) { return false; } // App.Countries throws until the countries are cached
         }
 
-        public void Dispose() => Servers.Server.Stop();
+        readonly string data, assets;
+
+        public void Dispose()
+        {
+            Servers.Server.Stop();
+            Directory.Delete(data, true);
+            Directory.Delete(assets, true);
+        }
     }
 
     [CollectionDefinition("app")]
