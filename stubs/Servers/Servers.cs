@@ -56,17 +56,6 @@ namespace Servers
         /// <summary>What a test's own call may do to the billing stand-in: approve a payment by order id.</summary>
         public static void ApprovePayment(string orderId) => Store.Billing.Approve(orderId);
 
-        /// <summary>Approves the order of the booking's latest recorded card transaction (CCTransactionRecord); returns its order id.</summary>
-        public static string ApproveLatestPayment(string pnr)
-        {
-            lock (Store)
-            {
-                var order = Store.Payments.Values.LastOrDefault(p => p.Pnr == pnr && p.OrderId != null)?.OrderId;
-                if (order != null) Store.Billing.Approve(order);
-                return order;
-            }
-        }
-
         public static void Main(string[] args)
         {
             var config = args.Length > 0 ? args[0] : Path.Combine("002_CalmeRiaDroid", "Assets", "config.xml");
