@@ -39,6 +39,7 @@ namespace CalmeRia.Tests
         // J15: booking reference + last name on the Find tab → PNRDisplayPage showing that booking.
         static async Task<PNRDisplayViewModel> Find(string pnr, string lastName)
         {
+            await Home();
             await Shell.Current.GoToAsync("//manage_booking");
             var find = (ManageBookingViewModel)Current.BindingContext;
             find.BookingNumber = pnr;

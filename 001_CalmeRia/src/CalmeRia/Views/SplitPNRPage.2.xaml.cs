@@ -213,10 +213,9 @@ namespace CalmeRia.Views
 
         private static T GetResource<T>(string key)
         {
-            // A missing key makes the indexer throw, and a value of another type makes the cast
-            // throw, so every style and color key used above must exist in the application
-            // resources.
-            return (T)Application.Current.Resources[key];
+            // The keys sit in dictionaries merged into a merged one, which only TryGetValue searches; a
+            // missing key makes the indexer throw, and a value of another type makes the cast throw.
+            return (T)(Application.Current.Resources.TryGetValue(key, out var value) ? value : Application.Current.Resources[key]);
         }
     }
 }
