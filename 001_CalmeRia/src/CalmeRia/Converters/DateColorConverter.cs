@@ -15,7 +15,8 @@ namespace CalmeRia.Converters
             var day = (CalendarRangePicker.CalendarPickerDate)value;
             var picker = (CalendarRangePicker)parameter;
             var muted = day.Date.Date < picker.PresentDate.Date || day.Date.Month != picker.ShownDate.Month;
-            return Application.Current.Resources[muted ? "MutedColor" : "TextColor"];
+            var key = muted ? "MutedColor" : "TextColor";
+            return Application.Current.Resources.TryGetValue(key, out var color) ? color : Application.Current.Resources[key];
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

@@ -15,9 +15,8 @@ namespace CalmeRia.Converters
 			// The cast throws if parameter is not a string. value must be a bool.
 			if (null != (string)parameter && parameter.Equals("Label"))
             {
-                return (bool)value
-                    ? Application.Current.Resources["TabTitleFocused"]
-                    : Application.Current.Resources["TabTitleNotFocused"];
+                var key = (bool)value ? "TabTitleFocused" : "TabTitleNotFocused";
+                return Application.Current.Resources.TryGetValue(key, out var color) ? color : Application.Current.Resources[key];
             }
 			else if(null != (string)parameter && parameter.Equals("BG")) 
 			{

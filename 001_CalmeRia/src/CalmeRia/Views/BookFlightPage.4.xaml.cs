@@ -114,7 +114,7 @@ namespace CalmeRia.Views
             if (Resources != null && Resources.TryGetValue(key, out var value))
                 return value;
             // The indexer throws KeyNotFoundException if neither dictionary has the key.
-            return Application.Current.Resources[key];
+            return Application.Current.Resources.TryGetValue(key, out value) ? value : Application.Current.Resources[key];
         }
     }
 }

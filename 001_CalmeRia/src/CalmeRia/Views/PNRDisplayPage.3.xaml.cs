@@ -64,7 +64,7 @@ namespace CalmeRia.Views
             if (Resources != null && Resources.TryGetValue(key, out var value))
                 return value;
 
-            return Application.Current.Resources[key];
+            return Application.Current.Resources.TryGetValue(key, out value) ? value : Application.Current.Resources[key];
         }
     }
 }

@@ -54,7 +54,7 @@ namespace CalmeRia.Views
 
             // The indexer throws when the key exists in neither dictionary, so a misspelt key
             // fails as soon as the template is created.
-            return (IValueConverter)Application.Current.Resources[key];
+            return (IValueConverter)(Application.Current.Resources.TryGetValue(key, out value) ? value : Application.Current.Resources[key]);
         }
     }
 }

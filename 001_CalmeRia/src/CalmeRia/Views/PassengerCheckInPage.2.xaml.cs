@@ -414,7 +414,7 @@ namespace CalmeRia.Views
                 return (T)value;
             }
 
-            return (T)Application.Current.Resources[key];
+            return (T)(Application.Current.Resources.TryGetValue(key, out value) ? value : Application.Current.Resources[key]);
         }
 
         private string GetUpdatedActionBarTitle()

@@ -59,7 +59,7 @@ namespace CalmeRia.Views {
                 foreach (object parent in parentValues)
                     if (parent is VisualElement element && element.Resources != null && element.Resources.TryGetValue(key, out object value))
                         return value;
-                return Application.Current.Resources[key];
+                return Application.Current.Resources.TryGetValue(key, out var found) ? found : Application.Current.Resources[key];
             }
         }
 
@@ -293,7 +293,7 @@ namespace CalmeRia.Views {
                 // The application dictionary indexer throws KeyNotFoundException when the key is
                 // absent there too, so every key used above must exist somewhere in the chain or
                 // in the application resources.
-                return Application.Current.Resources[key];
+                return Application.Current.Resources.TryGetValue(key, out var found) ? found : Application.Current.Resources[key];
             }
         }
     }

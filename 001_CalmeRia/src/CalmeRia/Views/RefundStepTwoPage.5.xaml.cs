@@ -30,7 +30,7 @@ namespace CalmeRia.Views
                         if (parent is VisualElement element && element.Resources != null && element.Resources.TryGetValue(key, out object value))
                             return value;
                     }
-                    return Application.Current.Resources[key];
+                    return Application.Current.Resources.TryGetValue(key, out var found) ? found : Application.Current.Resources[key];
                 }
 
                 var grid = new Grid();

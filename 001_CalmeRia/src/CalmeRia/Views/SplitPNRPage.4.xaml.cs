@@ -114,7 +114,7 @@ namespace CalmeRia.Views
             {
                 if (root != null && root.Resources != null && root.Resources.TryGetValue(key, out object value))
                     return value;
-                return Application.Current.Resources[key];
+                return Application.Current.Resources.TryGetValue(key, out value) ? value : Application.Current.Resources[key];
             }
         }
     }

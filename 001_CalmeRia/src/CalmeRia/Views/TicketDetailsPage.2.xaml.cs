@@ -191,7 +191,7 @@ namespace CalmeRia.Views
             {
                 return value;
             }
-            return Application.Current.Resources[key];
+            return Application.Current.Resources.TryGetValue(key, out value) ? value : Application.Current.Resources[key];
         }
 
         // One passenger's ticket: the name, then each coupon through the segment template selector.

@@ -33,7 +33,7 @@ namespace CalmeRia.Views
                 {
                     return value;
                 }
-                return Application.Current.Resources[key];
+                return Application.Current.Resources.TryGetValue(key, out value) ? value : Application.Current.Resources[key];
             }
 
             /// <summary>

@@ -135,7 +135,7 @@ namespace CalmeRia.Views
 
                     // Falls back to the application dictionary; an indexer miss here throws
                     // KeyNotFoundException instead of returning null.
-                    return Application.Current.Resources[key];
+                    return Application.Current.Resources.TryGetValue(key, out var found) ? found : Application.Current.Resources[key];
                 }
             }
         }

@@ -23,7 +23,7 @@ namespace CalmeRia.Views.Templates
         {
             if (Resources.TryGetValue(key, out var value))
                 return value;
-            return Application.Current.Resources[key];
+            return Application.Current.Resources.TryGetValue(key, out value) ? value : Application.Current.Resources[key];
         }
 
         /// <summary>

@@ -251,7 +251,7 @@ namespace CalmeRia.Views.Templates
             // missing there too.
             if (Resources != null && Resources.TryGetValue(key, out var value))
                 return value;
-            return Application.Current.Resources[key];
+            return Application.Current.Resources.TryGetValue(key, out value) ? value : Application.Current.Resources[key];
         }
 
         private static RelativeBindingSource ViewModelAncestor()
