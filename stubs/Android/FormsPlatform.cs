@@ -2,7 +2,8 @@
 // and effect base classes 002 derives from, ColorExtensions) and for the Android half of Xamarin.Essentials
 // (Platform: the current activity). Headless: Forms.Init gives Xamarin.Forms platform services with no screen
 // (main-thread work runs at once on the calling thread, timers and the animation ticker run on the thread pool),
-// and LoadApplication starts the app. Renderers are registered but never made: there is nothing to draw on.
+// and LoadApplication starts the app. Renderers are registered but never made: there is nothing to draw on (scroll
+// requests alone are answered, as the ScrollView renderer does).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -60,7 +61,27 @@ namespace Xamarin.Forms.Platform.Android
         protected void LoadApplication(Application application)
         {
             Application.Current = application;
+            application.DescendantAdded += (sender, e) => Track(e.Element);
+            foreach (Element element in ((IElementController)application).Descendants())
+                Track(element);
             application.SendStart();
+        }
+
+        // The ScrollView renderer's part: a requested scroll lands at once and is reported finished (ScrollToAsync waits for it).
+        static void Track(Element element)
+        {
+            if (element is not ScrollView scroll)
+                return;
+            scroll.ScrollToRequested -= Scrolled;
+            scroll.ScrollToRequested += Scrolled;
+        }
+
+        static void Scrolled(object sender, ScrollToRequestedEventArgs e)
+        {
+            var scroll = (ScrollView)sender;
+            Point to = e.Mode == ScrollToMode.Element ? scroll.GetScrollPositionForElement((VisualElement)e.Element, e.Position) : new Point(e.ScrollX, e.ScrollY);
+            scroll.SetScrolledPosition(to.X, to.Y);
+            scroll.SendScrollFinished();
         }
     }
 

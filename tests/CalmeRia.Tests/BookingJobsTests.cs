@@ -44,5 +44,33 @@ namespace CalmeRia.Tests
             }
             finally { Shell.Current.Navigation.PopToRootAsync().Wait(); }
         }
+
+        // J12: Flex on PA301 picked from the results, its terms shown, then HOLDSEATS opens the passengers page.
+        internal static ItineraryViewModel Hold()
+        {
+            var results = Search();
+            var fare = results.SearchResultsSegments[0].Segment.First(f => f.FlightNumber == 301).FaresAvailable.First(f => f.FamilyCode == "FLEX");
+            results.Commands["FareSelectedCommand"].Execute(fare);
+            results.Commands["TandCCommand"].Execute(null);
+            AppFixture.Wait(() => Shell.Current.Navigation.ModalStack.LastOrDefault() is TermsAndConditionsPage);
+            var terms = (TermsAndConditionsPage)Shell.Current.Navigation.ModalStack.Last();
+            Assert.Contains("Fares are per person", ((HtmlWebViewSource)terms.FindByName<WebView>("WebView").Source).Html);
+            terms.Commands["ActionBarRightButtonCommand"].Execute(null);
+            results.TandCSwitchChecked = true;
+            results.Commands["HoldSeats"].Execute(null);
+            AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.LastOrDefault() is PassengerInfoPage);
+            return (ItineraryViewModel)Shell.Current.Navigation.NavigationStack.Last().BindingContext;
+        }
+
+        [Fact]
+        public void PickedFareIsHeldUntilThePassengersPageIsLeft()
+        {
+            var vm = Hold();
+            string held = vm.HoldSeatsResponse.HeldSeatsReference;
+            var quote = Servers.Server.Store.Holds[held].Quotes.Single();
+            Assert.Equal(("FLEX", 301u), (quote.Fare.FamilyCode, quote.Segment.FlightNumber));
+            vm.Commands["NewSearch"].Execute(null); // "modify search", answered Yes
+            AppFixture.Wait(() => !Servers.Server.Store.Holds.ContainsKey(held) && Shell.Current.Navigation.NavigationStack.Count == 1);
+        }
     }
 }
