@@ -52,7 +52,7 @@ namespace Servers
 
         TermsAndConditionsItem[] Terms(TermsAndConditionsPNRStages stage) =>
             s.Terms.Where(t => t.Stage == stage.ToString())
-                .Select(t => new TermsAndConditionsItem { Title = t.Title, ItemLevel = TermsAndConditionsItemLevels.Section_Heading, SubItems = new[] { new TermsAndConditionsItem { Text = t.Text, ItemLevel = TermsAndConditionsItemLevels.Body_Text } } })
+                .Select(t => new TermsAndConditionsItem { Title = t.Title, Text = t.Text, ItemLevel = TermsAndConditionsItemLevels.Section_Heading })
                 .ToArray();
 
         // ------------------------------------------------------------------ reference data
@@ -309,6 +309,8 @@ namespace Servers
                 ExchangedFromPNR = old == null ? null : new PNRID { PNRNumber = old.PNRNumber, PNRReference = old.PNRReference },
                 ReservationDateTime = Store.Time(DateTime.Now), ExpirationDateTime = Store.Time(DateTime.Now.AddHours(24)), IsInternationalItinerary = international,
                 SystemAirlineCode = s.Airline.Code, SystemAirlineName = s.Airline.Name, TermsAndConditions = Terms(TermsAndConditionsPNRStages.PNR_Reserved),
+                // The cancellation fee that a refund (GETREFUNDDETAILS) takes, per segment and passenger type.
+                PNRModificationRules = tickets.Select(t => t.PaxType).Distinct().SelectMany(type => segments.Select((x, j) => new PNRModificationRule { ModificationType = ModificationType.CANCEL, SegmentNumber = (uint)j, PassengerType = Enum.Parse<StandardPassengerTypes>(type), FixedFee = true, Amount = CancelFee, CurrencyCode = Currency })).ToArray(),
                 ActionsAllowed = new[] { PNRActionsAllowed.CANCEL_RESERVATION, PNRActionsAllowed.ISSUE_TICKETS, PNRActionsAllowed.ACCEPT_CREDIT_CARD, PNRActionsAllowed.ACCEPT_MFS_PAYMENT },
                 PaymentDetails = new[]
                 {
@@ -438,7 +440,7 @@ namespace Servers
             if (pnr == null) return Error<GetRefundDetailsRS>("302", "Reservation not found");
             var tickets = pnr.PassengerTickets.Select(t => new RefundTicketInformation
             {
-                TicketReference = t.Tickets[0].TicketReference, CancelFee = CancelFee,
+                TicketReference = t.PassengerReference, CancelFee = CancelFee,
                 CouponReferences = Refundable(pnr, rq.CouponReferences).Where(c => t.CouponDetails.Contains(c)).Select(c => new RefundCouponInformation { CouponReference = c.CouponReference, RefundAmount = c.FareDetails.TotalFare }).ToArray(),
             }).Where(t => t.CouponReferences.Length > 0).ToArray();
             if (tickets.Length == 0) return Error<GetRefundDetailsRS>("340", "Nothing in this booking can be refunded");
@@ -452,10 +454,13 @@ namespace Servers
                 {
                     RefundReference = refundRef, CanSelectCoupons = true, RefundTicketsInfo = tickets,
                     MethodsOfPayment = new[] { new MethodOfPaymentDetail { SystemMethodOfPayment = MethodOfPaymentType.Credit_Card, EndUserFormOfPayment = MethodOfPaymentType.Credit_Card } },
-                    RefundPaymentMethodInfo = new[] { new RefundPaymentMethodInformation { PmtMethod = "CC", PmtMethodNum = "1", Currency = Currency, AmountWOFee = amount, AmountWithFee = amount - fees, MaxBalance = amount - fees } },
+                    RefundPaymentMethodInfo = new[] { new RefundPaymentMethodInformation { PmtMethod = "CC", PmtMethodNum = CardPaidWith(pnr), Currency = Currency, AmountWOFee = amount, AmountWithFee = amount - fees, MaxBalance = amount - fees } },
                 }
             };
         }
+
+        // The number of the card the booking was paid with, which the app shows by its last four digits.
+        static string CardPaidWith(PNRDisplayData pnr) => pnr.PaymentDetails.SelectMany(p => p.Payments).SelectMany(m => m.CreditCardPaymentDetails ?? new CreditCardDetails[0]).Select(c => c.CCNumber).LastOrDefault(n => n?.Length >= 4) ?? "CASH";
 
         public RefundCouponsRS RefundCoupons(RefundCouponsRQ rq)
         {

@@ -6,7 +6,9 @@ using CalmeRia.ViewModel;
 using CalmeRia.Views;
 using Melmelor.Air.API;
 using Melmelor.Air.API.Client;
+using Melmelor.CCGateway.API;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xunit;
 
 namespace CalmeRia.Tests
@@ -73,6 +75,73 @@ namespace CalmeRia.Tests
             AppFixture.Wait(() => AppFixture.Alerts.Contains("Reservation Canceled"));
             vm = await Find(booked.PNRNumber, "Shah");
             Assert.Equal(PNRStatusType.Cancelled, vm.PNRStatus);
+            await Home();
+        }
+
+        // A booking paid by card as the payment pages record it (CCTRANSACTIONRECORD, the test's own approval,
+        // CCTRANSACTIONUPDATE), then ticketed from its PNR page's Pay command (ISSUEETICKETS).
+        static async Task<PNRDisplayViewModel> Ticketed(string lastName)
+        {
+            var booked = Book(lastName);
+            string order = "T" + booked.PNRNumber;
+            var gateway = App.Instance.CCGatewayClient;
+            var record = gateway.CCTransactionRecord(new CCTransactionRecordRQ { PNRNumber = booked.PNRNumber, TransactionDetails = new CCTransactionDetails { OrderID = order, GatewayName = "JazzCash", Status = CCStatus.PENDING } }.LoadCCGatewayBase<CCTransactionRecordRQ>());
+            Servers.Server.ApprovePayment(order);
+            gateway.CCTransactionUpdate(new CCTransactionUpdateRQ { TransactionUpdateData = new CCTransactionUpdateData { CCTransactionRefNum = record.CCTransactionRefNum, OrderID = order, CCNumber = "411111******1111", Status = CCStatus.APPROVED } }.LoadCCGatewayBase<CCTransactionUpdateRQ>());
+            var vm = await Find(booked.PNRNumber, lastName);
+            AppFixture.Wait(() => vm.PNRInstance == booked.PNRData.PNRReference);
+            vm.Commands["Pay"].Execute(null);
+            AppFixture.Wait(() => vm.PNRStatus == PNRStatusType.Ticketed);
+            return vm;
+        }
+
+        // What a page shows: the text of its visible labels.
+        static string Shown(Page page) => string.Join(" | ", ((IElementController)page).Descendants().OfType<Label>()
+            .Where(l => l.IsVisible && l.Parent is VisualElement { IsVisible: true }).Select(l => l.Text ?? l.FormattedText?.ToString()));
+
+        // J16: ticket details, payment transactions, refund/change rules and T&C, each opened from the PNR page.
+        [Fact]
+        public async Task PnrPagesShowTheBooking()
+        {
+            var vm = await Ticketed("Raza");
+            var ticket = vm.PNRData.PassengerTickets.Single();
+            var coupon = ticket.CouponDetails.Single();
+            foreach (var (command, page, shows) in new (string, Type, string[])[]
+            {
+                ("TicketDetails", typeof(TicketDetailsPage), new[] { $"MR {ticket.FirstName} {ticket.LastName}", coupon.FareDetails.FareBasisCode, "OK" }),
+                ("Transactions", typeof(TransactionsDetailsPage), new[] { $"PKR{coupon.FareDetails.TotalFare:N0}", "Reservation" }),
+                ("RefundChangeRules", typeof(RefundChangeRulesPage), new[] { "Cancel", "PKR 1000", $"PA-{vm.PNRData.FlightSegments[0].FlightNumber:D3}" }),
+                ("TandCCommand", typeof(TermsAndConditionsPage), new[] { "reservation" }),
+            })
+            {
+                vm.Commands[command].Execute(null);
+                AppFixture.Wait(() => (Shell.Current.Navigation.ModalStack.LastOrDefault() ?? Current).GetType() == page);
+                var text = Shown(Shell.Current.Navigation.ModalStack.LastOrDefault() ?? Current);
+                Assert.All(shows, s => Assert.Contains(s, text));
+                if (Shell.Current.Navigation.ModalStack.Count > 0) await Shell.Current.Navigation.PopModalAsync();
+                else await Shell.Current.Navigation.PopAsync();
+            }
+            await Home();
+        }
+
+        // J19: Refund Tickets → RefundPage (GETREFUNDDETAILS for the chosen passenger) → RefundStepTwoPage (REFUNDCOUPONS).
+        [Fact]
+        public async Task RefundTicketsRefundsThem()
+        {
+            var vm = await Ticketed("Iqbal");
+            var fare = vm.PNRData.PassengerTickets.Single().CouponDetails.Single().FareDetails.TotalFare;
+            vm.Commands["RefundTicketsCommand"].Execute(null);
+            AppFixture.Wait(() => Current is RefundPage);
+            var one = (RefundStepOnePageViewModel)Current.BindingContext;
+            one.PassengerTappedCommand.Execute(one.Passengers.Single());
+            one.CalculateRefundCommand.Execute(null);
+            AppFixture.Wait(() => Current is RefundStepTwoPage);
+            var two = (RefundStepTwoPageViewModel)Current.BindingContext;
+            Assert.Equal(fare, two.RefundAmountWithoutFee);
+            two.ProcessRefundCommand.Execute(null);
+            AppFixture.Wait(() => Current is PNRDisplayPage);
+            vm = await Find(vm.PNRData.PNRNumber, "Iqbal");
+            Assert.Equal("REFUNDED", vm.PNRData.PassengerTickets.Single().CouponDetails.Single().Status);
             await Home();
         }
     }

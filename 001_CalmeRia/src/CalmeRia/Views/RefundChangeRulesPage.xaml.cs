@@ -12,6 +12,7 @@ namespace CalmeRia.Views
         {
             // Must run first, since the constraint below refers to controls it creates.
             InitializeComponent();
+            BindableLayout.SetItemTemplate(rulesList, new DataTemplate(CreateSegmentView));
 
             // Sizes the scroll view to the parent height minus the action bar so content scrolls
             // above it; e.g. a 800 parent with a 60 bar gives 740.

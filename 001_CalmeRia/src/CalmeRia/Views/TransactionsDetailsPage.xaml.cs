@@ -12,6 +12,7 @@ namespace CalmeRia.Views {
 		public TransactionsDetailsPage () {
             // Must run first; it creates the named elements the constraint uses.
             InitializeComponent();
+            BindableLayout.SetItemTemplate(transactionsList, new DataTemplate(LoadTransactionTemplate));
 
             // Height follows the parent minus the action bar, so the scroll view never runs under
             // the bar. The lambda runs on each layout pass, so both heights are current.
