@@ -16,13 +16,15 @@ namespace CalmeRia.Tests
     [Collection("app")]
     public class ManageBookingJobsTests
     {
-        static ReserveSeatsRS Book(params string[] lastNames)
+        internal static ReserveSeatsRS Book(params string[] lastNames) => Book(3, lastNames);
+
+        internal static ReserveSeatsRS Book(int days, params string[] lastNames)
         {
             var client = App.Instance.AirAPIClient;
             var search = new LowFareSearchRQ
             {
                 PaxTypes = new[] { new PaxTypeCount { PaxCode = "ADT", PaxCount = (uint)lastNames.Length } },
-                OriginDestinationInformation = new[] { new FlightSearchOriginDestinationInformation { OriginCode = "KHI", DestinationCode = "LHE", DepartureDateTime = $"{DateTime.Today.AddDays(3):yyyy-MM-dd}" } },
+                OriginDestinationInformation = new[] { new FlightSearchOriginDestinationInformation { OriginCode = "KHI", DestinationCode = "LHE", DepartureDateTime = $"{DateTime.Today.AddDays(days):yyyy-MM-dd}" } },
             }.LoadBase();
             var fare = client.LowFareSearch(search).OriginDestinationOptions[0].FlightSegmentSets[0].PricedFlightSegmentGroups[0].FaresAvailable.First(f => f.FamilyCode == "FLEX");
             var hold = client.HoldSeats(new HoldSeatsRQ { FareReferenceCodes = new[] { fare.FareReferenceCode }, RequestedSeatsType = ReservationType.Normal }.LoadBase());
@@ -33,11 +35,11 @@ namespace CalmeRia.Tests
             }.LoadBase());
         }
 
-        static Page Current => Shell.Current.Navigation.NavigationStack.LastOrDefault()
+        internal static Page Current => Shell.Current.Navigation.NavigationStack.LastOrDefault()
             ?? ((IShellContentController)Shell.Current.CurrentItem.CurrentItem.CurrentItem).GetOrCreateContent();
 
         // J15: booking reference + last name on the Find tab → PNRDisplayPage showing that booking.
-        static async Task<PNRDisplayViewModel> Find(string pnr, string lastName)
+        internal static async Task<PNRDisplayViewModel> Find(string pnr, string lastName)
         {
             await Home();
             await Shell.Current.GoToAsync("//manage_booking");

@@ -277,7 +277,7 @@ namespace CalmeRia.Views
             {
                 HeightRequest = 10,
                 HorizontalOptions = LayoutOptions.Start,
-                Source = GetResource<ImageSource>("svgSimpleCircle"),
+                Source = GetResource<string>("svgSimpleCircle"),
                 VerticalOptions = LayoutOptions.Center
             };
             Grid.SetRow(circle1, 0);
@@ -289,7 +289,7 @@ namespace CalmeRia.Views
             {
                 HeightRequest = 10,
                 HorizontalOptions = LayoutOptions.End,
-                Source = GetResource<ImageSource>("svgSimpleCircle"),
+                Source = GetResource<string>("svgSimpleCircle"),
                 VerticalOptions = LayoutOptions.Center
             };
             Grid.SetRow(circle2, 0);

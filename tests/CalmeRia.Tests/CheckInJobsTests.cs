@@ -1,0 +1,99 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using CalmeRia.CustomControl;
+using CalmeRia.Generic_CustomControl;
+using CalmeRia.Utils;
+using CalmeRia.ViewModel;
+using CalmeRia.Views;
+using CalmeRia.Views.Templates;
+using Melmelor.Air.API.Client;
+using Melmelor.CCGateway.API;
+using Servers;
+using SkiaSharp;
+using Xamarin.Forms;
+using Xunit;
+
+namespace CalmeRia.Tests
+{
+    // J18 ancillaries and seat map, J24 check-in, J25 boarding pass: from the booking's PNRDisplayPage, as the app opens them.
+    [Collection("app")]
+    public class CheckInJobsTests
+    {
+        // A booking for tomorrow (check-in is open), paid (the test approves the payment) and ticketed with the app's own clients.
+        static ReserveSeatsRS Ticketed(string lastName)
+        {
+            var booked = ManageBookingJobsTests.Book(1, lastName);
+            string order = "T" + booked.PNRNumber;
+            var gateway = App.Instance.CCGatewayClient;
+            var record = gateway.CCTransactionRecord(new CCTransactionRecordRQ { PNRNumber = booked.PNRNumber, PNRReferenceNumber = booked.PNRData.PNRReference, TransactionDetails = new CCTransactionDetails { OrderID = order, Status = CCStatus.PENDING } }.LoadCCGatewayBase());
+            Server.ApprovePayment(order);
+            gateway.CCTransactionUpdate(new CCTransactionUpdateRQ { TransactionUpdateData = new CCTransactionUpdateData { CCTransactionRefNum = record.CCTransactionRefNum, OrderID = order, Status = CCStatus.APPROVED } }.LoadCCGatewayBase());
+            App.Instance.AirAPIClient.IssueETickets(new IssueETicketsRQ { PNRNumber = booked.PNRNumber, PNRReferenceNumber = booked.PNRData.PNRReference }.LoadBase());
+            return booked;
+        }
+
+        static TicketCouponDetails Coupon(string pnr) => Server.Store.Pnrs[pnr].PassengerTickets[0].CouponDetails[0];
+
+        // The page the app pushed, told it appears as the phone's screen does.
+        static T Pushed<T>() where T : Page
+        {
+            AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.LastOrDefault() is T, 20);
+            var page = (T)Shell.Current.Navigation.NavigationStack.Last();
+            page.IsPlatformEnabled = true;
+            Device.BeginInvokeOnMainThread(page.SendAppearing);
+            return page;
+        }
+
+        // Opens the booking's seat map or item page, picks with the page's own commands, taps "done".
+        static void Choose(PNRDisplayViewModel pnr, string command, Action<SeatMapSegmentViewModel> pick)
+        {
+            pnr.Commands[command].Execute(0);
+            AppFixture.Wait(() => Shell.Current.Navigation.ModalStack.LastOrDefault() is AncillaryItemsPage, 20);
+            var page = (AncillaryItemsPage)Shell.Current.Navigation.ModalStack.Last();
+            pick((SeatMapSegmentViewModel)page.BindingContext);
+            page.FindByName<CustomButton>("continueButton").Command.Execute(null);
+            AppFixture.Wait(() => Shell.Current.Navigation.ModalStack.Count == 0, 20);
+        }
+
+        [Fact]
+        public async Task SeatAndMealChosenOnTheBookingAreSaved()
+        {
+            var booked = Ticketed("Raza");
+            var pnr = await ManageBookingJobsTests.Find(booked.PNRNumber, "Raza");
+            Choose(pnr, "OpenSeatMap", seats => seats.SelectSeatCommand.Execute(seats.Seats.Single(s => s.Row == 5 && s.SeatNumber == "C")));
+            Choose(pnr, "OpenMEALSelections", items => items.SelectAncillaryItemCommand.Execute(items.AncillaryItems.Single(i => i.ItemCode == "VGML")));
+            var coupon = Coupon(booked.PNRNumber);
+            Assert.Equal((5u, "C"), (coupon.Seats.Single().RowNumber, coupon.Seats.Single().SeatNumber));
+            Assert.Equal("VGML", coupon.AncillaryItemSelections.Single().ItemCode);
+            await Shell.Current.Navigation.PopToRootAsync();
+        }
+
+        [Fact]
+        public async Task CheckInWithAChosenSeatOpensTheBoardingPass()
+        {
+            var booked = Ticketed("Iqbal");
+            var pnr = await ManageBookingJobsTests.Find(booked.PNRNumber, "Iqbal");
+            var flight = pnr.SegmentsSelection.Single();
+            AppFixture.Wait(() => flight.CheckInAvailable);
+            await flight.CheckInCommand.ExecuteAsync(flight.Flight);
+            var terms = (CheckInTNCViewModel)Pushed<CheckInTNCPage>().BindingContext;
+            AppFixture.Wait(() => terms.Source?.Html.Contains("Dangerous goods") == true);
+            terms.AcceptCommand.Execute(null);
+
+            var checkIn = (CheckInPageViewModel)Pushed<PassengerCheckInPage>().BindingContext;
+            AppFixture.Wait(() => checkIn.SeatMapViewModel != null && checkIn.SeatMapHeaderLabel.StartsWith("Seat Map - "));
+            var seats = checkIn.SeatMapViewModel.CurrentSegmentData;
+            seats.SelectSeatCommand.Execute(seats.Seats.Single(s => s.Row == 7 && s.SeatNumber == "A"));
+            AppFixture.Wait(() => Coupon(booked.PNRNumber).Seats?.Single().RowNumber == 7);
+            checkIn.VerifyCommand.Execute(checkIn.Passengers.Single());
+
+            var pass = (BoardingPassPageViewModel)Pushed<BoardingPassPage>().BindingContext;
+            AppFixture.Wait(() => pass.BoardingPasses.Count == 1);
+            Assert.Equal("CHECKEDIN", Coupon(booked.PNRNumber).Status);
+            Assert.Equal(("7", "A", "Alia Iqbal"), (pass.BoardingPasses[0].SeatGroup, pass.BoardingPasses[0].SeatNumber, pass.BoardingPasses[0].PassengerName));
+            await Shell.Current.Navigation.PopToRootAsync();
+        }
+    }
+}
