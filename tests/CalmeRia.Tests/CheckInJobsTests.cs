@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using CalmeRia.CustomControl;
 using CalmeRia.Generic_CustomControl;
+using CalmeRia.Services;
 using CalmeRia.Utils;
 using CalmeRia.ViewModel;
 using CalmeRia.Views;
@@ -95,5 +96,51 @@ namespace CalmeRia.Tests
             Assert.Equal(("7", "A", "Alia Iqbal"), (pass.BoardingPasses[0].SeatGroup, pass.BoardingPasses[0].SeatNumber, pass.BoardingPasses[0].PassengerName));
             await Shell.Current.Navigation.PopToRootAsync();
         }
+
+        // J25: a checked-in booking's "View Boarding Pass" shows the pass; its barcode reads back as the server's, and
+        // "add to Google Wallet" opens the wallet with a pass the server signed.
+        [Fact]
+        public async Task BoardingPassShowsTheBarcodeAndGoesToTheWallet()
+        {
+            var booked = Ticketed("Butt");
+            string coupon = Coupon(booked.PNRNumber).CouponReference;
+            DependencyService.Get<ICheckinServices>().CheckInPassenger(new() { coupon });
+            var pnr = await ManageBookingJobsTests.Find(booked.PNRNumber, "Butt");
+            var flight = pnr.SegmentsSelection.Single();
+            AppFixture.Wait(() => flight.BoardingPassAvailable);
+            await flight.CheckInCommand.ExecuteAsync(flight.Flight);
+            var page = Pushed<BoardingPassPage>();
+            var vm = (BoardingPassPageViewModel)page.BindingContext;
+            AppFixture.Wait(() => vm.BoardingPasses.Count == 1);
+
+            var image = Find<BarcodeImageView>(page);
+            using var bitmap = SKBitmap.Decode(await ((IStreamImageSource)image.Source).GetStreamAsync());
+            var read = new ZXing.BarcodeReaderGeneric { Options = { PossibleFormats = new[] { ZXing.BarcodeFormat.PDF_417 } } }
+                .Decode(new ZXing.RGBLuminanceSource(bitmap.Bytes, bitmap.Width, bitmap.Height, ZXing.RGBLuminanceSource.BitmapFormat.BGRA32));
+            Assert.Equal(Server.Store.CheckedIn[coupon].BarcodeText, read.Text);
+
+            var console = Console.Out;
+            var printed = new StringWriter();
+            Console.SetOut(printed);
+            try
+            {
+                vm.Commands["AddPassToWalletCommand"].Execute(vm.BoardingPasses[0]);
+                AppFixture.Wait(() => printed.ToString().Contains("/wallet/google/save/"));
+            }
+            finally { Console.SetOut(console); }
+            string saveLink = printed.ToString().Split(' ', '\n').First(w => w.Contains("/wallet/google/save/"));
+            Assert.Contains("saved to your wallet", await new System.Net.Http.HttpClient().GetStringAsync(saveLink));
+            await Shell.Current.Navigation.PopToRootAsync();
+        }
+
+        static T Find<T>(Element parent) where T : Element
+        {
+            T found = null;
+            AppFixture.Wait(() => (found = Search<T>(parent)) != null, 20);
+            return found;
+        }
+
+        static T Search<T>(Element e) where T : Element =>
+            e as T ?? ((IElementController)e).LogicalChildren.Select(Search<T>).FirstOrDefault(x => x != null);
     }
 }
