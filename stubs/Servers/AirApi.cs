@@ -475,6 +475,18 @@ namespace Servers
             return new RefundCouponsRS { Success = true };
         }
 
+        // ------------------------------------------------------------------ e-mail
+
+        /// <summary>Sends a message about a reservation: it must name an existing record locator in its subject.</summary>
+        public EmailSendRS EmailSend(EmailSendRQ rq)
+        {
+            var pnr = rq.Subject?.Split(' ').FirstOrDefault(s.Pnrs.ContainsKey);
+            if (pnr == null) return Error<EmailSendRS>("302", "Reservation not found");
+            if (rq.ToAddresses?.Any(a => !string.IsNullOrWhiteSpace(a.Address)) != true) return Error<EmailSendRS>("340", "No recipient address");
+            s.Mail.Add((pnr, rq));
+            return new EmailSendRS();
+        }
+
         // ------------------------------------------------------------------ seats and extras
 
         public SeatMapRS SeatMap(SeatMapRQ rq)

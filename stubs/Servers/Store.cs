@@ -1,5 +1,5 @@
 // The data file (servers.json) of the airline's servers stand-in, and the state its requests change: API keys,
-// holds, reservations, check-ins, members, payments. Kept in memory; a restart starts again from the file.
+// holds, reservations, check-ins, members, payments, e-mails sent. Kept in memory; a restart starts again from the file.
 using System.Text.Json;
 using Melmelor.Air.API.Client;
 
@@ -64,6 +64,7 @@ namespace Servers
         public readonly Dictionary<string, (string pnr, string[] coupons)> Refunds = new();
         public readonly Dictionary<string, Payment> Payments = new();    // CC transaction reference -> transaction
         public readonly Dictionary<int, List<PaymentOptionData>> Cards = new();
+        public readonly List<(string Pnr, EmailSendRQ Message)> Mail = new(); // messages sent, by the reservation they name
         public readonly Billing Billing = new();
         readonly Random random = new();
         int sequence = 1000;

@@ -75,5 +75,23 @@ namespace CalmeRia.Tests
             Assert.Equal(PNRStatusType.Cancelled, vm.PNRStatus);
             await Home();
         }
+
+        // J22: Send by e-mail from the booking → PNRSendByEmailPage, name and address typed, Send → EMAILSEND: the
+        // server got the message for this booking, to that address, and the page closed.
+        [Fact]
+        public async Task SendByEmailSendsTheItinerary()
+        {
+            var booked = Book("Butt");
+            var vm = await Find(booked.PNRNumber, "Butt");
+            vm.Commands["SendByEmail"].Execute(null);
+            AppFixture.Wait(() => Current is PNRSendByEmailPage);
+            var page = (PNRSendByEmailPage)Current;
+            page.RecipientName = "Sara Butt";
+            page.RecipientAddress = "sara@example.com";
+            page.SendCommand.Execute(null);
+            AppFixture.Wait(() => Current is PNRDisplayPage);
+            Assert.Contains(Servers.Server.Store.Mail, m => m.Pnr == booked.PNRNumber && m.Message.ToAddresses.Single().Address == "sara@example.com");
+            await Home();
+        }
     }
 }
