@@ -309,7 +309,8 @@ namespace Servers
                 ExchangedFromPNR = old == null ? null : new PNRID { PNRNumber = old.PNRNumber, PNRReference = old.PNRReference },
                 ReservationDateTime = Store.Time(DateTime.Now), ExpirationDateTime = Store.Time(DateTime.Now.AddHours(24)), IsInternationalItinerary = international,
                 SystemAirlineCode = s.Airline.Code, SystemAirlineName = s.Airline.Name, TermsAndConditions = Terms(TermsAndConditionsPNRStages.PNR_Reserved),
-                ActionsAllowed = new[] { PNRActionsAllowed.CANCEL_RESERVATION, PNRActionsAllowed.ISSUE_TICKETS, PNRActionsAllowed.ACCEPT_CREDIT_CARD, PNRActionsAllowed.ACCEPT_MFS_PAYMENT },
+                MadeByAgency = new AgencyDetails { AgencyID = s.AgentLogin.Agency, AgencyName = s.Airline.Name, AgentName = s.AgentLogin.Id },
+                ActionsAllowed = new[] { PNRActionsAllowed.CANCEL_RESERVATION, PNRActionsAllowed.ISSUE_TICKETS, PNRActionsAllowed.ACCEPT_CREDIT_CARD, PNRActionsAllowed.ACCEPT_MFS_PAYMENT, PNRActionsAllowed.MODIFY_SEAT_ITEM_SELECTION },
                 PaymentDetails = new[]
                 {
                     new PNRPaymentDetails
@@ -392,7 +393,7 @@ namespace Servers
             pnr.PNRStatus = PNRStatusType.Ticketed;
             pnr.TicketedDateTime = Store.Time(DateTime.Now);
             pnr.TermsAndConditions = Terms(TermsAndConditionsPNRStages.PNR_Ticketed);
-            pnr.ActionsAllowed = new[] { PNRActionsAllowed.EXCHANGE, PNRActionsAllowed.CANCEL_TICKETS };
+            pnr.ActionsAllowed = new[] { PNRActionsAllowed.EXCHANGE, PNRActionsAllowed.CANCEL_TICKETS, PNRActionsAllowed.MODIFY_SEAT_ITEM_SELECTION };
             foreach (var a in pnr.PassengerTickets.SelectMany(t => t.CouponDetails).SelectMany(c => c.AncillaryItemSelections ?? new AncillaryItemSelection[0])) a.IsPaid = true;
             foreach (var t in pnr.PassengerTickets.Where(t => t.Tickets[0].TicketNumber == null))
             {

@@ -8,7 +8,7 @@ namespace Servers
     public class Store
     {
         public class AirlineData { public string Code { get; set; } public string Name { get; set; } public string Currency { get; set; } }
-        public class Agent { public string Id { get; set; } public string Password { get; set; } public string KeySecret { get; set; } }
+        public class Agent { public string Id { get; set; } public string Password { get; set; } public string KeySecret { get; set; } public int Agency { get; set; } }
         public class App { public string Name { get; set; } public string MinVersion { get; set; } public string WarnBelow { get; set; } public string Message { get; set; } }
         public class Country { public string Code { get; set; } public string A3 { get; set; } public string N3 { get; set; } public string Name { get; set; } public string Phone { get; set; } public bool Serviced { get; set; } }
         public class Currency { public string Code { get; set; } public string Name { get; set; } public string Country { get; set; } public int Precision { get; set; } }
