@@ -310,6 +310,8 @@ namespace Servers
                 ReservationDateTime = Store.Time(DateTime.Now), ExpirationDateTime = Store.Time(DateTime.Now.AddHours(24)), IsInternationalItinerary = international,
                 SystemAirlineCode = s.Airline.Code, SystemAirlineName = s.Airline.Name, TermsAndConditions = Terms(TermsAndConditionsPNRStages.PNR_Reserved),
                 MadeByAgency = new AgencyDetails { AgencyID = s.AgentLogin.Agency, AgencyName = s.Airline.Name, AgentName = s.AgentLogin.Id },
+                // The cancellation fee that a refund (GETREFUNDDETAILS) takes, per segment and passenger type.
+                PNRModificationRules = tickets.Select(t => t.PaxType).Distinct().SelectMany(type => segments.Select((x, j) => new PNRModificationRule { ModificationType = ModificationType.CANCEL, SegmentNumber = (uint)j, PassengerType = Enum.Parse<StandardPassengerTypes>(type), FixedFee = true, Amount = CancelFee, CurrencyCode = Currency })).ToArray(),
                 ActionsAllowed = new[] { PNRActionsAllowed.CANCEL_RESERVATION, PNRActionsAllowed.ISSUE_TICKETS, PNRActionsAllowed.ACCEPT_CREDIT_CARD, PNRActionsAllowed.ACCEPT_MFS_PAYMENT, PNRActionsAllowed.MODIFY_SEAT_ITEM_SELECTION },
                 PaymentDetails = new[]
                 {
@@ -439,7 +441,7 @@ namespace Servers
             if (pnr == null) return Error<GetRefundDetailsRS>("302", "Reservation not found");
             var tickets = pnr.PassengerTickets.Select(t => new RefundTicketInformation
             {
-                TicketReference = t.Tickets[0].TicketReference, CancelFee = CancelFee,
+                TicketReference = t.PassengerReference, CancelFee = CancelFee,
                 CouponReferences = Refundable(pnr, rq.CouponReferences).Where(c => t.CouponDetails.Contains(c)).Select(c => new RefundCouponInformation { CouponReference = c.CouponReference, RefundAmount = c.FareDetails.TotalFare }).ToArray(),
             }).Where(t => t.CouponReferences.Length > 0).ToArray();
             if (tickets.Length == 0) return Error<GetRefundDetailsRS>("340", "Nothing in this booking can be refunded");
@@ -453,10 +455,13 @@ namespace Servers
                 {
                     RefundReference = refundRef, CanSelectCoupons = true, RefundTicketsInfo = tickets,
                     MethodsOfPayment = new[] { new MethodOfPaymentDetail { SystemMethodOfPayment = MethodOfPaymentType.Credit_Card, EndUserFormOfPayment = MethodOfPaymentType.Credit_Card } },
-                    RefundPaymentMethodInfo = new[] { new RefundPaymentMethodInformation { PmtMethod = "CC", PmtMethodNum = "1", Currency = Currency, AmountWOFee = amount, AmountWithFee = amount - fees, MaxBalance = amount - fees } },
+                    RefundPaymentMethodInfo = new[] { new RefundPaymentMethodInformation { PmtMethod = "CC", PmtMethodNum = CardPaidWith(pnr), Currency = Currency, AmountWOFee = amount, AmountWithFee = amount - fees, MaxBalance = amount - fees } },
                 }
             };
         }
+
+        // The number of the card the booking was paid with, which the app shows by its last four digits.
+        static string CardPaidWith(PNRDisplayData pnr) => pnr.PaymentDetails.SelectMany(p => p.Payments).SelectMany(m => m.CreditCardPaymentDetails ?? new CreditCardDetails[0]).Select(c => c.CCNumber).LastOrDefault(n => n?.Length >= 4) ?? "CASH";
 
         public RefundCouponsRS RefundCoupons(RefundCouponsRQ rq)
         {
