@@ -96,7 +96,7 @@ namespace AndroidHost
 
         void Walk(Element element, int depth, bool inTap)
         {
-            if (element is VisualElement visual && (!visual.IsVisible || visual.Opacity == 0))
+            if (element is VisualElement visual && (!visual.IsVisible || visual.Opacity == 0) && !(element is DatePicker)) // a hidden date picker opens on tap
                 return;
             string off = element is VisualElement v && !v.IsEnabled ? " (off)" : "";
             switch (element)
@@ -387,7 +387,7 @@ namespace AndroidHost
         static string CellText(Cell cell) => cell switch
         {
             TextCell t => t.Text + (string.IsNullOrEmpty(t.Detail) ? "" : " / " + t.Detail),
-            ViewCell v when v.View != null => string.Join(" ", ((IElementController)v.View).Descendants().OfType<Label>().Where(Shown).Select(LabelText).Where(s => !string.IsNullOrWhiteSpace(s))),
+            ViewCell v when v.View != null => string.Join(" ", new Element[] { v.View }.Concat(((IElementController)v.View).Descendants()).OfType<Label>().Where(Shown).Select(LabelText).Where(s => !string.IsNullOrWhiteSpace(s))),
             _ => cell?.BindingContext?.ToString(),
         };
         static string Name(Element element) => element.StyleId ?? element.AutomationId ?? element.GetType().Name;

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace CalmeRia.Tests
 {
-    // Account jobs: J3 login/log out on Home, J10 Home signed in, J6 change password, J9 miles history.
+    // Account jobs: J3 login/log out on Home, J10 Home signed in, J6 change password, J9 miles history, J4 enroll, J5 forgot password.
     [Collection("app")]
     public class AccountJobsTests
     {
@@ -125,6 +125,53 @@ namespace CalmeRia.Tests
             Account.Commands["ContactPage"].Execute(null);
             SaveEmail("ali.khan@example.com");
             Logout();
+        }
+
+        static Page Top => Shell.Current.Navigation.NavigationStack.LastOrDefault();
+
+        [Fact]
+        public void J4_EnrollCreatesTheMemberAndLogsIn()
+        {
+            Home.Commands["Enroll"].Execute(null);
+            AppFixture.Wait(() => Top is Views.EnrollPage);
+            var enroll = (EnrollViewModel)Top.BindingContext;
+            var d = enroll.EnrollPageData;
+            (d.Title, d.FirstName, d.LastName, d.DateOfBirth, d.PhoneNumber, d.Email) = ("Mrs", "Sara ", "Malik", new System.DateTime(1990, 5, 1), "3007654321", "sara.malik@example.com");
+            (d.NationalID.IDNumber, d.MailingAddress1, d.City, d.Country, d.TermsAccepted) = ("3520212345671", "1 Mall Road", "Lahore", "PK".GetCountry(), true);
+            Assert.True(enroll.ContinueCommand.CanExecute(null));
+            enroll.ContinueCommand.ExecuteAsync().Wait();
+            var prompt = (LoginPromptViewModel)Top.BindingContext;
+            prompt.LoginPromptData.Password = prompt.LoginPromptData.PasswordConfirmation = "Sara-Pass1";
+            AppFixture.Alerts.Clear();
+            prompt.Commands["LoginCommand"].Execute(null);
+            AppFixture.Wait(() => App.Instance.UserIsLoggedIn && Top is Views.EnrollPage);
+            var member = Servers.Server.Store.Members.Single(m => m.Email == "sara.malik@example.com");
+            Assert.Equal(("SARA", "MALIK", "1990-05-01", "Sara-Pass1"), (member.First, member.Last, member.Dob, member.Password));
+            Assert.Equal(member.Id.ToString(), MemberDataHelper.MemberID);
+            Assert.Contains("Success", AppFixture.Alerts);
+            Shell.Current.Navigation.PopToRootAsync().Wait();
+            Logout();
+        }
+
+        static void RecoverPassword(string email)
+        {
+            AppFixture.Alerts.Clear();
+            Home.ResetPasswordCommand.Execute(null);
+            AppFixture.Wait(() => Top is Views.PasswordRecoveryPage);
+            var recovery = (PasswordRecoveryPageViewModel)Top.BindingContext;
+            recovery.Email = email;
+            recovery.ContinueCommand.ExecuteAsync().Wait();
+        }
+
+        [Fact]
+        public void J5_ForgotPasswordPostsTheEmailAndShowsTheAnswer()
+        {
+            RecoverPassword("nobody@example.com");
+            AppFixture.Wait(() => AppFixture.Alerts.Contains("Error"));
+            Assert.True(Top is Views.PasswordRecoveryPage);
+            Shell.Current.Navigation.PopToRootAsync().Wait();
+            RecoverPassword("Ali.Khan@example.com");
+            AppFixture.Wait(() => AppFixture.Alerts.Contains("Success") && Shell.Current.Navigation.NavigationStack.Count == 1);
         }
     }
 }
