@@ -311,7 +311,7 @@ namespace Servers
                 SystemAirlineCode = s.Airline.Code, SystemAirlineName = s.Airline.Name, TermsAndConditions = Terms(TermsAndConditionsPNRStages.PNR_Reserved),
                 // The cancellation fee that a refund (GETREFUNDDETAILS) takes, per segment and passenger type.
                 PNRModificationRules = tickets.Select(t => t.PaxType).Distinct().SelectMany(type => segments.Select((x, j) => new PNRModificationRule { ModificationType = ModificationType.CANCEL, SegmentNumber = (uint)j, PassengerType = Enum.Parse<StandardPassengerTypes>(type), FixedFee = true, Amount = CancelFee, CurrencyCode = Currency })).ToArray(),
-                ActionsAllowed = new[] { PNRActionsAllowed.CANCEL_RESERVATION, PNRActionsAllowed.ISSUE_TICKETS, PNRActionsAllowed.ACCEPT_CREDIT_CARD, PNRActionsAllowed.ACCEPT_MFS_PAYMENT },
+                ActionsAllowed = new[] { PNRActionsAllowed.CANCEL_RESERVATION, PNRActionsAllowed.ISSUE_TICKETS, PNRActionsAllowed.ACCEPT_CREDIT_CARD, PNRActionsAllowed.ACCEPT_MFS_PAYMENT, PNRActionsAllowed.SPLIT_PASSENGER },
                 PaymentDetails = new[]
                 {
                     new PNRPaymentDetails
@@ -394,7 +394,7 @@ namespace Servers
             pnr.PNRStatus = PNRStatusType.Ticketed;
             pnr.TicketedDateTime = Store.Time(DateTime.Now);
             pnr.TermsAndConditions = Terms(TermsAndConditionsPNRStages.PNR_Ticketed);
-            pnr.ActionsAllowed = new[] { PNRActionsAllowed.EXCHANGE, PNRActionsAllowed.CANCEL_TICKETS };
+            pnr.ActionsAllowed = new[] { PNRActionsAllowed.EXCHANGE, PNRActionsAllowed.CANCEL_TICKETS, PNRActionsAllowed.SPLIT_PASSENGER };
             foreach (var a in pnr.PassengerTickets.SelectMany(t => t.CouponDetails).SelectMany(c => c.AncillaryItemSelections ?? new AncillaryItemSelection[0])) a.IsPaid = true;
             foreach (var t in pnr.PassengerTickets.Where(t => t.Tickets[0].TicketNumber == null))
             {

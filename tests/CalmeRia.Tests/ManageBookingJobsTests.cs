@@ -144,5 +144,78 @@ namespace CalmeRia.Tests
             Assert.Equal("REFUNDED", vm.PNRData.PassengerTickets.Single().CouponDetails.Single().Status);
             await Home();
         }
+
+        // J20: Exchange → ExchangeBookingPage with a later date → LOWFARESEARCH results → the fare held and reserved
+        // as the new itinerary, which the booking links to.
+        [Fact]
+        public async Task ExchangeBooksTheNewDate()
+        {
+            var vm = await Ticketed("Rehman");
+            string from = vm.PNRData.PNRNumber;
+            var day = DateTime.Today.AddDays(5);
+            vm.Commands["Exchange"].Execute(null);
+            AppFixture.Wait(() => Current is ExchangeBookingPage);
+            var exchange = (ExchangeBookingPageViewModel)Current.BindingContext;
+            exchange.FlightSearchSegments.Single().DepartureDate = day;
+            exchange.SearchFlightCommand.Execute(null);
+            AppFixture.Wait(() => Current is FlightSearchResultsPage);
+            Current.SendAppearing(); // as shown on the phone: the page loads its date tab
+            var results = (FlightSearchResultsViewModel)Current.BindingContext;
+            AppFixture.Wait(() => results.SearchResultsSegments[0].Segment?.Count > 0);
+            results.Commands["FareSelectedCommand"].Execute(results.SearchResultsSegments[0].Segment.Single().FaresAvailable.First(f => f.FamilyCode == "FLEX"));
+            results.TandCSwitchChecked = true;
+            results.Commands["HoldSeats"].Execute(null);
+            AppFixture.Wait(() => Current is PNRDisplayPage && vm.AssociatedPNRs?.Count == 1);
+            await vm.GoToPNRCommand.ExecuteAsync(vm.AssociatedPNRs.Single());
+            Assert.Equal(from, vm.PNRData.ExchangedFromPNR.PNRNumber);
+            Assert.StartsWith($"{day:yyyy-MM-dd}", vm.PNRData.FlightSegments.Single().DepartureDateTime);
+            await Home();
+        }
+
+        // J21: the exchange page's split passengers → SplitPNRPage, one of two moved → SPLITPASSENGERS → the new PNR shown.
+        [Fact]
+        public async Task SplitMovesAPassengerToANewBooking()
+        {
+            var booked = Book("Malik", "Butt");
+            var vm = await Find(booked.PNRNumber, "Malik");
+            vm.Commands["Exchange"].Execute(null);
+            AppFixture.Wait(() => Current is ExchangeBookingPage);
+            var exchange = (ExchangeBookingPageViewModel)Current.BindingContext;
+            Assert.True(exchange.SplitButtonIsVisible);
+            await exchange.OpenSplitPNRPageCommand.ExecuteAsync();
+            var split = (SplitPNRPageViewModel)Current.BindingContext;
+            split.PassengerTappedCommand.Execute(split.Passengers.Single(p => p.LastName == "Butt"));
+            await split.SplitPassengersCommand.ExecuteAsync();
+            AppFixture.Wait(() => Current is PNRDisplayPage { BindingContext: PNRDisplayViewModel { PNRData: { } data } } && data.PNRNumber != booked.PNRNumber);
+            var shown = ((PNRDisplayViewModel)Current.BindingContext).PNRData;
+            Assert.Equal("Butt", shown.PassengerTickets.Single().LastName);
+            Assert.Equal(booked.PNRNumber, shown.SplitFromPNR.PNRNumber);
+            Assert.Equal("Malik", (await Find(booked.PNRNumber, "Malik")).PNRData.PassengerTickets.Single().LastName);
+            await Home();
+        }
+
+        // J23: Modify Traveller Info → PassengerInfoPage in update mode, contact and address filled in → UPDATEPASSENGERINFO.
+        [Fact]
+        public async Task ModifyTravellerInfoUpdatesThePassenger()
+        {
+            var booked = Book("Zaidi");
+            var vm = await Find(booked.PNRNumber, "Zaidi");
+            vm.Commands["ModifyTravellerInfo"].Execute(null);
+            AppFixture.Wait(() => Current is PassengerInfoPage { UpdateMode: true });
+            var form = (ItineraryViewModel)Current.BindingContext;
+            var pax = form.PassengerInfoList.Single();
+            pax.PrimaryPhone.PhoneNumber = "3001234567";
+            pax.EmailAddress = "zaidi@example.com";
+            pax.PassengerAddress.AddressLine1 = "1 Mall Road";
+            pax.PassengerAddress.City = "Quetta";
+            pax.PassengerAddress.MailingAddressCountry = App.Instance.Countries.First(c => c.CountryCode == "PK");
+            form.Commands["ReturnToBooking"].Execute(null);
+            AppFixture.Wait(() => Current is PNRDisplayPage);
+            var saved = (await Find(booked.PNRNumber, "Zaidi")).PNRData.PassengerTickets.Single();
+            Assert.Equal(("1 Mall Road", "Quetta", "PK"), (saved.PresentAddress, saved.PresentCity, saved.PresentCountry));
+            Assert.Equal("zaidi@example.com", saved.ContactInfos.Emails.Single().Email);
+            Assert.Contains(saved.ContactInfos.PhoneNumbers, p => p.PhoneNumber == "3001234567");
+            await Home();
+        }
     }
 }

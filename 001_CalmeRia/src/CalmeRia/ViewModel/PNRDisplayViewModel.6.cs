@@ -129,6 +129,7 @@ namespace CalmeRia.ViewModel
 					PaxGender = pax.PaxGender,
 					BirthDate = pax.DateOfBirth.GetDate(),
 					PassengerIndex = i,
+					HeadingLabel = pax.PaxCode == "CHD" ? $"CHILD {child++}" : pax.PaxCode == "INF" ? $"INFANT {inf++}" : $"ADULT {adult++}",
 					PassengerReference = pax.PassengerReference,
 					AccountID = pax.LoyaltyNumber,
 					AncillaryItemSelections = pax.AncillaryItemSelections
