@@ -18,13 +18,15 @@ namespace CalmeRia.Tests
     [Collection("app")]
     public class ManageBookingJobsTests
     {
-        static ReserveSeatsRS Book(params string[] lastNames)
+        internal static ReserveSeatsRS Book(params string[] lastNames) => Book(3, lastNames);
+
+        internal static ReserveSeatsRS Book(int days, params string[] lastNames)
         {
             var client = App.Instance.AirAPIClient;
             var search = new LowFareSearchRQ
             {
                 PaxTypes = new[] { new PaxTypeCount { PaxCode = "ADT", PaxCount = (uint)lastNames.Length } },
-                OriginDestinationInformation = new[] { new FlightSearchOriginDestinationInformation { OriginCode = "KHI", DestinationCode = "LHE", DepartureDateTime = $"{DateTime.Today.AddDays(3):yyyy-MM-dd}" } },
+                OriginDestinationInformation = new[] { new FlightSearchOriginDestinationInformation { OriginCode = "KHI", DestinationCode = "LHE", DepartureDateTime = $"{DateTime.Today.AddDays(days):yyyy-MM-dd}" } },
             }.LoadBase();
             var fare = client.LowFareSearch(search).OriginDestinationOptions[0].FlightSegmentSets[0].PricedFlightSegmentGroups[0].FaresAvailable.First(f => f.FamilyCode == "FLEX");
             var hold = client.HoldSeats(new HoldSeatsRQ { FareReferenceCodes = new[] { fare.FareReferenceCode }, RequestedSeatsType = ReservationType.Normal }.LoadBase());
@@ -35,11 +37,11 @@ namespace CalmeRia.Tests
             }.LoadBase());
         }
 
-        static Page Current => Shell.Current.Navigation.NavigationStack.LastOrDefault()
+        internal static Page Current => Shell.Current.Navigation.NavigationStack.LastOrDefault()
             ?? ((IShellContentController)Shell.Current.CurrentItem.CurrentItem.CurrentItem).GetOrCreateContent();
 
         // J15: booking reference + last name on the Find tab → PNRDisplayPage showing that booking.
-        static async Task<PNRDisplayViewModel> Find(string pnr, string lastName)
+        internal static async Task<PNRDisplayViewModel> Find(string pnr, string lastName)
         {
             await Home();
             await Shell.Current.GoToAsync("//manage_booking");
@@ -215,6 +217,24 @@ namespace CalmeRia.Tests
             Assert.Equal(("1 Mall Road", "Quetta", "PK"), (saved.PresentAddress, saved.PresentCity, saved.PresentCountry));
             Assert.Equal("zaidi@example.com", saved.ContactInfos.Emails.Single().Email);
             Assert.Contains(saved.ContactInfos.PhoneNumbers, p => p.PhoneNumber == "3001234567");
+            await Home();
+        }
+
+        // J22: Send by e-mail from the booking → PNRSendByEmailPage, name and address typed, Send → EMAILSEND: the
+        // server got the message for this booking, to that address, and the page closed.
+        [Fact]
+        public async Task SendByEmailSendsTheItinerary()
+        {
+            var booked = Book("Butt");
+            var vm = await Find(booked.PNRNumber, "Butt");
+            vm.Commands["SendByEmail"].Execute(null);
+            AppFixture.Wait(() => Current is PNRSendByEmailPage);
+            var page = (PNRSendByEmailPage)Current;
+            page.RecipientName = "Sara Butt";
+            page.RecipientAddress = "sara@example.com";
+            page.SendCommand.Execute(null);
+            AppFixture.Wait(() => Current is PNRDisplayPage);
+            Assert.Contains(Servers.Server.Store.Mail, m => m.Pnr == booked.PNRNumber && m.Message.ToAddresses.Single().Address == "sara@example.com");
             await Home();
         }
     }
