@@ -312,7 +312,7 @@ namespace Servers
                 MadeByAgency = new AgencyDetails { AgencyID = s.AgentLogin.Agency, AgencyName = s.Airline.Name, AgentName = s.AgentLogin.Id },
                 // The cancellation fee that a refund (GETREFUNDDETAILS) takes, per segment and passenger type.
                 PNRModificationRules = tickets.Select(t => t.PaxType).Distinct().SelectMany(type => segments.Select((x, j) => new PNRModificationRule { ModificationType = ModificationType.CANCEL, SegmentNumber = (uint)j, PassengerType = Enum.Parse<StandardPassengerTypes>(type), FixedFee = true, Amount = CancelFee, CurrencyCode = Currency })).ToArray(),
-                ActionsAllowed = new[] { PNRActionsAllowed.CANCEL_RESERVATION, PNRActionsAllowed.ISSUE_TICKETS, PNRActionsAllowed.ACCEPT_CREDIT_CARD, PNRActionsAllowed.ACCEPT_MFS_PAYMENT, PNRActionsAllowed.MODIFY_SEAT_ITEM_SELECTION },
+                ActionsAllowed = new[] { PNRActionsAllowed.CANCEL_RESERVATION, PNRActionsAllowed.ISSUE_TICKETS, PNRActionsAllowed.ACCEPT_CREDIT_CARD, PNRActionsAllowed.ACCEPT_MFS_PAYMENT, PNRActionsAllowed.MODIFY_SEAT_ITEM_SELECTION, PNRActionsAllowed.SPLIT_PASSENGER },
                 PaymentDetails = new[]
                 {
                     new PNRPaymentDetails
@@ -395,7 +395,7 @@ namespace Servers
             pnr.PNRStatus = PNRStatusType.Ticketed;
             pnr.TicketedDateTime = Store.Time(DateTime.Now);
             pnr.TermsAndConditions = Terms(TermsAndConditionsPNRStages.PNR_Ticketed);
-            pnr.ActionsAllowed = new[] { PNRActionsAllowed.EXCHANGE, PNRActionsAllowed.CANCEL_TICKETS, PNRActionsAllowed.MODIFY_SEAT_ITEM_SELECTION };
+            pnr.ActionsAllowed = new[] { PNRActionsAllowed.EXCHANGE, PNRActionsAllowed.CANCEL_TICKETS, PNRActionsAllowed.MODIFY_SEAT_ITEM_SELECTION, PNRActionsAllowed.SPLIT_PASSENGER };
             foreach (var a in pnr.PassengerTickets.SelectMany(t => t.CouponDetails).SelectMany(c => c.AncillaryItemSelections ?? new AncillaryItemSelection[0])) a.IsPaid = true;
             foreach (var t in pnr.PassengerTickets.Where(t => t.Tickets[0].TicketNumber == null))
             {
