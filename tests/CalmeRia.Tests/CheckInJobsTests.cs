@@ -13,6 +13,7 @@ using Melmelor.Air.API.Client;
 using Melmelor.CCGateway.API;
 using Servers;
 using SkiaSharp;
+using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xunit;
 
@@ -58,6 +59,7 @@ namespace CalmeRia.Tests
             AppFixture.Wait(() => Shell.Current.Navigation.ModalStack.Count == 0, 20);
         }
 
+        // J18: the booking's Seat Selection and Meals open AncillaryItemsPage (SEATMAP, ANCILLARYITEMS); "done" saves (ANCILLARYITEMSELECTIONS).
         [Fact]
         public async Task SeatAndMealChosenOnTheBookingAreSaved()
         {
@@ -71,6 +73,8 @@ namespace CalmeRia.Tests
             await Shell.Current.Navigation.PopToRootAsync();
         }
 
+        // J24: Check In on the booking's flight → terms → passenger page with a seat picked on its map (DCSSEAT) → verification
+        // with an ID document (UPDATEPASSENGERINFO) → DCSCHECKIN → boarding pass.
         [Fact]
         public async Task CheckInWithAChosenSeatOpensTheBoardingPass()
         {
@@ -88,11 +92,19 @@ namespace CalmeRia.Tests
             var seats = checkIn.SeatMapViewModel.CurrentSegmentData;
             seats.SelectSeatCommand.Execute(seats.Seats.Single(s => s.Row == 7 && s.SeatNumber == "A"));
             AppFixture.Wait(() => Coupon(booked.PNRNumber).Seats?.Single().RowNumber == 7);
-            checkIn.VerifyCommand.Execute(checkIn.Passengers.Single());
+            string validate = Preferences.Get("ValidateIDDocsAtCheckin", ""); // as an airline that checks ID documents on domestic flights too
+            Preferences.Set("ValidateIDDocsAtCheckin", "Both");
+            try { checkIn.VerifyCommand.Execute(checkIn.Passengers.Single()); }
+            finally { Preferences.Set("ValidateIDDocsAtCheckin", validate); }
+            var verify = (CheckInVerificationPageViewModel)Pushed<CheckInVerificationPage>().BindingContext;
+            verify.Passenger.IDInfo.IDNumber = "4210112345671";
+            verify.Passenger.IDInfo.Country = App.Instance.Countries.First(c => c.CountryCode == "PK");
+            await verify.CheckInCommand.ExecuteAsync();
 
             var pass = (BoardingPassPageViewModel)Pushed<BoardingPassPage>().BindingContext;
             AppFixture.Wait(() => pass.BoardingPasses.Count == 1);
             Assert.Equal("CHECKEDIN", Coupon(booked.PNRNumber).Status);
+            Assert.Equal("4210112345671", Server.Store.Pnrs[booked.PNRNumber].PassengerTickets[0].IDDocuments.Single().IDNumber);
             Assert.Equal(("7", "A", "Alia Iqbal"), (pass.BoardingPasses[0].SeatGroup, pass.BoardingPasses[0].SeatNumber, pass.BoardingPasses[0].PassengerName));
             await Shell.Current.Navigation.PopToRootAsync();
         }
