@@ -1,8 +1,9 @@
 // Stands in for the Android device API of Mono.Android (Android.App, Content, OS, Provider, Util, Views, Widget,
 // Graphics, Webkit, Text, Net), the Material type the shell renderer uses and Org.Apache.Http.Util, as far as
 // 002 and 003 call them. A headless phone: one application context, its resources and display metrics, the assets
-// shipped beside the running program, and intents and toasts written to the console. What needs a screen or the
-// Java VM (windows, bitmaps, the media store) fails as it would with the SDK missing.
+// shipped beside the running program, and intents and toasts written to the console. Its one window shows a blank
+// screen of the Forms screen's size; bitmaps are SkiaSharp ones; the media store saves images in the Pictures folder
+// of the host's data folder. What else needs a screen or the Java VM fails as it would with the SDK missing.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -45,8 +46,10 @@ namespace Android.App
 
         public virtual IWindowManager WindowManager { get; } = new HeadlessWindowManager();
 
-        // A headless phone draws nothing, so an activity has no window.
-        public virtual Window Window => throw Java.Interop.Jvm.Missing("Activity.getWindow");
+        Window window;
+
+        // A headless phone draws nothing: the window shows a blank screen.
+        public virtual Window Window => window ??= new HeadlessWindow();
 
         internal int Theme { get; private set; }
 
@@ -57,6 +60,19 @@ namespace Android.App
         protected virtual void OnCreate(Android.OS.Bundle savedInstanceState) { }
 
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults) { }
+
+        sealed class HeadlessWindow : Window
+        {
+            public override View DecorView { get; } = new ScreenView();
+        }
+
+        // The screen the window covers: its drawing cache is a blank bitmap of the screen's size in pixels.
+        sealed class ScreenView : View
+        {
+            public override int Width => (int)Xamarin.Forms.Device.Info.PixelScreenSize.Width;
+            public override int Height => (int)Xamarin.Forms.Device.Info.PixelScreenSize.Height;
+            public override Android.Graphics.Bitmap DrawingCache => DrawingCacheEnabled ? new Android.Graphics.Bitmap(Width, Height) : null;
+        }
 
         sealed class HeadlessWindowManager : Java.Lang.Object, IWindowManager
         {
@@ -238,9 +254,17 @@ namespace Android.Graphics
 
     public sealed class Bitmap : Java.Lang.Object
     {
-        public static Bitmap CreateBitmap(Bitmap src) => throw Java.Interop.Jvm.Missing("Bitmap.createBitmap");
+        readonly SkiaSharp.SKBitmap pixels;
 
-        public bool Compress(CompressFormat format, int quality, Stream stream) => throw Java.Interop.Jvm.Missing("Bitmap.compress");
+        Bitmap(SkiaSharp.SKBitmap pixels) { this.pixels = pixels; }
+
+        // A blank (white) bitmap.
+        internal Bitmap(int width, int height) : this(new SkiaSharp.SKBitmap(width, height)) { pixels.Erase(SkiaSharp.SKColors.White); }
+
+        public static Bitmap CreateBitmap(Bitmap src) => new Bitmap(src.pixels.Copy());
+
+        // PNG is the one format the phone is asked for.
+        public bool Compress(CompressFormat format, int quality, Stream stream) => pixels.Encode(stream, SkiaSharp.SKEncodedImageFormat.Png, quality);
 
         public sealed class CompressFormat : Java.Lang.Enum
         {
@@ -326,8 +350,17 @@ namespace Android.Provider
         {
             public sealed class Media
             {
-                public static string InsertImage(Android.Content.ContentResolver cr, Android.Graphics.Bitmap source, string title, string description) =>
-                    throw Java.Interop.Jvm.Missing("MediaStore.Images.Media.insertImage");
+                // Saves the image in the Pictures folder of the host's data folder ($CALMERIA_DATA, or CalmeRia in the
+                // user's local application data) and answers where it is: the file's path.
+                public static string InsertImage(Android.Content.ContentResolver cr, Android.Graphics.Bitmap source, string title, string description)
+                {
+                    string folder = Path.Combine(Environment.GetEnvironmentVariable("CALMERIA_DATA") is { Length: > 0 } data ? data
+                        : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "CalmeRia"), "Pictures");
+                    string path = Path.Combine(Directory.CreateDirectory(folder).FullName, $"{title}-{DateTime.Now.Ticks}.png");
+                    using (var file = File.Create(path))
+                        source.Compress(Android.Graphics.Bitmap.CompressFormat.Png, 100, file);
+                    return path;
+                }
             }
         }
     }

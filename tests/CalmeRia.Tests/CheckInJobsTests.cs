@@ -110,7 +110,7 @@ namespace CalmeRia.Tests
         }
 
         // J25: a checked-in booking's "View Boarding Pass" shows the pass; its barcode reads back as the server's, and
-        // "add to Google Wallet" opens the wallet with a pass the server signed.
+        // "add to Google Wallet" opens the wallet with a pass the server signed; "save to gallery" saves it and opens it there.
         [Fact]
         public async Task BoardingPassShowsTheBarcodeAndGoesToTheWallet()
         {
@@ -138,10 +138,16 @@ namespace CalmeRia.Tests
             {
                 vm.Commands["AddPassToWalletCommand"].Execute(vm.BoardingPasses[0]);
                 AppFixture.Wait(() => printed.ToString().Contains("/wallet/google/save/"));
+                AppFixture.Alerts.Clear(); // "save to gallery": a screenshot saved as a PNG, which "View in gallery" opens
+                Find<BoardingPassTemplate>(page).AddPassToGalleryCommand.Execute(null);
+                AppFixture.Wait(() => printed.ToString().Contains("[activity] start android.intent.action.VIEW /"), 20);
             }
             finally { Console.SetOut(console); }
             string saveLink = printed.ToString().Split(' ', '\n').First(w => w.Contains("/wallet/google/save/"));
             Assert.Contains("saved to your wallet", await new System.Net.Http.HttpClient().GetStringAsync(saveLink));
+            Assert.Equal(new[] { "Success" }, AppFixture.Alerts);
+            using (var codec = SKCodec.Create(printed.ToString().Split(' ', '\n').Last(w => w.EndsWith(".png"))))
+                Assert.Equal(SKEncodedImageFormat.Png, codec.EncodedFormat);
             await Shell.Current.Navigation.PopToRootAsync();
         }
 
