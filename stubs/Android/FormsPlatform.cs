@@ -257,7 +257,13 @@ namespace Xamarin.Forms.Platform.Android
     {
         Timer timer;
 
-        protected override void EnableTimer() => timer = new Timer(_ => SendSignals(), null, 0, 16);
+        // A tick copies the ticker's list while the app may start an animation on another thread (there is no one main
+        // thread here); a tick that meets the list growing is skipped, the next one runs.
+        protected override void EnableTimer() => timer = new Timer(_ =>
+        {
+            try { SendSignals(); }
+            catch (ArgumentException e) when (e.ParamName == "destinationArray") { }
+        }, null, 0, 16);
 
         protected override void DisableTimer()
         {

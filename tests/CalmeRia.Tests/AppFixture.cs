@@ -26,6 +26,7 @@ namespace CalmeRia.Tests
             string config = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Assets", "config.xml"));
             File.WriteAllText(Path.Combine(assets, "config.xml"), config.Replace("127.0.0.1:5080", "127.0.0.1:" + Port));
             MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, a) => { Alerts.Enqueue(a.Title); a.SetResult(Accept); });
+            MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (page, a) => { Alerts.Enqueue(a.Title); a.SetResult(Choice ?? a.Cancel); });
             new Instrumentation().CallActivityOnCreate(new MainActivity(), null);
             Wait(() => App.Instance.IsFinishedLoading && App.Instance.Currencies != null && App.Instance.Countries != null);
             Xamarin.Forms.Application.Current.MainPage.IsPlatformEnabled = true; // as if drawn: Xamarin.Forms now sends the alerts
@@ -34,6 +35,7 @@ namespace CalmeRia.Tests
         // The alerts the app raised (titles), answered as a user taps: the accept button when Accept is set.
         public static readonly System.Collections.Concurrent.ConcurrentQueue<string> Alerts = new();
         public static bool Accept = true;
+        public static string Choice; // the action sheet's button the user taps (its cancel button when null)
 
         // Polls until the app has done what the test waits for (its start-up and server calls run in the background).
         public static void Wait(Func<bool> done, int seconds = 60)

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using CalmeRia.Database;
+using Melmelor.Air.API;
 using CalmeRia.ViewModel;
 using CalmeRia.Views;
 using Xamarin.Forms;
@@ -71,6 +72,38 @@ namespace CalmeRia.Tests
             Assert.Equal(("FLEX", 301u), (quote.Fare.FamilyCode, quote.Segment.FlightNumber));
             vm.Commands["NewSearch"].Execute(null); // "modify search", answered Yes
             AppFixture.Wait(() => !Servers.Server.Store.Holds.ContainsKey(held) && Shell.Current.Navigation.NavigationStack.Count == 1);
+        }
+
+        // J13: the passenger's form filled as config.xml's rules ask (an adult on a National ID: no birth date), then
+        // "Book and Hold" → RESERVESEATS → the new booking on PNRDisplayPage.
+        internal static PNRDisplayViewModel Reserve(string lastName)
+        {
+            var vm = Hold();
+            var pax = vm.PassengerInfoList.Single();
+            (pax.Name.Title, pax.Name.FirstName, pax.Name.LastName) = ("MR", "Ali", lastName);
+            (pax.IDInfo.IDNumber, pax.PrimaryPhone.PhoneNumber, pax.EmailAddress) = ("4210112345671", "3001234567", "ali@example.com");
+            (pax.PassengerAddress.AddressLine1, pax.PassengerAddress.City) = ("1 Main Road", "Karachi");
+            pax.PassengerAddress.MailingAddressCountry = App.Instance.Countries.First(c => c.CountryCode == "PK");
+            AppFixture.Choice = "No"; // not enrolling in the rewards club
+            var book = vm.Commands["ContinueFromPassengerPage"]; // "Book and Hold", tapped: the form is checked first
+            Assert.True(book.CanExecute(null), string.Join(", ", AppFixture.Alerts));
+            book.Execute(null);
+            AppFixture.Choice = null;
+            AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.LastOrDefault() is PNRDisplayPage);
+            var pnr = (PNRDisplayViewModel)Shell.Current.Navigation.NavigationStack.Last().BindingContext;
+            AppFixture.Wait(() => pnr.PNRData?.PNRNumber != null);
+            return pnr;
+        }
+
+        [Fact]
+        public void PassengerInfoReservesTheBooking()
+        {
+            var pnr = Reserve("Raza");
+            var booked = Servers.Server.Store.Pnrs[pnr.PNRData.PNRNumber];
+            Assert.Equal(PNRStatusType.Reserved, booked.PNRStatus);
+            var ticket = booked.PassengerTickets.Single();
+            Assert.Equal(("ALI", "RAZA", 301u), (ticket.FirstName.ToUpper(), ticket.LastName.ToUpper(), booked.FlightSegments.Single().FlightNumber));
+            Shell.Current.Navigation.PopToRootAsync().Wait();
         }
     }
 }

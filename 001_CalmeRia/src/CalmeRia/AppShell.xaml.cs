@@ -169,7 +169,7 @@ namespace CalmeRia
                     }
                     // Android and Windows will come down this path when pressing the back nav to go back to flight search results
                     else if (!e.Source.Equals(ShellNavigationSource.ShellSectionChanged) &&
-                             _canNavigateFromBooking &&
+                             _canNavigateFromBooking && Shell.Current.Navigation.ModalStack.Count == 0 &&
                              Shell.Current.Navigation.NavigationStack.LastOrDefault() is PassengerInfoPage &&
                              Shell.Current.Navigation.NavigationStack.Reverse().Skip(1).Take(1).FirstOrDefault() is FlightSearchResultsPage &&
                              e.Target.Location.OriginalString.Equals("..", StringComparison.InvariantCultureIgnoreCase))
