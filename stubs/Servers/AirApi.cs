@@ -150,7 +150,8 @@ namespace Servers
             if (!string.IsNullOrEmpty(promo) && !s.PromoCodes.TryGetValue(promo, out discount))
                 return Error<LowFareSearchRS>("320", "PROMO CODE INVALID");
             // An exchange searches for the passengers of the booking's coupons being exchanged, and credits their fares.
-            var reference = rq.ReferencePNR?.PNRNumber == null ? null : s.Pnrs.GetValueOrDefault(rq.ReferencePNR.PNRNumber);
+            var reference = Find(rq.ReferencePNR?.PNRNumber, rq.ReferencePNR?.PNRReference);
+            decimal fee = 0, credited = 0;
             var options = new List<OriginDestinationOptions>();
             for (int i = 0; i < rq.OriginDestinationInformation.Length; i++)
             {
@@ -158,6 +159,8 @@ namespace Servers
                 var block = od.SegmentBlock > 0 ? (int)od.SegmentBlock : i + 1;
                 var credit = reference?.PassengerTickets.SelectMany(t => t.CouponDetails.Where(c => od.ExchangeFromCouponReferences?.Contains(c.CouponReference) == true)
                     .Select(c => new ExchangeFromPaxTypeFare { PassengerCode = t.PaxType ?? "ADT", TotalFare = c.FareDetails.TotalFare, CurrencyCode = Currency })).ToArray();
+                fee += ChangeFee(reference, od.ExchangeFromCouponReferences);
+                credited += credit?.Sum(c => c.TotalFare) ?? 0;
                 if (credit?.Length > 0)
                     pax = credit.GroupBy(c => c.PassengerCode).Select(g => new PaxTypeCount { PaxCode = g.Key, PaxCount = (uint)g.Count() }).ToArray();
                 var day = DateTime.Parse(od.DepartureDateTime).Date;
@@ -170,7 +173,7 @@ namespace Servers
                             new PricedFlightSegmentsGroup
                             {
                                 FlightSegments = new[] { Segment(f.leg, f.dep, f.arr, block, null) },
-                                FaresAvailable = s.Families.Select(fam => Quote(f.leg, f.dep, f.arr, block, fam, pax, discount, credit?.Length > 0 ? reference.PNRNumber : null, od.ExchangeFromCouponReferences)).ToArray(),
+                                FaresAvailable = s.Families.Select(fam => Quote(f.leg, f.dep, f.arr, block, fam, pax, discount, credit?.Length > 0 ? reference.PNRReference : null, od.ExchangeFromCouponReferences)).ToArray(),
                             }
                         }
                     }).ToArray();
@@ -185,6 +188,7 @@ namespace Servers
             return new LowFareSearchRS
             {
                 Currency = Currency, FareSearchReference = s.NewKey(), OriginDestinationOptions = options.ToArray(), ReferencePNR = rq.ReferencePNR,
+                TotalExchangeFee = fee, TotalExchangeCredit = -credited, // the app shows the fare difference as the new fares plus this credit
                 DiscountCode = discount > 0 ? new DiscountCode { PromoCode = promo, Title = $"{discount}% off", Description = $"{discount}% off the base fare" } : null,
             };
         }
@@ -262,11 +266,11 @@ namespace Servers
         {
             if (rq.HeldSeatsReference == null || !s.Holds.Remove(rq.HeldSeatsReference, out var hold))
                 return Error<ReserveSeatsRS>("310", "The held seats have expired. Search again.");
-            var loc = s.Locator();
             var reference = s.Next().ToString();
             var segments = hold.Quotes.Select((q, j) => { var seg = q.Segment; seg.SegmentBlock = seg.SegmentBlock; return seg; }).ToArray();
             var international = segments.Any(x => s.City(x.OriginCode).Country != s.City(x.DestinationCode).Country);
-            var old = hold.Quotes.Select(q => q.ExchangeFrom).FirstOrDefault(x => x != null) is string from ? s.Pnrs[from] : null;
+            var old = hold.Quotes.Select(q => q.ExchangeFrom).FirstOrDefault(x => x != null) is string from ? s.Instances[from] : null;
+            var loc = old?.PNRNumber ?? s.Locator(); // an exchange keeps the record locator under a new PNR reference
             var exchanged = old?.PassengerTickets.SelectMany(t => t.CouponDetails).Where(c => hold.Quotes.Any(q => q.ExchangeCoupons?.Contains(c.CouponReference) == true)).ToList();
             var people = rq.PassengersDetails?.Length > 0 ? rq.PassengersDetails
                 : old?.PassengerTickets.Where(t => t.CouponDetails.Any(exchanged.Contains)).Select(t => Copy<PassengerDetails>(t)).ToArray() ?? new PassengerDetails[0];
@@ -280,7 +284,7 @@ namespace Servers
                     var pf = PaxFare(p.PaxType ?? p.PaxCode ?? "ADT", s.Schedule.First(l => l.Flight == q.Segment.FlightNumber).Fare, family, q.Discount);
                     return new TicketCouponDetails
                     {
-                        CouponReference = $"{loc}{i + 1}{j + 1}", CouponNumber = j + 1, SegmentNumber = j, Status = "RESERVED",
+                        CouponReference = $"{loc}{reference}{i + 1}{j + 1}", CouponNumber = j + 1, SegmentNumber = j, Status = "RESERVED",
                         MarketingCarrier = s.Airline.Code, OperatingCarrier = s.Airline.Code, FreeBaggage = new BaggageDetail { Quantity = family.Bags, MeasurementType = "KG" },
                         ActionsAllowed = family.Refundable ? new[] { CouponActionsAllowed.CANCEL, CouponActionsAllowed.EXCHANGE, CouponActionsAllowed.REFUND } : new[] { CouponActionsAllowed.CANCEL, CouponActionsAllowed.EXCHANGE },
                         FareDetails = new CouponFareDetails
@@ -300,7 +304,7 @@ namespace Servers
             if (old != null)
             {
                 // The exchanged coupons' value is credited; what is left to pay is the difference, if any.
-                total = Math.Max(0, total - exchanged.Sum(c => c.FareDetails.TotalFare));
+                total = Math.Max(0, total - exchanged.Sum(c => c.FareDetails.TotalFare)) + ChangeFee(old, exchanged.Select(c => c.CouponReference).ToArray());
                 foreach (var c in exchanged) { c.Status = "EXCHANGED"; c.ActionsAllowed = new CouponActionsAllowed[0]; c.ExchangedToPNRs = new[] { id }; }
             }
             var pnr = new PNRDisplayData
@@ -310,8 +314,9 @@ namespace Servers
                 ReservationDateTime = Store.Time(DateTime.Now), ExpirationDateTime = Store.Time(DateTime.Now.AddHours(24)), IsInternationalItinerary = international,
                 SystemAirlineCode = s.Airline.Code, SystemAirlineName = s.Airline.Name, TermsAndConditions = Terms(TermsAndConditionsPNRStages.PNR_Reserved),
                 MadeByAgency = new AgencyDetails { AgencyID = s.AgentLogin.Agency, AgencyName = s.Airline.Name, AgentName = s.AgentLogin.Id },
-                // The cancellation fee that a refund (GETREFUNDDETAILS) takes, per segment and passenger type.
-                PNRModificationRules = tickets.Select(t => t.PaxType).Distinct().SelectMany(type => segments.Select((x, j) => new PNRModificationRule { ModificationType = ModificationType.CANCEL, SegmentNumber = (uint)j, PassengerType = Enum.Parse<StandardPassengerTypes>(type), FixedFee = true, Amount = CancelFee, CurrencyCode = Currency })).ToArray(),
+                // The cancellation fee that a refund (GETREFUNDDETAILS) takes and the change fee of an exchange (its fare family's), per segment and passenger type.
+                PNRModificationRules = tickets.Select(t => t.PaxType).Distinct().SelectMany(type => segments.SelectMany((x, j) => new[] { (ModificationType.CANCEL, CancelFee), (ModificationType.CHANGE, s.Families.First(f => f.Code == hold.Quotes[j].Fare.FamilyCode).ChangeFee) }
+                    .Select(r => new PNRModificationRule { ModificationType = r.Item1, SegmentNumber = (uint)j, PassengerType = Enum.Parse<StandardPassengerTypes>(type), FixedFee = true, Amount = r.Item2, CurrencyCode = Currency }))).ToArray(),
                 ActionsAllowed = new[] { PNRActionsAllowed.CANCEL_RESERVATION, PNRActionsAllowed.ISSUE_TICKETS, PNRActionsAllowed.ACCEPT_CREDIT_CARD, PNRActionsAllowed.ACCEPT_MFS_PAYMENT, PNRActionsAllowed.MODIFY_SEAT_ITEM_SELECTION, PNRActionsAllowed.SPLIT_PASSENGER },
                 PaymentDetails = new[]
                 {
@@ -323,7 +328,7 @@ namespace Servers
                     }
                 },
             };
-            s.Pnrs[loc] = pnr;
+            s.Pnrs[loc] = s.Instances[reference] = pnr;
             return new ReserveSeatsRS { PNRNumber = loc, ExpirationDateTime = pnr.ExpirationDateTime, PNRData = pnr };
         }
 
@@ -331,6 +336,7 @@ namespace Servers
         {
             var pnr = number == null ? null : s.Pnrs.GetValueOrDefault(number.Trim().ToUpperInvariant());
             if (pnr == null) return null;
+            pnr = proofs.Select(p => s.Instances.GetValueOrDefault(p ?? "")).FirstOrDefault(i => i?.PNRNumber == pnr.PNRNumber) ?? pnr;
             bool ok(string p) => !string.IsNullOrWhiteSpace(p) && (p == pnr.PNRReference
                 || pnr.PassengerTickets.Any(t => string.Equals(t.LastName?.Trim(), p.Trim(), StringComparison.OrdinalIgnoreCase)));
             return proofs.Any(ok) ? pnr : null;
@@ -422,11 +428,27 @@ namespace Servers
             copy.PassengerTickets = copy.PassengerTickets.Where(t => moving.Any(m => m.PassengerReference == t.PassengerReference)).ToArray();
             copy.SplitFromPNR = new PNRID { PNRNumber = pnr.PNRNumber, PNRReference = pnr.PNRReference };
             pnr.PassengerTickets = pnr.PassengerTickets.Except(moving).ToArray();
+            // Each booking keeps its passengers' part of the amounts, by the fares of their coupons.
+            decimal fare(PassengerTicketDetails t) => t.CouponDetails.Sum(c => c.FareDetails.TotalFare);
+            var part = moving.Sum(fare) / (moving.Sum(fare) + pnr.PassengerTickets.Sum(fare));
+            Share(copy, part);
+            Share(pnr, 1 - part);
             pnr.SplitToPNRs = (pnr.SplitToPNRs ?? new PNRID[0]).Append(new PNRID { PNRNumber = loc, PNRReference = copy.PNRReference }).ToArray();
             foreach (var p in copy.PaymentDetails.SelectMany(p => p.LineItems ?? new PNRPaymentLineItems[0])) p.PNRReference = new PNRID { PNRNumber = loc, PNRReference = copy.PNRReference };
-            s.Pnrs[loc] = copy;
+            s.Pnrs[loc] = s.Instances[copy.PNRReference] = copy;
             return new SplitPassengersRS { PNRNumber = loc, PNRReferenceNumber = copy.PNRReference, PNRData = copy };
         }
+
+        static void Share(PNRDisplayData pnr, decimal part)
+        {
+            foreach (var o in pnr.PaymentDetails.SelectMany(p => (p.LineItems ?? new PNRPaymentLineItems[0]).Cast<object>().Concat(p.Payments ?? new PNRPaymentMethodDetails[0])))
+                foreach (var f in o.GetType().GetProperties().Where(f => f.CanWrite && (f.PropertyType == typeof(decimal) || f.PropertyType == typeof(decimal?))))
+                    if (f.GetValue(o) is decimal d) f.SetValue(o, Math.Round(d * part, 2));
+        }
+
+        /// <summary>The fee for exchanging these coupons of a booking: the CHANGE rules of their segments and passenger types.</summary>
+        static decimal ChangeFee(PNRDisplayData pnr, string[] coupons) => pnr?.PassengerTickets.SelectMany(t => t.CouponDetails.Where(c => coupons?.Contains(c.CouponReference) == true)
+            .SelectMany(c => (pnr.PNRModificationRules ?? new PNRModificationRule[0]).Where(r => r.ModificationType == ModificationType.CHANGE && r.SegmentNumber == c.SegmentNumber && r.PassengerType.ToString() == t.PaxType))).Sum(r => r.Amount) ?? 0;
 
         // ------------------------------------------------------------------ refunds
 

@@ -14,7 +14,7 @@ namespace Servers
         public class Currency { public string Code { get; set; } public string Name { get; set; } public string Country { get; set; } public int Precision { get; set; } }
         public class CityData { public string Code { get; set; } public string Name { get; set; } public string Country { get; set; } public double Utc { get; set; } }
         public class Fee { public string Gateway { get; set; } public bool Percent { get; set; } public double Amount { get; set; } public string Mop { get; set; } public string Channel { get; set; } }
-        public class Family { public string Code { get; set; } public string Name { get; set; } public string Cabin { get; set; } public string Booking { get; set; } public int Bags { get; set; } public decimal Factor { get; set; } public bool Refundable { get; set; } public bool Exchangeable { get; set; } public bool SeatSelection { get; set; } public string Description { get; set; } }
+        public class Family { public string Code { get; set; } public string Name { get; set; } public string Cabin { get; set; } public string Booking { get; set; } public int Bags { get; set; } public decimal Factor { get; set; } public bool Refundable { get; set; } public bool Exchangeable { get; set; } public decimal ChangeFee { get; set; } public bool SeatSelection { get; set; } public string Description { get; set; } }
         public class Leg { public int Flight { get; set; } public string From { get; set; } public string To { get; set; } public string Dep { get; set; } public int Minutes { get; set; } public string Days { get; set; } public decimal Fare { get; set; } public Dictionary<string, int> Seats { get; set; } public string Equipment { get; set; } }
         public class Cabin { public string Type { get; set; } public string Code { get; set; } public int FirstRow { get; set; } public int LastRow { get; set; } public string Letters { get; set; } public int[] ExitRows { get; set; } public double Price { get; set; } }
         public class Item { public string Code { get; set; } public string Title { get; set; } public decimal Price { get; set; } public int Inventory { get; set; } public string Ssr { get; set; } }
@@ -56,7 +56,8 @@ namespace Servers
         public readonly Dictionary<string, int> Sold = new();            // flight key (flight/date/cabin) -> seats taken
         public readonly Dictionary<string, Quote> Quotes = new();        // fare reference -> quoted fare
         public readonly Dictionary<string, Hold> Holds = new();
-        public readonly Dictionary<string, PNRDisplayData> Pnrs = new();
+        public readonly Dictionary<string, PNRDisplayData> Pnrs = new();      // record locator -> its latest instance
+        public readonly Dictionary<string, PNRDisplayData> Instances = new(); // PNR reference -> every instance (an exchange adds one to its locator)
         public readonly Dictionary<string, string> SeatsTaken = new();   // flight key/seat -> coupon reference
         public readonly Dictionary<string, PassengerDetail> CheckedIn = new(); // coupon reference -> boarding pass
         public readonly Dictionary<string, int> Sequences = new();       // flight/day -> last boarding sequence number

@@ -97,9 +97,11 @@ namespace CalmeRia.Tests
             return vm;
         }
 
-        // What a page shows: the text of its visible labels.
+        // What a page shows: the text of its labels that are visible with all their parents.
         static string Shown(Page page) => string.Join(" | ", ((IElementController)page).Descendants().OfType<Label>()
-            .Where(l => l.IsVisible && l.Parent is VisualElement { IsVisible: true }).Select(l => l.Text ?? l.FormattedText?.ToString()));
+            .Where(l => Visible(l)).Select(l => l.Text ?? l.FormattedText?.ToString()));
+
+        static bool Visible(Element e) => e is not VisualElement { IsVisible: false } && (e.Parent == null || Visible(e.Parent));
 
         // J16: ticket details, payment transactions, refund/change rules and T&C, each opened from the PNR page.
         [Fact]
@@ -147,13 +149,13 @@ namespace CalmeRia.Tests
             await Home();
         }
 
-        // J20: Exchange → ExchangeBookingPage with a later date → LOWFARESEARCH results → the fare held and reserved
-        // as the new itinerary, which the booking links to.
+        // J20: Exchange → ExchangeBookingPage with a later date → LOWFARESEARCH results (the fare's change fee) → the
+        // fare held and reserved as a new instance of the booking, which the PNR page then shows.
         [Fact]
         public async Task ExchangeBooksTheNewDate()
         {
             var vm = await Ticketed("Rehman");
-            string from = vm.PNRData.PNRNumber;
+            var from = (vm.PNRData.PNRNumber, vm.PNRData.PNRReference);
             var day = DateTime.Today.AddDays(5);
             vm.Commands["Exchange"].Execute(null);
             AppFixture.Wait(() => Current is ExchangeBookingPage);
@@ -165,12 +167,13 @@ namespace CalmeRia.Tests
             var results = (FlightSearchResultsViewModel)Current.BindingContext;
             AppFixture.Wait(() => results.SearchResultsSegments[0].Segment?.Count > 0);
             results.Commands["FareSelectedCommand"].Execute(results.SearchResultsSegments[0].Segment.Single().FaresAvailable.First(f => f.FamilyCode == "FLEX"));
+            Assert.Contains("Exchange fee: 1,500 | Fare Difference: 0", Shown(Current)); // the Flex change rule; same fare
             results.TandCSwitchChecked = true;
             results.Commands["HoldSeats"].Execute(null);
-            AppFixture.Wait(() => Current is PNRDisplayPage && vm.AssociatedPNRs?.Count == 1);
-            await vm.GoToPNRCommand.ExecuteAsync(vm.AssociatedPNRs.Single());
-            Assert.Equal(from, vm.PNRData.ExchangedFromPNR.PNRNumber);
-            Assert.StartsWith($"{day:yyyy-MM-dd}", vm.PNRData.FlightSegments.Single().DepartureDateTime);
+            AppFixture.Wait(() => Current is PNRDisplayPage && Shown(Current).Contains($"{day:ddd dd-MMM}"));
+            Assert.Equal(from, (vm.PNRData.ExchangedFromPNR.PNRNumber, vm.PNRData.ExchangedFromPNR.PNRReference));
+            Assert.Equal((from.PNRNumber, vm.PNRData.PNRReference, 1500m), (vm.PNRNumber, vm.PNRInstance, vm.TotalFare));
+            Assert.False(vm.IsAgencyPNR);
             await Home();
         }
 
@@ -189,8 +192,10 @@ namespace CalmeRia.Tests
             split.PassengerTappedCommand.Execute(split.Passengers.Single(p => p.LastName == "Butt"));
             await split.SplitPassengersCommand.ExecuteAsync();
             AppFixture.Wait(() => Current is PNRDisplayPage { BindingContext: PNRDisplayViewModel { PNRData: { } data } } && data.PNRNumber != booked.PNRNumber);
-            var shown = ((PNRDisplayViewModel)Current.BindingContext).PNRData;
+            var page = (PNRDisplayViewModel)Current.BindingContext;
+            var shown = page.PNRData;
             Assert.Equal("Butt", shown.PassengerTickets.Single().LastName);
+            Assert.Equal((booked.PNRData.PassengerTickets[1].CouponDetails.Single().FareDetails.TotalFare, false), (page.TotalFare, page.IsAgencyPNR)); // its own share
             Assert.Equal(booked.PNRNumber, shown.SplitFromPNR.PNRNumber);
             Assert.Equal("Malik", (await Find(booked.PNRNumber, "Malik")).PNRData.PassengerTickets.Single().LastName);
             await Home();
