@@ -105,5 +105,43 @@ namespace CalmeRia.Tests
             Assert.Equal(("ALI", "RAZA", 301u), (ticket.FirstName.ToUpper(), ticket.LastName.ToUpper(), booked.FlightSegments.Single().FlightNumber));
             Shell.Current.Navigation.PopToRootAsync().Wait();
         }
+
+        // The page the app shows now, told it appears as the phone does when it draws it.
+        static T Shown<T>() where T : Page
+        {
+            AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.LastOrDefault() is T);
+            var page = (T)Shell.Current.Navigation.NavigationStack.Last();
+            page.SendAppearing();
+            return page;
+        }
+
+        // J14: Pay on the new booking → PaymentPage (CCGATEWAYDATA) → a card gateway → card T&C → PaymentInfoPage (the
+        // card typed) → CCPaymentDataPage → GatewayService: CCTRANSACTIONRECORD, the gateway declines, the booking stays unpaid.
+        [Fact]
+        public void CardPaymentIsRecordedAndDeclined()
+        {
+            var pnr = Reserve("Malik");
+            string number = pnr.PNRData.PNRNumber;
+            pnr.Commands["Pay"].Execute(null);
+            var pay = (PaymentPageViewModel)Shown<PaymentPage>().BindingContext;
+            AppFixture.Wait(() => pay.AvailableGateways?.Count > 1 && !pay.IsLoading);
+            pay.Commands["PaymentGatewaySelectedCommand"].Execute(pay.AvailableGateways.First(g => g.GatewayNameLabel == "FLW"));
+            pay.Commands["ContinueCommand"].Execute(null);
+            var terms = (CCTermsAndConditionsViewModel)Shown<CCTermsAndConditions>().BindingContext;
+            terms.TermsAccepted = true;
+            terms.ContinueCommand.Execute(null);
+            var info = (PaymentInfoPageViewModel)Shown<PaymentInfoPage>().BindingContext;
+            var card = info.PaymentInfo;
+            (card.CCNumber, card.CCExpMonth, card.CCExpYear, card.CCCVN) = ("4111111111111111", 12, DateTime.Today.Year + 2, "123");
+            (card.BillingAddress.AddressLine1, card.BillingAddress.City, card.BillingAddress.PostalCode) = ("1 Main Road", "Karachi", "75500");
+            card.BillingAddress.MailingAddressCountry ??= App.Instance.Countries.First(c => c.CountryCode == "PK");
+            info.Commands["CompletePurchaseCommand"].Execute(null);
+            Shown<CCPaymentDataPage>();
+            AppFixture.Wait(() => AppFixture.Alerts.Contains("Payment failure") && Shell.Current.Navigation.NavigationStack.Last() is PNRDisplayPage);
+            var payment = Servers.Server.Store.Payments.Values.Single(p => p.Pnr == number);
+            Assert.Equal(("Flutterwave", 21560m), (payment.Gateway, payment.Amount));
+            Assert.Equal(PNRStatusType.Reserved, Servers.Server.Store.Pnrs[number].PNRStatus);
+            Shell.Current.Navigation.PopToRootAsync().Wait();
+        }
     }
 }
