@@ -305,7 +305,8 @@ namespace Servers
             {
                 // The exchanged coupons' value is credited; what is left to pay is the difference, if any.
                 total = Math.Max(0, total - exchanged.Sum(c => c.FareDetails.TotalFare)) + ChangeFee(old, exchanged.Select(c => c.CouponReference).ToArray());
-                foreach (var c in exchanged) { c.Status = "EXCHANGED"; c.ActionsAllowed = new CouponActionsAllowed[0]; c.ExchangedToPNRs = new[] { id }; }
+                // They are exchanged when the new instance is ticketed; till then the booking links to it as an unpaid exchange reservation.
+                foreach (var c in exchanged) c.ExchangedToPNRs = new[] { id };
             }
             var pnr = new PNRDisplayData
             {
@@ -381,6 +382,8 @@ namespace Servers
                 pnr.PNRStatus = PNRStatusType.Cancelled;
                 pnr.ActionsAllowed = new PNRActionsAllowed[0];
                 pnr.TermsAndConditions = Terms(TermsAndConditionsPNRStages.PNR_Cancelled);
+                // A cancelled exchange reservation leaves the record locator to the instance it was made from.
+                if (pnr.ExchangedFromPNR != null) { foreach (var c in Exchanged(pnr)) c.ExchangedToPNRs = null; s.Pnrs[pnr.PNRNumber] = s.Instances[pnr.ExchangedFromPNR.PNRReference]; }
             }
             return new CancelReservationRS { Success = true };
         }
@@ -402,6 +405,7 @@ namespace Servers
             pnr.TicketedDateTime = Store.Time(DateTime.Now);
             pnr.TermsAndConditions = Terms(TermsAndConditionsPNRStages.PNR_Ticketed);
             pnr.ActionsAllowed = new[] { PNRActionsAllowed.EXCHANGE, PNRActionsAllowed.CANCEL_TICKETS, PNRActionsAllowed.MODIFY_SEAT_ITEM_SELECTION, PNRActionsAllowed.SPLIT_PASSENGER };
+            foreach (var c in Exchanged(pnr)) { c.Status = "EXCHANGED"; c.ActionsAllowed = new CouponActionsAllowed[0]; }
             foreach (var a in pnr.PassengerTickets.SelectMany(t => t.CouponDetails).SelectMany(c => c.AncillaryItemSelections ?? new AncillaryItemSelection[0])) a.IsPaid = true;
             foreach (var t in pnr.PassengerTickets.Where(t => t.Tickets[0].TicketNumber == null))
             {
@@ -411,6 +415,10 @@ namespace Servers
                 t.Tickets[0].CouponDetails = t.CouponDetails;
             }
         }
+
+        /// <summary>The coupons of the instance an exchange was made from that this instance (the exchange) replaces.</summary>
+        List<TicketCouponDetails> Exchanged(PNRDisplayData pnr) => pnr.ExchangedFromPNR == null ? new List<TicketCouponDetails>()
+            : s.Instances[pnr.ExchangedFromPNR.PNRReference].PassengerTickets.SelectMany(t => t.CouponDetails).Where(c => c.ExchangedToPNRs?.Any(x => x.PNRReference == pnr.PNRReference) == true).ToList();
 
         public SplitPassengersRS SplitPassengers(SplitPassengersRQ rq)
         {
