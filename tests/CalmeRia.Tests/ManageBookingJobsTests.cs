@@ -167,7 +167,9 @@ namespace CalmeRia.Tests
             var results = (FlightSearchResultsViewModel)Current.BindingContext;
             AppFixture.Wait(() => results.SearchResultsSegments[0].Segment?.Count > 0);
             results.Commands["FareSelectedCommand"].Execute(results.SearchResultsSegments[0].Segment.Single().FaresAvailable.First(f => f.FamilyCode == "FLEX"));
-            Assert.Contains("Exchange fee: 1,500 | Fare Difference: 0", Shown(Current)); // the Flex change rule; same fare
+            var text = Shown(Current);
+            Assert.Contains("Exchange fee: 1,500 | Fare Difference: 0", text); // the Flex change rule; same fare
+            Assert.DoesNotContain("WAITLIST", text);
             results.TandCSwitchChecked = true;
             results.Commands["HoldSeats"].Execute(null);
             AppFixture.Wait(() => Current is PNRDisplayPage && Shown(Current).Contains($"{day:ddd dd-MMM}"));
