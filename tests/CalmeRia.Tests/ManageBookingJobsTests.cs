@@ -193,13 +193,14 @@ namespace CalmeRia.Tests
             var split = (SplitPNRPageViewModel)Current.BindingContext;
             split.PassengerTappedCommand.Execute(split.Passengers.Single(p => p.LastName == "Butt"));
             await split.SplitPassengersCommand.ExecuteAsync();
-            AppFixture.Wait(() => Current is PNRDisplayPage { BindingContext: PNRDisplayViewModel { PNRData: { } data } } && data.PNRNumber != booked.PNRNumber);
+            AppFixture.Wait(() => Current is PNRDisplayPage { BindingContext: PNRDisplayViewModel { PNRData: { } data, TotalFare: > 0 } } && data.PNRNumber != booked.PNRNumber);
             var page = (PNRDisplayViewModel)Current.BindingContext;
             var shown = page.PNRData;
             Assert.Equal("Butt", shown.PassengerTickets.Single().LastName);
             Assert.Equal((booked.PNRData.PassengerTickets[1].CouponDetails.Single().FareDetails.TotalFare, false), (page.TotalFare, page.IsAgencyPNR)); // its own share
             Assert.Equal(booked.PNRNumber, shown.SplitFromPNR.PNRNumber);
-            Assert.Equal("Malik", (await Find(booked.PNRNumber, "Malik")).PNRData.PassengerTickets.Single().LastName);
+            var left = await Find(booked.PNRNumber, "Malik");
+            Assert.Equal(("Malik", booked.PNRData.PassengerTickets[0].CouponDetails.Single().FareDetails.TotalFare), (left.PNRData.PassengerTickets.Single().LastName, left.TotalFare));
             await Home();
         }
 
