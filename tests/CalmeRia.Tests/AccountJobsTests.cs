@@ -7,7 +7,7 @@ using Xunit;
 
 namespace CalmeRia.Tests
 {
-    // Account jobs: J3 login/log out on Home, J10 Home signed in, J6 change password, J9 miles history, J4 enroll, J5 forgot password.
+    // Account jobs: J3 login/log out on Home, J10 Home signed in, J6 change password, J9 miles history, J4 enroll, J5 forgot password, J8 wallet.
     [Collection("app")]
     public class AccountJobsTests
     {
@@ -172,6 +172,41 @@ namespace CalmeRia.Tests
             Shell.Current.Navigation.PopToRootAsync().Wait();
             RecoverPassword("Ali.Khan@example.com");
             AppFixture.Wait(() => AppFixture.Alerts.Contains("Success") && Shell.Current.Navigation.NavigationStack.Count == 1);
+        }
+
+        static T Shown<T>() where T : Page
+        {
+            AppFixture.Wait(() => Top is T);
+            Top.SendAppearing(); // as shown on the phone: the page starts its own loading
+            return (T)Top;
+        }
+
+        [Fact]
+        public void J8_MobileAccountSavedOnPaymentIsInTheWallet()
+        {
+            Login();
+            BookingJobsTests.Reserve("Wallet").Commands["Pay"].Execute(null);
+            var pay = (PaymentPageViewModel)Shown<Views.PaymentPage>().BindingContext;
+            AppFixture.Wait(() => pay.AvailableGateways.Count > 1);
+            pay.Commands["PaymentGatewaySelectedCommand"].Execute(pay.AvailableGateways.First(g => g.Gateway?.GatewayRefNum == "JC01"));
+            pay.Commands["ContinueCommand"].Execute(null);
+            var info = (PaymentInfoPageViewModel)Shown<Views.PaymentInfoPage>().BindingContext;
+            info.PaymentInfo.PhoneNumber = "3009876543";
+            info.Commands["SavePaymentMethodCommand"].Execute(null);
+            info.Commands["CompletePurchaseCommand"].Execute(null);
+            Shown<Views.CCPaymentDataPage>();
+            AppFixture.Wait(() => Top is Views.PaymentResponsePage);
+            var saved = Servers.Server.Store.Cards[1000001].Single();
+            Assert.Equal(("******6543", 4), (saved.CCNumber, saved.CCAirlineGatewayID));
+            Shell.Current.Navigation.PopToRootAsync().Wait();
+            Logout();
+            Login(); // CLUBMEMBERGET brings the wallet to the app's database
+            Account.Commands["MyWalletCommand"].Execute(null);
+            var wallet = (MyWalletViewModel)Shown<Views.MyWalletPage>().BindingContext;
+            AppFixture.Wait(() => wallet.PaymentOptions.Single().GatewayName == "Jazzcash Mobile");
+            Assert.Equal("******6543", wallet.PaymentOptions.Single().PaymentOption.CCNumber);
+            Shell.Current.Navigation.PopToRootAsync().Wait();
+            Logout();
         }
     }
 }

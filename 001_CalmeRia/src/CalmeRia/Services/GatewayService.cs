@@ -100,10 +100,10 @@ namespace CalmeRia.Services
                     holderName = null;
                 }
 
-                // Picks the first unpaid payment whose line items do not point at this PNR's own
+                // Picks the first unpaid payment whose line items point at this PNR's own
                 // reference. If none matches, paymentDetails is null, the next line throws, and
                 // the method returns false.
-                var paymentDetails = _pnrData.PaymentDetails.Where(pd => pd.PaymentStatus == PaymentStatusType.Unpaid).Where(pd => !(pd.LineItems?.Any(item => item.PNRReference?.PNRReference == _pnrData.PNRReference) ?? false)).FirstOrDefault();
+                var paymentDetails = _pnrData.PaymentDetails.Where(pd => pd.PaymentStatus == PaymentStatusType.Unpaid).Where(pd => (pd.LineItems?.Any(item => item.PNRReference?.PNRReference == _pnrData.PNRReference) ?? false)).FirstOrDefault();
 
                 var amount = paymentDetails.Amount() ?? 0;
                 // A card reference for this gateway name, compared without case, supplies both the
