@@ -82,15 +82,15 @@ namespace CalmeRia.Tests
 
         // A booking paid by card as the payment pages record it (CCTRANSACTIONRECORD, the test's own approval,
         // CCTRANSACTIONUPDATE), then ticketed from its PNR page's Pay command (ISSUEETICKETS).
-        static async Task<PNRDisplayViewModel> Ticketed(string lastName)
+        static async Task<PNRDisplayViewModel> Ticketed(params string[] lastNames)
         {
-            var booked = Book(lastName);
+            var booked = Book(lastNames);
             string order = "T" + booked.PNRNumber;
             var gateway = App.Instance.CCGatewayClient;
             var record = gateway.CCTransactionRecord(new CCTransactionRecordRQ { PNRNumber = booked.PNRNumber, TransactionDetails = new CCTransactionDetails { OrderID = order, GatewayName = "JazzCash", Status = CCStatus.PENDING } }.LoadCCGatewayBase<CCTransactionRecordRQ>());
             Servers.Server.ApprovePayment(order);
             gateway.CCTransactionUpdate(new CCTransactionUpdateRQ { TransactionUpdateData = new CCTransactionUpdateData { CCTransactionRefNum = record.CCTransactionRefNum, OrderID = order, CCNumber = "411111******1111", Status = CCStatus.APPROVED } }.LoadCCGatewayBase<CCTransactionUpdateRQ>());
-            var vm = await Find(booked.PNRNumber, lastName);
+            var vm = await Find(booked.PNRNumber, lastNames[0]);
             AppFixture.Wait(() => vm.PNRInstance == booked.PNRData.PNRReference);
             vm.Commands["Pay"].Execute(null);
             AppFixture.Wait(() => vm.PNRStatus == PNRStatusType.Ticketed);
@@ -179,12 +179,16 @@ namespace CalmeRia.Tests
             await Home();
         }
 
-        // J21: the exchange page's split passengers → SplitPNRPage, one of two moved → SPLITPASSENGERS → the new PNR shown.
+        // What a booking's payments come to.
+        static decimal Paid(PNRDisplayViewModel vm) => vm.PNRData.PaymentDetails.Sum(p => p.LineItems.Sum(l => l.TotalFare));
+
+        // J21: Exchange on a ticketed booking → its split passengers → SplitPNRPage, one of two moved → SPLITPASSENGERS →
+        // the new PNR shown, with that passenger's share of the payments.
         [Fact]
         public async Task SplitMovesAPassengerToANewBooking()
         {
-            var booked = Book("Malik", "Butt");
-            var vm = await Find(booked.PNRNumber, "Malik");
+            var vm = await Ticketed("Malik", "Butt");
+            var (number, fares) = (vm.PNRData.PNRNumber, vm.PNRData.PassengerTickets.Select(t => t.CouponDetails.Single().FareDetails.TotalFare).ToArray());
             vm.Commands["Exchange"].Execute(null);
             AppFixture.Wait(() => Current is ExchangeBookingPage);
             var exchange = (ExchangeBookingPageViewModel)Current.BindingContext;
@@ -193,14 +197,11 @@ namespace CalmeRia.Tests
             var split = (SplitPNRPageViewModel)Current.BindingContext;
             split.PassengerTappedCommand.Execute(split.Passengers.Single(p => p.LastName == "Butt"));
             await split.SplitPassengersCommand.ExecuteAsync();
-            AppFixture.Wait(() => Current is PNRDisplayPage { BindingContext: PNRDisplayViewModel { PNRData: { } data, TotalFare: > 0 } } && data.PNRNumber != booked.PNRNumber);
+            AppFixture.Wait(() => Current is PNRDisplayPage { BindingContext: PNRDisplayViewModel { PNRData: { } data, PNRStatus: PNRStatusType.Ticketed } } && data.PNRNumber != number);
             var page = (PNRDisplayViewModel)Current.BindingContext;
-            var shown = page.PNRData;
-            Assert.Equal("Butt", shown.PassengerTickets.Single().LastName);
-            Assert.Equal((booked.PNRData.PassengerTickets[1].CouponDetails.Single().FareDetails.TotalFare, false), (page.TotalFare, page.IsAgencyPNR)); // its own share
-            Assert.Equal(booked.PNRNumber, shown.SplitFromPNR.PNRNumber);
-            var left = await Find(booked.PNRNumber, "Malik");
-            Assert.Equal(("Malik", booked.PNRData.PassengerTickets[0].CouponDetails.Single().FareDetails.TotalFare), (left.PNRData.PassengerTickets.Single().LastName, left.TotalFare));
+            Assert.Equal(("Butt", number, false), (page.PNRData.PassengerTickets.Single().LastName, page.PNRData.SplitFromPNR.PNRNumber, page.IsAgencyPNR));
+            var left = await Find(number, "Malik");
+            Assert.Equal(("Malik", fares[0], fares[1]), (left.PNRData.PassengerTickets.Single().LastName, Paid(left), Paid(page)));
             await Home();
         }
 
