@@ -129,26 +129,32 @@ namespace CalmeRia.Tests
 
         static Page Top => Shell.Current.Navigation.NavigationStack.LastOrDefault();
 
+        // Page T's view model once T is on top; "shown": the page is told it appears (it starts loading).
+        static object On<T>(bool shown = false) where T : Page
+        {
+            AppFixture.Wait(() => Top is T);
+            if (shown) Top.SendAppearing();
+            return Top.BindingContext;
+        }
+
         [Fact]
         public void J4_EnrollCreatesTheMemberAndLogsIn()
         {
             Home.Commands["Enroll"].Execute(null);
-            AppFixture.Wait(() => Top is Views.EnrollPage);
-            var enroll = (EnrollViewModel)Top.BindingContext;
+            var enroll = (EnrollViewModel)On<Views.EnrollPage>();
             var d = enroll.EnrollPageData;
             (d.Title, d.FirstName, d.LastName, d.DateOfBirth, d.PhoneNumber, d.Email) = ("Mrs", "Sara ", "Malik", new System.DateTime(1990, 5, 1), "3007654321", "sara.malik@example.com");
             (d.NationalID.IDNumber, d.MailingAddress1, d.City, d.Country, d.TermsAccepted) = ("3520212345671", "1 Mall Road", "Lahore", "PK".GetCountry(), true);
             Assert.True(enroll.ContinueCommand.CanExecute(null));
             enroll.ContinueCommand.ExecuteAsync().Wait();
-            var prompt = (LoginPromptViewModel)Top.BindingContext;
+            var prompt = (LoginPromptViewModel)On<Views.LoginPrompt>();
             prompt.LoginPromptData.Password = prompt.LoginPromptData.PasswordConfirmation = "Sara-Pass1";
             AppFixture.Alerts.Clear();
             prompt.Commands["LoginCommand"].Execute(null);
-            AppFixture.Wait(() => App.Instance.UserIsLoggedIn && Top is Views.EnrollPage);
+            AppFixture.Wait(() => App.Instance.UserIsLoggedIn && Top is Views.EnrollPage && AppFixture.Alerts.Contains("Success"));
             var member = Servers.Server.Store.Members.Single(m => m.Email == "sara.malik@example.com");
             Assert.Equal(("SARA", "MALIK", "1990-05-01", "Sara-Pass1"), (member.First, member.Last, member.Dob, member.Password));
             Assert.Equal(member.Id.ToString(), MemberDataHelper.MemberID);
-            Assert.Contains("Success", AppFixture.Alerts);
             Shell.Current.Navigation.PopToRootAsync().Wait();
             Logout();
         }
@@ -157,8 +163,7 @@ namespace CalmeRia.Tests
         {
             AppFixture.Alerts.Clear();
             Home.ResetPasswordCommand.Execute(null);
-            AppFixture.Wait(() => Top is Views.PasswordRecoveryPage);
-            var recovery = (PasswordRecoveryPageViewModel)Top.BindingContext;
+            var recovery = (PasswordRecoveryPageViewModel)On<Views.PasswordRecoveryPage>();
             recovery.Email = email;
             recovery.ContinueCommand.ExecuteAsync().Wait();
         }
@@ -167,18 +172,10 @@ namespace CalmeRia.Tests
         public void J5_ForgotPasswordPostsTheEmailAndShowsTheAnswer()
         {
             RecoverPassword("nobody@example.com");
-            AppFixture.Wait(() => AppFixture.Alerts.Contains("Error"));
-            Assert.True(Top is Views.PasswordRecoveryPage);
+            AppFixture.Wait(() => AppFixture.Alerts.Contains("Error") && Top is Views.PasswordRecoveryPage);
             Shell.Current.Navigation.PopToRootAsync().Wait();
             RecoverPassword("Ali.Khan@example.com");
             AppFixture.Wait(() => AppFixture.Alerts.Contains("Success") && Shell.Current.Navigation.NavigationStack.Count == 1);
-        }
-
-        static T Shown<T>() where T : Page
-        {
-            AppFixture.Wait(() => Top is T);
-            Top.SendAppearing(); // as shown on the phone: the page starts its own loading
-            return (T)Top;
         }
 
         [Fact]
@@ -186,25 +183,24 @@ namespace CalmeRia.Tests
         {
             Login();
             BookingJobsTests.Reserve("Wallet").Commands["Pay"].Execute(null);
-            var pay = (PaymentPageViewModel)Shown<Views.PaymentPage>().BindingContext;
+            var pay = (PaymentPageViewModel)On<Views.PaymentPage>(true);
             AppFixture.Wait(() => pay.AvailableGateways.Count > 1);
             pay.Commands["PaymentGatewaySelectedCommand"].Execute(pay.AvailableGateways.First(g => g.Gateway?.GatewayRefNum == "JC01"));
             pay.Commands["ContinueCommand"].Execute(null);
-            var info = (PaymentInfoPageViewModel)Shown<Views.PaymentInfoPage>().BindingContext;
+            var info = (PaymentInfoPageViewModel)On<Views.PaymentInfoPage>();
             info.PaymentInfo.PhoneNumber = "3009876543";
             info.Commands["SavePaymentMethodCommand"].Execute(null);
             info.Commands["CompletePurchaseCommand"].Execute(null);
-            Shown<Views.CCPaymentDataPage>();
-            AppFixture.Wait(() => Top is Views.PaymentResponsePage);
-            var saved = Servers.Server.Store.Cards[1000001].Single();
-            Assert.Equal(("******6543", 4), (saved.CCNumber, saved.CCAirlineGatewayID));
+            On<Views.CCPaymentDataPage>(true);
+            On<Views.PaymentResponsePage>();
+            var card = Servers.Server.Store.Cards[1000001].Single();
+            Assert.Equal(("******6543", 4), (card.CCNumber, card.CCAirlineGatewayID));
             Shell.Current.Navigation.PopToRootAsync().Wait();
             Logout();
             Login(); // CLUBMEMBERGET brings the wallet to the app's database
             Account.Commands["MyWalletCommand"].Execute(null);
-            var wallet = (MyWalletViewModel)Shown<Views.MyWalletPage>().BindingContext;
-            AppFixture.Wait(() => wallet.PaymentOptions.Single().GatewayName == "Jazzcash Mobile");
-            Assert.Equal("******6543", wallet.PaymentOptions.Single().PaymentOption.CCNumber);
+            var wallet = (MyWalletViewModel)On<Views.MyWalletPage>(true);
+            AppFixture.Wait(() => wallet.PaymentOptions.Single() is { GatewayName: "Jazzcash Mobile", PaymentOption.CCNumber: "******6543" });
             Shell.Current.Navigation.PopToRootAsync().Wait();
             Logout();
         }
