@@ -850,7 +850,6 @@ namespace Servers
             if (card == null || string.IsNullOrWhiteSpace(card.CCNumber)) return Error<ClubMemberCreatePaymentOptionRS>("820", "Card details are missing");
             card.MemberID = m.Id; card.RecID = s.Next(); card.Active = true; card.TimeStamp = DateTime.Now;
             card.PaymentToken ??= s.NewKey();
-            card.CCNumber = new string('*', Math.Max(0, card.CCNumber.Length - 4)) + card.CCNumber[^Math.Min(4, card.CCNumber.Length)..];
             (s.Cards.TryGetValue(m.Id, out var list) ? list : s.Cards[m.Id] = new List<PaymentOptionData>()).Add(card);
             return new ClubMemberCreatePaymentOptionRS();
         }

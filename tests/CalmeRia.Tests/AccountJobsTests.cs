@@ -194,13 +194,13 @@ namespace CalmeRia.Tests
             On<Views.CCPaymentDataPage>(true);
             On<Views.PaymentResponsePage>();
             var card = Servers.Server.Store.Cards[1000001].Single();
-            Assert.Equal(("******6543", 4), (card.CCNumber, card.CCAirlineGatewayID));
+            Assert.Equal(("3009876543", 4), (card.CCNumber, card.CCAirlineGatewayID));
             Shell.Current.Navigation.PopToRootAsync().Wait();
             Logout();
             Login(); // CLUBMEMBERGET brings the wallet to the app's database
             Account.Commands["MyWalletCommand"].Execute(null);
             var wallet = (MyWalletViewModel)On<Views.MyWalletPage>(true);
-            AppFixture.Wait(() => wallet.PaymentOptions.Single() is { GatewayName: "Jazzcash Mobile", PaymentOption.CCNumber: "******6543" });
+            AppFixture.Wait(() => wallet.PaymentOptions.Single() is { GatewayName: "Jazzcash Mobile", PaymentOption.CCNumber: "3009876543" });
             Shell.Current.Navigation.PopToRootAsync().Wait();
             Logout();
         }
