@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using CalmeRia.Model;
 using CalmeRia.Utils;
 using CalmeRia.ViewModel;
 using CalmeRia.Views;
@@ -176,7 +177,18 @@ namespace CalmeRia.Tests
             Assert.Equal(from, (vm.PNRData.ExchangedFromPNR.PNRNumber, vm.PNRData.ExchangedFromPNR.PNRReference));
             Assert.Equal((from.PNRNumber, vm.PNRData.PNRReference, 1500m), (vm.PNRNumber, vm.PNRInstance, vm.TotalFare));
             Assert.False(vm.IsAgencyPNR);
+            Assert.Equal("View Current Booking", TapLinked(vm.AssociatedPNRs.Single())); // the booking exchanged from
+            AppFixture.Wait(() => vm.PNRInstance == from.PNRReference);
             await Home();
+        }
+
+        // The PNR page's row of a linked booking as drawn (its text), then tapped.
+        static string TapLinked(Booking linked)
+        {
+            var list = (CollectionView)Current.FindByName("AssociatedPNRsList");
+            var label = (Label)((Frame)list.ItemTemplate.SelectDataTemplate(linked, list).CreateContent()).Content;
+            label.BindingContext = list.SelectedItem = linked;
+            return label.FormattedText?.ToString() ?? label.Text;
         }
 
         // What a booking's payments come to.
@@ -200,8 +212,10 @@ namespace CalmeRia.Tests
             AppFixture.Wait(() => Current is PNRDisplayPage { BindingContext: PNRDisplayViewModel { PNRData: { } data, PNRStatus: PNRStatusType.Ticketed } } && data.PNRNumber != number);
             var page = (PNRDisplayViewModel)Current.BindingContext;
             Assert.Equal(("Butt", number, false), (page.PNRData.PassengerTickets.Single().LastName, page.PNRData.SplitFromPNR.PNRNumber, page.IsAgencyPNR));
-            var left = await Find(number, "Malik");
-            Assert.Equal(("Malik", fares[0], fares[1]), (left.PNRData.PassengerTickets.Single().LastName, Paid(left), Paid(page)));
+            var paid = Paid(page);
+            Assert.Equal("Split From: " + number, TapLinked(page.AssociatedPNRs.Single()));
+            AppFixture.Wait(() => page.PNRData.PNRNumber == number);
+            Assert.Equal(("Malik", fares[0], fares[1]), (page.PNRData.PassengerTickets.Single().LastName, Paid(page), paid));
             await Home();
         }
 

@@ -3,6 +3,7 @@ using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
+using CalmeRia.TemplateSelectors;
 using CalmeRia.ViewModel;
 using CalmeRia.Views.Templates;
 
@@ -43,6 +44,16 @@ namespace CalmeRia.Views
             Grid.SetRowSpan(Menu, 3);
             BindableLayout.SetItemTemplate(SegmentsList, new DataTemplate(CreateFlightSummaryTemplate));
             BindableLayout.SetItemTemplate(AncillaryGroupsList, CreateAncillarySectionTemplate());
+            AssociatedPNRsList.ItemTemplate = new AssociatedPNRsTemplateSelector
+            {
+                ReservationTemplate = CreateCurrentReservationTemplate(),
+                eTicketTemplate = CurrentBookingTemplate,
+                ExchangeFromTemplate = ExchangedFromTemplate,
+                ExchangeToTemplate = ExchangedBookingTemplate,
+                SplitFromTemplate = CreateAssociatedPNRTemplate(),
+                SplitToTemplate = new DataTemplate(CreateAssociatedPnrTemplate),
+                VoidTemplate = new DataTemplate(CreateEmptyTemplate)
+            };
             // Before layout Height is still -1, so this offset only hides the menu once it has
             // been measured; IsVisible=false keeps it hidden until then.
             Menu.TranslationY = - Menu.Height;
