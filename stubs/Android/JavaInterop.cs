@@ -1,6 +1,7 @@
 // Stands in for the Java bridge of a phone: Java.Interop, the JNI half of Mono.Android (Android.Runtime) and the
-// Java.Lang / Java.IO / Javax.Crypto peers, as far as 002 and 003 call them. This machine runs no Java VM, so
-// every call that would reach Java fails as it would with the SDK missing; peers can still be made and disposed.
+// Java.Lang / Java.IO / Javax.Crypto peers, as far as 002 and 003 call them. This machine runs no Java VM: strings
+// and peers are kept in a table of handles, calls to the RenroVik SDK reach its stand-in (RenroVikSdk.cs), and every
+// other call that would reach Java fails as it would with the SDK missing.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -36,6 +37,8 @@ namespace Java.Interop
         public JniArgumentValue(long value) { this.value = value; }
         public JniArgumentValue(double value) { this.value = BitConverter.DoubleToInt64Bits(value); }
         public JniArgumentValue(IJavaPeerable value) { this.value = (long)(value?.PeerReference.Handle ?? IntPtr.Zero); }
+
+        internal long Value => value;
     }
 
     public sealed class JniType
@@ -72,10 +75,10 @@ namespace Java.Interop
             readonly string type;
             internal JniInstanceMethods(string type) { this.type = type; }
 
-            public JniObjectReference StartCreateInstance(string constructorSignature, Type declaringType, JniArgumentValue* parameters) => throw Jvm.Missing(type + ".<init>" + constructorSignature);
-            public void FinishCreateInstance(string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters) => throw Jvm.Missing(type + ".<init>" + constructorSignature);
-            public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw Jvm.Missing(type + "." + encodedMember);
-            public JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw Jvm.Missing(type + "." + encodedMember);
+            public JniObjectReference StartCreateInstance(string constructorSignature, Type declaringType, JniArgumentValue* parameters) => new JniObjectReference(Jvm.Call(type, "<init>" + constructorSignature, IntPtr.Zero, parameters));
+            public void FinishCreateInstance(string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters) { }
+            public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Jvm.Call(type, encodedMember, self.PeerReference.Handle, parameters);
+            public JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => new JniObjectReference(Jvm.Call(type, encodedMember, self.PeerReference.Handle, parameters));
             public int InvokeVirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw Jvm.Missing(type + "." + encodedMember);
             public long InvokeVirtualInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw Jvm.Missing(type + "." + encodedMember);
             public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw Jvm.Missing(type + "." + encodedMember);
@@ -87,7 +90,7 @@ namespace Java.Interop
             readonly string type;
             internal JniStaticMethods(string type) { this.type = type; }
 
-            public JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValue* parameters) => throw Jvm.Missing(type + "." + encodedMember);
+            public JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValue* parameters) => new JniObjectReference(Jvm.Call(type, encodedMember, IntPtr.Zero, parameters));
             public void InvokeVoidMethod(string encodedMember, JniArgumentValue* parameters) => throw Jvm.Missing(type + "." + encodedMember);
             public int InvokeInt32Method(string encodedMember, JniArgumentValue* parameters) => throw Jvm.Missing(type + "." + encodedMember);
             public bool InvokeBooleanMethod(string encodedMember, JniArgumentValue* parameters) => throw Jvm.Missing(type + "." + encodedMember);
@@ -132,8 +135,36 @@ namespace Java.Interop
         }
     }
 
-    static class Jvm
+    // The Java side of this machine: no VM, only the objects it was handed (strings, the peers of managed Java
+    // objects) and the Java libraries that have a stand-in here (RenroVikSdk); any other Java class is missing.
+    static unsafe class Jvm
     {
+        static readonly Dictionary<IntPtr, object> objects = new Dictionary<IntPtr, object>();
+        static readonly Dictionary<IntPtr, Java.Lang.Object> peers = new Dictionary<IntPtr, Java.Lang.Object>();
+        static long last;
+
+        internal static IntPtr Ref(object value)
+        {
+            lock (objects)
+            {
+                var handle = (IntPtr)(++last);
+                objects[handle] = value;
+                return handle;
+            }
+        }
+
+        internal static object Deref(IntPtr handle) { lock (objects) return objects.TryGetValue(handle, out object value) ? value : throw Missing("object " + handle); }
+        internal static bool Known(IntPtr handle) { lock (objects) return objects.ContainsKey(handle); }
+        internal static void Bind(IntPtr handle, Java.Lang.Object peer) { lock (objects) peers[handle] = peer; }
+        internal static Java.Lang.Object Peer(IntPtr handle) { lock (objects) return peers.GetValueOrDefault(handle); }
+
+        internal static IntPtr Call(string type, string member, IntPtr self, JniArgumentValue* parameters)
+        {
+            if (!RenroVikSdk.Serves(type))
+                throw Missing(type + "." + member);
+            return RenroVikSdk.Call(type, member, self, parameters);
+        }
+
         // What a call into Java meets on a machine without the Android runtime.
         internal static PlatformNotSupportedException Missing(string what) =>
             new PlatformNotSupportedException("No Java VM on this machine (Android SDK missing): " + what);
@@ -147,8 +178,11 @@ namespace Android.Runtime
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor | AttributeTargets.Property | AttributeTargets.Field)]
     public sealed class RegisterAttribute : Attribute
     {
-        public RegisterAttribute(string name) { }
-        public RegisterAttribute(string name, string signature, string connector) { }
+        public RegisterAttribute(string name) { Name = name; }
+        public RegisterAttribute(string name, string signature, string connector) { Name = name; Connector = connector; }
+
+        public string Name { get; }
+        public string Connector { get; }
 
         public bool DoNotGenerateAcw { get; set; }
     }
@@ -184,13 +218,13 @@ namespace Android.Runtime
 
     public static unsafe class JNIEnv
     {
-        public static IntPtr NewString(string text) => text == null ? IntPtr.Zero : throw Jvm.Missing("NewString");
-        public static string GetString(IntPtr value, JniHandleOwnership transfer) => value == IntPtr.Zero ? null : throw Jvm.Missing("GetStringChars");
+        public static IntPtr NewString(string text) => text == null ? IntPtr.Zero : Jvm.Ref(text);
+        public static string GetString(IntPtr value, JniHandleOwnership transfer) => value == IntPtr.Zero ? null : (string)Jvm.Deref(value);
         public static void DeleteLocalRef(IntPtr jobject) => Release(jobject, "DeleteLocalRef");
         public static void DeleteGlobalRef(IntPtr jobject) => Release(jobject, "DeleteGlobalRef");
         public static IntPtr NewGlobalRef(IntPtr jobject) => jobject == IntPtr.Zero ? IntPtr.Zero : throw Jvm.Missing("NewGlobalRef");
         public static IntPtr ToLocalJniHandle(IJavaObject value) => value == null ? IntPtr.Zero : ToLocalJniHandle(value.Handle);
-        public static IntPtr ToLocalJniHandle(IntPtr value) => value == IntPtr.Zero ? IntPtr.Zero : throw Jvm.Missing("NewLocalRef");
+        public static IntPtr ToLocalJniHandle(IntPtr value) => value == IntPtr.Zero || Jvm.Known(value) ? value : throw Jvm.Missing("NewLocalRef");
         public static IntPtr StartCreateInstance(string jniClassName, string signature, params JValue[] constructorParameters) => throw Jvm.Missing(jniClassName + ".<init>" + signature);
         public static void FinishCreateInstance(IntPtr instance, string signature, params JValue[] constructorParameters) => throw Jvm.Missing("<init>" + signature);
         public static IntPtr GetMethodID(IntPtr kls, string name, string signature) => throw Jvm.Missing("GetMethodID " + name + signature);
@@ -205,7 +239,7 @@ namespace Android.Runtime
 
         static void Release(IntPtr jobject, string what)
         {
-            if (jobject != IntPtr.Zero)
+            if (jobject != IntPtr.Zero && !Jvm.Known(jobject))
                 throw Jvm.Missing(what);
         }
     }
@@ -246,8 +280,9 @@ namespace Java.Lang
     {
         static readonly JniPeerMembers _members = new XAPeerMembers("java/lang/Object", typeof(Object));
 
-        public Object() { }
-        public Object(IntPtr handle, JniHandleOwnership transfer) { Handle = handle; }
+        // A managed class of the app that derives from a Java class (no binding's [Register]) has a Java peer made with it.
+        public Object() { if (!GetType().IsDefined(typeof(RegisterAttribute), false)) SetHandle(Jvm.Ref(this), JniHandleOwnership.DoNotTransfer); }
+        public Object(IntPtr handle, JniHandleOwnership transfer) { SetHandle(handle, transfer); }
 
         public IntPtr Handle { get; private set; }
         public JniObjectReference PeerReference => new JniObjectReference(Handle);
@@ -255,10 +290,18 @@ namespace Java.Lang
         protected virtual IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
         protected virtual Type ThresholdType => _members.ManagedPeerType;
 
-        protected void SetHandle(IntPtr value, JniHandleOwnership transfer) { Handle = value; }
+        protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
+        {
+            Handle = value;
+            if (value != IntPtr.Zero)
+                Jvm.Bind(value, this);
+        }
 
+        // The managed peer of a Java object: the one bound to it, or a new one of the binding's class.
         public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject =>
-            handle == IntPtr.Zero ? null : throw Jvm.Missing("peer of " + typeof(T));
+            handle == IntPtr.Zero ? null : Jvm.Peer(handle) as T ?? (Jvm.Known(handle) && !typeof(T).IsInterface
+                ? (T)Activator.CreateInstance(typeof(T), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, new object[] { handle, transfer }, null)
+                : throw Jvm.Missing("peer of " + typeof(T)));
 
         public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject =>
             GetObject<T>(handle, transfer);

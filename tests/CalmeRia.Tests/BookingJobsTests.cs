@@ -115,21 +115,38 @@ namespace CalmeRia.Tests
             return page;
         }
 
-        // J14: Pay on the new booking → PaymentPage (CCGATEWAYDATA) → a card gateway → card T&C → PaymentInfoPage (the
-        // card typed) → CCPaymentDataPage → GatewayService: CCTRANSACTIONRECORD, the gateway declines, the booking stays unpaid.
-        [Fact]
-        public void CardPaymentIsRecordedAndDeclined()
+        // From the new booking's Pay: PaymentPage (CCGATEWAYDATA) → the gateway picked → its card T&C accepted.
+        static string Pay(string lastName, string gateway)
         {
-            var pnr = Reserve("Malik");
-            string number = pnr.PNRData.PNRNumber;
+            var pnr = Reserve(lastName);
+            AppFixture.Alerts.Clear();
             pnr.Commands["Pay"].Execute(null);
             var pay = (PaymentPageViewModel)Shown<PaymentPage>().BindingContext;
             AppFixture.Wait(() => pay.AvailableGateways?.Count > 1 && !pay.IsLoading);
-            pay.Commands["PaymentGatewaySelectedCommand"].Execute(pay.AvailableGateways.First(g => g.GatewayNameLabel == "FLW"));
+            pay.Commands["PaymentGatewaySelectedCommand"].Execute(pay.AvailableGateways.First(g => g.GatewayNameLabel == gateway));
             pay.Commands["ContinueCommand"].Execute(null);
             var terms = (CCTermsAndConditionsViewModel)Shown<CCTermsAndConditions>().BindingContext;
             terms.TermsAccepted = true;
             terms.ContinueCommand.Execute(null);
+            return pnr.PNRData.PNRNumber;
+        }
+
+        // The payment ends unpaid: the booking's page again, telling so, with the payment the gateway recorded.
+        static void Unpaid(string number, string gateway)
+        {
+            AppFixture.Wait(() => AppFixture.Alerts.Contains("Payment failure") && Shell.Current.Navigation.NavigationStack.Last() is PNRDisplayPage);
+            var payment = Servers.Server.Store.Payments.Values.Single(p => p.Pnr == number);
+            Assert.Equal((gateway, 21560m), (payment.Gateway, payment.Amount));
+            Assert.Equal(PNRStatusType.Reserved, Servers.Server.Store.Pnrs[number].PNRStatus);
+            Shell.Current.Navigation.PopToRootAsync().Wait();
+        }
+
+        // J14: Flutterwave → PaymentInfoPage (the card typed) → CCPaymentDataPage → GatewayService: CCTRANSACTIONRECORD,
+        // the gateway declines.
+        [Fact]
+        public void CardPaymentIsRecordedAndDeclined()
+        {
+            string number = Pay("Malik", "FLW");
             var info = (PaymentInfoPageViewModel)Shown<PaymentInfoPage>().BindingContext;
             var card = info.PaymentInfo;
             (card.CCNumber, card.CCExpMonth, card.CCExpYear, card.CCCVN) = ("4111111111111111", 12, DateTime.Today.Year + 2, "123");
@@ -137,11 +154,17 @@ namespace CalmeRia.Tests
             card.BillingAddress.MailingAddressCountry ??= App.Instance.Countries.First(c => c.CountryCode == "PK");
             info.Commands["CompletePurchaseCommand"].Execute(null);
             Shown<CCPaymentDataPage>();
-            AppFixture.Wait(() => AppFixture.Alerts.Contains("Payment failure") && Shell.Current.Navigation.NavigationStack.Last() is PNRDisplayPage);
-            var payment = Servers.Server.Store.Payments.Values.Single(p => p.Pnr == number);
-            Assert.Equal(("Flutterwave", 21560m), (payment.Gateway, payment.Amount));
-            Assert.Equal(PNRStatusType.Reserved, Servers.Server.Store.Pnrs[number].PNRStatus);
-            Shell.Current.Navigation.PopToRootAsync().Wait();
+            Unpaid(number, "Flutterwave");
+        }
+
+        // J30: RenroVik → CCPaymentDataPage → GatewayService.DoGatewayRedirect → AndroidRenroVik → the SDK's
+        // buildApiCall, whose unpaid answer (transactionFail) comes back to GatewayService as a failure.
+        [Fact]
+        public void RenroVikPaymentEndsUnpaid()
+        {
+            string number = Pay("Butt", "RV");
+            Shown<CCPaymentDataPage>();
+            Unpaid(number, "RenroVik");
         }
     }
 }
