@@ -115,7 +115,7 @@ namespace CalmeRia.Tests
             return page;
         }
 
-        // From the new booking's Pay: PaymentPage (CCGATEWAYDATA) → the gateway picked → its card T&C accepted.
+        // From the new booking's Pay: PaymentPage (CCGATEWAYDATA) → the gateway picked (→ a card's T&C accepted).
         static string Pay(string lastName, string gateway)
         {
             var pnr = Reserve(lastName);
@@ -125,9 +125,12 @@ namespace CalmeRia.Tests
             AppFixture.Wait(() => pay.AvailableGateways?.Count > 1 && !pay.IsLoading);
             pay.Commands["PaymentGatewaySelectedCommand"].Execute(pay.AvailableGateways.First(g => g.GatewayNameLabel == gateway));
             pay.Commands["ContinueCommand"].Execute(null);
-            var terms = (CCTermsAndConditionsViewModel)Shown<CCTermsAndConditions>().BindingContext;
-            terms.TermsAccepted = true;
-            terms.ContinueCommand.Execute(null);
+            if (gateway != "EZP") // a card's T&C, accepted
+            {
+                var terms = (CCTermsAndConditionsViewModel)Shown<CCTermsAndConditions>().BindingContext;
+                terms.TermsAccepted = true;
+                terms.ContinueCommand.Execute(null);
+            }
             return pnr.PNRData.PNRNumber;
         }
 
@@ -165,6 +168,24 @@ namespace CalmeRia.Tests
             string number = Pay("Butt", "RV");
             Shown<CCPaymentDataPage>();
             Unpaid(number, "RenroVik");
+        }
+
+        // J14: Easypaisa over the counter → PaymentInfoPage → CCPaymentDataPage → PaymentResponsePage: the payment waits to
+        // be paid at the counter, the booking stays reserved; continue goes back to it.
+        [Fact]
+        public void CounterPaymentIsPending()
+        {
+            string number = Pay("Qureshi", "EZP");
+            var info = (PaymentInfoPageViewModel)Shown<PaymentInfoPage>().BindingContext;
+            info.Commands["CompletePurchaseCommand"].Execute(null);
+            Shown<CCPaymentDataPage>();
+            var response = (PaymentResponsePageViewModel)Shown<PaymentResponsePage>().BindingContext;
+            var payment = Servers.Server.Store.Payments.Values.Single(p => p.Pnr == number);
+            Assert.Equal(("Easypaisa OTC", Melmelor.CCGateway.API.CCStatus.PAY_AT_BANK), (payment.Gateway, payment.Status));
+            Assert.Equal(PNRStatusType.Reserved, Servers.Server.Store.Pnrs[number].PNRStatus);
+            response.ContinueCommand.Execute(null);
+            AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.Last() is PNRDisplayPage);
+            Shell.Current.Navigation.PopToRootAsync().Wait();
         }
     }
 }
