@@ -326,12 +326,19 @@ namespace Servers
                         PaymentStatus = total > 0 ? PaymentStatusType.Unpaid : PaymentStatusType.Paid, PaymentRecID = s.Next(),
                         LineItems = new[] { new PNRPaymentLineItems { PNRReference = id, Description = "Reservation", CurrencyCode = Currency, BaseFare = total, TotalFare = total } },
                         Payments = new[] { new PNRPaymentMethodDetails { Amount = total, CurrencyCode = Currency } },
+                        CCPaymentReferences = CardFees(total, tickets.Sum(t => t.CouponDetails.Length)),
                     }
                 },
             };
             s.Pnrs[loc] = s.Instances[reference] = pnr;
             return new ReserveSeatsRS { PNRNumber = loc, ExpirationDateTime = pnr.ExpirationDateTime, PNRData = pnr };
         }
+
+        /// <summary>The convenience fee of each gateway (CONVENIENCEFEES' data) on an amount owed: a percentage of it, or a flat fee per coupon.</summary>
+        CCPaymentReference[] CardFees(decimal amount, int coupons) => s.Fees.Select(f => new CCPaymentReference
+        {
+            CCGatewayName = f.Gateway, TotalConvenienceFee = f.Percent ? Math.Round(amount * (decimal)f.Amount / 100, s.Currencies.First(c => c.Code == Currency).Precision) : (decimal)f.Amount * coupons,
+        }).ToArray();
 
         PNRDisplayData Find(string number, params string[] proofs)
         {
@@ -449,7 +456,7 @@ namespace Servers
 
         static void Share(PNRDisplayData pnr, decimal part)
         {
-            foreach (var o in pnr.PaymentDetails.SelectMany(p => (p.LineItems ?? new PNRPaymentLineItems[0]).Cast<object>().Concat(p.Payments ?? new PNRPaymentMethodDetails[0])))
+            foreach (var o in pnr.PaymentDetails.SelectMany(p => (p.LineItems ?? new PNRPaymentLineItems[0]).Cast<object>().Concat(p.Payments ?? new PNRPaymentMethodDetails[0]).Concat(p.CCPaymentReferences ?? new CCPaymentReference[0])))
                 foreach (var f in o.GetType().GetProperties().Where(f => f.CanWrite && (f.PropertyType == typeof(decimal) || f.PropertyType == typeof(decimal?))))
                     if (f.GetValue(o) is decimal d) f.SetValue(o, Math.Round(d * part, 2));
         }
@@ -607,6 +614,7 @@ namespace Servers
                     PaymentStatus = PaymentStatusType.Unpaid, PaymentRecID = s.Next(),
                     LineItems = new[] { new PNRPaymentLineItems { PNRReference = id, Description = "Ancillary Reservation", CurrencyCode = Currency, TotalAncillaryPrice = owed, TotalFare = owed } },
                     Payments = new[] { new PNRPaymentMethodDetails { Amount = owed, CurrencyCode = Currency } },
+                    CCPaymentReferences = CardFees(owed, pnr.PassengerTickets.Sum(t => t.CouponDetails.Length)),
                 }).ToArray();
             return new AncillaryItemSelectionsRS { Success = true, PNRData = rq.ReturnFullPNRDetails ? pnr : null };
         }

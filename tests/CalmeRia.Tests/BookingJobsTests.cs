@@ -135,11 +135,11 @@ namespace CalmeRia.Tests
         }
 
         // The payment ends unpaid: the booking's page again, telling so, with the payment the gateway recorded.
-        static void Unpaid(string number, string gateway)
+        static void Unpaid(string number, string gateway, decimal amount)
         {
             AppFixture.Wait(() => AppFixture.Alerts.Contains("Payment failure") && Shell.Current.Navigation.NavigationStack.Last() is PNRDisplayPage);
             var payment = Servers.Server.Store.Payments.Values.Single(p => p.Pnr == number);
-            Assert.Equal((gateway, 21560m), (payment.Gateway, payment.Amount));
+            Assert.Equal((gateway, amount), (payment.Gateway, payment.Amount));
             Assert.Equal(PNRStatusType.Reserved, Servers.Server.Store.Pnrs[number].PNRStatus);
             Shell.Current.Navigation.PopToRootAsync().Wait();
         }
@@ -153,11 +153,11 @@ namespace CalmeRia.Tests
             var info = (PaymentInfoPageViewModel)Shown<PaymentInfoPage>().BindingContext;
             var card = info.PaymentInfo;
             (card.CCNumber, card.CCExpMonth, card.CCExpYear, card.CCCVN) = ("4111111111111111", 12, DateTime.Today.Year + 2, "123");
-            (card.BillingAddress.AddressLine1, card.BillingAddress.City, card.BillingAddress.PostalCode) = ("1 Main Road", "Karachi", "75500");
-            card.BillingAddress.MailingAddressCountry ??= App.Instance.Countries.First(c => c.CountryCode == "PK");
+            Assert.Equal(("1 Main Road", "Karachi", "PK"), (card.BillingAddress.AddressLine1, card.BillingAddress.City, card.BillingAddress.MailingAddressCountry?.CountryCode));
+            card.BillingAddress.PostalCode = "75500";
             info.Commands["CompletePurchaseCommand"].Execute(null);
             Shown<CCPaymentDataPage>();
-            Unpaid(number, "Flutterwave");
+            Unpaid(number, "Flutterwave", 21560m * 1.025m); // the fare and Flutterwave's 2.5 % fee
         }
 
         // J30: RenroVik → CCPaymentDataPage → GatewayService.DoGatewayRedirect → AndroidRenroVik → the SDK's
@@ -167,7 +167,7 @@ namespace CalmeRia.Tests
         {
             string number = Pay("Butt", "RV");
             Shown<CCPaymentDataPage>();
-            Unpaid(number, "RenroVik");
+            Unpaid(number, "RenroVik", 21560m + 323m); // the fare and RenroVik's 1.5 % fee
         }
 
         // J14: Easypaisa over the counter → PaymentInfoPage → CCPaymentDataPage → PaymentResponsePage: the payment waits to

@@ -858,6 +858,9 @@ namespace CalmeRia.Model
             PaxCode = PaxCode,
             PaxGender = PaxGender,
             PaxType = PaxType,
+            PresentAddress = PassengerAddress?.AddressLine1,
+            PresentCity = PassengerAddress?.City,
+            PresentCountry = PassengerAddress?.MailingAddressCountry?.CountryCode,
             Title = Name.Title?.ToUpper(),
         };
 
