@@ -300,10 +300,18 @@ namespace CalmeRia.Views
             var documents = new IDDocumentTemplate();
             documents.SetBinding(IDDocumentTemplate.IDDocumentProperty, "IDInfo");
             documents.SetBinding(IDDocumentTemplate.IDDocumentTypeOptionsProperty, "IDDocumentOptions");
-            documents.SetBinding(IDDocumentTemplate.DateOfBirthFieldIsVisibleProperty, "BirthDateFieldIsVisible");
             documents.SetBinding(IDDocumentTemplate.DocumentTypeChangedCommandProperty, "DocumentTypeChangedCommand");
             documents.SetBinding(VisualElement.IsVisibleProperty, "IDDocumentSectionVisible");
             layout.Children.Add(documents);
+
+            // The passenger's own birth date (what the booking checks and sends), not the document's.
+            var birthDate = new MainDatePicker { Title = "Date of Birth" };
+            birthDate.SetBinding(MainDatePicker.DateProperty, "BirthDate");
+            birthDate.SetBinding(MainDatePicker.InvalidProperty, "BirthdateInvalid");
+            birthDate.SetBinding(MainDatePicker.MinimumDateProperty, "MinimumBirthDate");
+            birthDate.SetBinding(MainDatePicker.MaximumDateProperty, "MaximumBirthDate");
+            birthDate.SetBinding(VisualElement.IsVisibleProperty, "BirthDateFieldIsVisible");
+            layout.Children.Add(birthDate);
 
             // The phone template works on the phone number itself; its flags come from the passenger.
             var phone = new PassengerPhoneNumberTemplate();
