@@ -347,8 +347,9 @@ namespace AndroidHost
 
         static void Pick(Picker picker, string value)
         {
-            int index = int.TryParse(value, out int n) ? n - 1 : picker.Items.IndexOf(picker.Items.FirstOrDefault(i => string.Equals(i, value, StringComparison.OrdinalIgnoreCase))
-                ?? picker.Items.SingleOrDefault(i => value != null && i.Contains(value, StringComparison.OrdinalIgnoreCase)));
+            string item = picker.Items.FirstOrDefault(i => string.Equals(i, value, StringComparison.OrdinalIgnoreCase)); // an item by its text first (e.g. a year), else its number
+            int index = item != null ? picker.Items.IndexOf(item) : int.TryParse(value, out int n) ? n - 1
+                : picker.Items.IndexOf(picker.Items.SingleOrDefault(i => value != null && i.Contains(value, StringComparison.OrdinalIgnoreCase)));
             if (index < 0 || index >= picker.Items.Count)
                 throw new NotSupportedException("Pick one of: " + string.Join(" | ", picker.Items.Select((item, i) => (i + 1) + " " + item)));
             Enabled(picker, () => Set(picker, Picker.SelectedIndexProperty, index));
