@@ -5,6 +5,7 @@ using Melmelor.Air.API;
 using CalmeRia.ViewModel;
 using CalmeRia.Views;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xunit;
 
 namespace CalmeRia.Tests
@@ -177,6 +178,8 @@ namespace CalmeRia.Tests
         {
             string number = Pay("Qureshi", "EZP");
             var info = (PaymentInfoPageViewModel)Shown<PaymentInfoPage>().BindingContext;
+            ((IElementController)Shell.Current.Navigation.NavigationStack.Last()).Descendants().OfType<Entry>().Single(e => e.IsVisible).Text = "pay@example.com";
+            Assert.Equal("pay@example.com", info.PaymentInfo.Email);
             info.Commands["CompletePurchaseCommand"].Execute(null);
             Shown<CCPaymentDataPage>();
             var response = (PaymentResponsePageViewModel)Shown<PaymentResponsePage>().BindingContext;

@@ -22,8 +22,8 @@ namespace CalmeRia.Views
             InitializeComponent();
             content.BindingContext = vm;
             Resources.Add(MOBILE_VIEW, CreateContactDetailsTemplate());
-            Resources.Add(EMAIL_VIEW, new ControlTemplate(() => CreateEmailEntryTemplate().CreateContent()));
-            Resources.Add(CASH_VIEW, new ControlTemplate(() => CreateCashPaymentTemplate().CreateContent()));
+            Resources.Add(EMAIL_VIEW, new ControlTemplate(() => Templated(CreateEmailEntryTemplate())));
+            Resources.Add(CASH_VIEW, new ControlTemplate(() => Templated(CreateCashPaymentTemplate())));
             SetContent(vm);
             // Scroller height tracks the parent minus the action bar, e.g. a 800 parent with a 56
             // bar gives 744, recomputed on layout.
@@ -31,6 +31,14 @@ namespace CalmeRia.Views
             {
                 return parent.Height - ActionBar.Height;
             }));
+        }
+
+        // Their root binds its context to itself, null inside a ControlTemplate: it takes the templated parent's.
+        static object Templated(DataTemplate template)
+        {
+            var root = (BindableObject)template.CreateContent();
+            root.SetBinding(BindingContextProperty, new Binding("BindingContext", source: RelativeBindingSource.TemplatedParent));
+            return root;
         }
 
         void SetContent(PaymentInfoPageViewModel vm)
