@@ -93,6 +93,10 @@ namespace Servers
                     p.CCPaymentReferences = new[] { new Melmelor.Air.API.Client.CCPaymentReference { CCGatewayName = payment.Gateway, CCPaymentRef = payment.Reference } };
                     p.Payments = p.Payments.Select(m => { m.CreditCardPaymentDetails = new[] { new Melmelor.Air.API.Client.CreditCardDetails { Status = "APPROVED", OrderID = payment.OrderId, TransactionID = d.TransactionID, CCGatewayName = payment.Gateway, CCTransactionRefNum = payment.Reference, CCNumber = d.CCNumber, Amount = d.AmountPaid } }; return m; }).ToArray();
                 }
+            // A card gateway's (type neither MA nor OTC) approval in full tickets the booking, as ISSUEETICKETS does.
+            var type = s.Gateways.FirstOrDefault(g => g.Name == payment.Gateway)?.Props.FirstOrDefault(p => p.Key is "-requesttype" or "pp_TxnType").Value;
+            if (payment.Status == CCStatus.APPROVED && type is not ("MA" or "MWALLET" or "OTC"))
+                new AirApi(s).IssueETickets(new Melmelor.Air.API.Client.IssueETicketsRQ { PNRNumber = pnr.PNRNumber, PNRReferenceNumber = pnr.PNRReference });
             return new CCTransactionUpdateRS
             {
                 CCTransactionRefNum = payment.Reference, OldStatus = old, NewStatus = payment.Status, PNRNumber = pnr.PNRNumber, PNRReferenceNumber = pnr.PNRReference,

@@ -23,16 +23,15 @@ namespace CalmeRia.Tests
     [Collection("app")]
     public class CheckInJobsTests
     {
-        // A booking for tomorrow (check-in is open), paid (the test approves the payment) and ticketed with the app's own clients.
+        // A booking for tomorrow (check-in is open), paid by card with the app's own client (the test approves the payment), so ticketed.
         static ReserveSeatsRS Ticketed(string lastName)
         {
             var booked = ManageBookingJobsTests.Book(1, lastName);
             string order = "T" + booked.PNRNumber;
             var gateway = App.Instance.CCGatewayClient;
-            var record = gateway.CCTransactionRecord(new CCTransactionRecordRQ { PNRNumber = booked.PNRNumber, PNRReferenceNumber = booked.PNRData.PNRReference, TransactionDetails = new CCTransactionDetails { OrderID = order, Status = CCStatus.PENDING } }.LoadCCGatewayBase());
+            var record = gateway.CCTransactionRecord(new CCTransactionRecordRQ { PNRNumber = booked.PNRNumber, PNRReferenceNumber = booked.PNRData.PNRReference, TransactionDetails = new CCTransactionDetails { OrderID = order, GatewayName = "Flutterwave", Status = CCStatus.PENDING } }.LoadCCGatewayBase());
             Server.ApprovePayment(order);
             gateway.CCTransactionUpdate(new CCTransactionUpdateRQ { TransactionUpdateData = new CCTransactionUpdateData { CCTransactionRefNum = record.CCTransactionRefNum, OrderID = order, Status = CCStatus.APPROVED } }.LoadCCGatewayBase());
-            App.Instance.AirAPIClient.IssueETickets(new IssueETicketsRQ { PNRNumber = booked.PNRNumber, PNRReferenceNumber = booked.PNRData.PNRReference }.LoadBase());
             return booked;
         }
 

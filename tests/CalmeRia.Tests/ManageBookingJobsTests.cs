@@ -88,7 +88,7 @@ namespace CalmeRia.Tests
             var booked = Book(lastNames);
             string order = "T" + booked.PNRNumber;
             var gateway = App.Instance.CCGatewayClient;
-            var record = gateway.CCTransactionRecord(new CCTransactionRecordRQ { PNRNumber = booked.PNRNumber, TransactionDetails = new CCTransactionDetails { OrderID = order, GatewayName = "JazzCash", Status = CCStatus.PENDING } }.LoadCCGatewayBase<CCTransactionRecordRQ>());
+            var record = gateway.CCTransactionRecord(new CCTransactionRecordRQ { PNRNumber = booked.PNRNumber, TransactionDetails = new CCTransactionDetails { OrderID = order, GatewayName = "Jazzcash Mobile", Status = CCStatus.PENDING } }.LoadCCGatewayBase<CCTransactionRecordRQ>());
             Servers.Server.ApprovePayment(order);
             gateway.CCTransactionUpdate(new CCTransactionUpdateRQ { TransactionUpdateData = new CCTransactionUpdateData { CCTransactionRefNum = record.CCTransactionRefNum, OrderID = order, CCNumber = "411111******1111", Status = CCStatus.APPROVED } }.LoadCCGatewayBase<CCTransactionUpdateRQ>());
             var vm = await Find(booked.PNRNumber, lastNames[0]);
