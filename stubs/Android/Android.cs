@@ -354,8 +354,7 @@ namespace Android.Provider
                 // user's local application data) and answers where it is: the file's path.
                 public static string InsertImage(Android.Content.ContentResolver cr, Android.Graphics.Bitmap source, string title, string description)
                 {
-                    string folder = Path.Combine(Environment.GetEnvironmentVariable("CALMERIA_DATA") is { Length: > 0 } data ? data
-                        : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "CalmeRia"), "Pictures");
+                    string folder = Path.Combine(Android.App.Instrumentation.DataFolder, "Pictures");
                     string path = Path.Combine(Directory.CreateDirectory(folder).FullName, $"{title}-{DateTime.Now.Ticks}.png");
                     using (var file = File.Create(path))
                         source.Compress(Android.Graphics.Bitmap.CompressFormat.Png, 100, file);

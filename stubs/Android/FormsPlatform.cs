@@ -236,8 +236,7 @@ namespace Xamarin.Forms.Platform.Android
     // The app's isolated storage (Forms caches downloaded images in it): a folder in the host's data folder.
     sealed class HeadlessStore : IIsolatedStorageFile
     {
-        static readonly string Root = Path.Combine(Environment.GetEnvironmentVariable("CALMERIA_DATA") is { Length: > 0 } d ? d
-            : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "CalmeRia"), "isolated");
+        static readonly string Root = Path.Combine(global::Android.App.Instrumentation.DataFolder, "isolated");
 
         static string Full(string path) => Path.Combine(Root, path);
         public Task CreateDirectoryAsync(string path) => Task.FromResult(Directory.CreateDirectory(Full(path)));

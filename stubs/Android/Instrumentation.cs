@@ -11,10 +11,13 @@ namespace Android.App
 {
     public class Instrumentation : Java.Lang.Object
     {
+        // The host's data folder: $CALMERIA_DATA, or CalmeRia in the user's local application data.
+        internal static string DataFolder => Environment.GetEnvironmentVariable("CALMERIA_DATA") is { Length: > 0 } folder ? folder
+            : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "CalmeRia");
+
         public virtual void CallActivityOnCreate(Activity activity, Android.OS.Bundle icicle)
         {
-            string data = Environment.GetEnvironmentVariable("CALMERIA_DATA") is { Length: > 0 } folder ? folder
-                : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "CalmeRia");
+            string data = DataFolder;
             Directory.CreateDirectory(data);
             Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", data); // where .NET finds the Personal folder on Linux
             typeof(Activity).GetMethod("OnCreate", BindingFlags.Instance | BindingFlags.NonPublic)

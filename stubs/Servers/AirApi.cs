@@ -52,7 +52,7 @@ namespace Servers
 
         TermsAndConditionsItem[] Terms(TermsAndConditionsPNRStages stage) =>
             s.Terms.Where(t => t.Stage == stage.ToString())
-                .Select(t => new TermsAndConditionsItem { Title = t.Title, Text = t.Text, ItemLevel = TermsAndConditionsItemLevels.Section_Heading, SubItems = new[] { new TermsAndConditionsItem { Text = t.Text, ItemLevel = TermsAndConditionsItemLevels.Body_Text } } })
+                .Select(t => new TermsAndConditionsItem { Title = t.Title, Text = t.Text, ItemLevel = TermsAndConditionsItemLevels.Section_Heading })
                 .ToArray();
 
         // ------------------------------------------------------------------ reference data
