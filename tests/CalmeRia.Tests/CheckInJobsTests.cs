@@ -27,11 +27,7 @@ namespace CalmeRia.Tests
         static ReserveSeatsRS Ticketed(string lastName)
         {
             var booked = ManageBookingJobsTests.Book(1, lastName);
-            string order = "T" + booked.PNRNumber;
-            var gateway = App.Instance.CCGatewayClient;
-            var record = gateway.CCTransactionRecord(new CCTransactionRecordRQ { PNRNumber = booked.PNRNumber, PNRReferenceNumber = booked.PNRData.PNRReference, TransactionDetails = new CCTransactionDetails { OrderID = order, GatewayName = "Flutterwave", Status = CCStatus.PENDING } }.LoadCCGatewayBase());
-            Server.ApprovePayment(order);
-            gateway.CCTransactionUpdate(new CCTransactionUpdateRQ { TransactionUpdateData = new CCTransactionUpdateData { CCTransactionRefNum = record.CCTransactionRefNum, OrderID = order, Status = CCStatus.APPROVED } }.LoadCCGatewayBase());
+            ManageBookingJobsTests.PayAndApprove(booked, "Flutterwave");
             return booked;
         }
 

@@ -81,16 +81,22 @@ namespace CalmeRia.Tests
             await Home();
         }
 
+        // A payment through this gateway recorded as the payment pages record it, approved by the test itself.
+        internal static void PayAndApprove(ReserveSeatsRS booked, string gatewayName)
+        {
+            string order = "T" + booked.PNRNumber;
+            var gateway = App.Instance.CCGatewayClient;
+            var record = gateway.CCTransactionRecord(new CCTransactionRecordRQ { PNRNumber = booked.PNRNumber, PNRReferenceNumber = booked.PNRData.PNRReference, TransactionDetails = new CCTransactionDetails { OrderID = order, GatewayName = gatewayName, Status = CCStatus.PENDING } }.LoadCCGatewayBase<CCTransactionRecordRQ>());
+            Servers.Server.ApprovePayment(order);
+            gateway.CCTransactionUpdate(new CCTransactionUpdateRQ { TransactionUpdateData = new CCTransactionUpdateData { CCTransactionRefNum = record.CCTransactionRefNum, OrderID = order, CCNumber = "411111******1111", Status = CCStatus.APPROVED } }.LoadCCGatewayBase<CCTransactionUpdateRQ>());
+        }
+
         // A booking paid by card as the payment pages record it (CCTRANSACTIONRECORD, the test's own approval,
         // CCTRANSACTIONUPDATE), then ticketed from its PNR page's Pay command (ISSUEETICKETS).
         static async Task<PNRDisplayViewModel> Ticketed(params string[] lastNames)
         {
             var booked = Book(lastNames);
-            string order = "T" + booked.PNRNumber;
-            var gateway = App.Instance.CCGatewayClient;
-            var record = gateway.CCTransactionRecord(new CCTransactionRecordRQ { PNRNumber = booked.PNRNumber, TransactionDetails = new CCTransactionDetails { OrderID = order, GatewayName = "Jazzcash Mobile", Status = CCStatus.PENDING } }.LoadCCGatewayBase<CCTransactionRecordRQ>());
-            Servers.Server.ApprovePayment(order);
-            gateway.CCTransactionUpdate(new CCTransactionUpdateRQ { TransactionUpdateData = new CCTransactionUpdateData { CCTransactionRefNum = record.CCTransactionRefNum, OrderID = order, CCNumber = "411111******1111", Status = CCStatus.APPROVED } }.LoadCCGatewayBase<CCTransactionUpdateRQ>());
+            PayAndApprove(booked, "Jazzcash Mobile");
             var vm = await Find(booked.PNRNumber, lastNames[0]);
             AppFixture.Wait(() => vm.PNRInstance == booked.PNRData.PNRReference);
             vm.Commands["Pay"].Execute(null);
