@@ -265,7 +265,7 @@ namespace CalmeRia.ViewModel
                     FlightNumber = $"{flights.First().MarketingCarrier}-{flights.First().FlightNumber:D3}",
                     FareFamily = PNRData.PassengerTickets
                                         ?.SelectMany(pt => pt.CouponDetails)
-                                        ?.Where(coupon => coupon.SegmentNumber == block.Key)
+                                        ?.Where(coupon => block.Contains(coupon.SegmentNumber))
                                         ?.FirstOrDefault()
                                         ?.FareDetails
                                         .FamilyName

@@ -132,7 +132,11 @@ namespace CalmeRia.ViewModel
 					HeadingLabel = pax.PaxCode == "CHD" ? $"CHILD {child++}" : pax.PaxCode == "INF" ? $"INFANT {inf++}" : $"ADULT {adult++}",
 					PassengerReference = pax.PassengerReference,
 					AccountID = pax.LoyaltyNumber,
-					AncillaryItemSelections = pax.AncillaryItemSelections
+					AncillaryItemSelections = pax.AncillaryItemSelections,
+					PrimaryPhone = new PassengerPhoneNumber(pax.ContactInfos?.PhoneNumbers?.FirstOrDefault()),
+					AlternatePhone = new PassengerPhoneNumber(pax.ContactInfos?.PhoneNumbers?.ElementAtOrDefault(1)),
+					EmailAddress = pax.ContactInfos?.Emails?.FirstOrDefault()?.Email,
+					PassengerAddress = new PassengerMailingAddress { AddressLine1 = pax.PresentAddress, City = pax.PresentCity, MailingAddressCountry = App.Instance.Countries.FirstOrDefault(c => c.CountryCode == pax.PresentCountry) }
 				};
 
 				// ID Documents

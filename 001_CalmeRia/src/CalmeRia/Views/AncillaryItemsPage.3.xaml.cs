@@ -15,15 +15,17 @@ namespace CalmeRia.Views
 
         private sealed partial class AncillaryItemTemplate
         {
+            internal AncillaryItemsPage root;
+
             /// <summary>
-            /// Builds one tile per item; every resource key read here must exist in application
-            /// resources, or the lookup throws when the tile is created.
+            /// Builds one tile per item; every resource key read here must exist in the page's or
+            /// the application's resources, or the lookup throws when the tile is created.
             /// </summary>
             internal object LoadDataTemplate()
             {
                 var border = new Frame()
                 {
-                    BorderColor = (Color)Application.Current.Resources["AncillaryBorderColor"],
+                    BorderColor = (Color)FindResource("AncillaryBorderColor"),
                     CornerRadius = 4,
                     HorizontalOptions = LayoutOptions.FillAndExpand,
                     VerticalOptions = LayoutOptions.Center,
@@ -35,7 +37,7 @@ namespace CalmeRia.Views
                 // then IsAvailable to the converter in that order; swapping them changes what the
                 // converter receives.
                 border.SetBinding(VisualElement.BackgroundColorProperty, new MultiBinding { 
-                    Converter = (IMultiValueConverter)Application.Current.Resources["AncillaryBackgroundConverter"],
+                    Converter = (IMultiValueConverter)FindResource("AncillaryBackgroundConverter"),
                     Bindings = 
                     {
                         new Binding("IsSelected"),
@@ -61,7 +63,7 @@ namespace CalmeRia.Views
 
                 var titleLabel = new Label
                 {
-                    FontSize = (double)Application.Current.Resources["FontSizeMedium"],
+                    FontSize = (double)FindResource("FontSizeMedium"),
                     HorizontalTextAlignment = TextAlignment.Center,
                     InputTransparent = true,
                     TextColor = Color.Black,
@@ -72,12 +74,12 @@ namespace CalmeRia.Views
                 // of selection.
                 titleLabel.SetBinding(Label.TextDecorationsProperty,
                                       new Binding("IsAvailable",
-                                                  converter: (IValueConverter)Application.Current.Resources["AncillaryDecorationsConverter"]));
+                                                  converter: (IValueConverter)FindResource("AncillaryDecorationsConverter")));
                 stackLayout.Children.Add(titleLabel);
 
                 var descriptionLabel = new Label
                 {
-                    FontSize = (double)Application.Current.Resources["FontSizeSmall"],
+                    FontSize = (double)FindResource("FontSizeSmall"),
                     HorizontalTextAlignment = TextAlignment.Center,
                     InputTransparent = true,
                     TextColor = Color.Black,
@@ -87,14 +89,14 @@ namespace CalmeRia.Views
                 // without one do not keep an empty line.
                 descriptionLabel.SetBinding(VisualElement.IsVisibleProperty,
                                             new Binding("Description",
-                                                        converter: (IValueConverter)Application.Current.Resources["NullVisibilityConverter"]));
+                                                        converter: (IValueConverter)FindResource("NullVisibilityConverter")));
                 descriptionLabel.SetBinding(Label.TextProperty, new Binding("Description"));
                 stackLayout.Children.Add(descriptionLabel);
 
                 var availabilityLabel = new Label
                 {
                     FontAttributes = FontAttributes.Bold,
-                    FontSize = (double)Application.Current.Resources["FontSizeMedium"],
+                    FontSize = (double)FindResource("FontSizeMedium"),
                     HorizontalTextAlignment = TextAlignment.Center,
                     InputTransparent = true,
                     TextColor = Color.Black,
@@ -106,6 +108,9 @@ namespace CalmeRia.Views
                 border.Content = stackLayout;
                 return border;
             }
+
+            private object FindResource(string key) =>
+                root.Resources.TryGetValue(key, out var value) || Application.Current.Resources.TryGetValue(key, out value) ? value : throw new System.Collections.Generic.KeyNotFoundException(key);
         }
     }
 }

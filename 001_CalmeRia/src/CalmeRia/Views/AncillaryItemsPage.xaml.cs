@@ -66,6 +66,7 @@ namespace CalmeRia.Views
             SetBinding(AncillaryItemsProperty,
                        new Binding(nameof(AncillaryItems), source: vm.CurrentSegmentData));
             InitializeComponent();
+            BindableLayout.SetItemTemplate(ancillaryLayout, new DataTemplate(new AncillaryItemTemplate { root = this }.LoadDataTemplate));
 
             // Paid item lists are shown only for ancillary selection. Seat selection shows the
             // seat map instead.

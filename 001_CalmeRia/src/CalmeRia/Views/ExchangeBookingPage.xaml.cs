@@ -14,6 +14,7 @@ namespace CalmeRia.Views
         public ExchangeBookingPage(ExchangeBookingPageViewModel vm)
         {
             InitializeComponent();
+            BindableLayout.SetItemTemplate(segmentsLayout, new DataTemplate(new SegmentItemTemplate { root = this }.LoadDataTemplate));
             _vm = vm;
             BindingContext = _vm;
         }
