@@ -15,6 +15,7 @@ using Servers;
 using SkiaSharp;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xunit;
 
 namespace CalmeRia.Tests
@@ -43,25 +44,31 @@ namespace CalmeRia.Tests
             return page;
         }
 
-        // Opens the booking's seat map or item page, picks with the page's own commands, taps "done".
-        static void Choose(PNRDisplayViewModel pnr, string command, Action<SeatMapSegmentViewModel> pick)
+        // Opens the booking's seat map or item page, picks with the page's own commands or tiles, taps "done".
+        static void Choose(PNRDisplayViewModel pnr, string command, Action<AncillaryItemsPage, SeatMapSegmentViewModel> pick)
         {
             pnr.Commands[command].Execute(0);
             AppFixture.Wait(() => Shell.Current.Navigation.ModalStack.LastOrDefault() is AncillaryItemsPage, 20);
             var page = (AncillaryItemsPage)Shell.Current.Navigation.ModalStack.Last();
-            pick((SeatMapSegmentViewModel)page.BindingContext);
+            pick(page, (SeatMapSegmentViewModel)page.BindingContext);
             page.FindByName<CustomButton>("continueButton").Command.Execute(null);
             AppFixture.Wait(() => Shell.Current.Navigation.ModalStack.Count == 0, 20);
         }
 
-        // J18: the booking's Seat Selection and Meals open AncillaryItemsPage (SEATMAP, ANCILLARYITEMS); "done" saves (ANCILLARYITEMSELECTIONS).
+        // J18: the booking's Seat Selection and Meals open AncillaryItemsPage (SEATMAP, ANCILLARYITEMS), the meal's tile (title,
+        // price) tapped; "done" saves (ANCILLARYITEMSELECTIONS).
         [Fact]
         public async Task SeatAndMealChosenOnTheBookingAreSaved()
         {
             var booked = Ticketed("Raza");
             var pnr = await ManageBookingJobsTests.Find(booked.PNRNumber, "Raza");
-            Choose(pnr, "OpenSeatMap", seats => seats.SelectSeatCommand.Execute(seats.Seats.Single(s => s.Row == 5 && s.SeatNumber == "C")));
-            Choose(pnr, "OpenMEALSelections", items => items.SelectAncillaryItemCommand.Execute(items.AncillaryItems.Single(i => i.ItemCode == "VGML")));
+            Choose(pnr, "OpenSeatMap", (_, seats) => seats.SelectSeatCommand.Execute(seats.Seats.Single(s => s.Row == 5 && s.SeatNumber == "C")));
+            Choose(pnr, "OpenMEALSelections", (page, _) =>
+            {
+                var tile = ((IElementController)page).Descendants().OfType<Frame>().Single(f => ((IElementController)f).Descendants().OfType<Label>().Any(l => l.Text == "Vegetarian meal"));
+                Assert.Contains("PKR 900", ((IElementController)tile).Descendants().OfType<Label>().Select(l => l.Text));
+                tile.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(tile);
+            });
             var coupon = Coupon(booked.PNRNumber);
             Assert.Equal((5u, "C"), (coupon.Seats.Single().RowNumber, coupon.Seats.Single().SeatNumber));
             Assert.Equal("VGML", coupon.AncillaryItemSelections.Single().ItemCode);
@@ -120,6 +127,7 @@ namespace CalmeRia.Tests
             var vm = (BoardingPassPageViewModel)page.BindingContext;
             AppFixture.Wait(() => vm.BoardingPasses.Count == 1);
 
+            Assert.Contains($"PA-{Server.Store.Pnrs[booked.PNRNumber].FlightSegments[0].FlightNumber:D3}  KHI - LHE", ((IElementController)Find<PassTemplate>(page)).Descendants().OfType<Label>().Select(l => l.FormattedText?.ToString()));
             var image = Find<BarcodeImageView>(page);
             using var bitmap = SKBitmap.Decode(await ((IStreamImageSource)image.Source).GetStreamAsync());
             var read = new ZXing.BarcodeReaderGeneric { Options = { PossibleFormats = new[] { ZXing.BarcodeFormat.PDF_417 } } }

@@ -1,10 +1,12 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using CalmeRia.CustomControl;
 using CalmeRia.Model;
 using CalmeRia.Utils;
 using CalmeRia.ViewModel;
 using CalmeRia.Views;
+using CalmeRia.Views.Templates;
 using Melmelor.Air.API;
 using Melmelor.Air.API.Client;
 using Melmelor.CCGateway.API;
@@ -121,7 +123,7 @@ namespace CalmeRia.Tests
             {
                 ("TicketDetails", typeof(TicketDetailsPage), new[] { $"MR {ticket.FirstName} {ticket.LastName}", coupon.FareDetails.FareBasisCode, "OK" }),
                 ("Transactions", typeof(TransactionsDetailsPage), new[] { $"PKR{coupon.FareDetails.TotalFare:N0}", "Reservation" }),
-                ("RefundChangeRules", typeof(RefundChangeRulesPage), new[] { "Cancel", "PKR 1000", $"PA-{vm.PNRData.FlightSegments[0].FlightNumber:D3}" }),
+                ("RefundChangeRules", typeof(RefundChangeRulesPage), new[] { "Cancel", "PKR 1000", $"PA-{vm.PNRData.FlightSegments[0].FlightNumber:D3}", "Flex" }),
                 ("TandCCommand", typeof(TermsAndConditionsPage), new[] { "reservation" }),
             })
             {
@@ -156,7 +158,7 @@ namespace CalmeRia.Tests
             await Home();
         }
 
-        // J20: Exchange → ExchangeBookingPage with a later date → LOWFARESEARCH results (the fare's change fee) → the
+        // J20: Exchange → ExchangeBookingPage, its segment row ticked and a later date picked on the row → LOWFARESEARCH results (the fare's change fee) → the
         // fare held and reserved as a new instance of the booking, which the PNR page then shows.
         [Fact]
         public async Task ExchangeBooksTheNewDate()
@@ -167,7 +169,13 @@ namespace CalmeRia.Tests
             vm.Commands["Exchange"].Execute(null);
             AppFixture.Wait(() => Current is ExchangeBookingPage);
             var exchange = (ExchangeBookingPageViewModel)Current.BindingContext;
-            exchange.FlightSearchSegments.Single().DepartureDate = day;
+            var row = ((IElementController)Current).Descendants().OfType<OriginDestinationTemplate>().Single();
+            Assert.True(((IElementController)Current).Descendants().OfType<CheckBox>().Single(c => c.Parent == row.Parent) is { IsChecked: true, IsEnabled: true });
+            var dates = row.FindByName<View>("datesTapArea");
+            dates.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(dates);
+            AppFixture.Wait(() => Shell.Current.Navigation.ModalStack.LastOrDefault() is ScrollableDatePickerModal);
+            ((ScrollableDatePickerViewModel)Shell.Current.Navigation.ModalStack.Last().BindingContext).Commands["DateSelectedCommand"].Execute(day);
+            AppFixture.Wait(() => Shell.Current.Navigation.ModalStack.Count == 0 && Shown(Current).Contains($"{day:dddd} | {day:dd-MMM}"));
             exchange.SearchFlightCommand.Execute(null);
             AppFixture.Wait(() => Current is FlightSearchResultsPage);
             Current.SendAppearing(); // as shown on the phone: the page loads its date tab
@@ -225,7 +233,8 @@ namespace CalmeRia.Tests
             await Home();
         }
 
-        // J23: Modify Traveller Info → PassengerInfoPage in update mode, contact and address filled in → UPDATEPASSENGERINFO.
+        // J23: Modify Traveller Info → PassengerInfoPage in update mode, contact and address filled in → UPDATEPASSENGERINFO;
+        // the form opened again shows them.
         [Fact]
         public async Task ModifyTravellerInfoUpdatesThePassenger()
         {
@@ -242,10 +251,15 @@ namespace CalmeRia.Tests
             pax.PassengerAddress.MailingAddressCountry = App.Instance.Countries.First(c => c.CountryCode == "PK");
             form.Commands["ReturnToBooking"].Execute(null);
             AppFixture.Wait(() => Current is PNRDisplayPage);
-            var saved = (await Find(booked.PNRNumber, "Zaidi")).PNRData.PassengerTickets.Single();
+            vm = await Find(booked.PNRNumber, "Zaidi");
+            var saved = vm.PNRData.PassengerTickets.Single();
             Assert.Equal(("1 Mall Road", "Quetta", "PK"), (saved.PresentAddress, saved.PresentCity, saved.PresentCountry));
             Assert.Equal("zaidi@example.com", saved.ContactInfos.Emails.Single().Email);
             Assert.Contains(saved.ContactInfos.PhoneNumbers, p => p.PhoneNumber == "3001234567");
+            vm.Commands["ModifyTravellerInfo"].Execute(null);
+            AppFixture.Wait(() => Current is PassengerInfoPage { UpdateMode: true });
+            var entries = ((IElementController)Current).Descendants().OfType<Entry>().Select(e => e.Text).ToList();
+            Assert.All(new[] { "3001234567", "zaidi@example.com", "1 Mall Road", "Quetta" }, t => Assert.Contains(t, entries));
             await Home();
         }
 
