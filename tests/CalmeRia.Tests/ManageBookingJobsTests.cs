@@ -158,8 +158,9 @@ namespace CalmeRia.Tests
             await Home();
         }
 
-        // J20: Exchange → ExchangeBookingPage, its segment row ticked and a later date picked on the row → LOWFARESEARCH results (the fare's change fee) → the
-        // fare held and reserved as a new instance of the booking, which the PNR page then shows.
+        // J20: Exchange → ExchangeBookingPage, its segment row ticked and a later date picked on the row → LOWFARESEARCH
+        // results (the fare's change fee) → the fare held and reserved as a new instance of the booking, which the PNR page
+        // then shows.
         [Fact]
         public async Task ExchangeBooksTheNewDate()
         {
