@@ -262,7 +262,10 @@ namespace Servers
 
         // ------------------------------------------------------------------ reservations
 
-        public ReserveSeatsRS ReserveSeats(ReserveSeatsRQ rq)
+        public ReserveSeatsRS ReserveSeats(ReserveSeatsRQ rq) => Reserve(rq, null);
+
+        /// <summary>RESERVESEATS, under the record locator given (a booking of the data) or a new one.</summary>
+        ReserveSeatsRS Reserve(ReserveSeatsRQ rq, string locator)
         {
             if (rq.HeldSeatsReference == null || !s.Holds.Remove(rq.HeldSeatsReference, out var hold))
                 return Error<ReserveSeatsRS>("310", "The held seats have expired. Search again.");
@@ -270,7 +273,7 @@ namespace Servers
             var segments = hold.Quotes.Select((q, j) => { var seg = q.Segment; seg.SegmentBlock = seg.SegmentBlock; return seg; }).ToArray();
             var international = segments.Any(x => s.City(x.OriginCode).Country != s.City(x.DestinationCode).Country);
             var old = hold.Quotes.Select(q => q.ExchangeFrom).FirstOrDefault(x => x != null) is string from ? s.Instances[from] : null;
-            var loc = old?.PNRNumber ?? s.Locator(); // an exchange keeps the record locator under a new PNR reference
+            var loc = old?.PNRNumber ?? locator ?? s.Locator(); // an exchange keeps the record locator under a new PNR reference
             var exchanged = old?.PassengerTickets.SelectMany(t => t.CouponDetails).Where(c => hold.Quotes.Any(q => q.ExchangeCoupons?.Contains(c.CouponReference) == true)).ToList();
             var people = rq.PassengersDetails?.Length > 0 ? rq.PassengersDetails
                 : old?.PassengerTickets.Where(t => t.CouponDetails.Any(exchanged.Contains)).Select(t => Copy<PassengerDetails>(t)).ToArray() ?? new PassengerDetails[0];
@@ -300,14 +303,17 @@ namespace Servers
                 return t;
             }).ToArray();
             var id = new PNRID { PNRNumber = loc, PNRReference = reference };
-            var total = tickets.SelectMany(t => t.CouponDetails).Sum(c => c.FareDetails.TotalFare);
+            var fares = tickets.SelectMany(t => t.CouponDetails).Select(c => c.FareDetails).ToList();
+            decimal total = fares.Sum(f => f.TotalFare), fee = 0;
             if (old != null)
             {
                 // The exchanged coupons' value is credited; what is left to pay is the difference, if any.
-                total = Math.Max(0, total - exchanged.Sum(c => c.FareDetails.TotalFare)) + ChangeFee(old, exchanged.Select(c => c.CouponReference).ToArray());
+                fee = ChangeFee(old, exchanged.Select(c => c.CouponReference).ToArray());
+                total = Math.Max(0, total - exchanged.Sum(c => c.FareDetails.TotalFare)) + fee;
                 // They are exchanged when the new instance is ticketed; till then the booking links to it as an unpaid exchange reservation.
                 foreach (var c in exchanged) c.ExchangedToPNRs = new[] { id };
             }
+            var taxes = fares.Sum(f => f.TotalFare) == 0 ? 0 : Math.Round((total - fee) * fares.Sum(f => f.TotalTaxes) / fares.Sum(f => f.TotalFare));
             var pnr = new PNRDisplayData
             {
                 PNRNumber = loc, PNRReference = reference, PNRStatus = PNRStatusType.Reserved, FlightSegments = segments, PassengerTickets = tickets,
@@ -324,7 +330,8 @@ namespace Servers
                     new PNRPaymentDetails
                     {
                         PaymentStatus = total > 0 ? PaymentStatusType.Unpaid : PaymentStatusType.Paid, PaymentRecID = s.Next(),
-                        LineItems = new[] { new PNRPaymentLineItems { PNRReference = id, Description = "Reservation", CurrencyCode = Currency, BaseFare = total, TotalFare = total } },
+                        // The fare part of the amount carries the fares' share of taxes; the change fee is a fee.
+                        LineItems = new[] { new PNRPaymentLineItems { PNRReference = id, Description = "Reservation", CurrencyCode = Currency, TotalFees = fee, TotalTaxes = taxes, BaseFare = total - fee - taxes, TotalFare = total } },
                         Payments = new[] { new PNRPaymentMethodDetails { Amount = total, CurrencyCode = Currency } },
                         CCPaymentReferences = CardFees(total, tickets.Sum(t => t.CouponDetails.Length)),
                     }
@@ -332,6 +339,33 @@ namespace Servers
             };
             s.Pnrs[loc] = s.Instances[reference] = pnr;
             return new ReserveSeatsRS { PNRNumber = loc, ExpirationDateTime = pnr.ExpirationDateTime, PNRData = pnr };
+        }
+
+        /// <summary>
+        /// A booking of the data, made at the airline's office and paid there: its fare quoted, its seats held and reserved
+        /// as the app's are, on the first departure of its flight inside the check-in window; the payment recorded as
+        /// taken in cash at the office (no gateway), then ticketed (ISSUEETICKETS).
+        /// </summary>
+        public void Book(Store.Booking b)
+        {
+            var leg = s.Schedule.First(l => l.Flight == b.Flight);
+            var f = Enumerable.Range(0, 3).SelectMany(d => s.Flights(leg.From, leg.To, DateTime.Today.AddDays(d), leg.Flight)).FirstOrDefault(x => (x.dep - DateTime.Now).TotalHours is >= 1 and <= 48);
+            if (f.leg == null) { Console.Error.WriteLine($"Servers: flight {b.Flight} has no departure inside the check-in window; booking {b.Locator} is not made"); return; }
+            var fare = Quote(leg, f.dep, f.arr, 1, s.Families.First(x => x.Code == b.Family), new[] { new PaxTypeCount { PaxCode = "ADT", PaxCount = (uint)b.Passengers.Length } }, 0, null, null);
+            var hold = HoldSeats(new HoldSeatsRQ { FareReferenceCodes = new[] { fare.FareReferenceCode } });
+            var people = b.Passengers.Select(p => s.Members.FirstOrDefault(m => m.Id == p.Member) is Store.Member m
+                ? new PassengerDetails { PaxCode = "ADT", PaxType = "ADT", Title = m.Title, FirstName = m.First, LastName = m.Last, DateOfBirth = m.Dob, LoyaltyNumber = m.Id.ToString() }
+                : new PassengerDetails { PaxCode = "ADT", PaxType = "ADT", Title = p.Title, FirstName = p.First, LastName = p.Last, DateOfBirth = p.Dob }).ToArray();
+            var pnr = Reserve(new ReserveSeatsRQ { HeldSeatsReference = hold.HeldSeatsReference, PassengersDetails = people }, b.Locator).PNRData;
+            foreach (var p in pnr.PaymentDetails)
+            {
+                p.PaymentStatus = PaymentStatusType.Paid;
+                p.DateOfPayment = pnr.ReservationDateTime;
+                p.AgencyName = b.PaidAt;
+                p.CCPaymentReferences = null;
+                foreach (var m in p.Payments) m.MethodOfPayment = new MethodOfPaymentDetail { SystemMethodOfPayment = MethodOfPaymentType.Cash, EndUserFormOfPayment = MethodOfPaymentType.Cash };
+            }
+            IssueETickets(new IssueETicketsRQ { PNRNumber = pnr.PNRNumber, PNRReferenceNumber = pnr.PNRReference });
         }
 
         /// <summary>The convenience fee of each gateway (CONVENIENCEFEES' data) on an amount owed: a percentage of it, or a flat fee per coupon.</summary>
@@ -412,6 +446,9 @@ namespace Servers
             pnr.TicketedDateTime = Store.Time(DateTime.Now);
             pnr.TermsAndConditions = Terms(TermsAndConditionsPNRStages.PNR_Ticketed);
             pnr.ActionsAllowed = new[] { PNRActionsAllowed.EXCHANGE, PNRActionsAllowed.CANCEL_TICKETS, PNRActionsAllowed.MODIFY_SEAT_ITEM_SELECTION, PNRActionsAllowed.SPLIT_PASSENGER };
+            // Coupons whose fare is refundable (their family's rule) may be refunded to the card.
+            if (pnr.PassengerTickets.SelectMany(t => t.CouponDetails).Any(c => c.ActionsAllowed?.Contains(CouponActionsAllowed.REFUND) == true))
+                pnr.ActionsAllowed = pnr.ActionsAllowed.Append(PNRActionsAllowed.REFUND_CREDIT_CARD).ToArray();
             foreach (var c in Exchanged(pnr)) { c.Status = "EXCHANGED"; c.ActionsAllowed = new CouponActionsAllowed[0]; }
             foreach (var a in pnr.PassengerTickets.SelectMany(t => t.CouponDetails).SelectMany(c => c.AncillaryItemSelections ?? new AncillaryItemSelection[0])) a.IsPaid = true;
             foreach (var t in pnr.PassengerTickets.Where(t => t.Tickets[0].TicketNumber == null))
@@ -526,6 +563,9 @@ namespace Servers
             var pnr = rq.Subject?.Split(' ').FirstOrDefault(s.Pnrs.ContainsKey);
             if (pnr == null) return Error<EmailSendRS>("302", "Reservation not found");
             if (rq.ToAddresses?.Any(a => !string.IsNullOrWhiteSpace(a.Address)) != true) return Error<EmailSendRS>("340", "No recipient address");
+            // Each recipient is one mailbox (local-part@domain), as a mail service takes it.
+            if (rq.ToAddresses.FirstOrDefault(a => !(System.Net.Mail.MailAddress.TryCreate(a.Address?.Trim(), out var m) && m.Address == a.Address.Trim())) is EmailAddress bad)
+                return Error<EmailSendRS>("342", $"Not a valid e-mail address: {bad.Address}");
             s.Mail.Add((pnr, rq));
             return new EmailSendRS();
         }
@@ -572,10 +612,17 @@ namespace Servers
             {
                 GroupCode = g.Group, GroupTitle = g.Title, GroupDescription = g.Title, GroupLevel = AncillaryItemLevel.COUPON, MultipleChoice = g.Multiple,
                 AncillaryItems = g.Items.Select(i => new AncillaryItem { ItemCode = i.Code, ItemTitle = i.Title, Description = i.Title, ChargeCode = i.Code, InventoryCode = i.Code, SSRCode = i.Ssr, IsRefundable = false, DisplayGroup = g.Group }).ToArray(),
+            }).Append(new AncillaryItemSet
+            {
+                // The seats of the seat map, chosen there (not sold as an extra): a coupon's seat is its selection of one of them.
+                GroupCode = "SEAT", GroupTitle = "Seats", GroupDescription = "Seats", GroupLevel = AncillaryItemLevel.COUPON, Private = true,
+                AncillaryItems = Seats().Select(x => new AncillaryItem { ItemCode = x, ItemTitle = "Seat " + x, Description = "Seat " + x, DisplayGroup = "SEAT" }).ToArray(),
             }).ToArray(),
             AncillaryChargeAmounts = s.Ancillaries.SelectMany(g => g.Items).Select(i => new AncillaryCharge { ChargeCode = i.Code, Currency = Currency, Value = i.Price }).ToArray(),
             AncillaryInventoryAvailable = s.Ancillaries.SelectMany(g => g.Items).Select(i => new AncillaryInventory { InventoryCode = i.Code, InventoryAvailable = i.Inventory - s.ItemsSold.GetValueOrDefault(i.Code) }).ToArray(),
         };
+
+        IEnumerable<string> Seats() => s.SeatMap.SelectMany(c => Enumerable.Range(c.FirstRow, c.LastRow - c.FirstRow + 1).SelectMany(r => c.Letters.Select(l => $"{r}{l}")));
 
         public AncillaryItemSelectionsRS AncillaryItemSelections(AncillaryItemSelectionsRQ rq)
         {
@@ -590,18 +637,21 @@ namespace Servers
                     var err = TakeSeat(pnr, coupon, sel.SeatNumber);
                     if (err != null) return Error<AncillaryItemSelectionsRS>("351", err);
                 }
-                if (sel.AncillaryItemSelections != null)
+                // The seat is taken by its number above (SeatNumber); the extras sent replace the coupon's extras.
+                var extras = sel.AncillaryItemSelections?.Where(a => a.ItemCode != "SEAT" && !Seats().Contains(a.ItemCode)).ToArray();
+                if (extras?.Length > 0)
                 {
-                    var before = coupon.AncillaryItemSelections ?? new AncillaryItemSelection[0];
+                    var all = coupon.AncillaryItemSelections ?? new AncillaryItemSelection[0];
+                    var before = all.Where(a => a.InventoryCode != "SEAT").ToArray();
                     foreach (var old in before) s.ItemsSold[old.ItemCode] = s.ItemsSold.GetValueOrDefault(old.ItemCode) - (int)(old.ItemCount ?? 1);
-                    coupon.AncillaryItemSelections = sel.AncillaryItemSelections.Select(a =>
+                    coupon.AncillaryItemSelections = all.Except(before).Concat(extras.Select(a =>
                     {
                         var item = s.Ancillaries.SelectMany(g => g.Items).FirstOrDefault(i => i.Code == a.ItemCode);
                         a.ChargeAmount = item?.Price ?? 0; a.ChargeCurrency = Currency; a.ItemTitle ??= item?.Title; a.IsCurrent = true;
                         a.IsPaid = before.Any(o => o.ItemCode == a.ItemCode && o.IsPaid);
                         s.ItemsSold[a.ItemCode] = s.ItemsSold.GetValueOrDefault(a.ItemCode) + (int)(a.ItemCount ?? 1);
                         return a;
-                    }).ToArray();
+                    })).ToArray();
                 }
             }
             // Items not yet paid are owed in one unpaid "Ancillary Reservation" payment.
@@ -632,6 +682,9 @@ namespace Servers
             foreach (var k in s.SeatsTaken.Where(x => x.Value == coupon.CouponReference).Select(x => x.Key).ToList()) s.SeatsTaken.Remove(k);
             s.SeatsTaken[$"{flight}/{row}{letter}"] = coupon.CouponReference;
             coupon.Seats = new[] { new PassengerSeatType { RowNumber = (uint)row, SeatNumber = letter } };
+            // The seat is also the coupon's selection of it in the SEAT group of ANCILLARYITEMS, where the booking page reads it.
+            coupon.AncillaryItemSelections = (coupon.AncillaryItemSelections ?? new AncillaryItemSelection[0]).Where(a => a.InventoryCode != "SEAT")
+                .Append(new AncillaryItemSelection { ItemCode = $"{row}{letter}", ItemTitle = $"Seat {row}{letter}", InventoryCode = "SEAT", ItemCount = 1, IsCurrent = true, IsPaid = true, ChargeCurrency = Currency }).ToArray();
             return null;
         }
 
@@ -654,7 +707,7 @@ namespace Servers
                         {
                             new FlightLegInfo
                             {
-                                FlightNumber = f.leg.Flight, DepartureAirportCode = f.leg.From, ArrivalAirportCode = f.leg.To, Equipment = f.leg.Equipment, JourneyDuration = (uint)f.leg.Minutes,
+                                FlightNumber = f.leg.Flight, DepartureAirportCode = f.leg.From, ArrivalAirportCode = f.leg.To, Equipment = f.leg.Equipment, JourneyDuration = (uint)f.leg.Minutes, LegDistance = (uint)f.leg.Miles,
                                 DepartureDateTimeScheduled = Store.Time(f.dep), DepartureDateTimeEstimated = Store.Time(f.dep), DepartureUTCOffset = s.City(f.leg.From).Utc,
                                 ArrivalDateTimeScheduled = Store.Time(f.arr), ArrivalDateTimeEstimated = Store.Time(f.arr), ArrivalUTCOffset = s.City(f.leg.To).Utc,
                                 DepartureDateTimeActual = DateTime.Now > f.dep ? Store.Time(f.dep) : null, ArrivalDateTimeActual = DateTime.Now > f.arr ? Store.Time(f.arr) : null,
@@ -778,7 +831,7 @@ namespace Servers
         MemberData Data(Store.Member m) => new MemberData
         {
             MemberID = m.Id, MemberEmail = m.Email, MilesBalance = m.Miles, TierMilesBalance = m.TierMiles,
-            AccountData = new AccountData { ID = m.Id, CardStatus = m.Tier, TierCode = m.Tier, MemberSinceDate = DateTime.Today.AddYears(-2), LastLoginDate = DateTime.Now },
+            AccountData = new AccountData { ID = m.Id, CardStatus = m.Tier, TierCode = m.Tier, MemberSinceDate = DateTime.Parse(m.Since), LastLoginDate = DateTime.Now },
             ContactData = m.Contact ?? new ContactData { Title = m.Title, FirstName = m.First, LastName = m.Last, Email = m.Email, CountryCode = m.Country, PhoneCountryCode = m.PhoneCc, Phone = m.Phone, PhoneTypeCode = "M" },
             DocumentData = m.Documents ?? new DocumentData { DateOfBirth = string.IsNullOrEmpty(m.Dob) ? null : DateTime.Parse(m.Dob), Nationality = m.Country },
             PreferencesData = new PreferenceData { ReceiveNews = m.News },
@@ -790,7 +843,7 @@ namespace Servers
                 .Select(x =>
                 {
                     var seg = x.p.FlightSegments[x.c.SegmentNumber];
-                    return new UpcomingTravelData { PNR = x.p.PNRNumber, CouponRef = x.c.CouponReference, FlightNumber = seg.FlightNumber.ToString(), FlightRoute = seg.OriginCode + "-" + seg.DestinationCode, FirstFlightDate = DateTime.Parse(seg.DepartureDateTime), EntryDate = DateTime.Parse(x.p.ReservationDateTime), Description = $"{s.Airline.Code}{seg.FlightNumber} {seg.OriginCode}-{seg.DestinationCode}" };
+                    return new UpcomingTravelData { PNR = x.p.PNRNumber, CouponRef = x.c.CouponReference, FlightNumber = seg.FlightNumber.ToString(), FlightRoute = seg.OriginCode + "-" + seg.DestinationCode, FirstFlightDate = DateTime.Parse(seg.DepartureDateTime), EntryDate = DateTime.Parse(x.p.ReservationDateTime), Description = x.p.PNRStatus == PNRStatusType.Ticketed ? "Ticket Sale" : "Reservation" };
                 }).ToArray(),
         };
 
@@ -818,7 +871,7 @@ namespace Servers
             var member = new Store.Member
             {
                 Id = s.Members.Max(m => m.Id) + 1, Password = rq.Password, Title = c.Title, First = c.FirstName, Last = c.LastName, Email = c.Email, Country = c.CountryCode,
-                PhoneCc = c.PhoneCountryCode, Phone = c.Phone, Dob = rq.DocumentData?.DateOfBirth?.ToString("yyyy-MM-dd"), Tier = "BLUE",
+                PhoneCc = c.PhoneCountryCode, Phone = c.Phone, Dob = rq.DocumentData?.DateOfBirth?.ToString("yyyy-MM-dd"), Tier = "BLUE", Since = Store.Day(DateTime.Today),
                 Contact = c, Documents = rq.DocumentData,
             };
             s.Members.Add(member);

@@ -36,7 +36,9 @@ namespace Servers
             Port = port;
             Store = Store.Load();
             actions.Clear();
-            Map(typeof(IAirAPI), new AirApi(Store));
+            var air = new AirApi(Store);
+            Map(typeof(IAirAPI), air);
+            foreach (var b in Store.Bookings ?? new Store.Booking[0]) air.Book(b); // the data's bookings, made at the airline's office
             Map(typeof(IAppVersion), new AppVersion(Store));
             Map(typeof(Melmelor.CCGateway.API.ICCGateway), new CCGateway(Store));
             listener = new HttpListener();

@@ -15,13 +15,15 @@ namespace Servers
         public class CityData { public string Code { get; set; } public string Name { get; set; } public string Country { get; set; } public double Utc { get; set; } }
         public class Fee { public string Gateway { get; set; } public bool Percent { get; set; } public double Amount { get; set; } public string Mop { get; set; } public string Channel { get; set; } }
         public class Family { public string Code { get; set; } public string Name { get; set; } public string Cabin { get; set; } public string Booking { get; set; } public int Bags { get; set; } public decimal Factor { get; set; } public bool Refundable { get; set; } public bool Exchangeable { get; set; } public decimal ChangeFee { get; set; } public bool SeatSelection { get; set; } public string Description { get; set; } }
-        public class Leg { public int Flight { get; set; } public string From { get; set; } public string To { get; set; } public string Dep { get; set; } public int Minutes { get; set; } public string Days { get; set; } public decimal Fare { get; set; } public Dictionary<string, int> Seats { get; set; } public string Equipment { get; set; } }
+        public class Leg { public int Flight { get; set; } public string From { get; set; } public string To { get; set; } public string Dep { get; set; } public int Minutes { get; set; } public string Days { get; set; } public int Miles { get; set; } public decimal Fare { get; set; } public Dictionary<string, int> Seats { get; set; } public string Equipment { get; set; } }
         public class Cabin { public string Type { get; set; } public string Code { get; set; } public int FirstRow { get; set; } public int LastRow { get; set; } public string Letters { get; set; } public int[] ExitRows { get; set; } public double Price { get; set; } }
         public class Item { public string Code { get; set; } public string Title { get; set; } public decimal Price { get; set; } public int Inventory { get; set; } public string Ssr { get; set; } }
         public class ItemGroup { public string Group { get; set; } public string Title { get; set; } public bool Multiple { get; set; } public Item[] Items { get; set; } }
         public class Term { public string Stage { get; set; } public string Title { get; set; } public string Text { get; set; } }
-        public class Member { public int Id { get; set; } public string Password { get; set; } public string Title { get; set; } public string First { get; set; } public string Last { get; set; } public string Email { get; set; } public string Dob { get; set; } public string Country { get; set; } public string PhoneCc { get; set; } public string Phone { get; set; } public int Miles { get; set; } public int TierMiles { get; set; } public string Tier { get; set; }
+        public class Member { public int Id { get; set; } public string Password { get; set; } public string Title { get; set; } public string First { get; set; } public string Last { get; set; } public string Email { get; set; } public string Dob { get; set; } public string Country { get; set; } public string PhoneCc { get; set; } public string Phone { get; set; } public int Miles { get; set; } public int TierMiles { get; set; } public string Tier { get; set; } public string Since { get; set; }
             public ContactData Contact; public DocumentData Documents; public bool News; }
+        public class Traveller { public int Member { get; set; } public string Title { get; set; } public string First { get; set; } public string Last { get; set; } public string Dob { get; set; } }
+        public class Booking { public string Locator { get; set; } public int Flight { get; set; } public string Family { get; set; } public string PaidAt { get; set; } public Traveller[] Passengers { get; set; } }
         public class Activity { public int Member { get; set; } public int Day { get; set; } public string Description { get; set; } public int Miles { get; set; } public string Route { get; set; } public int Flight { get; set; } }
         public class Article { public string Guid { get; set; } public string Group { get; set; } public string Title { get; set; } public string Summary { get; set; } public string Content { get; set; } public int Day { get; set; } }
         public class Media { public string Group { get; set; } public string Guid { get; set; } public string Asset { get; set; } public string Ext { get; set; } public string Title { get; set; } public string Subtitle { get; set; } public string Button { get; set; } public string Target { get; set; } public string Style { get; set; } }
@@ -46,6 +48,7 @@ namespace Servers
         public ItemGroup[] Ancillaries { get; set; }
         public Term[] Terms { get; set; }
         public List<Member> Members { get; set; }
+        public Booking[] Bookings { get; set; }
         public List<Activity> Activities { get; set; }
         public Article[] Articles { get; set; }
         public Media[] MediaItems { get; set; }

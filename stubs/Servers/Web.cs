@@ -78,6 +78,14 @@ namespace Servers
                 }
                 if (method == "GET" && seg[0] == "web" && seg.Length > 2 && seg[1] == "media" && s.MediaItems.Any(m => m.Asset + m.Ext == seg[2]))
                     return (200, "image/png", "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg=="); // a media image: one pixel
+                var id = HttpUtility.ParseQueryString(url.Query)["id"];
+                if (method == "GET" && seg[0] == "web" && seg.Length == 2 && seg[1] is "news" or "alerts" && id != null)
+                {
+                    // The website's page of one article (news or site alert), by its id.
+                    var article = s.Articles.FirstOrDefault(x => string.Equals(x.Guid, id, StringComparison.OrdinalIgnoreCase));
+                    return article == null ? (404, Html, "<html><body><p>This article was not found.</p></body></html>")
+                        : (200, Html, $"<html><body><h1>{HttpUtility.HtmlEncode(article.Title)}</h1>{article.Content}</body></html>");
+                }
                 if (method == "GET" && seg[0] == "web")
                     return (200, Html, $"<html><body><h1>{s.Airline.Name}</h1><p>{HttpUtility.HtmlEncode(path.Substring(3))}</p></body></html>");
                 return (404, Text, "Not found: " + path);

@@ -64,7 +64,11 @@ namespace CalmeRia.Tests
             Choose(pnr, "OpenMEALSelections", items => items.SelectAncillaryItemCommand.Execute(items.AncillaryItems.Single(i => i.ItemCode == "VGML")));
             var coupon = Coupon(booked.PNRNumber);
             Assert.Equal((5u, "C"), (coupon.Seats.Single().RowNumber, coupon.Seats.Single().SeatNumber));
-            Assert.Equal("VGML", coupon.AncillaryItemSelections.Single().ItemCode);
+            // The booking page shows them, and each of its groups (seat, extra baggage, meals, assistance) opens its page.
+            pnr = await ManageBookingJobsTests.Find(booked.PNRNumber, "Raza");
+            string chosen(string group) => pnr.PNRAncillaryGroups.Single(g => g.GroupCode == group).PassengerAncillarySelections.Single().AncillarySelections.Single().AncillaryItemLabel;
+            Assert.Equal(("5C", "VGML"), (chosen("SEAT"), chosen("MEAL")));
+            Assert.Equal(new[] { "SEAT", "XBAG", "MEAL", "WCHR" }, pnr.PNRAncillaryGroups.Where(g => g.OpenAncillaryPageCommand != null).Select(g => g.GroupCode));
             await Shell.Current.Navigation.PopToRootAsync();
         }
 
