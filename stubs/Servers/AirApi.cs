@@ -742,7 +742,7 @@ namespace Servers
                     CouponDetails = pnr.PassengerTickets.SelectMany(t => t.CouponDetails).Select(c =>
                     {
                         var seg = pnr.FlightSegments[c.SegmentNumber];
-                        return new CouponDetail { CouponReference = c.CouponReference, CouponStatus = c.Status, CityPair = seg.OriginCode + seg.DestinationCode, CheckInAvailable = CheckInOpen(seg, c), HomeBoardingPassAccepted = true };
+                        return new CouponDetail { CouponReference = c.CouponReference, CouponStatus = c.Status, CityPair = seg.OriginCode + "-" + seg.DestinationCode, CheckInAvailable = CheckInOpen(seg, c), HomeBoardingPassAccepted = true };
                     }).ToArray(),
                 });
             }

@@ -49,6 +49,9 @@ namespace CalmeRia.Tests
             AppFixture.Wait(() => Account.Name.ToUpper() == "MR ALI KHAN"); // J7 saves the names in capitals
             Assert.Equal("12500", Account.EarnedMiles);
             Assert.Equal("SILVER", Account.Tier);
+            Assert.Equal(new System.DateTime(2016, 3, 14).ToString("dd MMM yyyy"), Account.MemberSince);
+            // The member's ticketed booking of the data (KHAN24, inside the check-in window) is an upcoming trip open for check-in.
+            AppFixture.Wait(() => Account.UpcomingTravelsVisibleList.Any(t => t.PNR == "KHAN24" && t.CheckInAvailable));
             Logout();
         }
 
@@ -155,6 +158,7 @@ namespace CalmeRia.Tests
             var member = Servers.Server.Store.Members.Single(m => m.Email == "sara.malik@example.com");
             Assert.Equal(("SARA", "MALIK", "1990-05-01", "Sara-Pass1"), (member.First, member.Last, member.Dob, member.Password));
             Assert.Equal(member.Id.ToString(), MemberDataHelper.MemberID);
+            Assert.Equal(System.DateTime.Today.ToShortDateString(), Preferences.Get("MemberSinceDate", "")); // member since: today
             Shell.Current.Navigation.PopToRootAsync().Wait();
             Logout();
         }

@@ -186,6 +186,7 @@ namespace CalmeRia.Tests
             var payment = Servers.Server.Store.Payments.Values.Single(p => p.Pnr == number);
             Assert.Equal(("Easypaisa OTC", Melmelor.CCGateway.API.CCStatus.PAY_AT_BANK), (payment.Gateway, payment.Status));
             Assert.Equal(PNRStatusType.Reserved, Servers.Server.Store.Pnrs[number].PNRStatus);
+            Assert.Contains(response.OTCToken, response.ResponseMessage); // the voucher, in the gateway's instruction
             response.ContinueCommand.Execute(null);
             AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.Last() is PNRDisplayPage);
             Shell.Current.Navigation.PopToRootAsync().Wait();

@@ -41,7 +41,7 @@ namespace CalmeRia.Tests
             var byRoute = (FlightStatusResultsPageViewModel)Shown<FlightStatusResultsPage>().BindingContext;
             AppFixture.Wait(() => byRoute.FlightStatusResults != null);
             var leg = byRoute.FlightStatusResults.FlightsData.Single().FlightLegsInfo.Single();
-            Assert.Equal(("KHI", "LHE", 301), (leg.DepartureAirportCode, leg.ArrivalAirportCode, (int)leg.FlightNumber));
+            Assert.Equal(("KHI", "LHE", 301, 637u), (leg.DepartureAirportCode, leg.ArrivalAirportCode, (int)leg.FlightNumber, leg.LegDistance));
             Assert.StartsWith(System.DateTime.Today.AddDays(1).ToString("yyyy-MM-dd"), leg.DepartureDateTimeScheduled);
             await byRoute.BackButtonCommand.ExecuteAsync();
 

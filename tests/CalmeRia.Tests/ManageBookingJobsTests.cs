@@ -120,13 +120,14 @@ namespace CalmeRia.Tests
             foreach (var (command, page, shows) in new (string, Type, string[])[]
             {
                 ("TicketDetails", typeof(TicketDetailsPage), new[] { $"MR {ticket.FirstName} {ticket.LastName}", coupon.FareDetails.FareBasisCode, "OK" }),
-                ("Transactions", typeof(TransactionsDetailsPage), new[] { $"PKR{coupon.FareDetails.TotalFare:N0}", "Reservation" }),
+                ("Transactions", typeof(TransactionsDetailsPage), new[] { $"PKR{coupon.FareDetails.TotalFare:N0}", "Reservation", $"{coupon.FareDetails.BaseFare:N0}", $"{coupon.FareDetails.TotalTaxes:N0}" }),
                 ("RefundChangeRules", typeof(RefundChangeRulesPage), new[] { "Cancel", "PKR 1000", $"PA-{vm.PNRData.FlightSegments[0].FlightNumber:D3}" }),
                 ("TandCCommand", typeof(TermsAndConditionsPage), new[] { "reservation" }),
             })
             {
                 vm.Commands[command].Execute(null);
                 AppFixture.Wait(() => (Shell.Current.Navigation.ModalStack.LastOrDefault() ?? Current).GetType() == page);
+                if (command == "Transactions") vm.TransactionsList.ForEach(t => vm.Commands["TransactionClicked"].Execute(t)); // each row tapped open
                 var text = Shown(Shell.Current.Navigation.ModalStack.LastOrDefault() ?? Current);
                 Assert.All(shows, s => Assert.Contains(s, text));
                 if (Shell.Current.Navigation.ModalStack.Count > 0) await Shell.Current.Navigation.PopModalAsync();
@@ -141,6 +142,7 @@ namespace CalmeRia.Tests
         {
             var vm = await Ticketed("Iqbal");
             var fare = vm.PNRData.PassengerTickets.Single().CouponDetails.Single().FareDetails.TotalFare;
+            Assert.True(vm.ShowRefundTickets); // a Flex fare is refundable
             vm.Commands["RefundTicketsCommand"].Execute(null);
             AppFixture.Wait(() => Current is RefundPage);
             var one = (RefundStepOnePageViewModel)Current.BindingContext;
@@ -259,7 +261,13 @@ namespace CalmeRia.Tests
             vm.Commands["SendByEmail"].Execute(null);
             AppFixture.Wait(() => Current is PNRSendByEmailPage);
             var page = (PNRSendByEmailPage)Current;
+            page.IsPlatformEnabled = true; // as if drawn: its alert reaches the screen
             page.RecipientName = "Sara Butt";
+            AppFixture.Alerts.Clear();
+            page.RecipientAddress = "sara.butt-at-example";
+            page.SendCommand.Execute(null); // not an e-mail address: refused, the page stays
+            AppFixture.Wait(() => AppFixture.Alerts.Contains("Error"));
+            Assert.Same(page, Current);
             page.RecipientAddress = "sara@example.com";
             page.SendCommand.Execute(null);
             AppFixture.Wait(() => Current is PNRDisplayPage);
