@@ -288,7 +288,7 @@ namespace Servers
                     return new TicketCouponDetails
                     {
                         CouponReference = $"{loc}{reference}{i + 1}{j + 1}", CouponNumber = j + 1, SegmentNumber = j, Status = "RESERVED",
-                        MarketingCarrier = s.Airline.Code, OperatingCarrier = s.Airline.Code, FreeBaggage = new BaggageDetail { Quantity = family.Bags, MeasurementType = "KG" },
+                        MarketingCarrier = s.Airline.Code, OperatingCarrier = s.Airline.Code, FreeBaggage = new BaggageDetail { Quantity = family.Bags, MeasurementType = "KG", MeasurementSubType = "K" },
                         ActionsAllowed = family.Refundable ? new[] { CouponActionsAllowed.CANCEL, CouponActionsAllowed.EXCHANGE, CouponActionsAllowed.REFUND } : new[] { CouponActionsAllowed.CANCEL, CouponActionsAllowed.EXCHANGE },
                         FareDetails = new CouponFareDetails
                         {

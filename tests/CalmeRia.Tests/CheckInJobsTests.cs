@@ -67,7 +67,7 @@ namespace CalmeRia.Tests
             // The booking page shows them, and each of its groups (seat, extra baggage, meals, assistance) opens its page.
             pnr = await ManageBookingJobsTests.Find(booked.PNRNumber, "Raza");
             string chosen(string group) => pnr.PNRAncillaryGroups.Single(g => g.GroupCode == group).PassengerAncillarySelections.Single().AncillarySelections.Single().AncillaryItemLabel;
-            AppFixture.Wait(() => (chosen("SEAT"), chosen("MEAL")) == ("5C", "VGML"));
+            AppFixture.Wait(() => (chosen("SEAT"), chosen("MEAL"), chosen("XBAG")) == ("5C", "VGML", "30kg"));
             Assert.Equal(new[] { "SEAT", "XBAG", "MEAL", "WCHR" }, pnr.PNRAncillaryGroups.Where(g => g.OpenAncillaryPageCommand != null).Select(g => g.GroupCode));
             await Shell.Current.Navigation.PopToRootAsync();
         }
