@@ -446,7 +446,7 @@ namespace Servers
             pnr.TicketedDateTime = Store.Time(DateTime.Now);
             pnr.TermsAndConditions = Terms(TermsAndConditionsPNRStages.PNR_Ticketed);
             pnr.ActionsAllowed = new[] { PNRActionsAllowed.EXCHANGE, PNRActionsAllowed.CANCEL_TICKETS, PNRActionsAllowed.MODIFY_SEAT_ITEM_SELECTION, PNRActionsAllowed.SPLIT_PASSENGER };
-            // Coupons whose fare is refundable (their family's rule) may be refunded to the card.
+            // A booking with coupons of a refundable fare (their family's rule) may be refunded.
             if (pnr.PassengerTickets.SelectMany(t => t.CouponDetails).Any(c => c.ActionsAllowed?.Contains(CouponActionsAllowed.REFUND) == true))
                 pnr.ActionsAllowed = pnr.ActionsAllowed.Append(PNRActionsAllowed.REFUND_CREDIT_CARD).ToArray();
             foreach (var c in Exchanged(pnr)) { c.Status = "EXCHANGED"; c.ActionsAllowed = new CouponActionsAllowed[0]; }
