@@ -3,7 +3,8 @@
 // 002 and 003 call them. A headless phone: one application context, its resources and display metrics, the assets
 // shipped beside the running program, and intents and toasts written to the console. Its one window shows a blank
 // screen of the Forms screen's size; bitmaps are SkiaSharp ones; the media store saves images in the Pictures folder
-// of the host's data folder. What else needs a screen or the Java VM fails as it would with the SDK missing.
+// of the host's data folder; a web view posts and loads over HTTP as a browser does. What else needs a screen or the
+// Java VM fails as it would with the SDK missing.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -525,11 +526,65 @@ namespace Android.Widget
 
 namespace Android.Webkit
 {
+    using System.Net.Http;
+    using System.Net.Http.Headers;
+    using System.Text.RegularExpressions;
+    using System.Threading.Tasks;
+
+    // Loads over HTTP with no screen: it follows the server's redirects and a page's refresh as a browser does, and
+    // tells its client of each page it lands on.
     public class WebView : Android.Views.ViewGroup
     {
-        public virtual WebSettings Settings => throw Java.Interop.Jvm.Missing("WebView.getSettings");
+        static readonly HttpClient http = new HttpClient();
+        WebViewClient client;
 
-        public virtual void PostUrl(string url, byte[] postData) => Console.WriteLine("[webview] POST " + url);
+        public virtual WebSettings Settings { get; } = new KeptSettings();
+        public virtual string Url { get; private set; }
+
+        public virtual void SetWebViewClient(WebViewClient client) { this.client = client; }
+
+        public virtual async void PostUrl(string url, byte[] postData)
+        {
+            Console.WriteLine("[webview] POST " + url);
+            var form = new ByteArrayContent(postData);
+            form.Headers.ContentType = new MediaTypeHeaderValue("application/x-www-form-urlencoded");
+            await Open(http.PostAsync(url, form));
+        }
+
+        async Task Open(Task<HttpResponseMessage> request)
+        {
+            try
+            {
+                using HttpResponseMessage response = await request;
+                Url = response.RequestMessage.RequestUri.ToString();
+                client?.OnPageStarted(this, Url, null);
+                string page = await response.Content.ReadAsStringAsync();
+                client?.OnPageFinished(this, Url);
+                Match refresh = Regex.Match(page, "<meta http-equiv=\"refresh\" content=\"\\d+;\\s*url=([^\"]+)\"", RegexOptions.IgnoreCase);
+                if (refresh.Success)
+                    await Open(http.GetAsync(new Uri(new Uri(Url), System.Net.WebUtility.HtmlDecode(refresh.Groups[1].Value))));
+            }
+            catch (HttpRequestException e)
+            {
+                Console.WriteLine("[webview] " + e.Message);
+            }
+        }
+
+        sealed class KeptSettings : WebSettings
+        {
+            public override bool BuiltInZoomControls { get; set; }
+            public override bool DisplayZoomControls { get; set; }
+            public override bool LoadWithOverviewMode { get; set; }
+            public override bool UseWideViewPort { get; set; }
+
+            public override void SetSupportZoom(bool support) { }
+        }
+    }
+
+    public class WebViewClient : Java.Lang.Object
+    {
+        public virtual void OnPageStarted(WebView view, string url, Android.Graphics.Bitmap favicon) { }
+        public virtual void OnPageFinished(WebView view, string url) { }
     }
 
     public abstract class WebSettings : Java.Lang.Object

@@ -2,8 +2,8 @@
 // and effect base classes 002 derives from, ColorExtensions) and for the Android half of Xamarin.Essentials
 // (Platform: the current activity). Headless: Forms.Init gives Xamarin.Forms platform services with no screen
 // (main-thread work runs at once on the calling thread, timers and the animation ticker run on the thread pool),
-// and LoadApplication starts the app. Renderers are registered but never made: there is nothing to draw on (scroll
-// requests alone are answered, as the ScrollView renderer does).
+// and LoadApplication starts the app. Renderers are registered but made for web views alone, which load over HTTP;
+// the rest have nothing to draw on (scroll requests alone are answered, as the ScrollView renderer does).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -11,6 +11,7 @@ using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
@@ -67,9 +68,19 @@ namespace Xamarin.Forms.Platform.Android
             application.SendStart();
         }
 
+        static readonly ConditionalWeakTable<WebView, WebViewRenderer> renderers = new ConditionalWeakTable<WebView, WebViewRenderer>();
+
         // The ScrollView renderer's part: a requested scroll lands at once and is reported finished (ScrollToAsync waits for it).
-        static void Track(Element element)
+        // A web view gets its renderer as on the phone: the one registered for its type (ExportRenderer), else Forms' own.
+        void Track(Element element)
         {
+            if (element is WebView web)
+                renderers.GetValue(web, _ =>
+                {
+                    var renderer = (WebViewRenderer)Activator.CreateInstance(Registrar.Registered.GetHandlerTypeForObject(web) ?? typeof(WebViewRenderer), this);
+                    renderer.SetElement(web);
+                    return renderer;
+                });
             if (element is not ScrollView scroll)
                 return;
             scroll.ScrollToRequested -= Scrolled;
@@ -107,6 +118,15 @@ namespace Xamarin.Forms.Platform.Android
     {
         protected VisualElementRenderer(Context context) { }
 
+        public TElement Element { get; private set; }
+
+        public void SetElement(TElement element)
+        {
+            Element = element;
+            element.PropertyChanged += OnElementPropertyChanged;
+            OnElementChanged(new ElementChangedEventArgs<TElement>(null, element));
+        }
+
         protected virtual void OnElementChanged(ElementChangedEventArgs<TElement> e) { }
         protected virtual void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e) { }
     }
@@ -116,6 +136,8 @@ namespace Xamarin.Forms.Platform.Android
         protected ViewRenderer(Context context) : base(context) { }
 
         public TNativeView Control { get; private set; }
+
+        protected void SetNativeControl(TNativeView control) { Control = control; }
     }
 
     public class EntryRenderer : ViewRenderer<Entry, global::Android.Widget.EditText>
@@ -133,6 +155,31 @@ namespace Xamarin.Forms.Platform.Android
     public class WebViewRenderer : ViewRenderer<WebView, global::Android.Webkit.WebView>
     {
         public WebViewRenderer(Context context) : base(context) { }
+
+        protected override void OnElementChanged(ElementChangedEventArgs<WebView> e)
+        {
+            base.OnElementChanged(e);
+            if (Control != null)
+                return;
+            var web = new global::Android.Webkit.WebView();
+            web.SetWebViewClient(new FormsWebViewClient(this));
+            SetNativeControl(web);
+        }
+    }
+
+    // Tells the element of each page its web view lands on, as its Source and by Navigated.
+    public class FormsWebViewClient : global::Android.Webkit.WebViewClient
+    {
+        readonly WebViewRenderer renderer;
+
+        public FormsWebViewClient(WebViewRenderer renderer) { this.renderer = renderer; }
+
+        public override void OnPageFinished(global::Android.Webkit.WebView view, string url)
+        {
+            var source = new UrlWebViewSource { Url = url };
+            ((IElementController)renderer.Element).SetValueFromRenderer(WebView.SourceProperty, source);
+            ((IWebViewController)renderer.Element).SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, source, url, WebNavigationResult.Success));
+        }
     }
 
     public abstract class PlatformEffect : PlatformEffect<ViewGroup, global::Android.Views.View> { }
@@ -153,6 +200,15 @@ namespace Xamarin.Forms.Platform.Android
 
         protected virtual IShellItemRenderer CreateShellItemRenderer(ShellItem shellItem) => new ShellItemRenderer(this);
         protected virtual IShellBottomNavViewAppearanceTracker CreateBottomNavViewAppearanceTracker(ShellItem shellItem) => null;
+
+        // A tap on the bottom bar's tab already shown, as the phone's platform takes it: the shell's renderer (the one
+        // registered for it, else this) makes the item's renderer, which is told the tab is reselected.
+        public static void TabReselected(ShellSection shellSection)
+        {
+            var shellItem = (ShellItem)shellSection.Parent;
+            var renderer = (ShellRenderer)Activator.CreateInstance(Registrar.Registered.GetHandlerTypeForObject(shellItem.Parent) ?? typeof(ShellRenderer), global::Android.App.Application.Context);
+            ((ShellItemRenderer)renderer.CreateShellItemRenderer(shellItem)).Reselect(shellSection);
+        }
     }
 
     public class ShellItemRenderer : IShellItemRenderer
@@ -160,6 +216,7 @@ namespace Xamarin.Forms.Platform.Android
         public ShellItemRenderer(IShellContext shellContext) { }
 
         protected virtual void OnTabReselected(ShellSection shellSection) { }
+        internal void Reselect(ShellSection shellSection) => OnTabReselected(shellSection);
 
         public void Dispose() { }
     }
@@ -255,13 +312,18 @@ namespace Xamarin.Forms.Platform.Android
     sealed class HeadlessTicker : Ticker
     {
         Timer timer;
+        int ticking;
 
         // A tick copies the ticker's list while the app may start an animation on another thread (there is no one main
-        // thread here); a tick that meets the list growing is skipped, the next one runs.
+        // thread here); a tick that meets the list growing is skipped, the next one runs. A tick that comes while the
+        // last one still runs is skipped too, so no animation steps (or finishes) twice at once.
         protected override void EnableTimer() => timer = new Timer(_ =>
         {
+            if (Interlocked.Exchange(ref ticking, 1) == 1)
+                return;
             try { SendSignals(); }
             catch (ArgumentException e) when (e.ParamName == "destinationArray") { }
+            finally { Volatile.Write(ref ticking, 0); }
         }, null, 0, 16);
 
         protected override void DisableTimer()

@@ -157,7 +157,9 @@ namespace AndroidHost
 
         void DrawLabel(Label label, int depth, bool inTap)
         {
-            if (!inTap && !string.IsNullOrWhiteSpace(LabelText(label)))
+            if (label.GestureRecognizers.OfType<TapGestureRecognizer>().Any())
+                Add(depth, "tap: " + Quote(LabelText(label)) + (label.IsEnabled ? "" : " (off)"), "tap", _ => Enabled(label, () => Tap(label, label.GestureRecognizers)));
+            else if (!inTap && !string.IsNullOrWhiteSpace(LabelText(label)))
                 Line(depth, Quote(LabelText(label)));
             foreach (Span span in label.FormattedText?.Spans ?? Enumerable.Empty<Span>())
                 if (span.GestureRecognizers.OfType<TapGestureRecognizer>().Any())
@@ -302,7 +304,9 @@ namespace AndroidHost
                 return "No tab " + name + ".";
             if (!tab.IsEnabled)
                 return "The tab " + tab.Title + " is off.";
-            if (tab != shell.CurrentItem.CurrentItem)
+            if (tab == shell.CurrentItem.CurrentItem)
+                Xamarin.Forms.Platform.Android.ShellRenderer.TabReselected(tab); // as a phone: the tab's first page again
+            else
                 ((IShellItemController)shell.CurrentItem).ProposeSection(tab, true);
             return null;
         }

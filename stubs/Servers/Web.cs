@@ -177,7 +177,11 @@ namespace Servers
                         };
                         reply["signed_field_names"] = string.Join(",", reply.Keys) + ",signed_field_names";
                         reply["signature"] = Convert.ToBase64String(HMACSHA256.HashData(Encoding.UTF8.GetBytes(props["-SECRETKEY"]), Encoding.UTF8.GetBytes(string.Join(",", reply.Select(x => x.Key + "=" + x.Value)))));
-                        return (200, Html, "<html><body><form method=\"post\">" + string.Concat(reply.Select(x => $"<input type=\"hidden\" name=\"{x.Key}\" value=\"{HttpUtility.HtmlAttributeEncode(x.Value)}\"/>")) + "</form></body></html>");
+                        // The answer goes on to the airline's response page, which the app waits for; the browser is sent there at once.
+                        var response = Server.BaseUrl + "web/ccpayment/payment_response.aspx";
+                        var sent = response + "?" + string.Join("&", reply.Select(x => x.Key + "=" + HttpUtility.UrlEncode(x.Value)));
+                        return (200, Html, $"<html><head><meta http-equiv=\"refresh\" content=\"0;url={HttpUtility.HtmlAttributeEncode(sent)}\"/></head><body><form method=\"post\" action=\"{response}\">"
+                            + string.Concat(reply.Select(x => $"<input type=\"hidden\" name=\"{x.Key}\" value=\"{HttpUtility.HtmlAttributeEncode(x.Value)}\"/>")) + "</form></body></html>");
                     }
                     var basic = "Basic " + Convert.ToBase64String(Encoding.Latin1.GetBytes(props["-ADMIN_USERNAME"] + ":" + props["-ADMIN_PASSWORD"]));
                     if (headers["Authorization"] != basic) return (401, Text, "unauthorized");

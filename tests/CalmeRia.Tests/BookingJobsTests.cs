@@ -145,12 +145,15 @@ namespace CalmeRia.Tests
             Shell.Current.Navigation.PopToRootAsync().Wait();
         }
 
-        // J14: Flutterwave → PaymentInfoPage (the card typed) → CCPaymentDataPage → GatewayService: CCTRANSACTIONRECORD,
-        // the gateway declines.
-        [Fact]
-        public void CardPaymentIsRecordedAndDeclined()
+        // J14: a card gateway → PaymentInfoPage (the card typed) → CCPaymentDataPage → GatewayService: CCTRANSACTIONRECORD,
+        // the gateway declines. Flutterwave's adapter charges the card itself; HBL's signed form is posted by 002's web view
+        // renderer, and the gateway sends the browser on to the response page the app waits for.
+        [Theory]
+        [InlineData("Malik", "FLW", "Flutterwave", 22099)] // the fare, 21560, and Flutterwave's 2.5 % fee
+        [InlineData("Sheikh", "HBL", "HBL Secure Acceptance Direct Pay", 21991)] // and HBL's 2 %, in whole rupees
+        public void CardPaymentIsRecordedAndDeclined(string lastName, string gateway, string name, int amount)
         {
-            string number = Pay("Malik", "FLW");
+            string number = Pay(lastName, gateway);
             var info = (PaymentInfoPageViewModel)Shown<PaymentInfoPage>().BindingContext;
             var card = info.PaymentInfo;
             (card.CCNumber, card.CCExpMonth, card.CCExpYear, card.CCCVN) = ("4111111111111111", 12, DateTime.Today.Year + 2, "123");
@@ -158,7 +161,7 @@ namespace CalmeRia.Tests
             card.BillingAddress.PostalCode = "75500";
             info.Commands["CompletePurchaseCommand"].Execute(null);
             Shown<CCPaymentDataPage>();
-            Unpaid(number, "Flutterwave", 21560m * 1.025m); // the fare and Flutterwave's 2.5 % fee
+            Unpaid(number, name, amount);
         }
 
         // J30: RenroVik → CCPaymentDataPage → GatewayService.DoGatewayRedirect → AndroidRenroVik → the SDK's
