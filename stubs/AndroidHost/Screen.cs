@@ -158,7 +158,7 @@ namespace AndroidHost
         void DrawLabel(Label label, int depth, bool inTap)
         {
             if (label.GestureRecognizers.OfType<TapGestureRecognizer>().Any())
-                Add(depth, "tap: " + Quote(LabelText(label)) + (label.IsEnabled ? "" : " (off)"), "tap", _ => Enabled(label, () => Tap(label, label.GestureRecognizers)));
+                Add(depth, "tap: " + (string.IsNullOrWhiteSpace(LabelText(label)) ? "<" + Name(label) + ">" : Quote(LabelText(label))) + (label.IsEnabled ? "" : " (off)"), "tap", _ => Enabled(label, () => Tap(label, label.GestureRecognizers)));
             else if (!inTap && !string.IsNullOrWhiteSpace(LabelText(label)))
                 Line(depth, Quote(LabelText(label)));
             foreach (Span span in label.FormattedText?.Spans ?? Enumerable.Empty<Span>())
