@@ -151,6 +151,10 @@ namespace AndroidHost
                 depth++;
                 inTap = true;
             }
+            // A row the app shows in Xamarin.Forms' common Selected state (e.g. the passenger the seat map picks for).
+            if (element is VisualElement stated && stated.IsSet(VisualStateManager.VisualStateGroupsProperty)
+                && VisualStateManager.GetVisualStateGroups(stated).Any(g => g.CurrentState?.Name == VisualStateManager.CommonStates.Selected))
+                Line(depth, "(selected)");
             foreach (Element child in ((IElementController)element).LogicalChildren.ToList())
                 Walk(child, depth, inTap);
         }
@@ -186,7 +190,7 @@ namespace AndroidHost
 
         void DrawCell(ListView list, Cell cell, int depth, int index, int inGroup)
         {
-            Add(depth, "item: " + Quote(CellText(cell)) + (cell.IsEnabled ? "" : " (off)"), "tap", _ =>
+            Add(depth, "item" + (list.SelectedItem != null && Equals(list.SelectedItem, cell.BindingContext) ? " (selected)" : "") + ": " + Quote(CellText(cell)) + (cell.IsEnabled ? "" : " (off)"), "tap", _ =>
             {
                 if (inGroup < 0) list.NotifyRowTapped(index, cell);
                 else list.NotifyRowTapped(index, inGroup, cell);
