@@ -151,7 +151,7 @@ namespace AndroidHost
                 depth++;
                 inTap = true;
             }
-            // A row the app shows in Xamarin.Forms' common Selected state (e.g. the passenger the seat map picks for).
+            // A row the app shows in Xamarin.Forms' common Selected state (e.g. the results' date tab shown).
             if (element is VisualElement stated && stated.IsSet(VisualStateManager.VisualStateGroupsProperty)
                 && VisualStateManager.GetVisualStateGroups(stated).Any(g => g.CurrentState?.Name == VisualStateManager.CommonStates.Selected))
                 Line(depth, "(selected)");
