@@ -151,13 +151,19 @@ namespace AndroidHost
                 depth++;
                 inTap = true;
             }
+            // A row the app shows in Xamarin.Forms' common Selected state (e.g. the results' date tab shown).
+            if (element is VisualElement stated && stated.IsSet(VisualStateManager.VisualStateGroupsProperty)
+                && VisualStateManager.GetVisualStateGroups(stated).Any(g => g.CurrentState?.Name == VisualStateManager.CommonStates.Selected))
+                Line(depth, "(selected)");
             foreach (Element child in ((IElementController)element).LogicalChildren.ToList())
                 Walk(child, depth, inTap);
         }
 
         void DrawLabel(Label label, int depth, bool inTap)
         {
-            if (!inTap && !string.IsNullOrWhiteSpace(LabelText(label)))
+            if (label.GestureRecognizers.OfType<TapGestureRecognizer>().Any())
+                Add(depth, "tap: " + (string.IsNullOrWhiteSpace(LabelText(label)) ? "<" + Name(label) + ">" : Quote(LabelText(label))) + (label.IsEnabled ? "" : " (off)"), "tap", _ => Enabled(label, () => Tap(label, label.GestureRecognizers)));
+            else if (!inTap && !string.IsNullOrWhiteSpace(LabelText(label)))
                 Line(depth, Quote(LabelText(label)));
             foreach (Span span in label.FormattedText?.Spans ?? Enumerable.Empty<Span>())
                 if (span.GestureRecognizers.OfType<TapGestureRecognizer>().Any())
@@ -184,7 +190,7 @@ namespace AndroidHost
 
         void DrawCell(ListView list, Cell cell, int depth, int index, int inGroup)
         {
-            Add(depth, "item: " + Quote(CellText(cell)) + (cell.IsEnabled ? "" : " (off)"), "tap", _ =>
+            Add(depth, "item" + (list.SelectedItem != null && Equals(list.SelectedItem, cell.BindingContext) ? " (selected)" : "") + ": " + Quote(CellText(cell)) + (cell.IsEnabled ? "" : " (off)"), "tap", _ =>
             {
                 if (inGroup < 0) list.NotifyRowTapped(index, cell);
                 else list.NotifyRowTapped(index, inGroup, cell);
@@ -302,7 +308,9 @@ namespace AndroidHost
                 return "No tab " + name + ".";
             if (!tab.IsEnabled)
                 return "The tab " + tab.Title + " is off.";
-            if (tab != shell.CurrentItem.CurrentItem)
+            if (tab == shell.CurrentItem.CurrentItem)
+                Xamarin.Forms.Platform.Android.ShellRenderer.TabReselected(tab); // as a phone: the tab's first page again
+            else
                 ((IShellItemController)shell.CurrentItem).ProposeSection(tab, true);
             return null;
         }
