@@ -86,6 +86,7 @@ namespace CalmeRia.Tests
             AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.LastOrDefault() is Views.TransactionHistoryPage);
             var history = (TransactionHistoryViewModel)Shell.Current.Navigation.NavigationStack.Last().BindingContext;
             AppFixture.Wait(() => !history.RequestInProgress); // the page's own first load
+            Assert.Equal((12500, 3400), (history.TotalClubMiles, history.TotalTierMiles));
             history.TransactionHistoryData.StartDate = System.DateTime.Today.AddDays(-30);
             history.TransactionHistoryData.EndDate = System.DateTime.Today;
             history.LoadTransactionsCommand.ExecuteAsync().Wait();

@@ -72,7 +72,8 @@ namespace CalmeRia.Tests
             await Shell.Current.GoToAsync("//home");
         }
 
-        // J27: each entry of the More tab opens its page; the web pages on the site's address from config.xml.
+        // J27: each entry of the More tab (and Home's Find Us and Live Chat tiles, J29) opens its page; the web pages on the
+        // site's addresses from config.xml. Media Links' buttons open theirs.
         [Fact]
         public async Task MoreTabEntriesOpenTheirPages()
         {
@@ -81,9 +82,13 @@ namespace CalmeRia.Tests
             string site = "http://127.0.0.1:" + app.Port + "/web/";
             Assert.IsType<ManageBookingPage>(await Open(more.FindBookingPageCommand));
             Assert.IsType<AboutPage>(await Open(more.AboutPageCommand));
-            Assert.IsType<MediaLinksPage>(await Open(more.MediaLinksPageCommand));
-            foreach (var (command, url) in new[] { (more.TermsAndConditionsPageCommand, "terms"), (more.PrivacyPolicyPageCommand, "privacy"), (more.ContactUsPageCommand, "contact") })
+            var home = App.Instance.MainPageViewModelInstance.Commands;
+            foreach (var (command, url) in new[] { (more.TermsAndConditionsPageCommand, "terms"), (more.PrivacyPolicyPageCommand, "privacy"), (more.ContactUsPageCommand, "contact"), (home["VQFindUs"], "contact"), (home["VQLiveChat"], "chat") })
                 Assert.Equal(site + url, ((WebPageViewModel)(await Open(command)).BindingContext).URL);
+            var media = (MediaLinksPage)await Open(more.MediaLinksPageCommand, false);
+            Assert.IsType<NewsPage>(await Open(media.Commands["NewsLinkCommand"]));
+            Assert.Equal(site + "contact", ((WebPageViewModel)(await Open(media.Commands["ContactUsLinksCommand"])).BindingContext).URL);
+            await Shell.Current.Navigation.PopAsync();
             await Shell.Current.GoToAsync("//home");
         }
 
@@ -110,7 +115,7 @@ namespace CalmeRia.Tests
         }
 
         // The page the command or link pushes, popped again unless the test still needs it.
-        static Task<Page> Open(System.Windows.Input.ICommand command) => Open(() => Task.Run(() => command.Execute(null)));
+        static Task<Page> Open(System.Windows.Input.ICommand command, bool pop = true) => Open(() => Task.Run(() => command.Execute(null)), pop);
 
         static async Task<Page> Open(System.Func<Task> navigate, bool pop = true)
         {

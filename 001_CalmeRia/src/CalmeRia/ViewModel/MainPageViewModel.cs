@@ -54,7 +54,7 @@ namespace CalmeRia.ViewModel
             // removed.
             var VQFindUsCustomJS = "document.querySelectorAll('a').forEach(link => { if (link.getAttribute('href') == 'javascript:void(0);'){link.setAttribute('href', link.getAttribute('path')); link.removeAttribute('path'); }});$('.sub_window').off('click');";
             Commands.Add("VQFindUs", new Command( async () =>
-            await Shell.Current.Navigation.PushAsync(new Views.Templates.WebPage(){URL = "https://www.airline.example/contact", CustomJS = VQFindUsCustomJS})));
+            await Shell.Current.Navigation.PushAsync(new Views.Templates.WebPage(){URL = ConfigHelper.ContactWebsiteAddress, CustomJS = VQFindUsCustomJS})));
             // Hides the site's mobile header and sizes the content to the display height. The
             // height is read once, when the view model is constructed.
             var VQLiveChatCustomJS = 
@@ -66,7 +66,7 @@ namespace CalmeRia.ViewModel
                     "document.getElementsByClassName('mobile_content')[0].setAttribute('style','height: {0}px');", 
                     DeviceDisplay.MainDisplayInfo.Height) +
                 "document.body.style.paddingTop = 0;";
-            Commands.Add("VQLiveChat", new Command(async () => await Shell.Current.Navigation.PushAsync(new WebPage(){URL = "https://www.airline.example/webim/chat?locale=en&url=www.airline.example%2F&referrer=", CustomJS = VQLiveChatCustomJS})));
+            Commands.Add("VQLiveChat", new Command(async () => await Shell.Current.Navigation.PushAsync(new WebPage(){URL = ConfigHelper.LiveChatWebsiteAddress, CustomJS = VQLiveChatCustomJS})));
         }
 
         public Dictionary<string, ICommand> Commands { get; set; }

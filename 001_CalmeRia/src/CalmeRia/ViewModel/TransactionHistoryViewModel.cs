@@ -159,12 +159,12 @@ namespace CalmeRia.ViewModel
             Mindate = DateTime.Today.AddYears(-100);
             MaxDate = DateTime.Today.AddDays(1).AddSeconds(-1);
 
-            // Both totals start from the same stored MilesBalance.
+            // The totals start from the stored MilesBalance and TierMilesBalance.
             TransactionHistoryData = new TransactionHistoryModel() //initialize the Transaction history data
             {
                 Transactions = new List<TransactionModel>(),
                 TotalClubMiles = MemberDataHelper.GetMemberDataPreferences().MilesBalance,
-                TotalTierMiles = MemberDataHelper.GetMemberDataPreferences().MilesBalance,
+                TotalTierMiles = MemberDataHelper.GetMemberDataPreferences().TierMilesBalance,
                 StartDate = DateTime.Now.AddMonths(-1),
                 EndDate = DateTime.Now
             };
