@@ -42,6 +42,31 @@ namespace CalmeRia.Tests
             Assert.True(string.IsNullOrEmpty(SecureStorage.GetAsync("Token").Result));
         }
 
+        // J3: a new start as the app runs it (signed out, Home appears, then the start's internet work) restores a kept login only.
+        static void Restart(Page home)
+        {
+            App.Instance.UserIsLoggedIn = App.Instance.HasInternet = false;
+            home.SendDisappearing();
+            home.SendAppearing();
+            App.Instance.HasInternet = true;
+        }
+
+        [Fact]
+        public void J3_AStartRestoresAKeptLoginOnly()
+        {
+            var home = new Views.MainPage(); // its own Home page, so the shell's Home doesn't refresh in other tests
+            Home.KeepMeLoggedInIsToggled = true;
+            Login();
+            Home.KeepMeLoggedInIsToggled = false;
+            Restart(home);
+            AppFixture.Wait(() => App.Instance.UserIsLoggedIn && MemberDataHelper.MemberID == "1000001", 20);
+            Logout();
+            Login();
+            Restart(home);
+            Assert.Equal(string.Empty, MemberDataHelper.MemberID);
+            home.SendDisappearing();
+        }
+
         [Fact]
         public void J10_HomeSignedInShowsTheMember()
         {
