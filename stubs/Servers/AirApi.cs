@@ -637,18 +637,19 @@ namespace Servers
                     var err = TakeSeat(pnr, coupon, sel.SeatNumber);
                     if (err != null) return Error<AncillaryItemSelectionsRS>("351", err);
                 }
-                // The seat is taken by its number above (SeatNumber); the extras sent replace the coupon's extras.
+                // The seat is taken by its number above (SeatNumber). An extra sent with the ReferenceCode of one booked on the coupon
+                // keeps it, or drops it with a count of 0; one sent without a reference is booked anew under a reference of its own.
                 var extras = sel.AncillaryItemSelections?.Where(a => a.ItemCode != "SEAT" && !Seats().Contains(a.ItemCode)).ToArray();
                 if (extras?.Length > 0)
                 {
                     var all = coupon.AncillaryItemSelections ?? new AncillaryItemSelection[0];
-                    var before = all.Where(a => a.InventoryCode != "SEAT").ToArray();
+                    var before = all.Where(o => o.ReferenceCode != null && extras.Any(a => a.ReferenceCode == o.ReferenceCode && a.ItemCount == 0)).ToArray();
                     foreach (var old in before) s.ItemsSold[old.ItemCode] = s.ItemsSold.GetValueOrDefault(old.ItemCode) - (int)(old.ItemCount ?? 1);
-                    coupon.AncillaryItemSelections = all.Except(before).Concat(extras.Select(a =>
+                    coupon.AncillaryItemSelections = all.Except(before).Concat(extras.Where(a => a.ReferenceCode == null && a.ItemCount != 0).Select(a =>
                     {
                         var item = s.Ancillaries.SelectMany(g => g.Items).FirstOrDefault(i => i.Code == a.ItemCode);
                         a.ChargeAmount = item?.Price ?? 0; a.ChargeCurrency = Currency; a.ItemTitle ??= item?.Title; a.IsCurrent = true;
-                        a.IsPaid = before.Any(o => o.ItemCode == a.ItemCode && o.IsPaid);
+                        a.IsPaid = false; a.ReferenceCode = s.NewKey();
                         s.ItemsSold[a.ItemCode] = s.ItemsSold.GetValueOrDefault(a.ItemCode) + (int)(a.ItemCount ?? 1);
                         return a;
                     })).ToArray();

@@ -55,26 +55,34 @@ namespace CalmeRia.Tests
             AppFixture.Wait(() => Shell.Current.Navigation.ModalStack.Count == 0, 20);
         }
 
-        // J18: the booking's Seat Selection and Meals open AncillaryItemsPage (SEATMAP, ANCILLARYITEMS), the meal's tile (title,
-        // price) tapped; "done" saves (ANCILLARYITEMSELECTIONS).
+        // J18: the booking's Seat Selection, Meals and Extra baggage open AncillaryItemsPage (SEATMAP, ANCILLARYITEMS), the
+        // meal's tile (title, price) tapped; "done" saves (ANCILLARYITEMSELECTIONS), each extra charged once.
         [Fact]
         public async Task SeatAndMealChosenOnTheBookingAreSaved()
         {
             var booked = Ticketed("Raza");
             var pnr = await ManageBookingJobsTests.Find(booked.PNRNumber, "Raza");
-            Choose(pnr, "OpenSeatMap", (_, seats) => seats.SelectSeatCommand.Execute(seats.Seats.Single(s => s.Row == 5 && s.SeatNumber == "C")));
             Choose(pnr, "OpenMEALSelections", (page, _) =>
             {
                 var tile = ((IElementController)page).Descendants().OfType<Frame>().Single(f => ((IElementController)f).Descendants().OfType<Label>().Any(l => l.Text == "Vegetarian meal"));
                 Assert.Contains("PKR 900", ((IElementController)tile).Descendants().OfType<Label>().Select(l => l.Text));
                 tile.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(tile);
             });
+            // A second group saved from the booking found again re-sends the meal by its ReferenceCode: it stays booked once.
+            pnr = await ManageBookingJobsTests.Find(booked.PNRNumber, "Raza");
+            Choose(pnr, "OpenXBAGSelections", (page, _) =>
+            {
+                var tile = ((IElementController)page).Descendants().OfType<Frame>().Single(f => ((IElementController)f).Descendants().OfType<Label>().Any(l => l.Text == "Extra 10 kg"));
+                tile.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(tile);
+            });
+            Choose(pnr, "OpenSeatMap", (_, seats) => seats.SelectSeatCommand.Execute(seats.Seats.Single(s => s.Row == 5 && s.SeatNumber == "C")));
             var coupon = Coupon(booked.PNRNumber);
             Assert.Equal((5u, "C"), (coupon.Seats.Single().RowNumber, coupon.Seats.Single().SeatNumber));
             // The booking page shows them, and each of its groups (seat, extra baggage, meals, assistance) opens its page.
             pnr = await ManageBookingJobsTests.Find(booked.PNRNumber, "Raza");
             string chosen(string group) => pnr.PNRAncillaryGroups.Single(g => g.GroupCode == group).PassengerAncillarySelections.Single().AncillarySelections.Single().AncillaryItemLabel;
             AppFixture.Wait(() => (chosen("SEAT"), chosen("MEAL"), chosen("XBAG")) == ("5C", "VGML", "30kg"));
+            Assert.Equal((900m + 3000, (double)(coupon.FareDetails.TotalFare + 900 + 3000)), (pnr.TotalFare, pnr.TicketDetails.Single().TotalFare));
             Assert.Equal(new[] { "SEAT", "XBAG", "MEAL", "WCHR" }, pnr.PNRAncillaryGroups.Where(g => g.OpenAncillaryPageCommand != null).Select(g => g.GroupCode));
             await Shell.Current.Navigation.PopToRootAsync();
         }
