@@ -614,8 +614,8 @@ namespace Servers
                 AncillaryItems = g.Items.Select(i => new AncillaryItem { ItemCode = i.Code, ItemTitle = i.Title, Description = i.Title, ChargeCode = i.Code, InventoryCode = i.Code, SSRCode = i.Ssr, IsRefundable = false, DisplayGroup = g.Group }).ToArray(),
             }).Append(new AncillaryItemSet
             {
-                // The seats of the seat map, chosen there (not sold as an extra): a coupon's seat is its selection of one of them.
-                GroupCode = "SEAT", GroupTitle = "Seats", GroupDescription = "Seats", GroupLevel = AncillaryItemLevel.COUPON, Private = true,
+                // The seats of the seat map, chosen there (not sold as an extra, so read-only): a coupon's seat is its selection of one of them.
+                GroupCode = "SEAT", GroupTitle = "Seats", GroupDescription = "Seats", GroupLevel = AncillaryItemLevel.COUPON, ReadOnly = true,
                 AncillaryItems = Seats().Select(x => new AncillaryItem { ItemCode = x, ItemTitle = "Seat " + x, Description = "Seat " + x, DisplayGroup = "SEAT" }).ToArray(),
             }).ToArray(),
             AncillaryChargeAmounts = s.Ancillaries.SelectMany(g => g.Items).Select(i => new AncillaryCharge { ChargeCode = i.Code, Currency = Currency, Value = i.Price }).ToArray(),

@@ -62,6 +62,8 @@ namespace CalmeRia.Tests
         {
             var booked = Ticketed("Raza");
             var pnr = await ManageBookingJobsTests.Find(booked.PNRNumber, "Raza");
+            Choose(pnr, "OpenSeatMap", (_, seats) => seats.SelectSeatCommand.Execute(seats.Seats.Single(s => s.Row == 5 && s.SeatNumber == "C")));
+            pnr = await ManageBookingJobsTests.Find(booked.PNRNumber, "Raza");
             Choose(pnr, "OpenMEALSelections", (page, _) =>
             {
                 var tile = ((IElementController)page).Descendants().OfType<Frame>().Single(f => ((IElementController)f).Descendants().OfType<Label>().Any(l => l.Text == "Vegetarian meal"));
@@ -75,7 +77,6 @@ namespace CalmeRia.Tests
                 var tile = ((IElementController)page).Descendants().OfType<Frame>().Single(f => ((IElementController)f).Descendants().OfType<Label>().Any(l => l.Text == "Extra 10 kg"));
                 tile.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(tile);
             });
-            Choose(pnr, "OpenSeatMap", (_, seats) => seats.SelectSeatCommand.Execute(seats.Seats.Single(s => s.Row == 5 && s.SeatNumber == "C")));
             var coupon = Coupon(booked.PNRNumber);
             Assert.Equal((5u, "C"), (coupon.Seats.Single().RowNumber, coupon.Seats.Single().SeatNumber));
             // The booking page shows them, and each of its groups (seat, extra baggage, meals, assistance) opens its page.
