@@ -56,7 +56,7 @@ namespace Servers
         {
             var pnr = rq.PNRNumber == null ? null : s.Pnrs.GetValueOrDefault(rq.PNRNumber);
             if (pnr == null) return Fail<CCTransactionRecordRS>("404", "Reservation not found");
-            if (pnr.PNRStatus != PNRStatusType.Reserved) return Fail<CCTransactionRecordRS>("409", "This reservation is not waiting for payment");
+            if (!pnr.PaymentDetails.Any(p => p.PaymentStatus == Melmelor.Air.API.PaymentStatusType.Unpaid)) return Fail<CCTransactionRecordRS>("409", "This reservation is not waiting for payment"); // a held booking, or a ticket's unpaid extras
             var d = rq.TransactionDetails;
             if (rq.ResetPreviousPendingTransaction)
                 foreach (var old in s.Payments.Values.Where(p => p.Pnr == pnr.PNRNumber && p.Status == CCStatus.PENDING)) old.Status = CCStatus.ABORTED;
