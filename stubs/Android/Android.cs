@@ -532,14 +532,13 @@ namespace Android.Webkit
     using System.Threading.Tasks;
 
     // Loads over HTTP with no screen: it follows the server's redirects and a page's refresh as a browser does, and
-    // tells its client of each page it lands on.
+    // tells its client of each page it lands on (when it has loaded).
     public class WebView : Android.Views.ViewGroup
     {
         static readonly HttpClient http = new HttpClient();
         WebViewClient client;
 
         public virtual WebSettings Settings { get; } = new KeptSettings();
-        public virtual string Url { get; private set; }
 
         public virtual void SetWebViewClient(WebViewClient client) { this.client = client; }
 
@@ -556,13 +555,12 @@ namespace Android.Webkit
             try
             {
                 using HttpResponseMessage response = await request;
-                Url = response.RequestMessage.RequestUri.ToString();
-                client?.OnPageStarted(this, Url, null);
+                string url = response.RequestMessage.RequestUri.ToString();
                 string page = await response.Content.ReadAsStringAsync();
-                client?.OnPageFinished(this, Url);
+                client?.OnPageFinished(this, url);
                 Match refresh = Regex.Match(page, "<meta http-equiv=\"refresh\" content=\"\\d+;\\s*url=([^\"]+)\"", RegexOptions.IgnoreCase);
                 if (refresh.Success)
-                    await Open(http.GetAsync(new Uri(new Uri(Url), System.Net.WebUtility.HtmlDecode(refresh.Groups[1].Value))));
+                    await Open(http.GetAsync(new Uri(new Uri(url), System.Net.WebUtility.HtmlDecode(refresh.Groups[1].Value))));
             }
             catch (HttpRequestException e)
             {
@@ -583,7 +581,6 @@ namespace Android.Webkit
 
     public class WebViewClient : Java.Lang.Object
     {
-        public virtual void OnPageStarted(WebView view, string url, Android.Graphics.Bitmap favicon) { }
         public virtual void OnPageFinished(WebView view, string url) { }
     }
 
