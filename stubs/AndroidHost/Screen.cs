@@ -98,7 +98,7 @@ namespace AndroidHost
         {
             if (element is VisualElement visual && (!visual.IsVisible || visual.Opacity == 0) && !(element is DatePicker)) // a hidden date picker opens on tap
                 return;
-            string off = element is VisualElement v && !v.IsEnabled ? " (off)" : "";
+            string off = element is VisualElement v && !On(v) ? " (off)" : "";
             switch (element)
             {
                 case Label label:
@@ -116,10 +116,10 @@ namespace AndroidHost
                     Add(depth, "date: " + date.Date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + off, "pick", value => PickDate(date, value));
                     return;
                 case Switch toggle:
-                    Add(depth, "switch: " + (toggle.IsToggled ? "on" : "off") + off, "toggle tap", _ => Set(toggle, Switch.IsToggledProperty, !toggle.IsToggled));
+                    Add(depth, "switch: " + (toggle.IsToggled ? "on" : "off") + off, "toggle tap", _ => Enabled(toggle, () => Set(toggle, Switch.IsToggledProperty, !toggle.IsToggled)));
                     return;
                 case CheckBox check:
-                    Add(depth, "check: " + (check.IsChecked ? "on" : "off") + off, "toggle tap", _ => Set(check, CheckBox.IsCheckedProperty, !check.IsChecked));
+                    Add(depth, "check: " + (check.IsChecked ? "on" : "off") + off, "toggle tap", _ => Enabled(check, () => Set(check, CheckBox.IsCheckedProperty, !check.IsChecked)));
                     return;
                 case Button button:
                     Add(depth, "button " + Quote(button.Text) + off, "tap", _ => Enabled(button, ((IButtonController)button).SendClicked));
@@ -162,7 +162,7 @@ namespace AndroidHost
         void DrawLabel(Label label, int depth, bool inTap)
         {
             if (label.GestureRecognizers.OfType<TapGestureRecognizer>().Any())
-                Add(depth, "tap: " + (string.IsNullOrWhiteSpace(LabelText(label)) ? "<" + Name(label) + ">" : Quote(LabelText(label))) + (label.IsEnabled ? "" : " (off)"), "tap", _ => Enabled(label, () => Tap(label, label.GestureRecognizers)));
+                Add(depth, "tap: " + (string.IsNullOrWhiteSpace(LabelText(label)) ? "<" + Name(label) + ">" : Quote(LabelText(label))) + (On(label) ? "" : " (off)"), "tap", _ => Enabled(label, () => Tap(label, label.GestureRecognizers)));
             else if (!inTap && !string.IsNullOrWhiteSpace(LabelText(label)))
                 Line(depth, Quote(LabelText(label)));
             foreach (Span span in label.FormattedText?.Spans ?? Enumerable.Empty<Span>())
@@ -383,7 +383,7 @@ namespace AndroidHost
 
         static void Enabled(VisualElement element, Action action)
         {
-            if (!element.IsEnabled)
+            if (!On(element))
                 throw new NotSupportedException("That element is off.");
             action();
         }
@@ -391,6 +391,8 @@ namespace AndroidHost
         static void Set(Element element, BindableProperty property, object value) => ((IElementController)element).SetValueFromRenderer(property, value);
         static void Set(Element element, BindablePropertyKey property, object value) => ((IElementController)element).SetValueFromRenderer(property, value);
 
+        // As on a phone, where a disabled view takes the touch for its children: an element is off when it or one it is in is.
+        static bool On(VisualElement element) => element.AncestorsAndSelf().OfType<VisualElement>().All(v => v.IsEnabled);
         static bool Shown(Element element) => element.AncestorsAndSelf().OfType<VisualElement>().All(v => v.IsVisible);
         static string LabelText(Label label) => label.FormattedText != null ? string.Concat(label.FormattedText.Spans.Select(s => s.Text)) : label.Text;
         static string CellText(Cell cell) => cell switch
