@@ -92,13 +92,16 @@ namespace CalmeRia.Tests
             await Shell.Current.GoToAsync("//home");
         }
 
-        // J29: a CMS media item of the Status tab's carousel and deep links on the site's address open the app's pages.
+        // J29: a CMS media item of the Status tab's carousel (and of the find-booking page's) and deep links on the site's
+        // address open the app's pages.
         [Fact]
         public async Task MediaLinksOpenTheirPages()
         {
+            await Shell.Current.GoToAsync("//manage_booking");
+            var manage = (MediaControlViewModel)Shown<ManageBookingPage>().FindByName<MediaCollectionView>("mediaCollectionView").BindingContext;
             await Shell.Current.GoToAsync("//flight_status");
             var carousel = (MediaControlViewModel)Shown<FlightStatusPage>().FindByName<MediaCarousel>("mediaCarousel").BindingContext;
-            AppFixture.Wait(() => carousel.Media.Any());
+            AppFixture.Wait(() => carousel.Media.Any() && manage.Media.Any());
             var links = DependencyService.Get<IMediaPresentationService>();
             Assert.IsType<EnrollPage>(await Open(() => links.NavigateToMediaLinkAsync(carousel.Media.First().TargetURL)));
 
@@ -111,6 +114,9 @@ namespace CalmeRia.Tests
             await Shell.Current.Navigation.PopAsync();
             var web = (WebPageViewModel)(await Open(() => links.NavigateToMediaLinkAsync(site + "web/news?contenttype=webcontent"))).BindingContext;
             Assert.Equal(site + "web/news", web.URL);
+            await Shell.Current.GoToAsync("//home");
+            await links.NavigateToMediaLinkAsync(manage.Media.First().TargetURL);
+            Assert.IsType<ManageBookingPage>(Shown<ManageBookingPage>());
             await Shell.Current.GoToAsync("//home");
         }
 

@@ -37,6 +37,7 @@ namespace CalmeRia.Views
         protected override async void OnAppearing()
         {
             base.OnAppearing();
+            mediaCollectionView.GetCMSMediaEvent.Invoke(null, null);
             App.Instance.Haserrors = false;
             App.Instance.HasTimeOut = false;
             await _viewModel.OnAppearingAsync();
