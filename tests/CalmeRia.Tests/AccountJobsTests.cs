@@ -58,8 +58,12 @@ namespace CalmeRia.Tests
             Home.KeepMeLoggedInIsToggled = true;
             Login();
             Home.KeepMeLoggedInIsToggled = false;
+            App.Instance.UserIsLoggedIn = false; // Home's refresh before the start's login leaves the kept login to it: no second login at once
+            Assert.False(App.Instance.MemberLogin.RefreshUserData().Result);
             Restart(home);
             AppFixture.Wait(() => App.Instance.UserIsLoggedIn && MemberDataHelper.MemberID == "1000001", 20);
+            var rows = new Database.MemberTransactionsDao().GetTransactionInfo();
+            Assert.Equal(rows.Count, rows.Select(t => t.ID).Distinct().Count()); // each transaction stored once
             Logout();
             Login();
             Restart(home);

@@ -31,16 +31,18 @@ namespace CalmeRia.Utils
         public async Task<bool> RefreshUserData()
         {
             // This blocks on the saved-token task before checking the logged-in flag. When there
-            // is no token, or the user is neither logged in nor kept logged in (whose start-up
-            // login may not have run yet), all member data is cleared and false is returned.
+            // is no token, or the user is neither logged in nor kept logged in, all member data is
+            // cleared and false is returned. A kept login not restored yet is left to the start-up
+            // login (App's DoInternetStuff): nothing is cleared and false is returned.
             var memtoken = this._memberDataHelper.GetUserSavedTokenAsync().Result;
-            if (memtoken != null && (App.Instance.UserIsLoggedIn || MemberDataHelper.KeepMeLoggedIn))
+            if (memtoken != null && App.Instance.UserIsLoggedIn)
             {
                 // The token login calls the API synchronously, so it is moved off the calling
                 // thread.
                 return await Task.Run(async () => await this.TryLoginAsync(memtoken));
             }
-            MemberDataHelper.RemoveAllMemberData();
+            if (memtoken == null || !MemberDataHelper.KeepMeLoggedIn)
+                MemberDataHelper.RemoveAllMemberData();
             return false;
         }
 
