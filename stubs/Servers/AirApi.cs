@@ -378,7 +378,7 @@ namespace Servers
         {
             var pnr = number == null ? null : s.Pnrs.GetValueOrDefault(number.Trim().ToUpperInvariant());
             if (pnr == null) return null;
-            pnr = proofs.Select(p => s.Instances.GetValueOrDefault(p ?? "")).FirstOrDefault(i => i?.PNRNumber == pnr.PNRNumber) ?? pnr;
+            pnr = proofs.Select(p => s.Instances.GetValueOrDefault(p ?? "")).FirstOrDefault(i => i?.PNRNumber == pnr.PNRNumber) ?? Flying(pnr);
             bool ok(string p) => !string.IsNullOrWhiteSpace(p) && (p == pnr.PNRReference
                 || pnr.PassengerTickets.Any(t => string.Equals(t.LastName?.Trim(), p.Trim(), StringComparison.OrdinalIgnoreCase)));
             return proofs.Any(ok) ? pnr : null;
@@ -729,12 +729,15 @@ namespace Servers
             return (c.Status == "OK" || c.Status == "CHECKEDIN") && hours <= 48 && hours >= 1;
         }
 
+        /// <summary>The instance of a booking that flies, found by its locator without an instance's reference: its latest, but for an exchange not yet paid (ticketed), the instance it was made from.</summary>
+        PNRDisplayData Flying(PNRDisplayData pnr) => pnr.PNRStatus != PNRStatusType.Ticketed && pnr.ExchangedFromPNR != null ? s.Instances[pnr.ExchangedFromPNR.PNRReference] : pnr;
+
         public DCSAvailabilityRS DCSAvailability(DCSAvailabilityRQ rq)
         {
             var details = new List<PnrDetails>();
             foreach (var number in rq.Pnrs ?? new string[0])
             {
-                var pnr = s.Pnrs.GetValueOrDefault(number?.Trim().ToUpperInvariant() ?? "");
+                var pnr = s.Pnrs.GetValueOrDefault(number?.Trim().ToUpperInvariant() ?? "")?.Let(Flying);
                 if (pnr == null) return Error<DCSAvailabilityRS>("901", $"Booking {number} was not found");
                 if (pnr.PNRStatus != PNRStatusType.Ticketed) return Error<DCSAvailabilityRS>("901", "Only ticketed bookings can be checked in");
                 details.Add(new PnrDetails
@@ -751,7 +754,7 @@ namespace Servers
         }
 
         (PNRDisplayData pnr, PassengerTicketDetails pax, TicketCouponDetails coupon) Coupon(string reference) =>
-            s.Pnrs.Values.SelectMany(p => p.PassengerTickets.SelectMany(t => t.CouponDetails.Select(c => (p, t, c)))).FirstOrDefault(x => x.c.CouponReference == reference);
+            s.Pnrs.Values.Select(Flying).SelectMany(p => p.PassengerTickets.SelectMany(t => t.CouponDetails.Select(c => (p, t, c)))).FirstOrDefault(x => x.c.CouponReference == reference);
 
         public DCSSeatRS DCSSeat(DCSSeatRQ rq)
         {

@@ -95,9 +95,11 @@ namespace CalmeRia.Tests
 
         // A booking paid by card as the payment pages record it (CCTRANSACTIONRECORD, the test's own approval,
         // CCTRANSACTIONUPDATE), then ticketed from its PNR page's Pay command (ISSUEETICKETS).
-        static async Task<PNRDisplayViewModel> Ticketed(params string[] lastNames)
+        static Task<PNRDisplayViewModel> Ticketed(params string[] lastNames) => Ticketed(3, lastNames);
+
+        static async Task<PNRDisplayViewModel> Ticketed(int days, params string[] lastNames)
         {
-            var booked = Book(lastNames);
+            var booked = Book(days, lastNames);
             PayAndApprove(booked, "Jazzcash Mobile");
             var vm = await Find(booked.PNRNumber, lastNames[0]);
             AppFixture.Wait(() => vm.PNRInstance == booked.PNRData.PNRReference);
@@ -162,11 +164,11 @@ namespace CalmeRia.Tests
 
         // J20: Exchange → ExchangeBookingPage, its segment row ticked and a later date picked on the row → LOWFARESEARCH
         // results (the fare's change fee) → the fare held and reserved as a new instance of the booking, which the PNR page
-        // then shows.
+        // then shows; till it is paid, the booking exchanged from is the one checked in.
         [Fact]
         public async Task ExchangeBooksTheNewDate()
         {
-            var vm = await Ticketed("Rehman");
+            var vm = await Ticketed(1, "Rehman");
             var from = (vm.PNRData.PNRNumber, vm.PNRData.PNRReference);
             var day = DateTime.Today.AddDays(5);
             vm.Commands["Exchange"].Execute(null);
@@ -195,7 +197,7 @@ namespace CalmeRia.Tests
             Assert.Equal((from.PNRNumber, vm.PNRData.PNRReference, 1500m), (vm.PNRNumber, vm.PNRInstance, vm.TotalFare));
             Assert.False(vm.IsAgencyPNR);
             Assert.Equal("View Current Booking", TapLinked(vm.AssociatedPNRs.Single())); // the booking exchanged from
-            AppFixture.Wait(() => vm.PNRInstance == from.PNRReference);
+            AppFixture.Wait(() => vm.PNRInstance == from.PNRReference && vm.SegmentsSelection.Single().CheckInAvailable);
             await Home();
         }
 
