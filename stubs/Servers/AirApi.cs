@@ -611,15 +611,17 @@ namespace Servers
             AncillaryItemSets = s.Ancillaries.Select(g => new AncillaryItemSet
             {
                 GroupCode = g.Group, GroupTitle = g.Title, GroupDescription = g.Title, GroupLevel = AncillaryItemLevel.COUPON, MultipleChoice = g.Multiple,
-                AncillaryItems = g.Items.Select(i => new AncillaryItem { ItemCode = i.Code, ItemTitle = i.Title, Description = i.Title, ChargeCode = i.Code, InventoryCode = i.Code, SSRCode = i.Ssr, IsRefundable = false, DisplayGroup = g.Group }).ToArray(),
+                AncillaryItems = g.Items.Select(i => new AncillaryItem { ItemCode = i.Code, ItemTitle = i.Title, Description = i.Title, ChargeCode = i.Code, InventoryCode = s.Stock(i.Code).Code, InventoryQuantity = g.Inventory > 0 ? i.Quantity : null, SSRCode = i.Ssr, IsRefundable = false, DisplayGroup = g.Group }).ToArray(),
             }).Append(new AncillaryItemSet
             {
                 // The seats of the seat map, chosen there (not sold as an extra, so read-only): a coupon's seat is its selection of one of them.
                 GroupCode = "SEAT", GroupTitle = "Seats", GroupDescription = "Seats", GroupLevel = AncillaryItemLevel.COUPON, ReadOnly = true,
                 AncillaryItems = Seats().Select(x => new AncillaryItem { ItemCode = x, ItemTitle = "Seat " + x, Description = "Seat " + x, DisplayGroup = "SEAT" }).ToArray(),
             }).ToArray(),
-            AncillaryChargeAmounts = s.Ancillaries.SelectMany(g => g.Items).Select(i => new AncillaryCharge { ChargeCode = i.Code, Currency = Currency, Value = i.Price }).ToArray(),
-            AncillaryInventoryAvailable = s.Ancillaries.SelectMany(g => g.Items).Select(i => new AncillaryInventory { InventoryCode = i.Code, InventoryAvailable = i.Inventory - s.ItemsSold.GetValueOrDefault(i.Code) }).ToArray(),
+            // A charge is per unit of the item's inventory: the app multiplies it by the item's quantity (10 kg at 300 a kg).
+            AncillaryChargeAmounts = s.Ancillaries.SelectMany(g => g.Items).Select(i => new AncillaryCharge { ChargeCode = i.Code, Currency = Currency, Value = i.Price / s.Stock(i.Code).Quantity }).ToArray(),
+            AncillaryInventoryAvailable = s.Ancillaries.SelectMany(g => g.Inventory > 0 ? new[] { (g.Group, g.Inventory) } : g.Items.Select(i => (i.Code, i.Inventory)))
+                .Select(x => new AncillaryInventory { InventoryCode = x.Item1, InventoryAvailable = x.Item2 - s.ItemsSold.GetValueOrDefault(x.Item1) }).ToArray(),
         };
 
         IEnumerable<string> Seats() => s.SeatMap.SelectMany(c => Enumerable.Range(c.FirstRow, c.LastRow - c.FirstRow + 1).SelectMany(r => c.Letters.Select(l => $"{r}{l}")));
@@ -644,13 +646,16 @@ namespace Servers
                 {
                     var all = coupon.AncillaryItemSelections ?? new AncillaryItemSelection[0];
                     var before = all.Where(o => o.ReferenceCode != null && extras.Any(a => a.ReferenceCode == o.ReferenceCode && a.ItemCount == 0)).ToArray();
-                    foreach (var old in before) s.ItemsSold[old.ItemCode] = s.ItemsSold.GetValueOrDefault(old.ItemCode) - (int)(old.ItemCount ?? 1);
+                    foreach (var old in before) s.ItemsSold[old.InventoryCode] -= old.InventoryQuantity ?? 1;
                     coupon.AncillaryItemSelections = all.Except(before).Concat(extras.Where(a => a.ReferenceCode == null && a.ItemCount != 0).Select(a =>
                     {
                         var item = s.Ancillaries.SelectMany(g => g.Items).FirstOrDefault(i => i.Code == a.ItemCode);
                         a.ChargeAmount = item?.Price ?? 0; a.ChargeCurrency = Currency; a.ItemTitle ??= item?.Title; a.IsCurrent = true;
                         a.IsPaid = false; a.ReferenceCode = s.NewKey();
-                        s.ItemsSold[a.ItemCode] = s.ItemsSold.GetValueOrDefault(a.ItemCode) + (int)(a.ItemCount ?? 1);
+                        // Booked from its inventory, in its units (the app adds an extra baggage's kg to the free allowance).
+                        var (stock, quantity) = s.Stock(a.ItemCode);
+                        a.InventoryCode = stock; a.InventoryQuantity = quantity * (int)(a.ItemCount ?? 1);
+                        s.ItemsSold[stock] = s.ItemsSold.GetValueOrDefault(stock) + a.InventoryQuantity.Value;
                         return a;
                     })).ToArray();
                 }

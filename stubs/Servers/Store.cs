@@ -17,8 +17,8 @@ namespace Servers
         public class Family { public string Code { get; set; } public string Name { get; set; } public string Cabin { get; set; } public string Booking { get; set; } public int Bags { get; set; } public decimal Factor { get; set; } public bool Refundable { get; set; } public bool Exchangeable { get; set; } public decimal ChangeFee { get; set; } public bool SeatSelection { get; set; } public string Description { get; set; } }
         public class Leg { public int Flight { get; set; } public string From { get; set; } public string To { get; set; } public string Dep { get; set; } public int Minutes { get; set; } public string Days { get; set; } public int Miles { get; set; } public decimal Fare { get; set; } public Dictionary<string, int> Seats { get; set; } public string Equipment { get; set; } }
         public class Cabin { public string Type { get; set; } public string Code { get; set; } public int FirstRow { get; set; } public int LastRow { get; set; } public string Letters { get; set; } public int[] ExitRows { get; set; } public double Price { get; set; } }
-        public class Item { public string Code { get; set; } public string Title { get; set; } public decimal Price { get; set; } public int Inventory { get; set; } public string Ssr { get; set; } }
-        public class ItemGroup { public string Group { get; set; } public string Title { get; set; } public bool Multiple { get; set; } public Item[] Items { get; set; } }
+        public class Item { public string Code { get; set; } public string Title { get; set; } public decimal Price { get; set; } public int Inventory { get; set; } public string Ssr { get; set; } public int Quantity { get; set; } }
+        public class ItemGroup { public string Group { get; set; } public string Title { get; set; } public bool Multiple { get; set; } public int Inventory { get; set; } public Item[] Items { get; set; } }
         public class Term { public string Stage { get; set; } public string Title { get; set; } public string Text { get; set; } }
         public class Member { public int Id { get; set; } public string Password { get; set; } public string Title { get; set; } public string First { get; set; } public string Last { get; set; } public string Email { get; set; } public string Dob { get; set; } public string Country { get; set; } public string PhoneCc { get; set; } public string Phone { get; set; } public int Miles { get; set; } public int TierMiles { get; set; } public string Tier { get; set; } public string Since { get; set; }
             public ContactData Contact; public DocumentData Documents; public bool News; }
@@ -64,7 +64,7 @@ namespace Servers
         public readonly Dictionary<string, string> SeatsTaken = new();   // flight key/seat -> coupon reference
         public readonly Dictionary<string, PassengerDetail> CheckedIn = new(); // coupon reference -> boarding pass
         public readonly Dictionary<string, int> Sequences = new();       // flight/day -> last boarding sequence number
-        public readonly Dictionary<string, int> ItemsSold = new();       // ancillary item code -> count sold
+        public readonly Dictionary<string, int> ItemsSold = new();       // ancillary inventory code (Stock) -> quantity sold
         public readonly Dictionary<string, (string pnr, string[] coupons)> Refunds = new();
         public readonly Dictionary<string, Payment> Payments = new();    // CC transaction reference -> transaction
         public readonly Dictionary<int, List<PaymentOptionData>> Cards = new();
@@ -115,6 +115,14 @@ namespace Servers
                 var arr = dep.AddMinutes(l.Minutes).AddHours(City(l.To).Utc - City(l.From).Utc);
                 yield return (l, dep, arr);
             }
+        }
+
+        /// <summary>The inventory an ancillary item is sold from, and how much of it one takes: its group's, shared by its items
+        /// and counted in their quantities (extra baggage in kg), when the group has one; else its own, one each.</summary>
+        public (string Code, int Quantity) Stock(string item)
+        {
+            var g = Ancillaries.FirstOrDefault(x => x.Items.Any(i => i.Code == item));
+            return g?.Inventory > 0 ? (g.Group, g.Items.First(i => i.Code == item).Quantity) : (item, 1);
         }
 
         public static string FlightKey(int flight, string departure, string cabin) => $"{flight}/{departure.Substring(0, 10)}/{cabin}";

@@ -82,7 +82,7 @@ namespace CalmeRia.Tests
             // The booking page shows them, and each of its groups (seat, extra baggage, meals, assistance) opens its page.
             pnr = await ManageBookingJobsTests.Find(booked.PNRNumber, "Raza");
             string chosen(string group) => pnr.PNRAncillaryGroups.Single(g => g.GroupCode == group).PassengerAncillarySelections.Single().AncillarySelections.Single().AncillaryItemLabel;
-            AppFixture.Wait(() => (chosen("SEAT"), chosen("MEAL"), chosen("XBAG")) == ("5C", "VGML", "30kg"));
+            AppFixture.Wait(() => (chosen("SEAT"), chosen("MEAL"), chosen("XBAG")) == ("5C", "VGML", "40kg")); // 30 kg free + 10 kg bought
             Assert.Equal((900m + 3000, (double)(coupon.FareDetails.TotalFare + 900 + 3000)), (pnr.TotalFare, pnr.TicketDetails.Single().TotalFare));
             Assert.Equal(new[] { "SEAT", "XBAG", "MEAL", "WCHR" }, pnr.PNRAncillaryGroups.Where(g => g.OpenAncillaryPageCommand != null).Select(g => g.GroupCode));
             await Shell.Current.Navigation.PopToRootAsync();
