@@ -451,6 +451,12 @@ namespace Servers
                 pnr.ActionsAllowed = pnr.ActionsAllowed.Append(PNRActionsAllowed.REFUND_CREDIT_CARD).ToArray();
             foreach (var c in Exchanged(pnr)) { c.Status = "EXCHANGED"; c.ActionsAllowed = new CouponActionsAllowed[0]; }
             foreach (var a in pnr.PassengerTickets.SelectMany(t => t.CouponDetails).SelectMany(c => c.AncillaryItemSelections ?? new AncillaryItemSelection[0])) a.IsPaid = true;
+            // Each flight may be flown, or exchanged for travel, within its fare family's validity from the ticket's issue.
+            for (var j = 0; j < pnr.FlightSegments.Length; j++)
+            {
+                var valid = Store.Day(DateTime.Today.AddMonths(s.Families.First(f => f.Code == pnr.PassengerTickets[0].CouponDetails.First(c => c.SegmentNumber == j).FareDetails.FamilyCode).Validity));
+                pnr.FlightSegments[j].ValidityPeriod ??= new ValidityPeriod { ExpirationUTC = valid, ExchangeFromUTC = Store.Day(DateTime.Today), ExchangeThruUTC = valid };
+            }
             foreach (var t in pnr.PassengerTickets.Where(t => t.Tickets[0].TicketNumber == null))
             {
                 t.DateOfIssue = Store.Day(DateTime.Today);

@@ -125,7 +125,7 @@ namespace CalmeRia.Tests
             {
                 ("TicketDetails", typeof(TicketDetailsPage), new[] { $"MR {ticket.FirstName} {ticket.LastName}", coupon.FareDetails.FareBasisCode, "OK" }),
                 ("Transactions", typeof(TransactionsDetailsPage), new[] { $"PKR{coupon.FareDetails.TotalFare:N0}", "Reservation", $"{coupon.FareDetails.BaseFare:N0}", $"{coupon.FareDetails.TotalTaxes:N0}" }),
-                ("RefundChangeRules", typeof(RefundChangeRulesPage), new[] { "Cancel", "PKR 1000", $"PA-{vm.PNRData.FlightSegments[0].FlightNumber:D3}", "Flex" }),
+                ("RefundChangeRules", typeof(RefundChangeRulesPage), new[] { "Cancel", "PKR 1000", $"PA-{vm.PNRData.FlightSegments[0].FlightNumber:D3}", "Flex", $"{DateTime.Today.AddMonths(12):dd-MMM-yyyy}", $"{DateTime.Today:dd MMMM yyyy} - " }), // valid 12 months from issue
                 ("TandCCommand", typeof(TermsAndConditionsPage), new[] { "reservation" }),
             })
             {
