@@ -378,7 +378,7 @@ namespace Servers
         {
             var pnr = number == null ? null : s.Pnrs.GetValueOrDefault(number.Trim().ToUpperInvariant());
             if (pnr == null) return null;
-            pnr = proofs.Select(p => s.Instances.GetValueOrDefault(p ?? "")).FirstOrDefault(i => i?.PNRNumber == pnr.PNRNumber) ?? pnr;
+            pnr = proofs.Select(p => s.Instances.GetValueOrDefault(p ?? "")).FirstOrDefault(i => i?.PNRNumber == pnr.PNRNumber) ?? Flying(pnr);
             bool ok(string p) => !string.IsNullOrWhiteSpace(p) && (p == pnr.PNRReference
                 || pnr.PassengerTickets.Any(t => string.Equals(t.LastName?.Trim(), p.Trim(), StringComparison.OrdinalIgnoreCase)));
             return proofs.Any(ok) ? pnr : null;
@@ -451,6 +451,12 @@ namespace Servers
                 pnr.ActionsAllowed = pnr.ActionsAllowed.Append(PNRActionsAllowed.REFUND_CREDIT_CARD).ToArray();
             foreach (var c in Exchanged(pnr)) { c.Status = "EXCHANGED"; c.ActionsAllowed = new CouponActionsAllowed[0]; }
             foreach (var a in pnr.PassengerTickets.SelectMany(t => t.CouponDetails).SelectMany(c => c.AncillaryItemSelections ?? new AncillaryItemSelection[0])) a.IsPaid = true;
+            // Each flight may be flown, or exchanged for travel, within its fare family's validity from the ticket's issue.
+            for (var j = 0; j < pnr.FlightSegments.Length; j++)
+            {
+                var valid = Store.Day(DateTime.Today.AddMonths(s.Families.First(f => f.Code == pnr.PassengerTickets[0].CouponDetails.First(c => c.SegmentNumber == j).FareDetails.FamilyCode).Validity));
+                pnr.FlightSegments[j].ValidityPeriod ??= new ValidityPeriod { ExpirationUTC = valid, ExchangeFromUTC = Store.Day(DateTime.Today), ExchangeThruUTC = valid };
+            }
             foreach (var t in pnr.PassengerTickets.Where(t => t.Tickets[0].TicketNumber == null))
             {
                 t.DateOfIssue = Store.Day(DateTime.Today);
@@ -611,15 +617,17 @@ namespace Servers
             AncillaryItemSets = s.Ancillaries.Select(g => new AncillaryItemSet
             {
                 GroupCode = g.Group, GroupTitle = g.Title, GroupDescription = g.Title, GroupLevel = AncillaryItemLevel.COUPON, MultipleChoice = g.Multiple,
-                AncillaryItems = g.Items.Select(i => new AncillaryItem { ItemCode = i.Code, ItemTitle = i.Title, Description = i.Title, ChargeCode = i.Code, InventoryCode = i.Code, SSRCode = i.Ssr, IsRefundable = false, DisplayGroup = g.Group }).ToArray(),
+                AncillaryItems = g.Items.Select(i => new AncillaryItem { ItemCode = i.Code, ItemTitle = i.Title, Description = i.Title, ChargeCode = i.Code, InventoryCode = s.Stock(i.Code).Code, InventoryQuantity = g.Inventory > 0 ? i.Quantity : null, SSRCode = i.Ssr, IsRefundable = false, DisplayGroup = g.Group }).ToArray(),
             }).Append(new AncillaryItemSet
             {
                 // The seats of the seat map, chosen there (not sold as an extra, so read-only): a coupon's seat is its selection of one of them.
                 GroupCode = "SEAT", GroupTitle = "Seats", GroupDescription = "Seats", GroupLevel = AncillaryItemLevel.COUPON, ReadOnly = true,
                 AncillaryItems = Seats().Select(x => new AncillaryItem { ItemCode = x, ItemTitle = "Seat " + x, Description = "Seat " + x, DisplayGroup = "SEAT" }).ToArray(),
             }).ToArray(),
-            AncillaryChargeAmounts = s.Ancillaries.SelectMany(g => g.Items).Select(i => new AncillaryCharge { ChargeCode = i.Code, Currency = Currency, Value = i.Price }).ToArray(),
-            AncillaryInventoryAvailable = s.Ancillaries.SelectMany(g => g.Items).Select(i => new AncillaryInventory { InventoryCode = i.Code, InventoryAvailable = i.Inventory - s.ItemsSold.GetValueOrDefault(i.Code) }).ToArray(),
+            // A charge is per unit of the item's inventory: the app multiplies it by the item's quantity (10 kg at 300 a kg).
+            AncillaryChargeAmounts = s.Ancillaries.SelectMany(g => g.Items).Select(i => new AncillaryCharge { ChargeCode = i.Code, Currency = Currency, Value = i.Price / s.Stock(i.Code).Quantity }).ToArray(),
+            AncillaryInventoryAvailable = s.Ancillaries.SelectMany(g => g.Inventory > 0 ? new[] { (g.Group, g.Inventory) } : g.Items.Select(i => (i.Code, i.Inventory)))
+                .Select(x => new AncillaryInventory { InventoryCode = x.Item1, InventoryAvailable = x.Item2 - s.ItemsSold.GetValueOrDefault(x.Item1) }).ToArray(),
         };
 
         IEnumerable<string> Seats() => s.SeatMap.SelectMany(c => Enumerable.Range(c.FirstRow, c.LastRow - c.FirstRow + 1).SelectMany(r => c.Letters.Select(l => $"{r}{l}")));
@@ -644,13 +652,16 @@ namespace Servers
                 {
                     var all = coupon.AncillaryItemSelections ?? new AncillaryItemSelection[0];
                     var before = all.Where(o => o.ReferenceCode != null && extras.Any(a => a.ReferenceCode == o.ReferenceCode && a.ItemCount == 0)).ToArray();
-                    foreach (var old in before) s.ItemsSold[old.ItemCode] = s.ItemsSold.GetValueOrDefault(old.ItemCode) - (int)(old.ItemCount ?? 1);
+                    foreach (var old in before) s.ItemsSold[old.InventoryCode] -= old.InventoryQuantity ?? 1;
                     coupon.AncillaryItemSelections = all.Except(before).Concat(extras.Where(a => a.ReferenceCode == null && a.ItemCount != 0).Select(a =>
                     {
                         var item = s.Ancillaries.SelectMany(g => g.Items).FirstOrDefault(i => i.Code == a.ItemCode);
                         a.ChargeAmount = item?.Price ?? 0; a.ChargeCurrency = Currency; a.ItemTitle ??= item?.Title; a.IsCurrent = true;
                         a.IsPaid = false; a.ReferenceCode = s.NewKey();
-                        s.ItemsSold[a.ItemCode] = s.ItemsSold.GetValueOrDefault(a.ItemCode) + (int)(a.ItemCount ?? 1);
+                        // Booked from its inventory, in its units (the app adds an extra baggage's kg to the free allowance).
+                        var (stock, quantity) = s.Stock(a.ItemCode);
+                        a.InventoryCode = stock; a.InventoryQuantity = quantity * (int)(a.ItemCount ?? 1);
+                        s.ItemsSold[stock] = s.ItemsSold.GetValueOrDefault(stock) + a.InventoryQuantity.Value;
                         return a;
                     })).ToArray();
                 }
@@ -729,12 +740,15 @@ namespace Servers
             return (c.Status == "OK" || c.Status == "CHECKEDIN") && hours <= 48 && hours >= 1;
         }
 
+        /// <summary>The instance of a booking that flies, found by its locator without an instance's reference: its latest, but for an exchange not yet paid (ticketed), the instance it was made from.</summary>
+        PNRDisplayData Flying(PNRDisplayData pnr) => pnr.PNRStatus != PNRStatusType.Ticketed && pnr.ExchangedFromPNR != null ? s.Instances[pnr.ExchangedFromPNR.PNRReference] : pnr;
+
         public DCSAvailabilityRS DCSAvailability(DCSAvailabilityRQ rq)
         {
             var details = new List<PnrDetails>();
             foreach (var number in rq.Pnrs ?? new string[0])
             {
-                var pnr = s.Pnrs.GetValueOrDefault(number?.Trim().ToUpperInvariant() ?? "");
+                var pnr = s.Pnrs.GetValueOrDefault(number?.Trim().ToUpperInvariant() ?? "")?.Let(Flying);
                 if (pnr == null) return Error<DCSAvailabilityRS>("901", $"Booking {number} was not found");
                 if (pnr.PNRStatus != PNRStatusType.Ticketed) return Error<DCSAvailabilityRS>("901", "Only ticketed bookings can be checked in");
                 details.Add(new PnrDetails
@@ -751,7 +765,7 @@ namespace Servers
         }
 
         (PNRDisplayData pnr, PassengerTicketDetails pax, TicketCouponDetails coupon) Coupon(string reference) =>
-            s.Pnrs.Values.SelectMany(p => p.PassengerTickets.SelectMany(t => t.CouponDetails.Select(c => (p, t, c)))).FirstOrDefault(x => x.c.CouponReference == reference);
+            s.Pnrs.Values.Select(Flying).SelectMany(p => p.PassengerTickets.SelectMany(t => t.CouponDetails.Select(c => (p, t, c)))).FirstOrDefault(x => x.c.CouponReference == reference);
 
         public DCSSeatRS DCSSeat(DCSSeatRQ rq)
         {
