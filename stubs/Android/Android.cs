@@ -1,10 +1,10 @@
 // Stands in for the Android device API of Mono.Android (Android.App, Content, OS, Provider, Util, Views, Widget,
 // Graphics, Webkit, Text, Net), the Material type the shell renderer uses and Org.Apache.Http.Util, as far as
-// 002 and 003 call them. A headless phone: one application context, its resources and display metrics, the assets
-// shipped beside the running program, and intents and toasts written to the console. Its one window shows a blank
-// screen of the Forms screen's size; bitmaps are SkiaSharp ones; the media store saves images in the Pictures folder
-// of the host's data folder; a web view posts and loads over HTTP as a browser does. What else needs a screen or the
-// Java VM fails as it would with the SDK missing.
+// 002 and 003 call them. A headless phone: one main thread (its looper) for the app's UI work, one application context,
+// its resources and display metrics, the assets shipped beside the running program, and intents and toasts written to
+// the console. Its one window shows a blank screen of the Forms screen's size; bitmaps are SkiaSharp ones; the media
+// store saves images in the Pictures folder of the host's data folder; a web view posts and loads over HTTP as a
+// browser does. What else needs a screen or the Java VM fails as it would with the SDK missing.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -309,6 +309,54 @@ namespace Android.Net
 
 namespace Android.OS
 {
+    using System.Collections.Concurrent;
+    using System.Threading;
+
+    // The app's main thread and its queue, as Android's main looper: what is posted runs there, one piece after another,
+    // and there SynchronizationContext.Current posts to the queue, so the app's code goes on there after each await.
+    // What the queue's work throws ends the program, as an uncaught exception on the phone's main thread crashes the app.
+    public sealed class Looper : Java.Lang.Object
+    {
+        public static Looper MainLooper { get; } = new Looper();
+
+        readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+        readonly Thread thread;
+
+        Looper()
+        {
+            thread = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new MainContext(this));
+                foreach (Action action in queue.GetConsumingEnumerable())
+                    action();
+            }) { IsBackground = true, Name = "main" };
+            thread.Start();
+        }
+
+        public static Looper MyLooper() => Thread.CurrentThread == MainLooper.thread ? MainLooper : null;
+
+        internal void Post(Action action) => queue.Add(action);
+
+        sealed class MainContext : SynchronizationContext
+        {
+            readonly Looper looper;
+
+            internal MainContext(Looper looper) { this.looper = looper; }
+
+            public override void Post(SendOrPostCallback d, object state) => looper.Post(() => d(state));
+
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                if (MyLooper() == looper)
+                    d(state);
+                else
+                    new Android.App.Instrumentation().RunOnMainSync(() => d(state));
+            }
+
+            public override SynchronizationContext CreateCopy() => this;
+        }
+    }
+
     public sealed class Bundle : Java.Lang.Object { }
 
     public sealed class Message : Java.Lang.Object { }

@@ -1,7 +1,7 @@
 // Stands in for Xamarin.Forms.Platform.Android (FormsAppCompatActivity, Forms.Init, ExportRenderer, the renderer
 // and effect base classes 002 derives from, ColorExtensions) and for the Android half of Xamarin.Essentials
 // (Platform: the current activity). Headless: Forms.Init gives Xamarin.Forms platform services with no screen
-// (main-thread work runs at once on the calling thread, timers and the animation ticker run on the thread pool),
+// (main-thread work, timers' callbacks and the animation ticker run on the phone's main thread, Android.OS.Looper's),
 // and LoadApplication starts the app. Renderers are registered but made for web views alone, which load over HTTP;
 // the rest have nothing to draw on (scroll requests alone are answered, as the ScrollView renderer does).
 using System;
@@ -229,9 +229,9 @@ namespace Xamarin.Forms.Platform.Android
 
         internal HeadlessPlatformServices(Assembly app) { this.app = app; }
 
-        // Main-thread work runs at once on the calling thread: the host drives the app from one thread.
-        public bool IsInvokeRequired => false;
-        public void BeginInvokeOnMainThread(Action action) => action();
+        // Main-thread work is queued for the phone's main thread, as Android's handler posts it, even from that thread.
+        public bool IsInvokeRequired => global::Android.OS.Looper.MyLooper() != global::Android.OS.Looper.MainLooper;
+        public void BeginInvokeOnMainThread(Action action) => global::Android.OS.Looper.MainLooper.Post(action);
 
         public OSAppTheme RequestedTheme => OSAppTheme.Light;
         public string RuntimePlatform => Device.Android;
@@ -245,15 +245,11 @@ namespace Xamarin.Forms.Platform.Android
 
         public Ticker CreateTicker() => new HeadlessTicker();
 
-        public void StartTimer(TimeSpan interval, Func<bool> callback)
+        // The callback runs on the main thread after each interval until it answers false.
+        public void StartTimer(TimeSpan interval, Func<bool> callback) => BeginInvokeOnMainThread(async () =>
         {
-            Timer timer = null;
-            timer = new Timer(_ =>
-            {
-                if (!callback())
-                    timer.Dispose();
-            }, null, interval, interval);
-        }
+            do await Task.Delay(interval); while (callback());
+        });
 
         public string GetHash(string input) => GetMD5Hash(input);
         public string GetMD5Hash(string input) => Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(input))).ToLowerInvariant();
@@ -308,29 +304,27 @@ namespace Xamarin.Forms.Platform.Android
         }
     }
 
-    // Drives Xamarin.Forms animations about 60 times a second while any is running.
+    // Drives Xamarin.Forms animations about 60 times a second on the main thread while any is running.
     sealed class HeadlessTicker : Ticker
     {
-        Timer timer;
-        int ticking;
+        int run; // the timer's current run; a stopped run ends at its next tick
 
-        // A tick copies the ticker's list while the app may start an animation on another thread (there is no one main
-        // thread here); a tick that meets the list growing is skipped, the next one runs. A tick that comes while the
-        // last one still runs is skipped too, so no animation steps (or finishes) twice at once.
-        protected override void EnableTimer() => timer = new Timer(_ =>
+        protected override void EnableTimer()
         {
-            if (Interlocked.Exchange(ref ticking, 1) == 1)
-                return;
-            try { SendSignals(); }
-            catch (ArgumentException e) when (e.ParamName == "destinationArray") { }
-            finally { Volatile.Write(ref ticking, 0); }
-        }, null, 0, 16);
-
-        protected override void DisableTimer()
-        {
-            timer?.Dispose();
-            timer = null;
+            int mine = ++run;
+            Device.BeginInvokeOnMainThread(async () =>
+            {
+                while (true)
+                {
+                    await Task.Delay(16);
+                    if (mine != run)
+                        return;
+                    SendSignals();
+                }
+            });
         }
+
+        protected override void DisableTimer() => run++;
     }
 
     sealed class HeadlessDeviceInfo : DeviceInfo

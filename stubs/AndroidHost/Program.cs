@@ -1,10 +1,10 @@
 // The start of the app on this machine, doing the phone's part and no more: it starts the airline's servers
 // (stubs/Servers) in this process at the port config.xml names, creates MainActivity and runs its OnCreate (which
-// loads new App()), then shows the current page as text and takes the user's commands from standard
-// input, so a person or a script can use the app. What the app hands to the phone (browser and launcher requests,
-// intents, toasts) is printed by the Android and Essentials stand-ins as it happens.
+// loads new App()) on the phone's main thread, then shows the current page as text and takes the user's commands from
+// standard input, so a person or a script can use the app; each command is carried out on the main thread, as a tap
+// is. What the app hands to the phone (browser and launcher requests, intents, toasts) is printed by the Android and
+// Essentials stand-ins as it happens.
 using System;
-using System.Threading;
 using System.Xml.Linq;
 using Android.App;
 using CalmeRia.Droid;
@@ -18,11 +18,11 @@ namespace AndroidHost
 
         static void Main()
         {
-            SynchronizationContext.SetSynchronizationContext(new SynchronizationContext()); // as on the phone's main thread
             string address = XElement.Load(Application.Context.Assets.Open("config.xml")).Element("ServiceAddress").Value;
             Server.Start(new Uri("http://" + address).Port);
-            var screen = new Screen(); // listens for alerts before the app can raise any
-            new Instrumentation().CallActivityOnCreate(new MainActivity(), null);
+            var instrumentation = new Instrumentation();
+            var screen = new Screen(instrumentation); // listens for alerts before the app can raise any
+            instrumentation.CallActivityOnCreate(new MainActivity(), null);
             Console.WriteLine(Help);
             Console.WriteLine(screen.Settle(2000));
             string line;
@@ -36,7 +36,8 @@ namespace AndroidHost
                 string command = words[0].ToLowerInvariant();
                 if (command == "quit")
                     break;
-                string error = Do(screen, command, words);
+                string error = null;
+                instrumentation.RunOnMainSync(() => error = Do(screen, command, words));
                 Console.WriteLine(error ?? screen.Settle());
             }
         }

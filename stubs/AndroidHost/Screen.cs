@@ -1,7 +1,8 @@
 // The phone's screen for the host: shows the app's current page as text and does on it what a user's finger would.
 // It walks the Xamarin.Forms tree of Application.Current.MainPage (the Shell's current tab and its navigation stack,
-// or the top modal page), numbers what can be used and keeps, for each number, the element it stands for. Alerts and
-// action sheets come through Xamarin.Forms' MessagingCenter signals, as a phone's platform receives them.
+// or the top modal page), numbers what can be used and keeps, for each number, the element it stands for; it draws on
+// the phone's main thread, as the app's own work runs. Alerts and action sheets come through Xamarin.Forms'
+// MessagingCenter signals, as a phone's platform receives them.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -20,37 +21,32 @@ namespace AndroidHost
         readonly Dictionary<(ItemsView, object), View> itemViews = new Dictionary<(ItemsView, object), View>();
         readonly List<(string verbs, Action<string> act)> actions = new List<(string, Action<string>)>();
         readonly StringBuilder text = new StringBuilder();
+        readonly Android.App.Instrumentation instrumentation;
         Page shown;
         bool busy;
 
-        public Screen()
+        public Screen(Android.App.Instrumentation instrumentation)
         {
+            this.instrumentation = instrumentation;
             MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, alert) => { lock (alerts) alerts.Add(alert); });
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (page, sheet) => { lock (alerts) alerts.Add(sheet); });
         }
 
-        // Shows the page once the app has stopped changing it (network calls done, loading indicators stopped).
+        // Shows the page once the app has stopped changing it (network calls done, loading indicators stopped); it draws
+        // on the main thread and waits between drawings off it, so the app's work goes on meanwhile.
         public string Settle(int quietMs = 800, int maxMs = 60000)
         {
             string last = null;
             int quiet = 0;
             for (int waited = 0; ; waited += 100)
             {
-                string now = Render();
+                string now = null;
+                instrumentation.RunOnMainSync(() => now = Draw());
                 quiet = now == last ? quiet + 100 : 0;
                 last = now;
                 if ((quiet >= quietMs && !busy) || waited >= maxMs)
                     return now;
                 Thread.Sleep(100);
-            }
-        }
-
-        string Render()
-        {
-            for (int attempt = 0; ; attempt++)
-            {
-                try { return Draw(); }
-                catch (Exception) when (attempt < 5) { Thread.Sleep(50); } // the app changed the page meanwhile
             }
         }
 

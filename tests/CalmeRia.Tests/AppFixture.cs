@@ -11,7 +11,8 @@ namespace CalmeRia.Tests
 {
     // Starts the program as the host does: the servers in this process on a free port, the app's own config.xml
     // pointed at that port through the assets folder the phone's stand-in reads ($CALMERIA_ASSETS), a fresh data
-    // folder ($CALMERIA_DATA), then MainActivity.OnCreate, which loads new App().
+    // folder ($CALMERIA_DATA), then MainActivity.OnCreate on the phone's main thread, which loads new App(). The tests
+    // drive the app there too (OnMain), as a user's touches reach it, and wait off it.
     public sealed class AppFixture : IDisposable
     {
         public int Port { get; }
@@ -27,9 +28,21 @@ namespace CalmeRia.Tests
             File.WriteAllText(Path.Combine(assets, "config.xml"), config.Replace("127.0.0.1:5080", "127.0.0.1:" + Port));
             MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, a) => { Alerts.Enqueue(a.Title); a.SetResult(Accept); });
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (page, a) => { Alerts.Enqueue(a.Title); a.SetResult(Choice ?? a.Cancel); });
-            new Instrumentation().CallActivityOnCreate(new MainActivity(), null);
+            instrumentation.CallActivityOnCreate(new MainActivity(), null);
             Wait(() => App.Instance.IsFinishedLoading && App.Instance.Currencies != null && App.Instance.Countries != null);
-            Xamarin.Forms.Application.Current.MainPage.IsPlatformEnabled = true; // as if drawn: Xamarin.Forms now sends the alerts
+            OnMain(() => Xamarin.Forms.Application.Current.MainPage.IsPlatformEnabled = true); // as if drawn: Xamarin.Forms now sends the alerts
+        }
+
+        static readonly Instrumentation instrumentation = new Instrumentation();
+
+        // Runs the test's work on the app's main thread and waits for it; a task it starts goes on there, waited for off it.
+        public static void OnMain(Action action) => instrumentation.RunOnMainSync(action);
+
+        public static T OnMain<T>(Func<T> func)
+        {
+            T result = default;
+            instrumentation.RunOnMainSync(() => result = func());
+            return result;
         }
 
         // The alerts the app raised (titles), answered as a user taps: the accept button when Accept is set.
@@ -37,11 +50,12 @@ namespace CalmeRia.Tests
         public static bool Accept = true;
         public static string Choice; // the action sheet's button the user taps (its cancel button when null)
 
-        // Polls until the app has done what the test waits for (its start-up and server calls run in the background).
+        // Polls until the app has done what the test waits for (its start-up and server calls run in the background);
+        // it looks on the main thread and waits off it.
         public static void Wait(Func<bool> done, int seconds = 60)
         {
             var end = DateTime.UtcNow.AddSeconds(seconds);
-            while (!Try(done))
+            while (!OnMain(() => Try(done)))
             {
                 if (DateTime.UtcNow > end)
                     throw new TimeoutException("The app did not get there in time.");

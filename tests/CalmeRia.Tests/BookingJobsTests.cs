@@ -19,18 +19,24 @@ namespace CalmeRia.Tests
         // J11: a one-way KHI → LHE search three days ahead from the Book tab's form opens the results and is kept as a recent search.
         internal static FlightSearchResultsViewModel Search()
         {
-            Shell.Current.GoToAsync("//flight_selection").Wait();
-            var form = (BookFlightViewModel)((IShellContentController)Shell.Current.CurrentItem.CurrentItem.CurrentItem).GetOrCreateContent().BindingContext;
-            form.Commands["ToggleTripType"].Execute("O");
-            var leg = form.FlightSearchSegments[0];
-            leg.Origin = form.Cities.First(c => c.OriginCode == "KHI");
-            leg.Destination = form.Cities.First(c => c.OriginCode == "LHE");
-            leg.DepartureDate = Day;
-            form.Commands["SearchFlightCommand"].Execute(null);
+            AppFixture.OnMain(() => Shell.Current.GoToAsync("//flight_selection")).Wait();
+            AppFixture.OnMain(() =>
+            {
+                var form = (BookFlightViewModel)((IShellContentController)Shell.Current.CurrentItem.CurrentItem.CurrentItem).GetOrCreateContent().BindingContext;
+                form.Commands["ToggleTripType"].Execute("O");
+                var leg = form.FlightSearchSegments[0];
+                leg.Origin = form.Cities.First(c => c.OriginCode == "KHI");
+                leg.Destination = form.Cities.First(c => c.OriginCode == "LHE");
+                leg.DepartureDate = Day;
+                form.Commands["SearchFlightCommand"].Execute(null);
+            });
             AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.LastOrDefault() is FlightSearchResultsPage);
-            var page = Shell.Current.Navigation.NavigationStack.Last();
-            page.SendAppearing(); // as shown on the phone: the page loads its date tab
-            var results = (FlightSearchResultsViewModel)page.BindingContext;
+            var results = AppFixture.OnMain(() =>
+            {
+                var page = Shell.Current.Navigation.NavigationStack.Last();
+                page.SendAppearing(); // as shown on the phone: the page loads its date tab
+                return (FlightSearchResultsViewModel)page.BindingContext;
+            });
             AppFixture.Wait(() => results.SearchResultsSegments[0].Segment?.Count > 0);
             return results;
         }
@@ -41,37 +47,42 @@ namespace CalmeRia.Tests
             var results = Search();
             try
             {
-                Assert.Contains(results.SearchResultsSegments[0].Segment, f => f.FlightNumber == 301 && f.Origin == "KHI" && f.Destination == "LHE");
+                AppFixture.OnMain(() => Assert.Contains(results.SearchResultsSegments[0].Segment, f => f.FlightNumber == 301 && f.Origin == "KHI" && f.Destination == "LHE"));
                 Assert.Contains(new FlightSearchDao().GetPreviousSearchInfo(), s => s.OriginCode == "KHI" && s.DestinationCode == "LHE" && s.DepartureDate == Day);
             }
-            finally { Shell.Current.Navigation.PopToRootAsync().Wait(); }
+            finally { AppFixture.OnMain(() => Shell.Current.Navigation.PopToRootAsync()).Wait(); }
         }
 
         // J12: Flex on PA301 picked from the results, its terms shown, then HOLDSEATS opens the passengers page.
         internal static ItineraryViewModel Hold()
         {
             var results = Search();
-            var fare = results.SearchResultsSegments[0].Segment.First(f => f.FlightNumber == 301).FaresAvailable.First(f => f.FamilyCode == "FLEX");
-            results.Commands["FareSelectedCommand"].Execute(fare);
-            results.Commands["TandCCommand"].Execute(null);
+            AppFixture.OnMain(() => results.Commands["FareSelectedCommand"].Execute(results.SearchResultsSegments[0].Segment.First(f => f.FlightNumber == 301).FaresAvailable.First(f => f.FamilyCode == "FLEX")));
+            AppFixture.OnMain(() => results.Commands["TandCCommand"].Execute(null));
             AppFixture.Wait(() => Shell.Current.Navigation.ModalStack.LastOrDefault() is TermsAndConditionsPage);
-            var terms = (TermsAndConditionsPage)Shell.Current.Navigation.ModalStack.Last();
-            Assert.Contains("Fares are per person", ((HtmlWebViewSource)terms.FindByName<WebView>("WebView").Source).Html);
-            terms.Commands["ActionBarRightButtonCommand"].Execute(null);
-            results.TandCSwitchChecked = true;
-            results.Commands["HoldSeats"].Execute(null);
+            AppFixture.OnMain(() =>
+            {
+                var terms = (TermsAndConditionsPage)Shell.Current.Navigation.ModalStack.Last();
+                Assert.Contains("Fares are per person", ((HtmlWebViewSource)terms.FindByName<WebView>("WebView").Source).Html);
+                terms.Commands["ActionBarRightButtonCommand"].Execute(null);
+            });
+            AppFixture.OnMain(() =>
+            {
+                results.TandCSwitchChecked = true;
+                results.Commands["HoldSeats"].Execute(null);
+            });
             AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.LastOrDefault() is PassengerInfoPage);
-            return (ItineraryViewModel)Shell.Current.Navigation.NavigationStack.Last().BindingContext;
+            return AppFixture.OnMain(() => (ItineraryViewModel)Shell.Current.Navigation.NavigationStack.Last().BindingContext);
         }
 
         [Fact]
         public void PickedFareIsHeldUntilThePassengersPageIsLeft()
         {
             var vm = Hold();
-            string held = vm.HoldSeatsResponse.HeldSeatsReference;
+            string held = AppFixture.OnMain(() => vm.HoldSeatsResponse.HeldSeatsReference);
             var quote = Servers.Server.Store.Holds[held].Quotes.Single();
             Assert.Equal(("FLEX", 301u), (quote.Fare.FamilyCode, quote.Segment.FlightNumber));
-            vm.Commands["NewSearch"].Execute(null); // "modify search", answered Yes
+            AppFixture.OnMain(() => vm.Commands["NewSearch"].Execute(null)); // "modify search", answered Yes
             AppFixture.Wait(() => !Servers.Server.Store.Holds.ContainsKey(held) && Shell.Current.Navigation.NavigationStack.Count == 1);
         }
 
@@ -80,18 +91,24 @@ namespace CalmeRia.Tests
         internal static PNRDisplayViewModel Reserve(string lastName)
         {
             var vm = Hold();
-            var pax = vm.PassengerInfoList.Single();
-            (pax.Name.Title, pax.Name.FirstName, pax.Name.LastName) = ("MR", "Ali", lastName);
-            (pax.IDInfo.IDNumber, pax.PrimaryPhone.PhoneNumber, pax.EmailAddress) = ("4210112345671", "3001234567", "ali@example.com");
-            (pax.PassengerAddress.AddressLine1, pax.PassengerAddress.City) = ("1 Main Road", "Karachi");
-            pax.PassengerAddress.MailingAddressCountry = App.Instance.Countries.First(c => c.CountryCode == "PK");
+            AppFixture.OnMain(() =>
+            {
+                var pax = vm.PassengerInfoList.Single();
+                (pax.Name.Title, pax.Name.FirstName, pax.Name.LastName) = ("MR", "Ali", lastName);
+                (pax.IDInfo.IDNumber, pax.PrimaryPhone.PhoneNumber, pax.EmailAddress) = ("4210112345671", "3001234567", "ali@example.com");
+                (pax.PassengerAddress.AddressLine1, pax.PassengerAddress.City) = ("1 Main Road", "Karachi");
+                pax.PassengerAddress.MailingAddressCountry = App.Instance.Countries.First(c => c.CountryCode == "PK");
+            });
             AppFixture.Choice = "No"; // not enrolling in the rewards club
-            var book = vm.Commands["ContinueFromPassengerPage"]; // "Book and Hold", tapped: the form is checked first
-            Assert.True(book.CanExecute(null), string.Join(", ", AppFixture.Alerts));
-            book.Execute(null);
+            AppFixture.OnMain(() =>
+            {
+                var book = vm.Commands["ContinueFromPassengerPage"]; // "Book and Hold", tapped: the form is checked first
+                Assert.True(book.CanExecute(null), string.Join(", ", AppFixture.Alerts));
+                book.Execute(null);
+            });
             AppFixture.Choice = null;
             AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.LastOrDefault() is PNRDisplayPage);
-            var pnr = (PNRDisplayViewModel)Shell.Current.Navigation.NavigationStack.Last().BindingContext;
+            var pnr = AppFixture.OnMain(() => (PNRDisplayViewModel)Shell.Current.Navigation.NavigationStack.Last().BindingContext);
             AppFixture.Wait(() => pnr.PNRData?.PNRNumber != null);
             return pnr;
         }
@@ -100,20 +117,23 @@ namespace CalmeRia.Tests
         public void PassengerInfoReservesTheBooking()
         {
             var pnr = Reserve("Raza");
-            var booked = Servers.Server.Store.Pnrs[pnr.PNRData.PNRNumber];
+            var booked = Servers.Server.Store.Pnrs[AppFixture.OnMain(() => pnr.PNRData.PNRNumber)];
             Assert.Equal(PNRStatusType.Reserved, booked.PNRStatus);
             var ticket = booked.PassengerTickets.Single();
             Assert.Equal(("ALI", "RAZA", 301u), (ticket.FirstName.ToUpper(), ticket.LastName.ToUpper(), booked.FlightSegments.Single().FlightNumber));
-            Shell.Current.Navigation.PopToRootAsync().Wait();
+            AppFixture.OnMain(() => Shell.Current.Navigation.PopToRootAsync()).Wait();
         }
 
         // The page the app shows now, told it appears as the phone does when it draws it.
         static T Shown<T>() where T : Page
         {
             AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.LastOrDefault() is T);
-            var page = (T)Shell.Current.Navigation.NavigationStack.Last();
-            page.SendAppearing();
-            return page;
+            return AppFixture.OnMain(() =>
+            {
+                var page = (T)Shell.Current.Navigation.NavigationStack.Last();
+                page.SendAppearing();
+                return page;
+            });
         }
 
         // From the new booking's Pay: PaymentPage (CCGATEWAYDATA) → the gateway picked (→ a card's T&C accepted).
@@ -121,18 +141,21 @@ namespace CalmeRia.Tests
         {
             var pnr = Reserve(lastName);
             AppFixture.Alerts.Clear();
-            pnr.Commands["Pay"].Execute(null);
+            AppFixture.OnMain(() => pnr.Commands["Pay"].Execute(null));
             var pay = (PaymentPageViewModel)Shown<PaymentPage>().BindingContext;
             AppFixture.Wait(() => pay.AvailableGateways?.Count > 1 && !pay.IsLoading);
-            pay.Commands["PaymentGatewaySelectedCommand"].Execute(pay.AvailableGateways.First(g => g.GatewayNameLabel == gateway));
-            pay.Commands["ContinueCommand"].Execute(null);
+            AppFixture.OnMain(() => pay.Commands["PaymentGatewaySelectedCommand"].Execute(pay.AvailableGateways.First(g => g.GatewayNameLabel == gateway)));
+            AppFixture.OnMain(() => pay.Commands["ContinueCommand"].Execute(null));
             if (gateway != "EZP") // a card's T&C, accepted
             {
                 var terms = (CCTermsAndConditionsViewModel)Shown<CCTermsAndConditions>().BindingContext;
-                terms.TermsAccepted = true;
-                terms.ContinueCommand.Execute(null);
+                AppFixture.OnMain(() =>
+                {
+                    terms.TermsAccepted = true;
+                    terms.ContinueCommand.Execute(null);
+                });
             }
-            return pnr.PNRData.PNRNumber;
+            return AppFixture.OnMain(() => pnr.PNRData.PNRNumber);
         }
 
         // The payment ends unpaid: the booking's page again, telling so, with the payment the gateway recorded.
@@ -142,7 +165,7 @@ namespace CalmeRia.Tests
             var payment = Servers.Server.Store.Payments.Values.Single(p => p.Pnr == number);
             Assert.Equal((gateway, amount), (payment.Gateway, payment.Amount));
             Assert.Equal(PNRStatusType.Reserved, Servers.Server.Store.Pnrs[number].PNRStatus);
-            Shell.Current.Navigation.PopToRootAsync().Wait();
+            AppFixture.OnMain(() => Shell.Current.Navigation.PopToRootAsync()).Wait();
         }
 
         // J14: a card gateway → PaymentInfoPage (the card typed) → CCPaymentDataPage → GatewayService: CCTRANSACTIONRECORD,
@@ -155,11 +178,14 @@ namespace CalmeRia.Tests
         {
             string number = Pay(lastName, gateway);
             var info = (PaymentInfoPageViewModel)Shown<PaymentInfoPage>().BindingContext;
-            var card = info.PaymentInfo;
-            (card.CCNumber, card.CCExpMonth, card.CCExpYear, card.CCCVN) = ("4111111111111111", 12, DateTime.Today.Year + 2, "123");
-            Assert.Equal(("1 Main Road", "Karachi", "PK"), (card.BillingAddress.AddressLine1, card.BillingAddress.City, card.BillingAddress.MailingAddressCountry?.CountryCode));
-            card.BillingAddress.PostalCode = "75500";
-            info.Commands["CompletePurchaseCommand"].Execute(null);
+            AppFixture.OnMain(() =>
+            {
+                var card = info.PaymentInfo;
+                (card.CCNumber, card.CCExpMonth, card.CCExpYear, card.CCCVN) = ("4111111111111111", 12, DateTime.Today.Year + 2, "123");
+                Assert.Equal(("1 Main Road", "Karachi", "PK"), (card.BillingAddress.AddressLine1, card.BillingAddress.City, card.BillingAddress.MailingAddressCountry?.CountryCode));
+                card.BillingAddress.PostalCode = "75500";
+                info.Commands["CompletePurchaseCommand"].Execute(null);
+            });
             Shown<CCPaymentDataPage>();
             Unpaid(number, name, amount);
         }
@@ -181,18 +207,21 @@ namespace CalmeRia.Tests
         {
             string number = Pay("Qureshi", "EZP");
             var info = (PaymentInfoPageViewModel)Shown<PaymentInfoPage>().BindingContext;
-            ((IElementController)Shell.Current.Navigation.NavigationStack.Last()).Descendants().OfType<Entry>().Single(e => e.IsVisible).Text = "pay@example.com";
-            Assert.Equal("pay@example.com", info.PaymentInfo.Email);
-            info.Commands["CompletePurchaseCommand"].Execute(null);
+            AppFixture.OnMain(() =>
+            {
+                ((IElementController)Shell.Current.Navigation.NavigationStack.Last()).Descendants().OfType<Entry>().Single(e => e.IsVisible).Text = "pay@example.com";
+                Assert.Equal("pay@example.com", info.PaymentInfo.Email);
+                info.Commands["CompletePurchaseCommand"].Execute(null);
+            });
             Shown<CCPaymentDataPage>();
             var response = (PaymentResponsePageViewModel)Shown<PaymentResponsePage>().BindingContext;
             var payment = Servers.Server.Store.Payments.Values.Single(p => p.Pnr == number);
             Assert.Equal(("Easypaisa OTC", Melmelor.CCGateway.API.CCStatus.PAY_AT_BANK), (payment.Gateway, payment.Status));
             Assert.Equal(PNRStatusType.Reserved, Servers.Server.Store.Pnrs[number].PNRStatus);
-            Assert.Contains(response.OTCToken, response.ResponseMessage); // the voucher, in the gateway's instruction
-            response.ContinueCommand.Execute(null);
+            AppFixture.OnMain(() => Assert.Contains(response.OTCToken, response.ResponseMessage)); // the voucher, in the gateway's instruction
+            AppFixture.OnMain(() => response.ContinueCommand.Execute(null));
             AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.Last() is PNRDisplayPage);
-            Shell.Current.Navigation.PopToRootAsync().Wait();
+            AppFixture.OnMain(() => Shell.Current.Navigation.PopToRootAsync()).Wait();
         }
     }
 }

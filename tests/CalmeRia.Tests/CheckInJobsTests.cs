@@ -38,20 +38,23 @@ namespace CalmeRia.Tests
         static T Pushed<T>() where T : Page
         {
             AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.LastOrDefault() is T, 20);
-            var page = (T)Shell.Current.Navigation.NavigationStack.Last();
-            page.IsPlatformEnabled = true;
-            Device.BeginInvokeOnMainThread(page.SendAppearing);
-            return page;
+            return AppFixture.OnMain(() =>
+            {
+                var page = (T)Shell.Current.Navigation.NavigationStack.Last();
+                page.IsPlatformEnabled = true;
+                page.SendAppearing();
+                return page;
+            });
         }
 
         // Opens the booking's seat map or item page, picks with the page's own commands or tiles, taps "done".
         static void Choose(PNRDisplayViewModel pnr, string command, Action<AncillaryItemsPage, SeatMapSegmentViewModel> pick)
         {
-            pnr.Commands[command].Execute(0);
+            AppFixture.OnMain(() => pnr.Commands[command].Execute(0));
             AppFixture.Wait(() => Shell.Current.Navigation.ModalStack.LastOrDefault() is AncillaryItemsPage, 20);
-            var page = (AncillaryItemsPage)Shell.Current.Navigation.ModalStack.Last();
-            pick(page, (SeatMapSegmentViewModel)page.BindingContext);
-            page.FindByName<CustomButton>("continueButton").Command.Execute(null);
+            var page = AppFixture.OnMain(() => (AncillaryItemsPage)Shell.Current.Navigation.ModalStack.Last());
+            AppFixture.OnMain(() => pick(page, (SeatMapSegmentViewModel)page.BindingContext));
+            AppFixture.OnMain(() => page.FindByName<CustomButton>("continueButton").Command.Execute(null));
             AppFixture.Wait(() => Shell.Current.Navigation.ModalStack.Count == 0, 20);
         }
 
@@ -83,9 +86,12 @@ namespace CalmeRia.Tests
             pnr = await ManageBookingJobsTests.Find(booked.PNRNumber, "Raza");
             string chosen(string group) => pnr.PNRAncillaryGroups.Single(g => g.GroupCode == group).PassengerAncillarySelections.Single().AncillarySelections.Single().AncillaryItemLabel;
             AppFixture.Wait(() => (chosen("SEAT"), chosen("MEAL"), chosen("XBAG")) == ("5C", "VGML", "30kg"));
-            Assert.Equal((900m + 3000, (double)(coupon.FareDetails.TotalFare + 900 + 3000)), (pnr.TotalFare, pnr.TicketDetails.Single().TotalFare));
-            Assert.Equal(new[] { "SEAT", "XBAG", "MEAL", "WCHR" }, pnr.PNRAncillaryGroups.Where(g => g.OpenAncillaryPageCommand != null).Select(g => g.GroupCode));
-            await Shell.Current.Navigation.PopToRootAsync();
+            AppFixture.OnMain(() =>
+            {
+                Assert.Equal((900m + 3000, (double)(coupon.FareDetails.TotalFare + 900 + 3000)), (pnr.TotalFare, pnr.TicketDetails.Single().TotalFare));
+                Assert.Equal(new[] { "SEAT", "XBAG", "MEAL", "WCHR" }, pnr.PNRAncillaryGroups.Where(g => g.OpenAncillaryPageCommand != null).Select(g => g.GroupCode));
+            });
+            await AppFixture.OnMain(() => Shell.Current.Navigation.PopToRootAsync());
         }
 
         // J24: Check In on the booking's flight → terms → passenger page with a seat picked on its map (DCSSEAT) → verification
@@ -95,33 +101,39 @@ namespace CalmeRia.Tests
         {
             var booked = Ticketed("Iqbal");
             var pnr = await ManageBookingJobsTests.Find(booked.PNRNumber, "Iqbal");
-            var flight = pnr.SegmentsSelection.Single();
+            var flight = AppFixture.OnMain(() => pnr.SegmentsSelection.Single());
             AppFixture.Wait(() => flight.CheckInAvailable);
-            await flight.CheckInCommand.ExecuteAsync(flight.Flight);
+            await AppFixture.OnMain(() => flight.CheckInCommand.ExecuteAsync(flight.Flight));
             var terms = (CheckInTNCViewModel)Pushed<CheckInTNCPage>().BindingContext;
             AppFixture.Wait(() => terms.Source?.Html.Contains("Dangerous goods") == true);
-            terms.AcceptCommand.Execute(null);
+            AppFixture.OnMain(() => terms.AcceptCommand.Execute(null));
 
             var checkIn = (CheckInPageViewModel)Pushed<PassengerCheckInPage>().BindingContext;
             AppFixture.Wait(() => checkIn.SeatMapViewModel != null && checkIn.SeatMapHeaderLabel.StartsWith("Seat Map - "));
-            var seats = checkIn.SeatMapViewModel.CurrentSegmentData;
-            seats.SelectSeatCommand.Execute(seats.Seats.Single(s => s.Row == 7 && s.SeatNumber == "A"));
+            AppFixture.OnMain(() =>
+            {
+                var seats = checkIn.SeatMapViewModel.CurrentSegmentData;
+                seats.SelectSeatCommand.Execute(seats.Seats.Single(s => s.Row == 7 && s.SeatNumber == "A"));
+            });
             AppFixture.Wait(() => Coupon(booked.PNRNumber).Seats?.Single().RowNumber == 7);
             string validate = Preferences.Get("ValidateIDDocsAtCheckin", ""); // as an airline that checks ID documents on domestic flights too
             Preferences.Set("ValidateIDDocsAtCheckin", "Both");
-            try { checkIn.VerifyCommand.Execute(checkIn.Passengers.Single()); }
+            try { AppFixture.OnMain(() => checkIn.VerifyCommand.Execute(checkIn.Passengers.Single())); }
             finally { Preferences.Set("ValidateIDDocsAtCheckin", validate); }
             var verify = (CheckInVerificationPageViewModel)Pushed<CheckInVerificationPage>().BindingContext;
-            verify.Passenger.IDInfo.IDNumber = "4210112345671";
-            verify.Passenger.IDInfo.Country = App.Instance.Countries.First(c => c.CountryCode == "PK");
-            await verify.CheckInCommand.ExecuteAsync();
+            await AppFixture.OnMain(() =>
+            {
+                verify.Passenger.IDInfo.IDNumber = "4210112345671";
+                verify.Passenger.IDInfo.Country = App.Instance.Countries.First(c => c.CountryCode == "PK");
+                return verify.CheckInCommand.ExecuteAsync();
+            });
 
             var pass = (BoardingPassPageViewModel)Pushed<BoardingPassPage>().BindingContext;
             AppFixture.Wait(() => pass.BoardingPasses.Count == 1);
             Assert.Equal("CHECKEDIN", Coupon(booked.PNRNumber).Status);
             Assert.Equal("4210112345671", Server.Store.Pnrs[booked.PNRNumber].PassengerTickets[0].IDDocuments.Single().IDNumber);
-            Assert.Equal(("7", "A", "Alia Iqbal"), (pass.BoardingPasses[0].SeatGroup, pass.BoardingPasses[0].SeatNumber, pass.BoardingPasses[0].PassengerName));
-            await Shell.Current.Navigation.PopToRootAsync();
+            AppFixture.OnMain(() => Assert.Equal(("7", "A", "Alia Iqbal"), (pass.BoardingPasses[0].SeatGroup, pass.BoardingPasses[0].SeatNumber, pass.BoardingPasses[0].PassengerName)));
+            await AppFixture.OnMain(() => Shell.Current.Navigation.PopToRootAsync());
         }
 
         // J25: a checked-in booking's "View Boarding Pass" shows the pass; its barcode reads back as the server's, and
@@ -133,16 +145,17 @@ namespace CalmeRia.Tests
             string coupon = Coupon(booked.PNRNumber).CouponReference;
             DependencyService.Get<ICheckinServices>().CheckInPassenger(new() { coupon });
             var pnr = await ManageBookingJobsTests.Find(booked.PNRNumber, "Butt");
-            var flight = pnr.SegmentsSelection.Single();
+            var flight = AppFixture.OnMain(() => pnr.SegmentsSelection.Single());
             AppFixture.Wait(() => flight.BoardingPassAvailable);
-            await flight.CheckInCommand.ExecuteAsync(flight.Flight);
+            await AppFixture.OnMain(() => flight.CheckInCommand.ExecuteAsync(flight.Flight));
             var page = Pushed<BoardingPassPage>();
             var vm = (BoardingPassPageViewModel)page.BindingContext;
             AppFixture.Wait(() => vm.BoardingPasses.Count == 1);
 
-            Assert.Contains($"PA-{Server.Store.Pnrs[booked.PNRNumber].FlightSegments[0].FlightNumber:D3}  KHI - LHE", ((IElementController)Find<PassTemplate>(page)).Descendants().OfType<Label>().Select(l => l.FormattedText?.ToString()));
+            var pass = Find<PassTemplate>(page);
+            Assert.Contains($"PA-{Server.Store.Pnrs[booked.PNRNumber].FlightSegments[0].FlightNumber:D3}  KHI - LHE", AppFixture.OnMain(() => ((IElementController)pass).Descendants().OfType<Label>().Select(l => l.FormattedText?.ToString()).ToList()));
             var image = Find<BarcodeImageView>(page);
-            using var bitmap = SKBitmap.Decode(await ((IStreamImageSource)image.Source).GetStreamAsync());
+            using var bitmap = SKBitmap.Decode(await AppFixture.OnMain(() => ((IStreamImageSource)image.Source).GetStreamAsync()));
             var read = new ZXing.BarcodeReaderGeneric { Options = { PossibleFormats = new[] { ZXing.BarcodeFormat.PDF_417 } } }
                 .Decode(new ZXing.RGBLuminanceSource(bitmap.Bytes, bitmap.Width, bitmap.Height, ZXing.RGBLuminanceSource.BitmapFormat.BGRA32));
             Assert.Equal(Server.Store.CheckedIn[coupon].BarcodeText, read.Text);
@@ -152,10 +165,11 @@ namespace CalmeRia.Tests
             Console.SetOut(printed);
             try
             {
-                vm.Commands["AddPassToWalletCommand"].Execute(vm.BoardingPasses[0]);
+                AppFixture.OnMain(() => vm.Commands["AddPassToWalletCommand"].Execute(vm.BoardingPasses[0]));
                 AppFixture.Wait(() => printed.ToString().Contains("/wallet/google/save/"));
                 AppFixture.Alerts.Clear(); // "save to gallery": a screenshot saved as a PNG, which "View in gallery" opens
-                Find<BoardingPassTemplate>(page).AddPassToGalleryCommand.Execute(null);
+                var template = Find<BoardingPassTemplate>(page);
+                AppFixture.OnMain(() => template.AddPassToGalleryCommand.Execute(null));
                 AppFixture.Wait(() => printed.ToString().Contains("[activity] start android.intent.action.VIEW /"), 20);
             }
             finally { Console.SetOut(console); }
@@ -164,7 +178,7 @@ namespace CalmeRia.Tests
             Assert.Equal(new[] { "Success" }, AppFixture.Alerts);
             using (var codec = SKCodec.Create(printed.ToString().Split(' ', '\n').Last(w => w.EndsWith(".png"))))
                 Assert.Equal(SKEncodedImageFormat.Png, codec.EncodedFormat);
-            await Shell.Current.Navigation.PopToRootAsync();
+            await AppFixture.OnMain(() => Shell.Current.Navigation.PopToRootAsync());
         }
 
         static T Find<T>(Element parent) where T : Element

@@ -23,53 +23,63 @@ namespace CalmeRia.Tests
         {
             Page page = null;
             AppFixture.Wait(() => (page = Shell.Current.CurrentPage ?? (Shell.Current.CurrentItem.CurrentItem.CurrentItem as IShellContentController).GetOrCreateContent()) is T);
-            page.IsPlatformEnabled = true;
-            Device.BeginInvokeOnMainThread(page.SendAppearing);
+            AppFixture.OnMain(() =>
+            {
+                page.IsPlatformEnabled = true;
+                page.SendAppearing();
+            });
             return (T)page;
         }
 
         [Fact]
         public async Task FlightStatusByRouteAndByFlightNumber()
         {
-            await Shell.Current.GoToAsync("//flight_status");
+            await AppFixture.OnMain(() => Shell.Current.GoToAsync("//flight_status"));
             var search = (FlightStatusViewModel)Shown<FlightStatusPage>().BindingContext;
 
-            search.OriginText = "khi";
-            search.DestinationText = "LHE";
-            search.SelectDayCommand.Execute("tomorrow");
-            await search.SearchCommand.ExecuteAsync();
+            await AppFixture.OnMain(() =>
+            {
+                search.OriginText = "khi";
+                search.DestinationText = "LHE";
+                search.SelectDayCommand.Execute("tomorrow");
+                return search.SearchCommand.ExecuteAsync();
+            });
             var byRoute = (FlightStatusResultsPageViewModel)Shown<FlightStatusResultsPage>().BindingContext;
             AppFixture.Wait(() => byRoute.FlightStatusResults != null);
-            var leg = byRoute.FlightStatusResults.FlightsData.Single().FlightLegsInfo.Single();
+            var leg = AppFixture.OnMain(() => byRoute.FlightStatusResults.FlightsData.Single().FlightLegsInfo.Single());
             Assert.Equal(("KHI", "LHE", 301, 637u), (leg.DepartureAirportCode, leg.ArrivalAirportCode, (int)leg.FlightNumber, leg.LegDistance));
             Assert.StartsWith(System.DateTime.Today.AddDays(1).ToString("yyyy-MM-dd"), leg.DepartureDateTimeScheduled);
-            await byRoute.BackButtonCommand.ExecuteAsync();
+            await AppFixture.OnMain(() => byRoute.BackButtonCommand.ExecuteAsync());
 
-            search.ClearOriginDestination();
-            search.FlightNumber = "402";
-            await search.SearchCommand.ExecuteAsync();
+            await AppFixture.OnMain(() =>
+            {
+                search.ClearOriginDestination();
+                search.FlightNumber = "402";
+                return search.SearchCommand.ExecuteAsync();
+            });
             var byNumber = (FlightStatusResultsPageViewModel)Shown<FlightStatusResultsPage>().BindingContext;
             AppFixture.Wait(() => byNumber.FlightStatusResults != null);
-            leg = byNumber.FlightStatusResults.FlightsData.Single().FlightLegsInfo.Single();
+            leg = AppFixture.OnMain(() => byNumber.FlightStatusResults.FlightsData.Single().FlightLegsInfo.Single());
             Assert.Equal(("ISB", "KHI", 402), (leg.DepartureAirportCode, leg.ArrivalAirportCode, (int)leg.FlightNumber));
-            await byNumber.BackButtonCommand.ExecuteAsync();
-            await Shell.Current.GoToAsync("//home");
+            await AppFixture.OnMain(() => byNumber.BackButtonCommand.ExecuteAsync());
+            await AppFixture.OnMain(() => Shell.Current.GoToAsync("//home"));
         }
 
         [Fact]
         public async Task NewsListsTheMainNewsArticlesAndOpensOne()
         {
-            await Shell.Current.GoToAsync("//more");
-            ((MorePageViewModel)Shown<MorePage>().BindingContext).NewsPageCommand.Execute(null);
+            await AppFixture.OnMain(() => Shell.Current.GoToAsync("//more"));
+            var more = (MorePageViewModel)Shown<MorePage>().BindingContext;
+            AppFixture.OnMain(() => more.NewsPageCommand.Execute(null));
             var news = (NewsPageViewModel)Shown<NewsPage>().BindingContext;
             var expected = Server.Store.Articles.Where(a => a.Group == Preferences.Get("CMSArticlesMainNewsGUID", "")).OrderByDescending(a => a.Day).ToList();
             AppFixture.Wait(() => news.NewsArticles.Count == expected.Count);
-            Assert.Equal(expected.Select(a => a.Title), news.NewsArticles.Select(a => a.Title));
+            Assert.Equal(expected.Select(a => a.Title), AppFixture.OnMain(() => news.NewsArticles.Select(a => a.Title).ToList()));
 
-            news.OpenArticleCommand.Execute(news.NewsArticles[0]);
+            AppFixture.OnMain(() => news.OpenArticleCommand.Execute(news.NewsArticles[0]));
             AppFixture.Wait(() => Browser.Opened.LastOrDefault()?.Contains(expected[0].Guid) == true);
-            await news.BackButtonCommand.ExecuteAsync();
-            await Shell.Current.GoToAsync("//home");
+            await AppFixture.OnMain(() => news.BackButtonCommand.ExecuteAsync());
+            await AppFixture.OnMain(() => Shell.Current.GoToAsync("//home"));
         }
 
         // J27: each entry of the More tab (and Home's Find Us and Live Chat tiles, J29) opens its page; the web pages on the
@@ -77,7 +87,7 @@ namespace CalmeRia.Tests
         [Fact]
         public async Task MoreTabEntriesOpenTheirPages()
         {
-            await Shell.Current.GoToAsync("//more");
+            await AppFixture.OnMain(() => Shell.Current.GoToAsync("//more"));
             var more = (MorePageViewModel)Shown<MorePage>().BindingContext;
             string site = "http://127.0.0.1:" + app.Port + "/web/";
             Assert.IsType<ManageBookingPage>(await Open(more.FindBookingPageCommand));
@@ -88,43 +98,48 @@ namespace CalmeRia.Tests
             var media = (MediaLinksPage)await Open(more.MediaLinksPageCommand, false);
             Assert.IsType<NewsPage>(await Open(media.Commands["NewsLinkCommand"]));
             Assert.Equal(site + "contact", ((WebPageViewModel)(await Open(media.Commands["ContactUsLinksCommand"])).BindingContext).URL);
-            await Shell.Current.Navigation.PopAsync();
-            await Shell.Current.GoToAsync("//home");
+            await AppFixture.OnMain(() => Shell.Current.Navigation.PopAsync());
+            await AppFixture.OnMain(() => Shell.Current.GoToAsync("//home"));
         }
 
         // J29: a CMS media item of the Status tab's carousel and deep links on the site's address open the app's pages.
         [Fact]
         public async Task MediaLinksOpenTheirPages()
         {
-            await Shell.Current.GoToAsync("//flight_status");
-            var carousel = (MediaControlViewModel)Shown<FlightStatusPage>().FindByName<MediaCarousel>("mediaCarousel").BindingContext;
+            await AppFixture.OnMain(() => Shell.Current.GoToAsync("//flight_status"));
+            var statusPage = Shown<FlightStatusPage>();
+            var carousel = AppFixture.OnMain(() => (MediaControlViewModel)statusPage.FindByName<MediaCarousel>("mediaCarousel").BindingContext);
             AppFixture.Wait(() => carousel.Media.Any());
             var links = DependencyService.Get<IMediaPresentationService>();
             Assert.IsType<EnrollPage>(await Open(() => links.NavigateToMediaLinkAsync(carousel.Media.First().TargetURL)));
 
             string site = "http://127.0.0.1:" + app.Port + "/";
             var results = (FlightStatusResultsPage)await Open(() => links.NavigateToMediaLinkAsync(site + "flightstatusresults?contenttype=apppage&date=tomorrow&flightnumber=302"), false);
-            results.SendAppearing();
+            AppFixture.OnMain(results.SendAppearing);
             var status = (FlightStatusResultsPageViewModel)results.BindingContext;
             AppFixture.Wait(() => status.FlightStatusResults != null);
-            Assert.Equal(302, (int)status.FlightStatusResults.FlightsData.Single().FlightNumber);
-            await Shell.Current.Navigation.PopAsync();
+            Assert.Equal(302, AppFixture.OnMain(() => (int)status.FlightStatusResults.FlightsData.Single().FlightNumber));
+            await AppFixture.OnMain(() => Shell.Current.Navigation.PopAsync());
             var web = (WebPageViewModel)(await Open(() => links.NavigateToMediaLinkAsync(site + "web/news?contenttype=webcontent"))).BindingContext;
             Assert.Equal(site + "web/news", web.URL);
-            await Shell.Current.GoToAsync("//home");
+            await AppFixture.OnMain(() => Shell.Current.GoToAsync("//home"));
         }
 
-        // The page the command or link pushes, popped again unless the test still needs it.
-        static Task<Page> Open(System.Windows.Input.ICommand command, bool pop = true) => Open(() => Task.Run(() => command.Execute(null)), pop);
+        // The page the command or link pushes (on the main thread), popped again unless the test still needs it.
+        static Task<Page> Open(System.Windows.Input.ICommand command, bool pop = true) => Open(() =>
+        {
+            command.Execute(null);
+            return Task.CompletedTask;
+        }, pop);
 
         static async Task<Page> Open(System.Func<Task> navigate, bool pop = true)
         {
-            int depth = Shell.Current.Navigation.NavigationStack.Count;
-            await navigate();
+            int depth = AppFixture.OnMain(() => Shell.Current.Navigation.NavigationStack.Count);
+            await AppFixture.OnMain(navigate);
             AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.Count > depth);
-            var page = Shell.Current.Navigation.NavigationStack.Last();
+            var page = AppFixture.OnMain(() => Shell.Current.Navigation.NavigationStack.Last());
             if (pop)
-                await Shell.Current.Navigation.PopAsync();
+                await AppFixture.OnMain(() => Shell.Current.Navigation.PopAsync());
             return page;
         }
     }

@@ -47,27 +47,32 @@ namespace CalmeRia.Tests
         internal static async Task<PNRDisplayViewModel> Find(string pnr, string lastName)
         {
             await Home();
-            await Shell.Current.GoToAsync("//manage_booking");
-            var find = (ManageBookingViewModel)Current.BindingContext;
-            find.BookingNumber = pnr;
-            find.LastName = lastName;
-            await find.GetPNRCommand.ExecuteAsync();
-            var page = (PNRDisplayPage)Current;
-            var vm = (PNRDisplayViewModel)page.BindingContext;
+            var vm = await AppFixture.OnMain(async () =>
+            {
+                await Shell.Current.GoToAsync("//manage_booking");
+                var find = (ManageBookingViewModel)Current.BindingContext;
+                find.BookingNumber = pnr;
+                find.LastName = lastName;
+                await find.GetPNRCommand.ExecuteAsync();
+                return (PNRDisplayViewModel)((PNRDisplayPage)Current).BindingContext;
+            });
             AppFixture.Wait(() => vm.PNRData?.PNRNumber == pnr && vm.PNRStatus == vm.PNRData.PNRStatus);
             return vm;
         }
 
-        static Task Home() => Shell.Current.Navigation.PopToRootAsync();
+        static Task Home() => AppFixture.OnMain(() => Shell.Current.Navigation.PopToRootAsync());
 
         [Fact]
         public async Task FindBookingShowsIt()
         {
             var booked = Book("Khan");
             var vm = await Find(booked.PNRNumber, "khan");
-            Assert.Equal(PNRStatusType.Reserved, vm.PNRStatus);
-            Assert.Equal("Khan", vm.PNRData.PassengerTickets.Single().LastName);
-            Assert.Equal(booked.PNRData.FlightSegments[0].FlightNumber, vm.PNRData.FlightSegments.Single().FlightNumber);
+            AppFixture.OnMain(() =>
+            {
+                Assert.Equal(PNRStatusType.Reserved, vm.PNRStatus);
+                Assert.Equal("Khan", vm.PNRData.PassengerTickets.Single().LastName);
+                Assert.Equal(booked.PNRData.FlightSegments[0].FlightNumber, vm.PNRData.FlightSegments.Single().FlightNumber);
+            });
             await Home();
         }
 
@@ -76,10 +81,10 @@ namespace CalmeRia.Tests
         {
             var booked = Book("Shah");
             var vm = await Find(booked.PNRNumber, "Shah");
-            vm.Commands["CancelReservation"].Execute(null);
+            AppFixture.OnMain(() => vm.Commands["CancelReservation"].Execute(null));
             AppFixture.Wait(() => AppFixture.Alerts.Contains("Reservation Canceled"));
             vm = await Find(booked.PNRNumber, "Shah");
-            Assert.Equal(PNRStatusType.Cancelled, vm.PNRStatus);
+            Assert.Equal(PNRStatusType.Cancelled, AppFixture.OnMain(() => vm.PNRStatus));
             await Home();
         }
 
@@ -101,7 +106,7 @@ namespace CalmeRia.Tests
             PayAndApprove(booked, "Jazzcash Mobile");
             var vm = await Find(booked.PNRNumber, lastNames[0]);
             AppFixture.Wait(() => vm.PNRInstance == booked.PNRData.PNRReference);
-            vm.Commands["Pay"].Execute(null);
+            AppFixture.OnMain(() => vm.Commands["Pay"].Execute(null));
             AppFixture.Wait(() => vm.PNRStatus == PNRStatusType.Ticketed);
             return vm;
         }
@@ -117,23 +122,22 @@ namespace CalmeRia.Tests
         public async Task PnrPagesShowTheBooking()
         {
             var vm = await Ticketed("Raza");
-            var ticket = vm.PNRData.PassengerTickets.Single();
+            var (ticket, segment) = AppFixture.OnMain(() => (vm.PNRData.PassengerTickets.Single(), vm.PNRData.FlightSegments[0]));
             var coupon = ticket.CouponDetails.Single();
             foreach (var (command, page, shows) in new (string, Type, string[])[]
             {
                 ("TicketDetails", typeof(TicketDetailsPage), new[] { $"MR {ticket.FirstName} {ticket.LastName}", coupon.FareDetails.FareBasisCode, "OK" }),
                 ("Transactions", typeof(TransactionsDetailsPage), new[] { $"PKR{coupon.FareDetails.TotalFare:N0}", "Reservation", $"{coupon.FareDetails.BaseFare:N0}", $"{coupon.FareDetails.TotalTaxes:N0}" }),
-                ("RefundChangeRules", typeof(RefundChangeRulesPage), new[] { "Cancel", "PKR 1000", $"PA-{vm.PNRData.FlightSegments[0].FlightNumber:D3}", "Flex" }),
+                ("RefundChangeRules", typeof(RefundChangeRulesPage), new[] { "Cancel", "PKR 1000", $"PA-{segment.FlightNumber:D3}", "Flex" }),
                 ("TandCCommand", typeof(TermsAndConditionsPage), new[] { "reservation" }),
             })
             {
-                vm.Commands[command].Execute(null);
+                AppFixture.OnMain(() => vm.Commands[command].Execute(null));
                 AppFixture.Wait(() => (Shell.Current.Navigation.ModalStack.LastOrDefault() ?? Current).GetType() == page);
-                if (command == "Transactions") vm.TransactionsList.ForEach(t => vm.Commands["TransactionClicked"].Execute(t)); // each row tapped open
-                var text = Shown(Shell.Current.Navigation.ModalStack.LastOrDefault() ?? Current);
+                if (command == "Transactions") AppFixture.OnMain(() => vm.TransactionsList.ForEach(t => vm.Commands["TransactionClicked"].Execute(t))); // each row tapped open
+                var text = AppFixture.OnMain(() => Shown(Shell.Current.Navigation.ModalStack.LastOrDefault() ?? Current));
                 Assert.All(shows, s => Assert.Contains(s, text));
-                if (Shell.Current.Navigation.ModalStack.Count > 0) await Shell.Current.Navigation.PopModalAsync();
-                else await Shell.Current.Navigation.PopAsync();
+                await AppFixture.OnMain(() => Shell.Current.Navigation.ModalStack.Count > 0 ? Shell.Current.Navigation.PopModalAsync() : Shell.Current.Navigation.PopAsync());
             }
             await Home();
         }
@@ -143,20 +147,29 @@ namespace CalmeRia.Tests
         public async Task RefundTicketsRefundsThem()
         {
             var vm = await Ticketed("Iqbal");
-            var fare = vm.PNRData.PassengerTickets.Single().CouponDetails.Single().FareDetails.TotalFare;
-            Assert.True(vm.ShowRefundTickets); // a Flex fare is refundable
-            vm.Commands["RefundTicketsCommand"].Execute(null);
+            var (number, fare) = AppFixture.OnMain(() => (vm.PNRData.PNRNumber, vm.PNRData.PassengerTickets.Single().CouponDetails.Single().FareDetails.TotalFare));
+            AppFixture.OnMain(() =>
+            {
+                Assert.True(vm.ShowRefundTickets); // a Flex fare is refundable
+                vm.Commands["RefundTicketsCommand"].Execute(null);
+            });
             AppFixture.Wait(() => Current is RefundPage);
-            var one = (RefundStepOnePageViewModel)Current.BindingContext;
-            one.PassengerTappedCommand.Execute(one.Passengers.Single());
-            one.CalculateRefundCommand.Execute(null);
+            AppFixture.OnMain(() =>
+            {
+                var one = (RefundStepOnePageViewModel)Current.BindingContext;
+                one.PassengerTappedCommand.Execute(one.Passengers.Single());
+                one.CalculateRefundCommand.Execute(null);
+            });
             AppFixture.Wait(() => Current is RefundStepTwoPage);
-            var two = (RefundStepTwoPageViewModel)Current.BindingContext;
-            Assert.Equal(fare, two.RefundAmountWithoutFee);
-            two.ProcessRefundCommand.Execute(null);
+            AppFixture.OnMain(() =>
+            {
+                var two = (RefundStepTwoPageViewModel)Current.BindingContext;
+                Assert.Equal(fare, two.RefundAmountWithoutFee);
+                two.ProcessRefundCommand.Execute(null);
+            });
             AppFixture.Wait(() => Current is PNRDisplayPage);
-            vm = await Find(vm.PNRData.PNRNumber, "Iqbal");
-            Assert.Equal("REFUNDED", vm.PNRData.PassengerTickets.Single().CouponDetails.Single().Status);
+            vm = await Find(number, "Iqbal");
+            Assert.Equal("REFUNDED", AppFixture.OnMain(() => vm.PNRData.PassengerTickets.Single().CouponDetails.Single().Status));
             await Home();
         }
 
@@ -167,34 +180,46 @@ namespace CalmeRia.Tests
         public async Task ExchangeBooksTheNewDate()
         {
             var vm = await Ticketed("Rehman");
-            var from = (vm.PNRData.PNRNumber, vm.PNRData.PNRReference);
+            var from = AppFixture.OnMain(() => (vm.PNRData.PNRNumber, vm.PNRData.PNRReference));
             var day = DateTime.Today.AddDays(5);
-            vm.Commands["Exchange"].Execute(null);
+            AppFixture.OnMain(() => vm.Commands["Exchange"].Execute(null));
             AppFixture.Wait(() => Current is ExchangeBookingPage);
-            var exchange = (ExchangeBookingPageViewModel)Current.BindingContext;
-            var row = ((IElementController)Current).Descendants().OfType<OriginDestinationTemplate>().Single();
-            Assert.True(((IElementController)Current).Descendants().OfType<CheckBox>().Single(c => c.Parent == row.Parent) is { IsChecked: true, IsEnabled: true });
-            var dates = row.FindByName<View>("datesTapArea");
-            dates.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(dates);
+            var exchange = AppFixture.OnMain(() =>
+            {
+                var row = ((IElementController)Current).Descendants().OfType<OriginDestinationTemplate>().Single();
+                Assert.True(((IElementController)Current).Descendants().OfType<CheckBox>().Single(c => c.Parent == row.Parent) is { IsChecked: true, IsEnabled: true });
+                var dates = row.FindByName<View>("datesTapArea");
+                dates.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(dates);
+                return (ExchangeBookingPageViewModel)Current.BindingContext;
+            });
             AppFixture.Wait(() => Shell.Current.Navigation.ModalStack.LastOrDefault() is ScrollableDatePickerModal);
-            ((ScrollableDatePickerViewModel)Shell.Current.Navigation.ModalStack.Last().BindingContext).Commands["DateSelectedCommand"].Execute(day);
+            AppFixture.OnMain(() => ((ScrollableDatePickerViewModel)Shell.Current.Navigation.ModalStack.Last().BindingContext).Commands["DateSelectedCommand"].Execute(day));
             AppFixture.Wait(() => Shell.Current.Navigation.ModalStack.Count == 0 && Shown(Current).Contains($"{day:dddd} | {day:dd-MMM}"));
-            exchange.SearchFlightCommand.Execute(null);
+            AppFixture.OnMain(() => exchange.SearchFlightCommand.Execute(null));
             AppFixture.Wait(() => Current is FlightSearchResultsPage);
-            Current.SendAppearing(); // as shown on the phone: the page loads its date tab
-            var results = (FlightSearchResultsViewModel)Current.BindingContext;
+            var results = AppFixture.OnMain(() =>
+            {
+                Current.SendAppearing(); // as shown on the phone: the page loads its date tab
+                return (FlightSearchResultsViewModel)Current.BindingContext;
+            });
             AppFixture.Wait(() => results.SearchResultsSegments[0].Segment?.Count > 0);
-            results.Commands["FareSelectedCommand"].Execute(results.SearchResultsSegments[0].Segment.Single().FaresAvailable.First(f => f.FamilyCode == "FLEX"));
-            var text = Shown(Current);
+            AppFixture.OnMain(() => results.Commands["FareSelectedCommand"].Execute(results.SearchResultsSegments[0].Segment.Single().FaresAvailable.First(f => f.FamilyCode == "FLEX")));
+            var text = AppFixture.OnMain(() => Shown(Current));
             Assert.Contains("Exchange fee: 1,500 | Fare Difference: 0", text); // the Flex change rule; same fare
             Assert.DoesNotContain("WAITLIST", text);
-            results.TandCSwitchChecked = true;
-            results.Commands["HoldSeats"].Execute(null);
+            AppFixture.OnMain(() =>
+            {
+                results.TandCSwitchChecked = true;
+                results.Commands["HoldSeats"].Execute(null);
+            });
             AppFixture.Wait(() => Current is PNRDisplayPage && Shown(Current).Contains($"{day:ddd dd-MMM}"));
-            Assert.Equal(from, (vm.PNRData.ExchangedFromPNR.PNRNumber, vm.PNRData.ExchangedFromPNR.PNRReference));
-            Assert.Equal((from.PNRNumber, vm.PNRData.PNRReference, 1500m), (vm.PNRNumber, vm.PNRInstance, vm.TotalFare));
-            Assert.False(vm.IsAgencyPNR);
-            Assert.Equal("View Current Booking", TapLinked(vm.AssociatedPNRs.Single())); // the booking exchanged from
+            AppFixture.OnMain(() =>
+            {
+                Assert.Equal(from, (vm.PNRData.ExchangedFromPNR.PNRNumber, vm.PNRData.ExchangedFromPNR.PNRReference));
+                Assert.Equal((from.PNRNumber, vm.PNRData.PNRReference, 1500m), (vm.PNRNumber, vm.PNRInstance, vm.TotalFare));
+                Assert.False(vm.IsAgencyPNR);
+                Assert.Equal("View Current Booking", TapLinked(vm.AssociatedPNRs.Single())); // the booking exchanged from
+            });
             AppFixture.Wait(() => vm.PNRInstance == from.PNRReference);
             await Home();
         }
@@ -217,22 +242,28 @@ namespace CalmeRia.Tests
         public async Task SplitMovesAPassengerToANewBooking()
         {
             var vm = await Ticketed("Malik", "Butt");
-            var (number, fares) = (vm.PNRData.PNRNumber, vm.PNRData.PassengerTickets.Select(t => t.CouponDetails.Single().FareDetails.TotalFare).ToArray());
-            vm.Commands["Exchange"].Execute(null);
+            var (number, fares) = AppFixture.OnMain(() => (vm.PNRData.PNRNumber, vm.PNRData.PassengerTickets.Select(t => t.CouponDetails.Single().FareDetails.TotalFare).ToArray()));
+            AppFixture.OnMain(() => vm.Commands["Exchange"].Execute(null));
             AppFixture.Wait(() => Current is ExchangeBookingPage);
-            var exchange = (ExchangeBookingPageViewModel)Current.BindingContext;
-            Assert.True(exchange.SplitButtonIsVisible);
-            await exchange.OpenSplitPNRPageCommand.ExecuteAsync();
-            var split = (SplitPNRPageViewModel)Current.BindingContext;
-            split.PassengerTappedCommand.Execute(split.Passengers.Single(p => p.LastName == "Butt"));
-            await split.SplitPassengersCommand.ExecuteAsync();
+            await AppFixture.OnMain(async () =>
+            {
+                var exchange = (ExchangeBookingPageViewModel)Current.BindingContext;
+                Assert.True(exchange.SplitButtonIsVisible);
+                await exchange.OpenSplitPNRPageCommand.ExecuteAsync();
+                var split = (SplitPNRPageViewModel)Current.BindingContext;
+                split.PassengerTappedCommand.Execute(split.Passengers.Single(p => p.LastName == "Butt"));
+                await split.SplitPassengersCommand.ExecuteAsync();
+            });
             AppFixture.Wait(() => Current is PNRDisplayPage { BindingContext: PNRDisplayViewModel { PNRData: { } data, PNRStatus: PNRStatusType.Ticketed } } && data.PNRNumber != number);
-            var page = (PNRDisplayViewModel)Current.BindingContext;
-            Assert.Equal(("Butt", number, false), (page.PNRData.PassengerTickets.Single().LastName, page.PNRData.SplitFromPNR.PNRNumber, page.IsAgencyPNR));
-            var paid = Paid(page);
-            Assert.Equal("Split From: " + number, TapLinked(page.AssociatedPNRs.Single()));
+            var page = AppFixture.OnMain(() => (PNRDisplayViewModel)Current.BindingContext);
+            var paid = AppFixture.OnMain(() =>
+            {
+                Assert.Equal(("Butt", number, false), (page.PNRData.PassengerTickets.Single().LastName, page.PNRData.SplitFromPNR.PNRNumber, page.IsAgencyPNR));
+                Assert.Equal("Split From: " + number, TapLinked(page.AssociatedPNRs.Single()));
+                return Paid(page);
+            });
             AppFixture.Wait(() => page.PNRData.PNRNumber == number);
-            Assert.Equal(("Malik", fares[0], fares[1]), (page.PNRData.PassengerTickets.Single().LastName, Paid(page), paid));
+            AppFixture.OnMain(() => Assert.Equal(("Malik", fares[0], fares[1]), (page.PNRData.PassengerTickets.Single().LastName, Paid(page), paid)));
             await Home();
         }
 
@@ -243,25 +274,28 @@ namespace CalmeRia.Tests
         {
             var booked = Book("Zaidi");
             var vm = await Find(booked.PNRNumber, "Zaidi");
-            vm.Commands["ModifyTravellerInfo"].Execute(null);
+            AppFixture.OnMain(() => vm.Commands["ModifyTravellerInfo"].Execute(null));
             AppFixture.Wait(() => Current is PassengerInfoPage { UpdateMode: true });
-            var form = (ItineraryViewModel)Current.BindingContext;
-            var pax = form.PassengerInfoList.Single();
-            pax.PrimaryPhone.PhoneNumber = "3001234567";
-            pax.EmailAddress = "zaidi@example.com";
-            pax.PassengerAddress.AddressLine1 = "1 Mall Road";
-            pax.PassengerAddress.City = "Quetta";
-            pax.PassengerAddress.MailingAddressCountry = App.Instance.Countries.First(c => c.CountryCode == "PK");
-            form.Commands["ReturnToBooking"].Execute(null);
+            AppFixture.OnMain(() =>
+            {
+                var form = (ItineraryViewModel)Current.BindingContext;
+                var pax = form.PassengerInfoList.Single();
+                pax.PrimaryPhone.PhoneNumber = "3001234567";
+                pax.EmailAddress = "zaidi@example.com";
+                pax.PassengerAddress.AddressLine1 = "1 Mall Road";
+                pax.PassengerAddress.City = "Quetta";
+                pax.PassengerAddress.MailingAddressCountry = App.Instance.Countries.First(c => c.CountryCode == "PK");
+                form.Commands["ReturnToBooking"].Execute(null);
+            });
             AppFixture.Wait(() => Current is PNRDisplayPage);
             vm = await Find(booked.PNRNumber, "Zaidi");
-            var saved = vm.PNRData.PassengerTickets.Single();
+            var saved = AppFixture.OnMain(() => vm.PNRData.PassengerTickets.Single());
             Assert.Equal(("1 Mall Road", "Quetta", "PK"), (saved.PresentAddress, saved.PresentCity, saved.PresentCountry));
             Assert.Equal("zaidi@example.com", saved.ContactInfos.Emails.Single().Email);
             Assert.Contains(saved.ContactInfos.PhoneNumbers, p => p.PhoneNumber == "3001234567");
-            vm.Commands["ModifyTravellerInfo"].Execute(null);
+            AppFixture.OnMain(() => vm.Commands["ModifyTravellerInfo"].Execute(null));
             AppFixture.Wait(() => Current is PassengerInfoPage { UpdateMode: true });
-            var entries = ((IElementController)Current).Descendants().OfType<Entry>().Select(e => e.Text).ToList();
+            var entries = AppFixture.OnMain(() => ((IElementController)Current).Descendants().OfType<Entry>().Select(e => e.Text).ToList());
             Assert.All(new[] { "3001234567", "zaidi@example.com", "1 Mall Road", "Quetta" }, t => Assert.Contains(t, entries));
             await Home();
         }
@@ -273,18 +307,25 @@ namespace CalmeRia.Tests
         {
             var booked = Book("Butt");
             var vm = await Find(booked.PNRNumber, "Butt");
-            vm.Commands["SendByEmail"].Execute(null);
+            AppFixture.OnMain(() => vm.Commands["SendByEmail"].Execute(null));
             AppFixture.Wait(() => Current is PNRSendByEmailPage);
-            var page = (PNRSendByEmailPage)Current;
-            page.IsPlatformEnabled = true; // as if drawn: its alert reaches the screen
-            page.RecipientName = "Sara Butt";
             AppFixture.Alerts.Clear();
-            page.RecipientAddress = "sara.butt-at-example";
-            page.SendCommand.Execute(null); // not an e-mail address: refused, the page stays
+            var page = AppFixture.OnMain(() =>
+            {
+                var shown = (PNRSendByEmailPage)Current;
+                shown.IsPlatformEnabled = true; // as if drawn: its alert reaches the screen
+                shown.RecipientName = "Sara Butt";
+                shown.RecipientAddress = "sara.butt-at-example";
+                shown.SendCommand.Execute(null); // not an e-mail address: refused, the page stays
+                return shown;
+            });
             AppFixture.Wait(() => AppFixture.Alerts.Contains("Error"));
-            Assert.Same(page, Current);
-            page.RecipientAddress = "sara@example.com";
-            page.SendCommand.Execute(null);
+            AppFixture.OnMain(() =>
+            {
+                Assert.Same(page, Current);
+                page.RecipientAddress = "sara@example.com";
+                page.SendCommand.Execute(null);
+            });
             AppFixture.Wait(() => Current is PNRDisplayPage);
             Assert.Contains(Servers.Server.Store.Mail, m => m.Pnr == booked.PNRNumber && m.Message.ToAddresses.Single().Address == "sara@example.com");
             await Home();
