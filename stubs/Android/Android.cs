@@ -344,16 +344,6 @@ namespace Android.OS
             internal MainContext(Looper looper) { this.looper = looper; }
 
             public override void Post(SendOrPostCallback d, object state) => looper.Post(() => d(state));
-
-            public override void Send(SendOrPostCallback d, object state)
-            {
-                if (MyLooper() == looper)
-                    d(state);
-                else
-                    new Android.App.Instrumentation().RunOnMainSync(() => d(state));
-            }
-
-            public override SynchronizationContext CreateCopy() => this;
         }
     }
 
