@@ -60,7 +60,7 @@ namespace CalmeRia.Droid
                 string itenario = "Return";
                 if (RouteList is not null && RouteList.Any())
                 {
-                    itenario = RouteList?.Count == 1 ? "Oneway" : RouteList.FirstOrDefault().Equals(RouteList.LastOrDefault()) ? "Return" : "Multicity";
+                    itenario = RouteList?.Count == 2 ? "Oneway" : RouteList.FirstOrDefault().Equals(RouteList.LastOrDefault()) ? "Return" : "Multicity";
                 }
 
                 int hour = (int)TimeSpan.FromMilliseconds((flightInfo.DepartureDateTime - System.DateTime.Now).TotalMilliseconds).TotalHours;

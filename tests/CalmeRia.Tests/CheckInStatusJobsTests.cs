@@ -74,7 +74,7 @@ namespace CalmeRia.Tests
             var news = (NewsPageViewModel)Shown<NewsPage>().BindingContext;
             var expected = Server.Store.Articles.Where(a => a.Group == Preferences.Get("CMSArticlesMainNewsGUID", "")).OrderByDescending(a => a.Day).ToList();
             AppFixture.Wait(() => news.NewsArticles.Count == expected.Count);
-            Assert.Equal(expected.Select(a => a.Title), AppFixture.OnMain(() => news.NewsArticles.Select(a => a.Title).ToList()));
+            Assert.Equal(expected.Select(a => (a.Title, a.Summary)), AppFixture.OnMain(() => news.NewsArticles.Select(a => (a.Title, a.SummaryClean)).ToList()));
 
             AppFixture.OnMain(() => news.OpenArticleCommand.Execute(news.NewsArticles[0]));
             AppFixture.Wait(() => Browser.Opened.LastOrDefault()?.Contains(expected[0].Guid) == true);

@@ -10,6 +10,7 @@ using CalmeRia.Views.Templates;
 using Melmelor.Air.API;
 using Melmelor.Air.API.Client;
 using Melmelor.CCGateway.API;
+using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xunit;
@@ -254,7 +255,9 @@ namespace CalmeRia.Tests
                 await exchange.OpenSplitPNRPageCommand.ExecuteAsync();
                 var split = (SplitPNRPageViewModel)Current.BindingContext;
                 split.PassengerTappedCommand.Execute(split.Passengers.Single(p => p.LastName == "Butt"));
-                await split.SplitPassengersCommand.ExecuteAsync();
+                var button = ((IElementController)Current).Descendants().OfType<CustomButton>().Single(b => b.Command == split.SplitPassengersCommand);
+                Assert.True(button.IsEnabled);
+                await ((IAsyncCommand)button.Command).ExecuteAsync();
             });
             AppFixture.Wait(() => Current is PNRDisplayPage { BindingContext: PNRDisplayViewModel { PNRData: { } data, PNRStatus: PNRStatusType.Ticketed } } && data.PNRNumber != number);
             var page = AppFixture.OnMain(() => (PNRDisplayViewModel)Current.BindingContext);

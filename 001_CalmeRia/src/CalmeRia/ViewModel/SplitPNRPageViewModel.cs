@@ -110,6 +110,7 @@ namespace CalmeRia.ViewModel
                 Passengers.Add(passenger);
                 PassengersToSplit.Remove(passenger);
             }
+            OnPropertyChanged(nameof(PassengersToSplit));
         }
 
         private Func<bool> CheckIfCanSplitPNR()
