@@ -48,7 +48,7 @@ namespace AirClient
                 if (paxDocReq == null)
                     continue;
 
-                var docTypesReq = paxDocReq.DocTypesRequired.NullIfEmpty();
+                var docTypesReq = paxDocReq.DocTypesRequired.OrEmpty();
                 if (docTypesReq.Any(dt => dt == docType) || overrideRequirement)
                 {
                     if (pt.IDDocuments.NullIfEmpty() == null || pt.IDDocuments.Length < docTypesReq.Length
