@@ -6,6 +6,7 @@ using System.IO;
 using System.Net;
 using System.Xml.Linq;
 using System.Reflection;
+using System.Globalization;
 using System.Diagnostics;
 using System.Text.RegularExpressions;
 
@@ -168,7 +169,7 @@ namespace AirClient.Utilities
             FieldInfo TargetField = _targetFields.GetValueOrDefault(loaderField.Key);
 
             if (TargetField != null)
-                TargetField.SetValue(null, Convert.ChangeType(loaderField.Value, TargetField.FieldType));
+                TargetField.SetValue(null, Convert.ChangeType(loaderField.Value, TargetField.FieldType, CultureInfo.InvariantCulture));
 
             if (loaderField.HasSubFields)
             {
@@ -206,7 +207,7 @@ namespace AirClient.Utilities
                     KEY.Add(new XAttribute("key", pcl.Key));
 
                     // Processing VALUE (field value), as string type, and never NULL
-                    string VALUE = (string)Convert.ChangeType(pcl.Value.GetValue(null), typeof(string));
+                    string VALUE = (string)Convert.ChangeType(pcl.Value.GetValue(null), typeof(string), CultureInfo.InvariantCulture);
 
                     if (VALUE != null)
                         KEY.Value = VALUE;
