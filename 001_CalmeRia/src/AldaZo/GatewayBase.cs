@@ -82,6 +82,7 @@ namespace AldaZo
                 case "Flutterwave":
                     gateway = new GatewayFlutterwave();
                     break;
+                case "JazzCash Mobile":
                 case "Jazzcash Mobile":
                 case "Jazzcash OTC":
                     gateway = new GatewayJazzCashMobileDirect();
@@ -121,10 +122,11 @@ namespace AldaZo
             throw new AldaZoException("RefundTheCard is not supported for " + GatewayName + " Gateway", "Refund not supported", null);
         }
 
+        private String transactionIdParameter = "";
         public virtual String TransactionIdParameter
         {
-            get { return ""; }
-            set { TransactionIdParameter = value; }
+            get { return transactionIdParameter; }
+            set { transactionIdParameter = value; }
         }
 
         public virtual String InquiryOutput(NameValueCollection dataFieldsIn)
@@ -132,7 +134,8 @@ namespace AldaZo
             throw new AldaZoException("InquiryOutput is not supported for " + GatewayName + " Gateway", "Inquiry not supported", null);
         }
 
-        public virtual String CallBackResponseContentType { get { return "text/xml"; } set { CallBackResponseContentType = value; } }
+        private String callBackResponseContentType = "text/xml";
+        public virtual String CallBackResponseContentType { get { return callBackResponseContentType; } set { callBackResponseContentType = value; } }
 
         public virtual String GetOrderID(NameValueCollection dataFieldsIn1, NameValueCollection dataFieldsIn2)
         {
