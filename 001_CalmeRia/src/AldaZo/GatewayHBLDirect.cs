@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Security.Cryptography;
@@ -122,8 +123,8 @@ namespace AldaZo
             formFields.Add("signed_date_time", getUTCDateTime()); // UTC time is required
             formFields.Add("locale", "en");
             // Two decimals, so 1234.5 becomes "1234.50". This exact text is signed. The decimal
-            // separator follows the current culture.
-            formFields.Add("amount", ChargeAmount.ToString("f2"));
+            // separator is always a dot.
+            formFields.Add("amount", ChargeAmount.ToString("f2", CultureInfo.InvariantCulture));
             // Currency comes from the gateway configuration, not from the CurrencyCode argument.
             formFields.Add("currency", gwInfo.CurrencyCode);
 
@@ -301,7 +302,7 @@ namespace AldaZo
                             decimal chargeTotal = 0;
                             // A missing or unparsable amount leaves AmountPaid at 0.
                             if (!string.IsNullOrEmpty(formFieldsIn["req_amount"]))
-                                decimal.TryParse(formFieldsIn["req_amount"], out chargeTotal);
+                                decimal.TryParse(formFieldsIn["req_amount"], NumberStyles.Number, CultureInfo.InvariantCulture, out chargeTotal);
 
                             responseMessage.AmountPaid = chargeTotal;
                             responseMessage.AuthCode = formFieldsIn["auth_code"];
@@ -439,16 +440,17 @@ namespace AldaZo
 
             // Opening and writing the request stream happens outside the try, so errors there are
             // not wrapped in AldaZoException.
-            var send = request.GetRequestStream();
-            send.Write(bytes, 0, bytes.Length);
+            using (var send = request.GetRequestStream())
+                send.Write(bytes, 0, bytes.Length);
 
             try
             {
-                WebResponse response = request.GetResponse();
+                using (WebResponse response = request.GetResponse())
                 if (response != null)
                 {
-                    var reader = new System.IO.StreamReader(response.GetResponseStream());
-                    var responseString = reader.ReadToEnd();
+                    string responseString;
+                    using (var reader = new System.IO.StreamReader(response.GetResponseStream()))
+                        responseString = reader.ReadToEnd();
 
                     if (!ParseQueryResponse(responseString, systemType, ref data))
                         throw new AldaZoException("The gateway did not return a status.", "Status unavailable (CC-QRY-HBL-01)",
