@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -112,7 +113,7 @@ namespace AldaZo
                 P => P.Name,
                 P => P.Value); 
             string strStorePwd = gwInfo.DataProperties.Where(P => P.Name.ToUpper() == "-SECRET_KEY").FirstOrDefault().Value;
-            FormFields.Add("total_amount", ChargeAmount.ToString("F2"));
+            FormFields.Add("total_amount", ChargeAmount.ToString("F2", CultureInfo.InvariantCulture));
             FormFields.Add("tran_id",OrderID);
             FormFields.Add("success_url",strResponseURL);
             FormFields.Add("fail_url", strResponseURL);
@@ -173,11 +174,11 @@ namespace AldaZo
                 decimal formFareAmount=0;
                 if (FormFields.Keys.Contains("BaseFare"))
                     formFareAmount = Convert.ToDecimal(FormFields["BaseFare"]);
-                FormFields["product_amount"] = formFareAmount.ToString("F2");
-                FormFields["discount_amount"] =( (formFareAmount - ChargeAmount)).ToString("F2");
+                FormFields["product_amount"] = formFareAmount.ToString("F2", CultureInfo.InvariantCulture);
+                FormFields["discount_amount"] =( (formFareAmount - ChargeAmount)).ToString("F2", CultureInfo.InvariantCulture);
             }
 
-            Cart cart=new Cart(flightInfo.CompleteRoute+" "+flightInfo.DepartureDateTime.ToShortDateString(), ChargeAmount.ToString("F2"));
+            Cart cart=new Cart(flightInfo.CompleteRoute+" "+flightInfo.DepartureDateTime.ToShortDateString(), ChargeAmount.ToString("F2", CultureInfo.InvariantCulture));
             DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(Cart));
             MemoryStream stream = new MemoryStream();
             serializer.WriteObject(stream, cart);
@@ -206,8 +207,8 @@ namespace AldaZo
             string strPostData = "";
             foreach (KeyValuePair<string, string> kv in FormFields)
             {
-                if (strPostData == "") strPostData = kv.Key + "=" + kv.Value;
-                else strPostData += "&" + kv.Key + "=" + kv.Value;
+                if (strPostData == "") strPostData = kv.Key + "=" + Uri.EscapeDataString(kv.Value ?? "");
+                else strPostData += "&" + kv.Key + "=" + Uri.EscapeDataString(kv.Value ?? "");
             }
             ASCIIEncoding encoding = new ASCIIEncoding();
             byte[] post_data = encoding.GetBytes(strPostData);
@@ -221,14 +222,15 @@ namespace AldaZo
             req.ContentType = "application/x-www-form-urlencoded";
             req.ContentLength = post_data.Length;
 
-            Stream stream2 = req.GetRequestStream();
-            stream2.Write(post_data, 0, post_data.Length);
+            using (Stream stream2 = req.GetRequestStream())
+                stream2.Write(post_data, 0, post_data.Length);
 
-            WebResponse resp = req.GetResponse();
+            using (WebResponse resp = req.GetResponse())
             if (resp != null)
             {
                 StreamReader sr = new StreamReader(resp.GetResponseStream());
                 string strResult = sr.ReadToEnd();
+                sr.Close();
                 DataContractJsonSerializer serializer2 = new DataContractJsonSerializer(typeof(ResponseTemplate));
                 MemoryStream stream3 = new MemoryStream(Encoding.UTF8.GetBytes(strResult));
                 ResponseTemplate o = (ResponseTemplate)serializer2.ReadObject(stream3);
@@ -403,11 +405,12 @@ namespace AldaZo
             req.Method = "POST";
             req.ContentType = "application/x-www-form-urlencoded";
 
-            WebResponse resp = req.GetResponse();
+            using (WebResponse resp = req.GetResponse())
             if (resp != null)
             {
                 StreamReader sr = new StreamReader(resp.GetResponseStream());
                 string strResult = sr.ReadToEnd();
+                sr.Close();
 
                 validationResult = ParseValidationResponse(strResult, systemType, ref data);
             }
@@ -450,11 +453,12 @@ namespace AldaZo
             req.Method = "POST";
             req.ContentType = "application/x-www-form-urlencoded";
 
-            WebResponse resp = req.GetResponse();
+            using (WebResponse resp = req.GetResponse())
             if (resp != null)
             {
                 StreamReader sr = new StreamReader(resp.GetResponseStream());
                 string strResult = sr.ReadToEnd();
+                sr.Close();
 
                 result = ParseQueryResponse(strResult, systemType, ref data);
             }
@@ -540,7 +544,7 @@ namespace AldaZo
                     if (amount != null && !string.IsNullOrEmpty(amount))
                     {
                         decimal amt;
-                        decimal.TryParse(amount, out amt);
+                        decimal.TryParse(amount, NumberStyles.Number, CultureInfo.InvariantCulture, out amt);
                         data.AmountPaid = amt;
                     }
 
