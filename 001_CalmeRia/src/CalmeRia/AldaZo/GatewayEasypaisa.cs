@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -233,7 +234,7 @@ namespace CalmeRia.AldaZo
 
 						decimal transAmount;
 						if (jsonRes.transactionAmount != null)
-							decimal.TryParse(jsonRes.transactionAmount, out transAmount);
+							decimal.TryParse(jsonRes.transactionAmount, NumberStyles.Number, CultureInfo.InvariantCulture, out transAmount);
 						else
 							transAmount = default;
 
@@ -286,9 +287,9 @@ namespace CalmeRia.AldaZo
 				{
 					storeId = storeId,
 					orderId = orderId,
-					transactionAmount = chargeAmount.ToString(),
+					transactionAmount = chargeAmount.ToString(CultureInfo.InvariantCulture),
 					emailAddress = email,
-					msisdn= customerMsisdn,
+					msisdn= string.IsNullOrEmpty(mobileNum) ? customerMsisdn : mobileNum,
 					tokenExpiry= expTimeString
 				};
 				reqObject = req;
@@ -299,7 +300,7 @@ namespace CalmeRia.AldaZo
 				{
 					storeId = storeId,
 					orderId = orderId,
-					transactionAmount = chargeAmount.ToString(),
+					transactionAmount = chargeAmount.ToString(CultureInfo.InvariantCulture),
 					emailAddress = email,
 					mobileAccountNo = mobileNum
 				};
@@ -333,11 +334,15 @@ namespace CalmeRia.AldaZo
 			wr.Method = "POST";
 			wr.ContentType = "application/json";
 			wr.ContentLength = byteArrayRequestData.Length;
-			Stream inputStreamData = wr.GetRequestStream();
-			inputStreamData.Write(byteArrayRequestData, 0, byteArrayRequestData.Length);
-			WebResponse response = wr.GetResponse();
-			var sr = new StreamReader(response.GetResponseStream());
-			return sr.ReadToEnd();
+			using (Stream inputStreamData = wr.GetRequestStream())
+			{
+				inputStreamData.Write(byteArrayRequestData, 0, byteArrayRequestData.Length);
+			}
+			using (WebResponse response = wr.GetResponse())
+			using (var sr = new StreamReader(response.GetResponseStream()))
+			{
+				return sr.ReadToEnd();
+			}
 		}
 
 		public override CCTransactionUpdateData ChargeTheCard(string PNRNumber, string OrderID, decimal ChargeAmount, string CurrencyCode, CCUserData ccData, ref string CCGatewayTransactionID, GatewayInfo gwInfo, ESystemType systemType, string urlBase, ref Dictionary<string, string> formFields, PNRTimes pnrTimes = null, CCGatewayClient.FlightInfo flightInfo = null)
