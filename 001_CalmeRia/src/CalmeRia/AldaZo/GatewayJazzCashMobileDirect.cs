@@ -281,9 +281,9 @@ namespace CalmeRia.AldaZo
             }
             catch (Exception ex)
             {
-                // A cancelled or closed connection counts as the timeout case and leaves response
-                // empty. Any other failure is rethrown.
-                if (TransactionType == "MWALLET" && ex.InnerException.Message.Contains("canceled") || ex.InnerException.Message.Contains("closed")) // Timeout scenario
+                // For MWALLET, a cancelled or closed connection counts as the timeout case and leaves
+                // response empty. Any other failure is rethrown.
+                if (TransactionType == "MWALLET" && (ex.InnerException.Message.Contains("canceled") || ex.InnerException.Message.Contains("closed"))) // Timeout scenario
                 {
                 }
                 else
