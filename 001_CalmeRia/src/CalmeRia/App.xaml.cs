@@ -248,7 +248,7 @@ namespace CalmeRia
             // setup does nothing.
             if (e.NetworkAccess == NetworkAccess.Internet && AirAPIClient == null)
             {
-                await DoInternetStuff();
+                await Task.Run(async () => await DoInternetStuff());
             }
         }
 
@@ -442,6 +442,7 @@ namespace CalmeRia
 
         private async Task DoInternetStuff()
         {
+            HasTimeOut = false;
             if (AirAPIClient == null) AirAPIClient = ConfigureAirAPIClientandAuthenticate();
             // After a timeout the remaining clients are not built. The next run of DoInternetStuff
             // builds whatever is still null.
