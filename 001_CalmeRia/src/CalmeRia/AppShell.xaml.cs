@@ -64,12 +64,14 @@ namespace CalmeRia
             // instead.
             if (App.Instance.IsFinishedLoading && !App.Instance.HasValidAppVersion)
             {
+                ShellNavigatingDeferral deferral = e.GetDeferral();
                 App.Instance.HasValidAppVersion = await App.Instance.TryCheckVersionAsync();
 
                 // An invalid version blocks every navigation. The error and timeout flags are
                 // reset either way.
                 if (!App.Instance.HasValidAppVersion)
                     e.Cancel();
+                deferral?.Complete();
 
                 App.Instance.Haserrors = false;
                 App.Instance.HasTimeOut = false;
