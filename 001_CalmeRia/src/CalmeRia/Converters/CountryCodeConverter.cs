@@ -9,8 +9,8 @@ namespace CalmeRia.Converters
     class CountryCodeConverter : IValueConverter
     {
         /// <summary>
-        /// The value is expected to be a CountryType. "Code" additionally requires the value to be
-        /// a non-empty string, which a CountryType is not, so that branch returns null.
+        /// The value is expected to be a CountryType. "Code" returns its phone country code and
+        /// "Country" returns its country name.
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
@@ -18,7 +18,7 @@ namespace CalmeRia.Converters
             var countryTypeCode = value as CountryType;
 
             // value is a parameter string and is either Code or Country
-            if (!string.IsNullOrEmpty(parameter as string) && !string.IsNullOrEmpty(value as string) && parameter.Equals("Code"))
+            if (!string.IsNullOrEmpty(parameter as string) && parameter.Equals("Code"))
             {
                 return countryTypeCode?.PhoneCountryCode;
             }
