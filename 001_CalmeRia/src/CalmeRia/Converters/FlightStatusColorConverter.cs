@@ -12,8 +12,8 @@ namespace CalmeRia.Converters
 	{
 		public object Convert (object value, Type targetType, object parameter, CultureInfo culture)
 		{
-			// A null or non-string value makes flightStatus null, and the Equals call then throws.
-			var flightStatus = value as string;
+			// A null or non-string value becomes an empty string and falls through to InvalidColor.
+			var flightStatus = value as string ?? string.Empty;
 
 			if (flightStatus.Equals("On Time", StringComparison.InvariantCultureIgnoreCase)) {
 
