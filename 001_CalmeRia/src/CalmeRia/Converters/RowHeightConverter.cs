@@ -16,8 +16,8 @@ namespace CalmeRia.Converters {
 			// inverted.
 			if(value == null)
 				return invert?new GridLength(1,GridUnitType.Star):new GridLength(0);
-			else if(((value is bool && (bool)value) || (!String.IsNullOrEmpty(value as string))) || invert)
-				return new GridLength((invert?0:1),GridUnitType.Star);
+			else if(((value is bool && (bool)value) || (!String.IsNullOrEmpty(value as string))) != invert)
+				return new GridLength(1,GridUnitType.Star);
 			else
 				return new GridLength(0);
 		}
