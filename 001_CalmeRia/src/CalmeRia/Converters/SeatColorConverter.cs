@@ -23,14 +23,14 @@ namespace CalmeRia.Converters {
 					return Color.Gray;
 
 				// Border mode hides the border of empty positions and marks exit-row seats; this
-				// check runs before SeatCharacteristics is read here without a null check.
+				// check runs before SeatCharacteristics is read here.
 				if (parameter is String borderCheck && borderCheck.ToLower().Equals("border")) {
 					// Availability is checked before price, so a blocked or occupied seat with an
 					// amount still shows as unavailable.
 					if (seat.SeatAvailability.Equals(SeatAvailabilityCode.No_seat_here))
 						return Color.Transparent;
 					else
-						return seat.SeatCharacteristics.Any(c => c == SeatCharacteristicCode.Exit_row_seat) ? ExitColor : Color.Black;
+						return seat.SeatCharacteristics?.Any(c => c == SeatCharacteristicCode.Exit_row_seat) == true ? ExitColor : Color.Black;
 				}
 				else if (seat.SeatAvailability.Equals(SeatAvailabilityCode.No_seat_here))
 					return MissingColor;
