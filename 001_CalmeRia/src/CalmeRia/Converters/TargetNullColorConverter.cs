@@ -10,9 +10,9 @@ namespace CalmeRia.Converters {
 		///<inheritdoc/>
 		public object Convert(object value,Type targetType,object parameter,CultureInfo culture){
 			var text = value as string;
-			// A null or non-string value throws here; the match is case-sensitive, so "depart"
+			// A null or non-string value stays black; the match is case-sensitive, so "depart"
 			// stays black.
-			return text.Contains("Depart")?Color.DarkGray:Color.Black;
+			return text != null && text.Contains("Depart")?Color.DarkGray:Color.Black;
 		}
 
 		///<inheritdoc/>
