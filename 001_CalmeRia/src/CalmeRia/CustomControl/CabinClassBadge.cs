@@ -26,7 +26,7 @@ namespace CalmeRia.CustomControl
                              container.Children.Remove(template.cabinClass);
                          // A new label replaces the old one instead of having its text changed.
                          // The earlier removal keeps a single cabin label in the container.
-                         template.cabinClass = new Label { Text = (string)newVal,Margin = new Thickness(0,4,0,0),FontAttributes = FontAttributes.Bold } ;
+                         template.cabinClass = new Label { Text = (string)newVal,Margin = new Thickness(0,4,0,0),FontAttributes = FontAttributes.Bold, TextColor = template.SecondaryColor } ;
 
                          (bindable as CabinClassBadge)
                          .Container
@@ -54,7 +54,7 @@ namespace CalmeRia.CustomControl
 						
 						// The resize behaviour is attached to each new label, because the old
 						// label and its behaviour are removed.
-						template.lowestFare = new Label {Text= newVal?.ToString(),FontSize = 18, FontAttributes = FontAttributes.Bold};
+						template.lowestFare = new Label {Text= newVal?.ToString(),FontSize = 18, FontAttributes = FontAttributes.Bold, TextColor = template.PrimaryColor};
 						template.lowestFare.Behaviors.Add(new LabelFontResizeBehavior());
 
 						(bindable as CabinClassBadge)
@@ -154,10 +154,10 @@ namespace CalmeRia.CustomControl
             SKRectI rect = info.Rect;
             SKSurface surface = args.Surface;
             SKCanvas canvas = surface.Canvas;
-            // Both requests are set from the surface size in pixels, so the canvas asks the layout
+            // Both requests are set from the view size in layout units, so the canvas asks the layout
             // for the size it was just drawn at.
-            this.canvasView.HeightRequest = rect.Height;
-            this.canvasView.WidthRequest = rect.Width;
+            this.canvasView.HeightRequest = this.canvasView.Height;
+            this.canvasView.WidthRequest = this.canvasView.Width;
 
             // The surface is cleared before each paint, so earlier drawings of the shield do not
             // remain.
