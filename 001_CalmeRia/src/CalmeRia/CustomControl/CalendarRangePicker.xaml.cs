@@ -198,8 +198,8 @@ namespace CalmeRia.CustomControl
         {
             var selectedDate = (AbsoluteLayout)sender;
             var dateDate = (CalendarPickerDate)selectedDate.BindingContext;
-            // Taps on days before today are ignored.
-            if (dateDate.Date.Date >= PresentDate.Date)
+            // Taps on days before today are ignored, except in birthday year mode.
+            if (BirthayYearSelectMode || dateDate.Date.Date >= PresentDate.Date)
             {
                 if (IsOneWay)
                 {
