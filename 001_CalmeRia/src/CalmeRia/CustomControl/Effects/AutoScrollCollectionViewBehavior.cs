@@ -50,7 +50,7 @@ namespace CalmeRia.CustomControl.Effects
                 case "SideToSide":
 
                     // SideToSide bounces: at the last item it steps back one and turns around, and
-                    // at the first it steps forward one, so with one item the index leaves range.
+                    // at the first it steps forward one, staying within the range of items.
                     if (_scrollingLeft)
                     {
                         if (CurrentItemIndex + 1 < itemsCount)
@@ -59,7 +59,7 @@ namespace CalmeRia.CustomControl.Effects
                         }
                         else
                         {
-                            CurrentItemIndex--;
+                            CurrentItemIndex = System.Math.Max(CurrentItemIndex - 1, 0);
                             _scrollingLeft = false;
                         }
                     }
@@ -71,7 +71,7 @@ namespace CalmeRia.CustomControl.Effects
                         }
                         else
                         {
-                            CurrentItemIndex++;
+                            CurrentItemIndex = System.Math.Min(CurrentItemIndex + 1, itemsCount - 1);
                             _scrollingLeft = true;
                         }
                     }
