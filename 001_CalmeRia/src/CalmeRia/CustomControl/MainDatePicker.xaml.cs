@@ -11,12 +11,12 @@ namespace CalmeRia.CustomControl
     public partial class MainDatePicker : ContentView
     {
         public static BindableProperty BackgroundProperty = BindableProperty.Create("BackgroundColor", typeof(Color), typeof(MainPicker), null);
-        public static BindableProperty BorderColorProperty = BindableProperty.Create("BackgroundColor", typeof(Color), typeof(MainPicker), null);
+        public static BindableProperty BorderColorProperty = BindableProperty.Create("BorderColor", typeof(Color), typeof(MainPicker), null);
         public static BindableProperty ShowBottomBorderProperty = BindableProperty.Create("ShowBottomBorder", typeof(bool), typeof(MainPicker), false);
         public static BindableProperty TitleProperty = BindableProperty.Create("Title", typeof(string), typeof(MainDatePicker), null, BindingMode.OneWay);
         public static BindableProperty HeaderColorProperty = BindableProperty.Create("HeaderColor", typeof(Color), typeof(MainPicker), null);
         public static BindableProperty TextColorProperty = BindableProperty.Create("TextColor", typeof(Color), typeof(MainPicker), null);
-        public static BindableProperty PlaceHolderColorProperty = BindableProperty.Create("TextColor", typeof(Color), typeof(MainPicker), null);
+        public static BindableProperty PlaceHolderColorProperty = BindableProperty.Create("PlaceHolderColor", typeof(Color), typeof(MainPicker), null);
         /// <summary>
         /// Only a non-null value strictly later than MinimumDate reaches the inner picker; a value
         /// on or before MinimumDate stays in Date but the visible picker keeps its old date.
