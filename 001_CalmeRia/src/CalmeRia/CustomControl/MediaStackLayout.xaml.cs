@@ -27,8 +27,8 @@ namespace CalmeRia.CustomControl
             null, BindingMode.OneWay);
 
         /// <summary>
-        /// The callback casts the new value to List&lt;MediaModel&gt;, so any other IEnumerable
-        /// fails the cast even though the property type allows it.
+        /// The callback passes any IEnumerable of media through as it is, as the view model's
+        /// Media takes it.
         /// </summary>
         public static BindableProperty MediaProperty = BindableProperty.Create(
             "Media",
@@ -38,7 +38,7 @@ namespace CalmeRia.CustomControl
             {
                 var control = bindable as MediaStackLayout;
                 var vm = control.BindingContext as MediaControlViewModel;
-                vm.Media = (List<MediaModel>)newVal;
+                vm.Media = (IEnumerable<MediaModel>)newVal;
             });
 
         public static BindableProperty MediaGroupNameProperty = BindableProperty.Create(
