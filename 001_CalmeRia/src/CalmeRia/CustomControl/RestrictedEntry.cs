@@ -36,7 +36,7 @@ namespace CalmeRia.CustomControl
         {
             // Reads the stored object through ToString rather than a cast, so whatever object is
             // stored comes back as its text form.
-            get { return GetValue(IconProperty).ToString(); }
+            get { return GetValue(IconProperty)?.ToString(); }
             set { SetValue(IconProperty, value); }
         }
         public bool IconSpace
@@ -46,7 +46,7 @@ namespace CalmeRia.CustomControl
         }
         public string ErrorText
         {
-            get { return GetValue(ErrorTextProperty).ToString(); }
+            get { return GetValue(ErrorTextProperty)?.ToString(); }
             set { SetValue(ErrorTextProperty, value); }
         }
     }
