@@ -88,10 +88,10 @@ namespace CalmeRia.Domain.PNRDisplay.ViewModels
             // reservation are filtered out by them.
             var flightSegmentNumbers = flight.FlightSegments.Select(flightSegment => (int)flightSegment.SegmentNumber).ToList ();
 
-            // Null when the reservation has no tickets, in which case the joins below throw before
-            // the try block is reached.
+            // Null when the reservation has no tickets, in which case there is nothing to check in.
             var flightSegmentCoupons = PNRData.PassengerTickets?.SelectAll(ticket => ticket.CouponDetails)
                                                                 ?.Where (coupon => flightSegmentNumbers.Contains (coupon.SegmentNumber));
+            if (flightSegmentCoupons == null || CouponDetails == null) return;
 
             // Coupons are matched to their details by coupon reference, so a coupon without a
             // detail entry never counts as available.
@@ -184,9 +184,8 @@ namespace CalmeRia.Domain.PNRDisplay.ViewModels
                 }
                 else if (flightSegmentCouponsWithCheckInAvailable.Any ())
                 {
-                    // The first matching coupon's segment is passed even if check-in is available
-                    // only on a later segment of this flight.
-                    var vm = new CheckInTNCViewModel (PNRData, flightSegmentCoupons.First ().SegmentNumber);
+                    // The first segment, in order, that is available for check-in is passed.
+                    var vm = new CheckInTNCViewModel (PNRData, flightSegmentCouponsWithCheckInAvailable.First ().SegmentNumber);
                     await Shell.Current.Navigation.PushAsync (new CheckInTNCPage (vm));
                 }
             }
