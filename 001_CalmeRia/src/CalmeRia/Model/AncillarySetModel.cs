@@ -49,7 +49,7 @@ namespace CalmeRia.Model
         /// True when any passenger has a selection with an item; a null selections list counts as
         /// none, so a group with no data shows no check mark.
         /// </summary>
-        public bool ShowCheckMark => !PassengerAncillarySelections?.All(pas => pas.AncillarySelections?.All(sas => sas.AncillaryItem == null) ?? true) ?? true;
+        public bool ShowCheckMark => !(PassengerAncillarySelections?.All(pas => pas.AncillarySelections?.All(sas => sas.AncillaryItem == null) ?? true) ?? true);
 
         public string IconSource { get; set; }
 
