@@ -137,7 +137,7 @@ namespace CalmeRia.Model
                     // An ExchangeFrom is skipped when a SplitFrom with the same instance is
                     // already listed, compared without case.
                     var splitExists = bookings.Where(pnr => pnr.BookingType.Equals(BookingType.SplitFrom))
-                                              .Any(pnr => pnr.PNRInstance.ToLower() == bookingToAdd.PNRReference.ToLower());
+                                              .Any(pnr => pnr.PNRInstance?.ToLower() == bookingToAdd.PNRReference.ToLower());
                     if (!splitExists)
                     {
                         bookings.Add(bkg);
@@ -146,7 +146,7 @@ namespace CalmeRia.Model
                 case BookingType.SplitFrom:
                     // remove the 'exchange from' that is in the list
                     var exchangeFrom = bookings.Where(pnr => pnr.BookingType.Equals(BookingType.ExchangeFrom))
-                                               .FirstOrDefault(pnr => pnr.PNRInstance.ToLower() == bookingToAdd.PNRReference.ToLower());
+                                               .FirstOrDefault(pnr => pnr.PNRInstance?.ToLower() == bookingToAdd.PNRReference.ToLower());
                     // Remove with null does nothing when there is no match.
                     bookings.Remove(exchangeFrom);
                     bookings.Add(bkg);
@@ -215,7 +215,7 @@ namespace CalmeRia.Model
 
                     // Only CANCELLED and EXPIRED change the type; other descriptions keep the
                     // existing BookingType.
-                    switch(line.Desciption.ToUpper())
+                    switch(line.Desciption?.ToUpper())
                     {
                         case "CANCELLED":
                             booking.BookingType = Model.BookingType.Cancelled;
