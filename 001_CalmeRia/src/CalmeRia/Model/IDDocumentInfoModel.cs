@@ -150,12 +150,12 @@ namespace CalmeRia.Model
 			MaximumDOBDate = DateTime.Now.Date;
 			_nationality = new CountryType();
 
-			// The null-conditional reads cover a null info everywhere except the DocumentType line
-			// below, which dereferences info directly.
+			// The null-conditional reads cover a null info everywhere, including the DocumentType
+			// line below.
 			IDDocReference = info?.IDDocReference;
 			// A document type of 0 is replaced with the value 80; any other value is kept
 			// unchanged.
-			DocumentType = (IDDocumentType)((int)info.DocumentType == 0 ? 80 : (int)info.DocumentType);
+			DocumentType = (IDDocumentType)((int)(info?.DocumentType ?? 0) == 0 ? 80 : (int)info.DocumentType);
 			IDNumber = info?.IDNumber;
 			Country = info?.CountryOfIssue.GetCountry();
 			PassengerNationality = info?.Nationality.GetCountry();
