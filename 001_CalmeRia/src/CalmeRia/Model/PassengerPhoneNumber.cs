@@ -92,8 +92,8 @@ namespace CalmeRia.Model
             if (number != null)
             {
                 PhoneType = number.Type;
-                // First() throws if no country has a matching phone country code.
-                CountryCode = App.Instance.Countries.Where(c => c.PhoneCountryCode == number.PhoneCountryCode).First();
+                // This gives null if no country has a matching phone country code.
+                CountryCode = App.Instance.Countries.Where(c => c.PhoneCountryCode == number.PhoneCountryCode).FirstOrDefault();
                 PhoneNumber = number.PhoneNumber;
             }
         }
