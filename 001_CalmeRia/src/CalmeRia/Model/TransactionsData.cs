@@ -213,16 +213,15 @@ public class TransactionsData
         }
         
         // Once a group sale is ticketed, the first transaction with an installment credit is
-        // merged into the ticket sale carrying the same record id. As the search starts from that
-        // transaction, both can match the same entry, and then its lines would be appended to
-        // itself and the entry removed.
+        // merged into the ticket sale carrying the same record id. The search skips that
+        // transaction itself, so its lines are never appended to itself and then removed.
         if (pnrData.PNRStatus == PNRStatusType.Ticketed && pnrData.SpecialSaleType == SpecialSalesProcess.GRP && pnrData.SpecialSaleAccount > 0)
         {
            var installCreditTA = transactions.Where(tran => tran.lineItems.Any(item => item.description == "Installment Credit"  )).FirstOrDefault();
            if (installCreditTA != null)
            {
 
-                var saleTA = transactions.Where(tran => tran.PaymentRecID == installCreditTA.PaymentRecID && tran.lineItems.Any(item => item.description == "Ticket Sale")).FirstOrDefault();
+                var saleTA = transactions.Where(tran => tran != installCreditTA && tran.PaymentRecID == installCreditTA.PaymentRecID && tran.lineItems.Any(item => item.description == "Ticket Sale")).FirstOrDefault();
                 if (saleTA != null)
                 {
                     saleTA.lineItems.AddRange(installCreditTA.lineItems);
