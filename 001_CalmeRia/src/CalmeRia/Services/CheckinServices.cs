@@ -216,10 +216,10 @@ namespace CalmeRia.Services
 
                 // Counts are compared, not references. For example, 3 refs with 3 returned
                 // passengers counts as all checked in.
-                var AllPassengerCheckedIn = tempResult.Passengers.Count == couponRefs.Count;
-                var HasBoardingPassInfo = tempResult.Passengers.Any(passenger => !string.IsNullOrEmpty(passenger.BarcodeType)
+                var AllPassengerCheckedIn = tempResult.Passengers?.Count == couponRefs.Count;
+                var HasBoardingPassInfo = tempResult.Passengers?.Any(passenger => !string.IsNullOrEmpty(passenger.BarcodeType)
                                                                  && !string.IsNullOrEmpty(passenger.BarcodeEncoding)
-                                                                 && !string.IsNullOrEmpty(passenger.BarcodeText));
+                                                                 && !string.IsNullOrEmpty(passenger.BarcodeText)) ?? false;
 
                 // True only when every requested coupon came back and at least one passenger has
                 // type, encoding and text. With 3 of 3 returned and one full barcode, this is
