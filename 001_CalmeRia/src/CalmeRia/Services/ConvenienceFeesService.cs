@@ -59,10 +59,9 @@ namespace CalmeRia.Services
                     fee = Fees[gateway.GatewayInfo.GatewayName.ToUpper()];
                     if(fee != null)
                     {
-                        // Each passenger code adds its fee in turn, so a percentage fee compounds
-                        // on the already raised subtotal.
-                        foreach(var count in paxCouponCounts)
-                            subtotal += GetConvenienceFeeAmount(subtotal, fee, count.Value);
+                        // A flat fee is added per coupon over all passenger codes, and a
+                        // percentage fee once on the subtotal.
+                        subtotal += GetConvenienceFeeAmount(subtotal, fee, paxCouponCounts.Values.Sum());
                     }
                 }
 
@@ -75,7 +74,7 @@ namespace CalmeRia.Services
 
         private decimal GetConvenienceFeeAmount(decimal subtotal, ConvenienceFeeModel fee, int count)
         {
-            return (decimal)count * (fee.IsPercentage ? (subtotal * (decimal)(fee.Amount / 100)) : (decimal)fee.Amount);
+            return fee.IsPercentage ? (subtotal * (decimal)(fee.Amount / 100)) : (decimal)count * (decimal)fee.Amount;
         }
 
         #region SetConvenienceFees()
@@ -118,8 +117,7 @@ namespace CalmeRia.Services
             {
                 var paxCouponCounts = GetPaxCouponCounts(pnr);
                 double val = 0;
-                foreach (var count in paxCouponCounts)
-                    val += count.Value * (fee.IsPercentage ? (total * (fee.Amount / 100)) : fee.Amount);
+                val += fee.IsPercentage ? (total * (fee.Amount / 100)) : paxCouponCounts.Values.Sum() * fee.Amount;
 
                 return val;
             }
