@@ -58,7 +58,7 @@ namespace CalmeRia.Services
         public static CountryType[] GetCountries()
         {
             // The database is read only while the cache is null or empty; if both are empty,
-            // Countries stays null and ToArray will throw.
+            // an empty array is returned.
             if (Countries.NullIfEmpty() == null)
             {
                 var countiresDb = countriesDao.GetDBCountries();
@@ -67,7 +67,7 @@ namespace CalmeRia.Services
                     Countries = countrieTypes.ToList();
             }
 
-            return Countries.ToArray();
+            return Countries?.ToArray() ?? Array.Empty<CountryType>();
         }
 
         #region Handle Errors
