@@ -189,8 +189,9 @@ namespace CalmeRia.Services
                 if (await RecordPendingTransactionAsync(_orderId, transactionId))
                 {
                     var renroVik = DependencyService.Get<IRenroVik>();
-                    // Handlers are added on every call and never removed. Repeating the call on
-                    // the same service can raise the success or failure events more than once.
+                    // Handlers from an earlier call are removed before they are added again, and
+                    // they are removed once a result arrives.
+                    DetachRenroVikHandlers(renroVik);
                     renroVik.TransactionSuccessEvent += TransactionSuccessEvent;
                     renroVik.TransactionFailEvent += TransactionFailEvent;
                     // A merchant validation error is reported through FailureEvent.
@@ -216,7 +217,7 @@ namespace CalmeRia.Services
 
                     // Collects the card BINs from discounted line items and passes them to the
                     // checkout.
-                    var paymentDetails = _pnrData.PaymentDetails.SelectMany(p => p.LineItems)?.Where(l => l.DiscountCode != null)?.SelectMany(l => l.DiscountCode?.CreditCardBINs)?.Select(b => b.BIN)?.ToList();
+                    var paymentDetails = _pnrData.PaymentDetails.Where(p => p.LineItems != null).SelectMany(p => p.LineItems)?.Where(l => l.DiscountCode?.CreditCardBINs != null)?.SelectMany(l => l.DiscountCode?.CreditCardBINs)?.Select(b => b.BIN)?.ToList();
 
                     renroVik.StartRenroVikActivityForRedirect(storeId, storePassword, totalAmount, currencyType,
 
@@ -241,15 +242,24 @@ namespace CalmeRia.Services
 
         private void TransactionFailEvent(object sender, EventArgs e)
         {
+            DetachRenroVikHandlers(DependencyService.Get<IRenroVik>());
             _failureEventManager?.HandleEvent(new TransactionEventArgs(), nameof(FailureEvent));
         }
 
+        private void DetachRenroVikHandlers(IRenroVik renroVik)
+        {
+            renroVik.TransactionSuccessEvent -= TransactionSuccessEvent;
+            renroVik.TransactionFailEvent -= TransactionFailEvent;
+            renroVik.MerchantValidationErrorEvent -= TransactionFailEvent;
+        }
+
         /// <summary>
-        /// async void, so an exception from the update call is not seen by the caller and
-        /// SuccessEvent is then not raised.
+        /// async void, so an exception from the update call is logged here and SuccessEvent is
+        /// still raised.
         /// </summary>
         private async void TransactionSuccessEvent(object sender, EventArgs e)
         {
+            DetachRenroVikHandlers(DependencyService.Get<IRenroVik>());
             // The backend is updated with the result only on Android. On other platforms success
             // is reported without an update.
             if (_gatewayImplementation is global::AldaZo.RenroVik renroVikGateway && App.Instance.OS.Equals("Android") && e is RenroVikEventArgs args)
@@ -260,11 +270,18 @@ namespace CalmeRia.Services
 
                 var updateRequest = (new CCTransactionUpdateRQ { TransactionUpdateData = updateData }).LoadCCGatewayBase<CCTransactionUpdateRQ>();
 
-                var updateResponse = await Task.Run(() =>
+                try
                 {
-                    var result = App.Instance.CCGatewayClient.CCTransactionUpdate(updateRequest);
-                    return result;
-                });
+                    var updateResponse = await Task.Run(() =>
+                    {
+                        var result = App.Instance.CCGatewayClient.CCTransactionUpdate(updateRequest);
+                        return result;
+                    });
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine("Error: " + ex.Message);
+                }
             }
 
             // For exchanges, success is raised after a 3-second delay.
