@@ -123,7 +123,7 @@ namespace CalmeRia.Services
                                                .Replace("contenttype=" + contentType, string.Empty));
                     break;
                 case "webcontent":
-                    await Shell.Current.GoToAsync($"webpage?url={url.ToLowerInvariant().Replace("contenttype=" + contentType, string.Empty)}");
+                    await Shell.Current.GoToAsync($"webpage?url={Uri.EscapeDataString(url.ToLowerInvariant().Replace("contenttype=" + contentType, string.Empty).TrimEnd('?', '&'))}");
                     break;
 
                 case "apppage":
