@@ -264,9 +264,9 @@ namespace CalmeRia.Utils
             if (text == null)
                 return null;
 
-            // The pattern is greedy, so everything from the first '<' to the last '>' is removed,
-            // including text between tags, plus one following whitespace character.
-            return Regex.Replace(text, @"<.*>\s?", string.Empty);
+            // The pattern is lazy, so each tag is removed on its own and the text between tags is
+            // kept, plus one following whitespace character is removed.
+            return Regex.Replace(text, @"<.*?>\s?", string.Empty);
         }
 
         public static string NameToInitials(this PassengerName name)
@@ -320,9 +320,9 @@ namespace CalmeRia.Utils
             var errors = new Dictionary<string, string>();
             if (response == null || response.Errors == null) return errors;
 
-            // Duplicate error codes make Add throw, because the key is built from the code.
+            // A duplicate error code replaces the earlier entry, because the key is built from the code.
             foreach (ErrorType error_ in response.Errors?.Errors)
-                errors.Add("AirAPI code " + error_.Code, error_.ShortText + " - " + error_.Value);
+                errors["AirAPI code " + error_.Code] = error_.ShortText + " - " + error_.Value;
             return errors;
         }
 
