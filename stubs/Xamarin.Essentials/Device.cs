@@ -111,5 +111,7 @@ namespace Xamarin.Essentials
     public static class MainThread
     {
         public static void BeginInvokeOnMainThread(Action action) => Xamarin.Forms.Device.BeginInvokeOnMainThread(action);
+
+        public static Task InvokeOnMainThreadAsync(Func<Task> funcTask) => Xamarin.Forms.Device.InvokeOnMainThreadAsync(funcTask);
     }
 }

@@ -133,7 +133,7 @@ namespace CalmeRia.Utils
             {
                 if (token == null)
                     return @return;
-                response = this.Login(token);
+                response = await Task.Run(() => this.Login(token));
                 try
                 {
                     // A null response is turned into an exception so that the catch below records
@@ -146,12 +146,12 @@ namespace CalmeRia.Utils
                     {
                         AccountViewModel? accountVM = App.Instance.AccountViewModelInstance;
                         if (accountVM != null)
-                            await accountVM.Logout();
+                            await MainThread.InvokeOnMainThreadAsync(() => accountVM.Logout());
                         accountVM = null;
                     }
                     else if (response.Errors?.Errors?.Any(e => e.Code == "197") ?? false)
                     {
-                        await App.Instance.MainPage.DisplayAlert("Error", "There was a problem connecting to the server. Your user data could not be re-loaded", "Ok");
+                        await MainThread.InvokeOnMainThreadAsync(() => App.Instance.MainPage.DisplayAlert("Error", "There was a problem connecting to the server. Your user data could not be re-loaded", "Ok"));
                     }
                     @return = await this._memberDataHelper.LoadResponse(response);
                 }
