@@ -34,7 +34,7 @@ namespace CalmeRia.Utils
 				// In a flexible search, the first leg may get an extra day after the chosen date
 				// when the first result found does not fall on the searched date.
 				bool addExtraDays = false;
-				if (FlightSearchData.IsFlexible)
+				if (FlightSearchData.IsFlexible && _options?.FirstOrDefault()?.DepartureDateFound != null)
 				{
 					DateTime firstFoundDate = DateTime.Parse(_options?.FirstOrDefault()?.DepartureDateFound).Date;
 					addExtraDays = segmentBlock == 1 && firstFoundDate != DateTime.Parse(FlightSearchData.OnDate).Date;
