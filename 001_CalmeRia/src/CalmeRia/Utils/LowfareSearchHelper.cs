@@ -2,6 +2,7 @@ using Melmelor.Air.API;
 using Melmelor.Air.API.Client;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using CalmeRia.Model;
@@ -94,7 +95,7 @@ namespace CalmeRia.Utils
                     rq.OriginDestinationInformation[0] = this.PrepareOriginInformation(flight);
                     rq.OriginDestinationInformation[1] = new FlightSearchOriginDestinationInformation()
                     {
-                        DepartureDateTime = String.Format("{0:yyyy-MM-dd}", flight.ReturnDate),
+                        DepartureDateTime = String.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-dd}", DateTime.Parse(flight.ReturnDate)),
                         DestinationCode = flight.OriginCode,
                         OriginCode = flight.DestinationCode
                     };
@@ -117,7 +118,7 @@ namespace CalmeRia.Utils
         {
             return new FlightSearchOriginDestinationInformation()
             {
-                DepartureDateTime = string.Format("{0:yyyy-MM-dd}", flight.OnDate),
+                DepartureDateTime = string.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-dd}", DateTime.Parse(flight.OnDate)),
                 OriginCode = flight.OriginCode,
                 DestinationCode = flight.DestinationCode
             };
