@@ -1,6 +1,7 @@
 using CalmeRia.Database;
 using Microsoft.AppCenter.Crashes;
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
@@ -471,7 +472,7 @@ namespace CalmeRia.Utils
 
             // Unlike the other two caches, this one is replaced on every call. An empty
             // upcoming-travel list clears the stored trips.
-            var upcomingTravelModels = memberData.UpcomingTravelData
+            var upcomingTravelModels = memberData?.UpcomingTravelData?
                 .Select(t => new UpcomingTravelDBModel
                 {
                     PNR = t.PNR,
@@ -481,8 +482,8 @@ namespace CalmeRia.Utils
                     Description = t.Description,
                     CouponRef = t.CouponRef
                 })
-                .Where(t => validTransactionType.Contains(t.Description.ToLower()))
-                .OrderByDescending(t => t.FlightDate).ToList();
+                .Where(t => validTransactionType.Contains(t.Description?.ToLower()))
+                .OrderByDescending(t => t.FlightDate).ToList() ?? new List<UpcomingTravelDBModel>();
 
             upcomingTravelsDao.DeleteAllUpcomingTravels();
             upcomingTravelsDao.SaveUpcomingTravelInfo(upcomingTravelModels);
