@@ -114,11 +114,10 @@ namespace CalmeRia.Validation
                     errors?.Add("Passport nationality is missing");
                 }
 
-                // Only the two date flags decide the result. A bad number, country or nationality
-                // adds a message but can still return true.
-                validForm = !(value.PassengerDOBInvalid || value.DateOfExpiryInvalid);
+                // Any flag set above makes the result false.
+                validForm = !(value.PassengerDOBInvalid || value.DateOfExpiryInvalid || value.IDNumberInvalid || value.CountryInvalid || value.PassengerNationalityInvalid);
             }
-            else if (value?.DateOfExpiry.Date != System.DateTime.Today && string.IsNullOrWhiteSpace(value.IDNumber))
+            else if (string.IsNullOrWhiteSpace(value.IDNumber))
             {
                 // Reached when the number is empty but a date has been changed, so the user has
                 // started the form without giving a number.
