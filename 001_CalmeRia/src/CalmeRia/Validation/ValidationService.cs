@@ -129,7 +129,8 @@ namespace CalmeRia.Validation
         }
         public bool ValidateName(PassengerName name, string paxCode, List<string> errors, bool validateInfant = true)
         {
-            var requiredRules = ValidationRules[RequiredNameFieldsKey];
+            if (!ValidationRules.TryGetValue(RequiredNameFieldsKey, out List<IValidationRule> requiredRules))
+                requiredRules = new List<IValidationRule>();
             // Setting validateInfant to false skips only the title check for an "INF" passenger.
             if (paxCode.Equals("INF") && !validateInfant)
                 requiredRules = requiredRules.Where(rule => !(rule is TitleValidationRule)).ToList();
@@ -147,7 +148,8 @@ namespace CalmeRia.Validation
         {
             if (!string.IsNullOrEmpty(paxCode))
             {
-                var requiredRules = ValidationRules[RequiredDateFieldsKey];
+                if (!ValidationRules.TryGetValue(RequiredDateFieldsKey, out List<IValidationRule> requiredRules))
+                    return true;
                 // Any passenger code other than "ADT" or "CHD" is treated as an infant.
                 var reqValidationRuleType = paxCode.Equals("ADT") ? CalmeRia.Validation.ValidationRules.BirthdateADT : paxCode.Equals("CHD") ? CalmeRia.Validation.ValidationRules.BirthdateCHD : CalmeRia.Validation.ValidationRules.BirthdateINF;
                 var requiredRule = requiredRules.FirstOrDefault(r => r is BirthdateValidationRule validationRule && validationRule.RuleType == reqValidationRuleType);
@@ -166,9 +168,9 @@ namespace CalmeRia.Validation
         }
         public bool ValidatePhone(PassengerPhoneNumber phone, List<string> errors)
         {
-            // If this key was not added by the constructor, the indexer throws before
-            // FirstOrDefault runs.
-            var rule = (PhoneValidationRule)ValidationRules[RequiredContactInfoFieldsKey].FirstOrDefault(rule => rule is PhoneValidationRule);
+            // If this key was not added by the constructor, no phone rule applies.
+            ValidationRules.TryGetValue(RequiredContactInfoFieldsKey, out List<IValidationRule> contactRules);
+            var rule = (PhoneValidationRule)contactRules?.FirstOrDefault(rule => rule is PhoneValidationRule);
             if (rule != null)
                 return rule.Check(phone, errors);
             else
@@ -177,7 +179,8 @@ namespace CalmeRia.Validation
 
         public bool ValidateEmailAddress(string email, List<string> errors)
         {
-            var rule = (EmailValidationRule)ValidationRules[RequiredContactInfoFieldsKey].FirstOrDefault(rule => rule is EmailValidationRule);
+            ValidationRules.TryGetValue(RequiredContactInfoFieldsKey, out List<IValidationRule> contactRules);
+            var rule = (EmailValidationRule)contactRules?.FirstOrDefault(rule => rule is EmailValidationRule);
             if (rule != null)
                 return rule.Check(email, errors);
             else
