@@ -228,19 +228,27 @@ namespace CalmeRia.ViewModel
                         var pnrData = await GetPNRDataAsync(travel.PNR);
                         // GetPNRDataAsync returns null after it has already set HasTimeOut or
                         // Haserrors, so there is nothing more to do here.
-                        if (pnrData == null) return;
+                        if (pnrData == null)
+                        {
+                            App.Instance.MainPageViewModelInstance.CheckingVersion = false;
+                            return;
+                        }
 
                         // The tapped trip is matched to a segment through its coupon reference on
                         // the first passenger's ticket; if there is no ticket, no coupon list or
                         // no matching coupon, the result is int.MinValue.
                         var flightSegment = pnrData
-                            .PassengerTickets[0]?
+                            .PassengerTickets?.FirstOrDefault()?
                             .CouponDetails?
                             .FirstOrDefault(coupon => coupon.CouponReference == travel.CouponRef)?.SegmentNumber ?? int.MinValue;
 
                         // int.MinValue acts as the "no segment found" marker; real segment numbers
                         // are expected to be other values.
-                        if (flightSegment == int.MinValue) return;
+                        if (flightSegment == int.MinValue)
+                        {
+                            App.Instance.MainPageViewModelInstance.CheckingVersion = false;
+                            return;
+                        }
 
                         // Check-in takes priority; if it is not available, the button for this
                         // trip can only mean view boarding passes.
@@ -249,8 +257,7 @@ namespace CalmeRia.ViewModel
                         else
                             await ViewBoardingPassesAsync(travel, pnrData, flightSegment);
 
-                        // Not reached on either early return above, so in those cases
-                        // CheckingVersion stays true.
+                        // Each early return above clears CheckingVersion itself.
                         App.Instance.MainPageViewModelInstance.CheckingVersion = false;
                     })
                 }
@@ -582,10 +589,10 @@ namespace CalmeRia.ViewModel
 
             try
             {
-                // This is a synchronous call on the calling thread. Only timeout and network-type
+                // The synchronous call runs on a worker thread. Only timeout and network-type
                 // exceptions are caught here; they leave the response null, which goes to the
                 // silent failure path below.
-                changePasswordRS = App.Instance.AirAPIClient.ClubMemberChangePassword(changePasswordRQ);
+                changePasswordRS = await Task.Run(() => App.Instance.AirAPIClient.ClubMemberChangePassword(changePasswordRQ));
             }
             catch (TimeoutException e)
             {
