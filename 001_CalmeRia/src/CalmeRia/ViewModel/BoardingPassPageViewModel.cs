@@ -494,10 +494,9 @@ namespace CalmeRia.ViewModel
                 {
                     // Infants are matched by position: the parent reference at index
                     // FlightSegmentNumber must carry this passenger's coupon reference for the
-                    // segment. An infant with fewer parent references than that index makes
-                    // FirstOrDefault return null, and the throw lands in the catch below, so the
-                    // whole check-in returns false.
-                    if (infantTicket.ParentsSegmentReferences.Skip(FlightSegmentNumber).FirstOrDefault().InfantsParentCouponReference == passengerCouponReference)
+                    // segment. An infant with fewer parent references than that index is not
+                    // linked to this passenger and is skipped.
+                    if (infantTicket.ParentsSegmentReferences?.Skip(FlightSegmentNumber).FirstOrDefault()?.InfantsParentCouponReference == passengerCouponReference)
                         passengerCouponReferences.Add(infantTicket.CouponDetails.FirstOrDefault(coupon => coupon.SegmentNumber == FlightSegmentNumber).CouponReference);
                 }
 
