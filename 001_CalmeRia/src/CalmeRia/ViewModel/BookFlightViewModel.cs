@@ -599,6 +599,7 @@ namespace CalmeRia.ViewModel
                 {
                     TripType = TermsAndConditionsTripTypes.Roundtrip;
                     OneWaySwitch = false;
+                    MultiCitySwitch = false;
                 }
 
                 // Stored legs hold only airport codes, so the full City objects are looked up
@@ -635,6 +636,7 @@ namespace CalmeRia.ViewModel
             }
             // A replayed recent search goes straight to DoSearch and skips SaveToRecentSearches,
             // so replaying it does not store a new entry.
+            _isValidMultiCitySearchWithTwoSegments = false;
             await DoSearch();
         }
 
