@@ -193,7 +193,7 @@ namespace CalmeRia.ViewModel
             {
                 _alreadyFinished = true;
                 IsLoading = false;
-                GatewaySuccessEvent(null);
+                await GatewaySuccessEvent(new TransactionEventArgs());
             }
         }
 
