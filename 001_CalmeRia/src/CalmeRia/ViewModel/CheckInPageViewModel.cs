@@ -432,7 +432,7 @@ namespace CalmeRia.ViewModel
                                 DocumentType = IDDocumentType.Passport
                             };
                         }
-                        else if (!PNR.IsInternationalItinerary | documentTypes)
+                        else if (!PNR.IsInternationalItinerary && documentTypes)
                         {
                             passengerIdInfo = new PassengerIDInfo
                             {
@@ -485,8 +485,8 @@ namespace CalmeRia.ViewModel
                                           false,
                             CheckInAvailable = pnrDetails.CouponDetails?.FirstOrDefault(cd => cd.CouponReference == couponReference)?.CheckInAvailable ?? false,
                             HighlightVerificationButton = !string.IsNullOrEmpty(seat),
-                            InvalidCouponStatus = !coupon.CheckInAvailable &&
-                                                    !(coupon.CouponStatus == "CHECKEDIN")
+                            InvalidCouponStatus = !(coupon?.CheckInAvailable ?? false) &&
+                                                    !(coupon?.CouponStatus == "CHECKEDIN")
                         };
                     }
                 });
@@ -536,6 +536,8 @@ namespace CalmeRia.ViewModel
                 // On failure, the map and the passenger are rolled back to the seat held before
                 // the attempt.
                 AssignSeatBackToOriginal(pax, oldseat);
+                pax.SeatInfo = PNR.PassengerTickets.FirstOrDefault(ticket => ticket.PassengerReference == pax.PassengerReference)
+                    ?.CouponDetails?.FirstOrDefault(coupon => coupon.SegmentNumber == Segment)?.Seats?.FirstOrDefault();
             }
             else
             {
@@ -821,7 +823,7 @@ namespace CalmeRia.ViewModel
                     {
                         var seatMapSegment = o as SeatMapSegmentViewModel;
                         SelectedPassenger.Seat = seatMapSegment!.SelectedPassenger.Seat;
-                        if (SelectedPassenger.SeatInfo == null) SelectedPassenger.SeatInfo = new PassengerSeatType();
+                        SelectedPassenger.SeatInfo = new PassengerSeatType();
                         SelectedPassenger.SeatInfo.RowNumber = (uint) seatMapSegment.SelectedPassenger.SeatModel.Row;
                         SelectedPassenger.SeatInfo.SeatNumber = seatMapSegment.SelectedPassenger.SeatModel.SeatNumber;
                         SeatSelectedCommand?.Execute(SelectedPassenger);
@@ -840,7 +842,8 @@ namespace CalmeRia.ViewModel
                         vm.CurrentSegmentData.SelectedPassenger.Seat = p.Seat;
                         vm.CurrentSegmentData.SelectedPassenger.SeatModel = vm.CurrentSegmentData.Seats.FirstOrDefault(s =>
                             p.Seat.Equals($"{s.Row}{s.SeatNumber}"));
-                        vm.CurrentSegmentData.SelectedPassenger.SeatModel.Selected = true;
+                        if (vm.CurrentSegmentData.SelectedPassenger.SeatModel != null)
+                            vm.CurrentSegmentData.SelectedPassenger.SeatModel.Selected = true;
                         var passenger = Passengers.FirstOrDefault(pass => pass.PassengerReference == p.PassengerReference);
                         passenger.Seat = p.Seat;
                     }
