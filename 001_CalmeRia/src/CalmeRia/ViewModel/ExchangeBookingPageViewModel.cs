@@ -198,7 +198,7 @@ namespace CalmeRia.ViewModel
 
         AsyncCommand _searchFlightCommand;
         public AsyncCommand SearchFlightCommand => _searchFlightCommand
-            ?? (_searchFlightCommand = new AsyncCommand(SearchFlight,allowsMultipleExecutions: true));
+            ?? (_searchFlightCommand = new AsyncCommand(SearchFlight,allowsMultipleExecutions: false));
 
         AsyncCommand _backButtonCommand;
         public AsyncCommand BackButtonCommand => _backButtonCommand
