@@ -131,7 +131,7 @@ namespace CalmeRia.ViewModel
                 { "FareSelectedCommand", new Command<FareDetailsResultModel>(SetFare(), (fare) => fare.ReservationStatusCode != FlightReservationStatusCode.SOLDOUT && fare.ReservationStatusCode != FlightReservationStatusCode.NOT_AVAILABLE)},
                 { "ChangeFareCommand", new Command<Flight>(ClearFare()) },
                 { "TandCCommand", new Command(async () => await ShowTermsAndConditions(), () => TAndCButtonEnabled) },
-                { "HoldSeats", new Command(async () => await HoldSeatsAndContinue(), () => CheckCanHoldSeats()) },
+                { "HoldSeats", new Command(async () => { if (CheckCanHoldSeats()) await HoldSeatsAndContinue(); }, () => !Running) },
                 { "OnAppearing", new Command(async () => await OnAppearingCommand()) },
                 { "GetOptionsOnDate", new Command<OptionsModel>(async (OptionsModel option) => await GetOptionsOnDate(option), (option) => !Running) },
                 { "FareInfoTapped", new Command<FareDetailsResultModel>(async (FareDetailsResultModel fare) => await FareInfoTapped(fare)) },
@@ -140,12 +140,14 @@ namespace CalmeRia.ViewModel
 
         private bool CheckCanHoldSeats()
         {
-            // This also runs as the HoldSeats command's CanExecute, so the two checks can show
-            // their alerts whenever the command state is queried, not only on tap.
+            // This runs when the HoldSeats command executes, so the two checks show their alerts
+            // only on tap.
             return CheckFlightDatesAreOkay() && CheckTermsAndConditionsChecked() && !Running;
         }
         private async Task OnAppearingCommand()
         {
+            if (SearchResultsSegments.Count == 0)
+                return;
             if (SearchResultsSegments.Count > 1)
             {
                 for (int i = 1; i < SearchResultsSegments.Count; i++)
@@ -224,7 +226,7 @@ namespace CalmeRia.ViewModel
             FlightSearchModel info = new FlightSearchModel
             {
                 OnDate = option.SegmentBlock == 1 ? option.DepartureDateFound : FlightSearchData.OnDate,
-                ReturnDate = option.SegmentBlock == 2 ? option.DepartureDateFound : FlightSearchData.OnDate,
+                ReturnDate = option.SegmentBlock == 2 ? option.DepartureDateFound : FlightSearchData.ReturnDate,
                 OriginCode = option.SegmentBlock == 1 ? option.OriginCode : FlightSearchData.OriginCode,
                 DestinationCode = option.SegmentBlock == 2 ? option.OriginCode : FlightSearchData.DestinationCode,
                 Adults = NumberOfAdults,
@@ -1082,7 +1084,7 @@ namespace CalmeRia.ViewModel
                 await SetFareFamilyDetailsKeys();
             }
             // Fare is null when no description matches the tapped fare's family code.
-            FareInfoTappedEvent?.Invoke(this, new FareInfoTappedEventArgs() { Fare = FareFamilyDescriptions.Where(ffd => ffd.FamilyCode == fare.FamilyCode).FirstOrDefault() });
+            FareInfoTappedEvent?.Invoke(this, new FareInfoTappedEventArgs() { Fare = FareFamilyDescriptions?.Where(ffd => ffd.FamilyCode == fare.FamilyCode).FirstOrDefault() });
         }
 
         public async Task SetFareFamilyDetailsKeys()
