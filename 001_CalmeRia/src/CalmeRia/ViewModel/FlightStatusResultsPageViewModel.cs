@@ -111,9 +111,9 @@ namespace CalmeRia.ViewModel
         /// </summary>
         public bool CanGetFlightStatus()
         {
-            // This check is case-sensitive, so the capitalised "Today", "Yesterday" or "Tomorrow"
-            // that the search page passes in fails it even though SearchDate would accept them.
-            bool canGetFromDate = !string.IsNullOrEmpty(Date) && (Date == "yesterday" || Date == "today" || Date == "tomorrow");
+            // This check is case-insensitive, like SearchDate, so the capitalised "Today", "Yesterday" or "Tomorrow"
+            // that the search page passes in is accepted.
+            bool canGetFromDate = !string.IsNullOrEmpty(Date) && (Date.ToLower() == "yesterday" || Date.ToLower() == "today" || Date.ToLower() == "tomorrow");
 
             bool canGetFromOriginDestination = Origin != null && Destination != null;
             // The flight number must parse as a positive int, so "0", "-5" or "AB12" are rejected.
@@ -274,6 +274,7 @@ namespace CalmeRia.ViewModel
             {
                 System.Console.WriteLine($"Error: {e.Message}");
                 Crashes.TrackError(e);
+                throw;
             }
 
             return null;
