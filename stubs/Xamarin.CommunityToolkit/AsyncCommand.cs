@@ -67,11 +67,13 @@ namespace Xamarin.CommunityToolkit.ObjectModel
             }
         }
 
+        public void RaiseCanExecuteChanged() => CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+
         void Running(int step)
         {
             running += step;
             if (!allowsMultipleExecutions)
-                CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+                RaiseCanExecuteChanged();
         }
     }
 

@@ -98,6 +98,7 @@ namespace CalmeRia.ViewModel
             set
             {
                 SetProperty(ref _flightNumber, value);
+                _searchCommand?.RaiseCanExecuteChanged();
             }
         }
 
@@ -227,6 +228,8 @@ namespace CalmeRia.ViewModel
         /// </summary>
         private void TripSegment_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+
+            _searchCommand?.RaiseCanExecuteChanged();
 
             // The flight number is cleared whenever either city changes, including when one is set
             // to null while the other still has a value.
