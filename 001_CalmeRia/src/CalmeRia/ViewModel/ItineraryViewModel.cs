@@ -1122,6 +1122,7 @@ namespace CalmeRia.ViewModel
                    await Shell.Current.DisplayAlert("Error", $"Failed to update passenger info. Returning to booking", "Ok"));
             }
 
+            Reserving = false;
             return true;
         }
         /// <summary>
