@@ -30,12 +30,15 @@ namespace CalmeRia.ViewModel
 
             LoginID = "";
             Password = "";
-            // The can-execute check CheckFields also verifies the app version and connectivity and
-            // may show alerts.
+            // CheckFields runs when the command executes; it also verifies the app version and
+            // connectivity and may show alerts.
             LoginCommand = new Command(async () =>
             {
-                await UserLogin();
-            }, () => CheckFields());
+                if (!App.Instance.HasValidAppVersion)
+                    App.Instance.HasValidAppVersion = await App.Instance.TryCheckVersionAsync();
+                if (App.Instance.HasValidAppVersion && CheckFields())
+                    await UserLogin();
+            });
 
             ResetPasswordCommand = new Command(async () => await Shell.Current.Navigation.PushAsync(new PasswordRecoveryPage()) );
 
@@ -89,8 +92,8 @@ namespace CalmeRia.ViewModel
         {
             if(!App.Instance.HasValidAppVersion)
             {
-                // Blocks the calling thread until the version check finishes, since this runs from
-                // a synchronous can-execute check.
+                // Blocks the calling thread until the version check finishes, since this method is
+                // synchronous.
                 App.Instance.HasValidAppVersion = Task.Run(async () => { return await App.Instance.TryCheckVersionAsync(); }).Result;
                 if (!App.Instance.HasValidAppVersion)
                     return false;
