@@ -53,14 +53,14 @@ namespace CalmeRia.ViewModel
             set => SetProperty(ref _idNumber, value);
         }
 
+        private uint _confirmIdNumber;
         /// <summary>
-        /// Reads and writes the same backing field as IDNumber, so setting either value changes
-        /// both.
+        /// Holds its own value, separate from IDNumber, so the two can be compared.
         /// </summary>
         public uint ConfirmIDNumber
         {
-            get => _idNumber;
-            set => SetProperty(ref _idNumber, value);
+            get => _confirmIdNumber;
+            set => SetProperty(ref _confirmIdNumber, value);
         }
 
         /// <summary>
