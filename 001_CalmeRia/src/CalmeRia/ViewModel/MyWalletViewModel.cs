@@ -18,7 +18,11 @@ namespace CalmeRia.ViewModel
     {
         public AsyncCommand JoinGatewayInfoToWallet { get; private set; }
 
-        public ObservableCollection<PaymentOptionModel> PaymentOptions { get; set; }
+        private ObservableCollection<PaymentOptionModel> _paymentOptions;
+        public ObservableCollection<PaymentOptionModel> PaymentOptions {
+            get => _paymentOptions;
+            set => SetProperty(ref _paymentOptions, value);
+        }
 
         public Command BackButtonCommand { get; } = new Command(() => Shell.Current.Navigation.PopAsync());
         
