@@ -32,7 +32,11 @@ namespace CalmeRia.ViewModel
 		public List<ArticleModel> NewsArticles
         {
             get => _newsArticles;
-            set => SetProperty(ref _newsArticles, value);
+            set
+            {
+                SetProperty(ref _newsArticles, value);
+                OnPropertyChanged(nameof(NewsAreAvailable));
+            }
         }
 
         /// <summary>
