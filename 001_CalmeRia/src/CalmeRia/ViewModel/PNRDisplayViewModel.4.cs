@@ -175,15 +175,18 @@ namespace CalmeRia.ViewModel
             Reserving = true;
             var response = await getPNR;
 
-            // Reserving is only cleared when data comes back; a null result leaves the busy state
-            // set.
-            if (response.PNRData != null)
+            // Reserving is cleared whether or not data comes back.
+            if (response?.PNRData != null)
             {
                 PNRData = response.PNRData;
                 await SetUpProperties(PNRData);
                 SetTitle();
                 SetActions();
 
+                Reserving = false;
+            }
+            else
+            {
                 Reserving = false;
             }
         }
@@ -496,16 +499,16 @@ namespace CalmeRia.ViewModel
                 var requiredDocType =
                     PNRData?.PaxTravelDocsRequired?.FirstOrDefault(doc => doc.PaxType.ToString().Equals(paxTicket.PaxType, StringComparison.InvariantCultureIgnoreCase))
                         ?.DocTypesRequired.FirstOrDefault();
-                // Returns as soon as any passenger's type has no required document, skipping
-                // checks for the remaining passengers.
+                // A passenger whose type has no required document passes, and the remaining
+                // passengers are still checked.
                 if (requiredDocType == null)
-                    return true;
+                    continue;
                 if ((paxTicket.IDDocuments == null))
                     return false;
                 // For a national ID requirement, any document list at all is enough, and the
-                // method returns right away.
+                // next passenger is checked.
                 if(requiredDocType == IDDocumentType.NationalID && paxTicket.IDDocuments != null)
-                    return true;
+                    continue;
                 if (!paxTicket.IDDocuments.Any(doc => doc.DocumentType == requiredDocType))
                     return false;
             }
