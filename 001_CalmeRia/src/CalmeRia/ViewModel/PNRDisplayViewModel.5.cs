@@ -253,14 +253,14 @@ namespace CalmeRia.ViewModel
 
                 // Departure comes from the block's first flight and arrival from its last, so a
                 // connecting block shows as one origin-to-destination row. A city code missing
-                // from the city list makes FirstOrDefault return null and Name throw.
+                // from the city list leaves the city name null.
                 RuleSegment ruleSegment = new RuleSegment()
                 {
                     disabledSegment = PNRData.SegmentBlockCancelled(block.Key),
                     Date = flights.First().DepartureDateTime,
-                    DepartureCity = cities.FirstOrDefault(c => c.OriginCode.Equals(flights.First().OriginCode)).Name,
+                    DepartureCity = cities.FirstOrDefault(c => c.OriginCode.Equals(flights.First().OriginCode))?.Name,
                     DepartureCityCode = flights.First().OriginCode,
-                    ArrivalCity = cities.FirstOrDefault(c => c.OriginCode.Equals(flights.Last().DestinationCode)).Name,
+                    ArrivalCity = cities.FirstOrDefault(c => c.OriginCode.Equals(flights.Last().DestinationCode))?.Name,
                     ArrivalCityCode = flights.Last().DestinationCode,
                     FlightNumber = $"{flights.First().MarketingCarrier}-{flights.First().FlightNumber:D3}",
                     FareFamily = PNRData.PassengerTickets
