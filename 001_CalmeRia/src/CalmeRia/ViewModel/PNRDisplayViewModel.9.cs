@@ -29,6 +29,8 @@ namespace CalmeRia.ViewModel
             var seatMapService = DependencyService.Get<ISeatMapService>();
 
             FlightSegment flightDetail = PNRData.FlightSegments.FirstOrDefault();
+            if (flightDetail == null)
+                return;
             
             FlightQuery oQuery = new FlightQuery
             {
