@@ -135,7 +135,7 @@ namespace CalmeRia.ViewModel
 			set { SetProperty(ref _pnrStatus, value); OnPropertyChanged(nameof(ShowPaymentButton)); }
 		}
 
-		public List<string> CouponStatuses => PNRData?.PassengerTickets?.SelectMany(td => td.Tickets?.SelectMany(cp => cp.CouponDetails.Select(c => c.Status)))?.ToList();
+		public List<string> CouponStatuses => PNRData?.PassengerTickets?.SelectMany(td => td.Tickets?.SelectMany(cp => cp.CouponDetails.Select(c => c.Status)) ?? Enumerable.Empty<string>())?.ToList();
 		private Dictionary<string, List<PNRPaymentDetails>> PNRReferencePaymentDetails { get; set; } = new Dictionary<string, List<PNRPaymentDetails>>();
 
 		private bool _pnrExpired;
@@ -458,8 +458,8 @@ namespace CalmeRia.ViewModel
 
 		private void SetUpAssociatedPnrs()
 		{
-			var exchangedPnrs = PNRData.PassengerTickets?.SelectMany(td =>
-				td.Tickets?.SelectMany(cp =>
+			var exchangedPnrs = PNRData.PassengerTickets?.Where(td => td.Tickets != null).SelectMany(td =>
+				td.Tickets.SelectMany(cp =>
 					cp.CouponDetails.Where(cd => cd.ExchangedToPNRs != null))).SelectMany(cd => cd.ExchangedToPNRs)
 				.Distinct().ToArray();
 			AssociatedPNRs?.Clear();
