@@ -179,8 +179,10 @@ namespace CalmeRia.ViewModel
             AccountID = EditedPassenger.AccountID;
             EmailAddress = EditedPassenger.EmailAddress;
 
-            // PrimaryPhone and AlternatePhone are not created in this class, so their values are
-            // copied field by field into objects that must already exist.
+            // PrimaryPhone and AlternatePhone are created here, and their values are copied
+            // field by field into the new objects.
+            PrimaryPhone = new PassengerPhoneNumber();
+            AlternatePhone = new PassengerPhoneNumber();
             PrimaryPhone.PhoneType = EditedPassenger.PrimaryPhone.PhoneType;
             PrimaryPhone.CountryCode = EditedPassenger.PrimaryPhone.CountryCode;
             PrimaryPhone.PhoneNumber = EditedPassenger.PrimaryPhone.PhoneNumber;
@@ -194,7 +196,7 @@ namespace CalmeRia.ViewModel
         {
             Commands = new Dictionary<string, ICommand>
             {
-                { "SaveChanges", new Command(()=>SaveChanges())},
+                { "SaveChanges", new Command(SaveChanges())},
             };
         }
 
