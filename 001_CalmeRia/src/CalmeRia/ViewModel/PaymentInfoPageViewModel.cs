@@ -198,13 +198,13 @@ namespace CalmeRia.ViewModel
                 PaymentInfo.FirstName = mainPassenger?.FirstName;
                 PaymentInfo.LastName = mainPassenger?.LastName;
                 PaymentInfo.Email = mainPassenger?.ContactInfos?.Emails?.FirstOrDefault()?.Email;
-                PaymentInfo.PhoneNumber = mainPassenger.ContactInfos?.PhoneNumbers?.FirstOrDefault()?.PhoneNumber;
+                PaymentInfo.PhoneNumber = mainPassenger?.ContactInfos?.PhoneNumbers?.FirstOrDefault()?.PhoneNumber;
                 PaymentInfo.BillingAddress.AddressLine1 = mainPassenger?.PresentAddress;
                 PaymentInfo.BillingAddress.City = mainPassenger?.PresentCity;
                 // The country is taken from the app's country list by code. If no entry matches,
                 // it stays null and the country check reports it missing.
                 PaymentInfo.BillingAddress.MailingAddressCountry
-                    = App.Instance.Countries.FirstOrDefault(country => country.CountryCode.Equals(mainPassenger.PresentCountry));
+                    = App.Instance.Countries.FirstOrDefault(country => country.CountryCode.Equals(mainPassenger?.PresentCountry));
 
             }
 
