@@ -240,13 +240,18 @@ namespace CalmeRia.ViewModel
 				{
 					await GetAvailablePaymentOptionsAsync();
 					// With only the cash option or one allowed gateway and no saved cards there is
-					// nothing to choose, so the gateway is selected and the terms page opened
-					// straight away.
+					// nothing to choose, so the gateway is selected and the terms page (or the
+					// contact details step for cash) opened straight away.
 					if (AvailableGateways.Count == 1 && (AvailablePaymentOptions?.Count ?? 0) == 0)
 					{
 						Device.BeginInvokeOnMainThread(() => 
 						{
 							PaymentGatewaySelected(AvailableGateways.FirstOrDefault());
+							if (GatewaySelection.Gateway.GatewayName.Equals(PAY_CASH_OPTION))
+							{
+								_ = GoToPaymentInfoPage(GatewaySelection);
+								return;
+							}
 							var vm = new CCTermsAndConditionsViewModel(PNRData, (Model.Gateway)GatewaySelection.Gateway, null, Total);
 							Shell.Current.Navigation.PushAsync(new Views.CCTermsAndConditions(vm));
 						});
@@ -503,9 +508,15 @@ namespace CalmeRia.ViewModel
 			// Reapplies the previous selection against the freshly loaded lists, matched by
 			// reference number or token id, so the restored item is the new instance.
 			if (GatewaySelection is not null)
-				Commands["PaymentGatewaySelectedCommand"].Execute(AvailableGateways.FirstOrDefault(gw => gw.Gateway.GatewayRefNum == GatewaySelection.Gateway.GatewayRefNum));
+			{
+				var restoredGateway = AvailableGateways.FirstOrDefault(gw => gw.Gateway.GatewayRefNum == GatewaySelection.Gateway.GatewayRefNum);
+				if (restoredGateway is not null) Commands["PaymentGatewaySelectedCommand"].Execute(restoredGateway);
+			}
 			else if (PaymentOptionSelection is not null)
-				Commands["PaymentOptionSelectedCommand"].Execute(AvailablePaymentOptions.FirstOrDefault(option => option.PaymentOption.MemberPaymentTokenRecId == PaymentOptionSelection.PaymentOption.MemberPaymentTokenRecId));
+			{
+				var restoredOption = AvailablePaymentOptions.FirstOrDefault(option => option.PaymentOption.MemberPaymentTokenRecId == PaymentOptionSelection.PaymentOption.MemberPaymentTokenRecId);
+				if (restoredOption is not null) Commands["PaymentOptionSelectedCommand"].Execute(restoredOption);
+			}
 		}
 
 		private void CheckGatewayLabel()
