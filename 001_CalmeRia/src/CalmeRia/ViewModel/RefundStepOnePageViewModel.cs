@@ -180,15 +180,14 @@ namespace CalmeRia.ViewModel
 
             else
             {
-                // Counts adults who stay on the booking: refundable, not selected and of type ADT.
-                // Adults who cannot be refunded are left out of this count.
-                var totalAdultPassengers = Passengers.Where(passenger => passenger.RefundIsAllowed).Where(passenger => passenger.Type.ToUpper() == "ADT").Where(passenger => !passenger.IsSelected).ToList();
+                // Counts adults who stay on the booking: of type ADT and either not refundable or
+                // not selected.
+                var totalAdultPassengers = Passengers.Where(passenger => !passenger.RefundIsAllowed || !passenger.IsSelected).Where(passenger => passenger.Type.ToUpper() == "ADT").ToList();
 
-                var totalRefundableInfantPassengers = Passengers.Where(passenger => passenger.RefundIsAllowed).Where(passenger => passenger.Type.ToUpper() == "INF").Where(passenger => !passenger.IsSelected).ToList();
+                var totalRefundableInfantPassengers = Passengers.Where(passenger => !passenger.RefundIsAllowed || !passenger.IsSelected).Where(passenger => passenger.Type.ToUpper() == "INF").ToList();
 
-                // For example, 2 unselected refundable infants against 1 unselected refundable
-                // adult blocks the command. When no infant is refundable, the check in the branch
-                // above has already returned true.
+                // For example, 2 infants staying on the booking against 1 adult staying on the
+                // booking blocks the command.
                 if(totalRefundableInfantPassengers.Count() > totalAdultPassengers.Count())
                 {
                     Shell.Current.DisplayAlert("Error", "Refund would result in some flight segments having more infants than adults", "Ok");
