@@ -146,7 +146,7 @@ namespace CalmeRia.ViewModel
             } 
             else // Range Selection
             {
-                if (DateSelectionsMade < DateSelectionsNeeded) // Start Date Selection
+                if (DateSelectionsMade < DateSelectionsNeeded || SelectedStartDate == null) // Start Date Selection
                 {
                     // A new start pick wipes any earlier end date and its shaded range.
                     if (SelectedEndDate != null)
