@@ -212,6 +212,7 @@ namespace CalmeRia.ViewModel
                     _seatCostCurrency = (string)new CurrencyCodeToSymbolConverter().Convert(value, typeof(string), null, null);
                     PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(SeatCostCurrency)));
                     PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(SeatCostLabel)));
+                    PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(AncillaryCostLabel)));
                 }
             }
         }
