@@ -377,9 +377,12 @@ namespace CalmeRia.ViewModel
                 }
                 else
                 {
-                    if (prevPassengerItem?.SSRCode?.Equals(item.SSRCode) == true)
+                    var existingItem = SelectedPassenger.AncillarySelections.FirstOrDefault(s => s.GroupCode == item.GroupCode && s.SSRCode?.Equals(item.SSRCode) == true);
+                    if (existingItem != null)
                     {
-                        SelectedPassenger.AncillarySelections.RemoveAt(selectionIndex);
+                        item.IsSelected = false;
+                        existingItem.IsSelected = false;
+                        SelectedPassenger.AncillarySelections.Remove(existingItem);
                     }
                     else
                     {
