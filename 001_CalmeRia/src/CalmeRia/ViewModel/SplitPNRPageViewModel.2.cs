@@ -108,9 +108,9 @@ namespace CalmeRia.ViewModel
             UpdatePassengers();
             if (Passengers.Count > 0)
             {
-                // Only the IsChecked flag is set here. PassengersToSplit stays empty until
-                // UpdatePassengerSelection is called.
+                // The first passenger starts checked and is added to PassengersToSplit to match.
                 Passengers.First().IsChecked = true;
+                PassengersToSplit.Add(Passengers.First());
             }
         }
 
