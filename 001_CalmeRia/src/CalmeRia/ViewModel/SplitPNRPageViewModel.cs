@@ -51,10 +51,10 @@ namespace CalmeRia.ViewModel
         public ICommand PassengerTappedCommand => _passengerTappedCommand ?? (_passengerTappedCommand = new Command<SplitPNRPassengerModel>(passenger => SwapPassengerBetweenLists(passenger)));
 
         /// <summary>
-        /// The can-execute function is evaluated by the command whenever it checks, and each
-        /// failing evaluation shows an alert.
+        /// The split checks are evaluated each time the command executes, and a failing check
+        /// shows an alert.
         /// </summary>
-        public IAsyncCommand SplitPassengersCommand => _splitPassengersCommand ?? (_splitPassengersCommand = new AsyncCommand(SplitPNRAsync, CheckIfCanSplitPNR()));
+        public IAsyncCommand SplitPassengersCommand => _splitPassengersCommand ?? (_splitPassengersCommand = new AsyncCommand(async () => { if (CheckIfCanSplitPNR()()) await SplitPNRAsync(); }));
         #endregion
 
         #region Constructor
