@@ -67,6 +67,7 @@ namespace CalmeRia.ViewModel
             get => _allTransactionsExpanded;
             set => SetProperty(ref _allTransactionsExpanded, value);
         }
+        private int _loadVersion;
         private bool _requestInProgress;
         public bool RequestInProgress
         {
@@ -186,22 +187,29 @@ namespace CalmeRia.ViewModel
         {
             RequestInProgress = true;
             AllTransactionsExpanded = false;
+            int loadVersion = ++_loadVersion;
+            var startDate = TransactionHistoryData.StartDate;
+            var endDate = TransactionHistoryData.EndDate;
 
             try
             {
-                // The fetch and the list refill run on a worker thread; sorting happens after the
-                // await, back on the calling context.
-                await Task.Run(() =>
+                // The fetch runs on a worker thread; the list refill and sorting happen after the
+                // await, back on the calling context, and only for the latest load.
+                var loaded = await Task.Run(() =>
                 {
                     // Blocking on Result inside Task.Run keeps the caller from blocking, but a
                     // failed fetch arrives wrapped in an AggregateException, so it reaches the
                     // general catch rather than the TimeoutException one.
-                    var memberTransactions = App.Instance.MemberLogin.GetMemberTransactions(TransactionHistoryData.StartDate, TransactionHistoryData.EndDate).Result;
+                    var memberTransactions = App.Instance.MemberLogin.GetMemberTransactions(startDate, endDate).Result;
 
-                    TransactionHistoryData.Transactions.Clear();
+                    var list = new List<TransactionModel>();
                     foreach (var transaction in memberTransactions)
-                        TransactionHistoryData.Transactions.Add((TransactionModel)transaction);
+                        list.Add((TransactionModel)transaction);
+                    return list;
                 });
+                if (loadVersion != _loadVersion)
+                    return;
+                TransactionHistoryData.Transactions = loaded;
                 // The refill cleared the old order, so the sort must be applied again after every
                 // load.
                 OrderTransactionsByColumn();
@@ -220,7 +228,8 @@ namespace CalmeRia.ViewModel
             }
             finally
             {
-                RequestInProgress = false;
+                if (loadVersion == _loadVersion)
+                    RequestInProgress = false;
             }
         }
 
