@@ -54,6 +54,7 @@ namespace CalmeRia.ViewModel
                 if (!_isSettingUpWebView && args.Url.ToLower() != URL.ToLower())
                 {
                     var url = args.Url;
+                    args.Cancel = true;
                     if (url.StartsWith("http", StringComparison.InvariantCultureIgnoreCase))
                         await Browser.OpenAsync(url, BrowserLaunchMode.External);
 
