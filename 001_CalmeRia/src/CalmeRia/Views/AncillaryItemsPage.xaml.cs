@@ -61,10 +61,10 @@ namespace CalmeRia.Views
             GroupDescription = vm.CurrentSegmentData.AncillarySets?.Where(set => set.GroupCode.Equals(item))?.FirstOrDefault()?.GroupDescription;
             OpenPassengerDropDownCommand = new Command(() => OpenDropDown(DropdownTemplate.AncillaryTemplate));
             OpenSegmentSelectionDropDown = new Command(() => OpenDropDown(DropdownTemplate.SegmentTemplate));
-            // The source is the segment model current at construction. A later segment switch does
-            // not move this binding to the new segment.
+            // The path goes through vm.CurrentSegmentData, so a later segment switch moves this
+            // binding to the new segment.
             SetBinding(AncillaryItemsProperty,
-                       new Binding(nameof(AncillaryItems), source: vm.CurrentSegmentData));
+                       new Binding("CurrentSegmentData." + nameof(AncillaryItems), source: vm));
             InitializeComponent();
             BindableLayout.SetItemTemplate(ancillaryLayout, new DataTemplate(new AncillaryItemTemplate { root = this }.LoadDataTemplate));
 
@@ -185,19 +185,21 @@ namespace CalmeRia.Views
 
                 // Rebound on every open so the list follows the SeatData of the segment currently
                 // bound.
+                _passengerDropDownList.TapCommand = vm.SelectPassengerCommand;
                 _passengerDropDownList.SetBinding(DropdownList.ListItemsProperty,
                                                   new Binding(nameof(vm.SeatData), source: base.BindingContext));
 
+                if (!relativeContainer.Children.Contains(_passengerDropDownList))
                 relativeContainer.Children.Add(_passengerDropDownList, null,
                                                Constraint.Constant(yConstraint),
                                                Constraint.RelativeToParent(p => p.Width),
                                                null);
 
                 // Moved up by its own measured height so it ends at GridInfo's top. For example,
-                // GridInfo.Y 500 and height 200 give Y 300. Before the list is first laid out,
-                // Height is still Xamarin's default of -1.
-                yConstraint = GridInfo.Y - _passengerDropDownList.Height;
-                RelativeLayout.SetYConstraint(_passengerDropDownList, Constraint.Constant(yConstraint));
+                // GridInfo.Y 500 and height 200 give Y 300. The height is measured at layout time,
+                // so this also holds before the list is first laid out.
+                RelativeLayout.SetYConstraint(_passengerDropDownList,
+                    Constraint.RelativeToParent(p => GridInfo.Y - _passengerDropDownList.Measure(p.Width, double.PositiveInfinity).Request.Height));
                 // Each tap toggles the list, so the same command both opens and closes it.
                 _passengerDropDownList.IsVisible = !_passengerDropDownList.IsVisible;
             }
