@@ -1,4 +1,5 @@
 using CalmeRia.ViewModel;
+using Xamarin.CommunityToolkit.Converters;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -56,7 +57,7 @@ namespace CalmeRia.Views
             nationalityLayout.Children.Add(citizenCheckBox);
 
             var nonCitizenCheckBox = new CheckBox();
-            nonCitizenCheckBox.SetBinding(CheckBox.IsCheckedProperty, nameof(ExchangeBookingPageViewModel.IsCitizen));
+            nonCitizenCheckBox.SetBinding(CheckBox.IsCheckedProperty, nameof(ExchangeBookingPageViewModel.IsCitizen), converter: new InvertedBoolConverter());
             var nonCitizenTap = new TapGestureRecognizer();
             nonCitizenTap.SetBinding(TapGestureRecognizer.CommandProperty, nameof(ExchangeBookingPageViewModel.NationalityChangeCommand));
             nonCitizenCheckBox.GestureRecognizers.Add(nonCitizenTap);
