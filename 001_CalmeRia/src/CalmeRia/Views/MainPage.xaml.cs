@@ -137,6 +137,7 @@ namespace CalmeRia.Views
             base.OnAppearing();
             // Paired with the removal in OnDisappearing so the page is not driven by UIHandler
             // while hidden.
+            LoginViewModel.UIHandler -= _animateTemplatesHandler;
             LoginViewModel.UIHandler += _animateTemplatesHandler;
             var client = App.Instance.AirAPIClient;
             if (client != null)
