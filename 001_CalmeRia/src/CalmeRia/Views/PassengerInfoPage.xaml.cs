@@ -49,6 +49,12 @@ namespace CalmeRia.Views
             base.OnBindingContextChanged();
         }
 
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            AttachHandlers();
+        }
+
         private void AttachHandlers()
         {
             // Only one kind of view model gets handlers: an ItineraryViewModel drives the summary
@@ -56,6 +62,8 @@ namespace CalmeRia.Views
             var itinViewModel = BindingContext as ItineraryViewModel;
             if (itinViewModel != null)
             {
+                itinViewModel.MenuHandler -= ExpandMenuHandler;
+                itinViewModel.CloseMenuHandler -= CloseMenuHandler;
                 itinViewModel.MenuHandler += ExpandMenuHandler;
                 itinViewModel.CloseMenuHandler += CloseMenuHandler;
             }
@@ -64,6 +72,7 @@ namespace CalmeRia.Views
                 var pnrViewModel = BindingContext as PNRDisplayViewModel;
                 if (pnrViewModel != null)
                 {
+                    pnrViewModel.UIErrorHandler -= ShowErrorDialogHandler;
                     pnrViewModel.UIErrorHandler += ShowErrorDialogHandler;
                 }
             }
@@ -94,11 +103,11 @@ namespace CalmeRia.Views
             Summary.TranslationX = 0;
             Summary.TranslationY = -500;
 
-            // Adding the panel again on every expand relies on the same Summary instance being
-            // reused rather than a new one created each time.
-            Container.Children.Add(Summary, null, null,
-                Constraint.RelativeToParent((v) => v.Width),
-                Constraint.RelativeToParent((v) => v.Height));
+            // The same Summary instance is reused, so it is only added to the layout once.
+            if (!Container.Children.Contains(Summary))
+                Container.Children.Add(Summary, null, null,
+                    Constraint.RelativeToParent((v) => v.Width),
+                    Constraint.RelativeToParent((v) => v.Height));
 
             // The slide runs from -500 up to 0 over 750 ms; halfway through the easing value, e.g.
             // 0.5, the panel sits at -250.
