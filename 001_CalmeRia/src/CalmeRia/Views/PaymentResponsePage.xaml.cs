@@ -21,9 +21,9 @@ namespace CalmeRia.Views
         /// </summary>
         void HtmlLabel_Navigating(object sender, WebNavigatingEventArgs e)
         {
-            // This is a substring match, so any URL containing "tel" in any letter case is
+            // Only URLs using the "tel:" scheme, in any letter case, are
             // blocked.
-            if (e.Url.Contains("tel", StringComparison.InvariantCultureIgnoreCase))
+            if (e.Url.StartsWith("tel:", StringComparison.OrdinalIgnoreCase))
                 e.Cancel = true;
         }
     }
