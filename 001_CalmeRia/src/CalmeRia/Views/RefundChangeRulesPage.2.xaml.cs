@@ -34,6 +34,7 @@ namespace CalmeRia.Views
         /// </summary>
         protected override void OnSizeAllocated(double width, double height)
         {
+            base.OnSizeAllocated(width, height);
         }
     }
 }
