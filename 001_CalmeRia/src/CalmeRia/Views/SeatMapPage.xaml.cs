@@ -66,6 +66,10 @@ namespace CalmeRia.Views
                     ParentContainer.Children.Add(_ddl, null, Constraint.Constant(Move), Constraint.RelativeToParent((p) => { return p.Width; }));
                 }
 
+                // Follow the current segment, which may have changed since the dropdown was built.
+                _ddl.TapCommand = (BindingContext as SeatMapSegmentViewModel).SelectPassengerCommand;
+                _ddl.SetBinding(DropdownList.ListItemsProperty, new Binding(nameof(SeatMapSegmentViewModel.FilteredPassengerData), source: BindingContext));
+
                 // Recomputed each open so the dropdown sits just above the info grid once its
                 // height is known.
                 Move = GridInfo.Y - _ddl.Height;
