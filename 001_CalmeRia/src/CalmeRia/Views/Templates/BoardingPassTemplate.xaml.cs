@@ -19,22 +19,25 @@ namespace CalmeRia.Views.Templates {
             typeof(BoardingPassModel),
             default,
             propertyChanged: (bindable, oldVal, newVal) => {
-                // Each distinct command adds another tap recognizer to the wallet button, and a
-                // tap executes the command current when that recognizer was added.
+                // A single tap recognizer is added to the wallet button, and a tap executes the
+                // command current at tap time.
                 if (newVal == oldVal) return;
 
                 var template = bindable as BoardingPassTemplate;
-                var command = newVal as Command;
+                if (template.saveToWalletClick != null) return;
 
                 var saveToWalletClick = new TapGestureRecognizer();
                 saveToWalletClick.Tapped += (s, e) => {
                     // The pass is read at tap time, so a pass bound after the command is still the
                     // one sent.
-                    command.Execute(template.BoardingPass);
+                    template.AddPassToWalletCommand?.Execute(template.BoardingPass);
                 };
 
+                template.saveToWalletClick = saveToWalletClick;
                 template.SaveToWalletButton.GestureRecognizers.Add(saveToWalletClick);
             });
+
+        private TapGestureRecognizer saveToWalletClick;
 
         public BoardingPassModel BoardingPass {
             get => (BoardingPassModel)GetValue(BoardingPassProperty);
@@ -106,6 +109,8 @@ namespace CalmeRia.Views.Templates {
                             if(openGalleryService != null)
                                 await openGalleryService.OpenImage(resultFilePath);
                         }
+                    } else {
+                        await Shell.Current.Navigation.PopModalAsync(false);
                     }
                 } catch(Exception e) {
                     // A failed capture still leaves the modal pushed, so it is popped here before
