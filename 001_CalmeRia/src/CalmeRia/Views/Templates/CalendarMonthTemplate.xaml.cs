@@ -28,7 +28,15 @@ public partial class CalendarMonthTemplate : ContentView
         var currentRow = 2;
         var currentColumn = 0;
 
+        for (var i = ContentContainer.Children.Count - 1; i >= 0; i--)
+        {
+            if (ContentContainer.Children[i] is CalendarDayTemplate)
+                ContentContainer.Children.RemoveAt(i);
+        }
+
         var model = (CalendarMonthModel)this.BindingContext;
+        if (model == null)
+            return;
 
         foreach (var day in model.Days)
         {
