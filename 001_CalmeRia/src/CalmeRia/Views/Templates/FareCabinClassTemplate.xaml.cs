@@ -69,9 +69,12 @@ namespace CalmeRia.Views.Templates
                     {
                         var root = (FareCabinClassTemplate)bindable;
                         var container = root.Container;
-                        // This removes every child of Container, and the cabin badge FlexLayout
-                        // defined in XAML is its only child.
+                        // This removes every child of Container, then adds back the cabin badge
+                        // FlexLayout defined in XAML, which is its only child.
+                        var badges = container.Children.Count > 0 ? container.Children[0] : null;
                         container.Children.Clear();
+                        if (badges != null)
+                            ((ICollection<View>)container.Children).Add(badges);
                     }
                 });
          
