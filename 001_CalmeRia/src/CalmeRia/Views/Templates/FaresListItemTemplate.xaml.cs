@@ -226,6 +226,8 @@ namespace CalmeRia.Views.Templates
                 if (BindingContext is FareDetailsResultModel tappedItem)
                 {
                     var list = BindableLayout.GetItemsSource(stackLayout) as List<FareDetailsResultModel>;
+                    if (list == null)
+                        return;
                     var listCount = list.Count();
                     var index = list.IndexOf(tappedItem);
 
