@@ -24,6 +24,7 @@ namespace CalmeRia.Views.Templates
         /// </summary>
         public FlightGraphicTemplate()
         {
+            InitializeComponent();
             BindingContextChanged += (sender, e) =>
             {
                 // A BindingContext that is not a Flight gives null here. Every later read goes
@@ -41,8 +42,8 @@ namespace CalmeRia.Views.Templates
                 // destination, so the rows are emptied and no template is built.
                 if ((stopCount + connectionsCount) == 0)
                 {
-                    // Clear is only called on this branch. The else branch adds a child without
-                    // clearing, so this is the only place where earlier content is removed.
+                    // On this branch the rows are only emptied. The else branch also clears them
+                    // before adding new content.
                     StopsAndConenctionsCities.Children.Clear();
                     StopsAndConenctionsDots.Children.Clear();
                     StopsAndConenctionsLabels.Children.Clear();
@@ -51,6 +52,9 @@ namespace CalmeRia.Views.Templates
                 {
                     // Each row's segment width is set from the same flight before its content is
                     // added. This keeps the three stacked rows lined up with each other.
+                    StopsAndConenctionsCities.Children.Clear();
+                    StopsAndConenctionsDots.Children.Clear();
+                    StopsAndConenctionsLabels.Children.Clear();
                     SetSegmentWidthFullLine(StopsAndConenctionsLabels, item);
                     SetSegmentWidthFullLine(StopsAndConenctionsDots, item);
                     SetSegmentWidthFullLine(StopsAndConenctionsCities, item);
@@ -164,7 +168,7 @@ namespace CalmeRia.Views.Templates
                             // Label. If either is missing, First throws.
                             var stackLayout = outerLayout.Children.OfType<StackLayout>().First();
                             var lbl = stackLayout.Children.OfType<Label>().First();
-                            lbl.SetOwnBinding(Label.TextProperty, BindingMember(nameof(Segment.CareerCarrier)));
+                            lbl.SetBinding(Label.TextProperty, ".");
                             return outerLayout;
                         });
 
