@@ -220,7 +220,7 @@ namespace CalmeRia.Views.Templates
             Grid.SetColumn(arrivalLabel, 2);
             arrivalLabel.FontAttributes = FontAttributes.Bold;
             arrivalLabel.HorizontalTextAlignment = TextAlignment.Center;
-            arrivalLabel.SetBinding(Label.TextProperty, new Binding("ArrivalTimeLabel"));
+            arrivalLabel.SetBinding(Label.TextProperty, new Binding("ArrivalTimeLabel", converter: (IValueConverter)FindStaticResource("DateConverter"), converterParameter: "HourMinute"));
             arrivalLabel.Behaviors.Add(new LabelFontResizeBehavior());
             grid.Children.Add(arrivalLabel);
 
