@@ -81,7 +81,7 @@ namespace CalmeRia.Views.Templates
             if (bindable is FlightInfo parent && oldValue != newValue)
             {
                 var value = (bool)newValue;
-                VisualStateManager.GoToState(parent.grid, DISABLED);
+                VisualStateManager.GoToState(parent.grid, value ? DISABLED : VisualStateManager.CommonStates.Normal);
             }
         }
 
