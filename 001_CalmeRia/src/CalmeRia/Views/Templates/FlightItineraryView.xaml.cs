@@ -35,11 +35,10 @@ namespace CalmeRia.Views.Templates
             defaultBindingMode: BindingMode.TwoWay,
             propertyChanged: (bindable, oldVal, newVal) =>
             {
-                // This condition only fires for a non-empty new list, and the body is currently
-                // empty.
-                if (oldVal != newVal && (newVal as IList<string>)?.Count > 0)
+                // Any change of list, including to null or empty, repaints the canvas.
+                if (oldVal != newVal)
                 {
-                    
+                    ((FlightItineraryView)bindable).canvasView.InvalidateSurface();
                 }
             });
 
@@ -65,8 +64,8 @@ namespace CalmeRia.Views.Templates
                 Console.WriteLine("Tapped");
             });
 
-            // The canvas is redrawn only on PaintSurface. Setting Stops by itself does not trigger
-            // a repaint, because the change handler below does nothing.
+            // The canvas is redrawn only on PaintSurface. Setting Stops triggers a repaint through
+            // the Stops change handler.
             canvasView.PaintSurface += StopsCanvas_PaintSurface;
         }
         private void ToggleDetails(FlightSegmentGroup fsg)
