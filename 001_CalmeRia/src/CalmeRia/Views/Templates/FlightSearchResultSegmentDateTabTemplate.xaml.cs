@@ -78,11 +78,10 @@ namespace CalmeRia.Views.Templates
                     if (me != null && oldVal != newVal)
                     {
                         var isUnavailable = (bool)newVal;
-                        // This handler looks only at the new unavailability, not at IsActive.
-                        // Setting IsUnavailable after IsActive can therefore replace "Selected"
-                        // with "Disabled" or "Normal", so the order in which the two values are
-                        // set matters.
-                        VisualStateManager.GoToState(me.container, isUnavailable ? "Disabled" : "Normal");
+                        // Being active takes precedence here as well, so an active tab stays
+                        // "Selected" and the order in which the two values are set does not
+                        // matter.
+                        VisualStateManager.GoToState(me.container, me.IsActive ? "Selected" : (isUnavailable ? "Disabled" : "Normal"));
                     }
                 }
             );
