@@ -48,7 +48,7 @@ namespace CalmeRia.Views.Templates
             if (oldVal != newVal)
             {
 
-                if (options.Any())
+                if (options != null && options.Any())
                 {
 
                     BindableLayout.SetItemsSource(element.carousel, options);
