@@ -20,6 +20,7 @@ namespace CalmeRia.Views.Templates
             BindableProperty.Create("IDDocument", typeof(IDDocumentInfoModel), typeof(IDDocumentTemplate), null, defaultBindingMode: BindingMode.OneWay, propertyChanged: (bindable, oldVal, newVal) => 
             { 
                 var template = bindable as IDDocumentTemplate;
+                template.previouscountry = null;
                 // The picker's SelectedItem is bound OneWay through IDDocument.DocumentType, so it
                 // is pushed here directly to match the new document before the layout is
                 // recalculated.
@@ -123,7 +124,8 @@ namespace CalmeRia.Views.Templates
         {     
             // Raised before the null check, so listeners hear of type changes even when no
             // document is bound.
-            DocumentTypeChangedCommand?.Execute((IDDocumentType)IDDocumentTypePicker.SelectedItem);             
+            if (IDDocumentTypePicker.SelectedItem is IDDocumentType selectedType)
+                DocumentTypeChangedCommand?.Execute(selectedType);             
             if (IDDocument == null)
                 return;
             // Only a national ID hides nationality and expiry; Passport and Other both keep every
@@ -171,7 +173,10 @@ namespace CalmeRia.Views.Templates
                 }
                 // Only restores when a country was saved on an earlier switch to national ID.
                 if (previouscountry != null)
+                {
                     IDDocument.Country = previouscountry;
+                    previouscountry = null;
+                }
             }
         }
     }
