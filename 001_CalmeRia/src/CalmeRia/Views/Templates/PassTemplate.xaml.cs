@@ -16,6 +16,11 @@ namespace CalmeRia.Views.Templates
         protected override void OnBindingContextChanged()
         {
             base.OnBindingContextChanged();
+            for (int i = BarcodeInfoContainer.Children.Count - 1; i >= 0; i--)
+            {
+                if (BarcodeInfoContainer.Children[i] is Generic_CustomControl.BarcodeImageView)
+                    BarcodeInfoContainer.Children.RemoveAt(i);
+            }
             if (BindingContext is Model.BoardingPassModel boardingPass)
             {
                 try
@@ -41,8 +46,8 @@ namespace CalmeRia.Views.Templates
                     barcodeIV.BarcodeOptions = new ZXing.Common.EncodingOptions() { Height = 300, Width = 300 };
                     barcodeIV.WidthRequest = 150;
                     barcodeIV.HeightRequest = 150;
-                    // Each binding-context change adds another barcode view; existing children are
-                    // never removed.
+                    // Each binding-context change adds one barcode view; barcode views from the
+                    // previous binding context are removed above.
                     BarcodeInfoContainer.Children.Add(barcodeIV);
                 }
                 catch (Exception e)
