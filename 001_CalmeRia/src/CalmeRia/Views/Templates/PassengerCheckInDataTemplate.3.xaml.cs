@@ -70,7 +70,8 @@ namespace CalmeRia.Views.Templates
             Grid.SetColumn(leftTapBox, 0);
             var dropDownTrigger = new DataTrigger(typeof(BoxView))
             {
-                Binding = new Binding("HasDropDownArrow", source: this)
+                Binding = new Binding("HasDropDownArrow", source: this),
+                Value = true
             };
             dropDownTrigger.Setters.Add(new Setter { Property = Grid.ColumnProperty, Value = 0 });
             dropDownTrigger.Setters.Add(new Setter { Property = Grid.ColumnSpanProperty, Value = 2 });
