@@ -226,14 +226,14 @@ namespace CalmeRia.Views.Templates
                     }
                 }
 
-                var seatsOnCurrentRow = _vm.Seats.Where(sl => sl.Row == currentRow);
+                var seatsOnCurrentRow = _vm.Seats.Where(sl => sl.Row == r.RowNumber);
 
                 foreach (var s in seatsOnCurrentRow)
                 {
                     var seatTemplate = GetSeatTemplate(s);
 
-                    // Column labels come only from row 1 and skip the no-seat placeholders.
-                    if (currentRow == 1 && s.SeatAvailability != SeatAvailabilityCode.No_seat_here)
+                    // Column labels come only from the first row and skip the no-seat placeholders.
+                    if (currentRow == rowDetails.FirstOrDefault().RowNumber && s.SeatAvailability != SeatAvailabilityCode.No_seat_here)
                     {
                         AddToSeatColumnAxis(currentSeat, s.SeatNumber);
                     }
@@ -280,8 +280,8 @@ namespace CalmeRia.Views.Templates
 
                 Grid.SetColumnSpan(overWingFill, numberOfColumns + 1);
 
-                // The span is the number of overwing rows counted after the first one.
-                Grid.SetRowSpan(overWingFill, overWingEnd - overWingStart);
+                // The span is the number of overwing rows.
+                Grid.SetRowSpan(overWingFill, overWingEnd - overWingStart + 1);
 
                 // Moved to the back so the seats and labels draw on top of the shading.
                 seatsGrid.LowerChild(overWingFill);
