@@ -50,7 +50,7 @@ namespace CalmeRia.Views
 						};
 					// Shows "N/A" when PassengerIndex is null instead of leaving the sequence box
 					// empty.
-					LabelPassengerSequence.SetBinding(Label.TextProperty, new Binding("Passenger.PassengerIndex", targetNullValue: "N/A"));
+					LabelPassengerSequence.SetBinding(Label.TextProperty, new Binding("Passenger.PassengerIndex") { TargetNullValue = "N/A" });
 					BorderPassengerSequence.Content = LabelPassengerSequence;
 
 				//Section for the Content of the Passenger Information label
@@ -60,7 +60,7 @@ namespace CalmeRia.Views
 					};
 					// Shows "N/A" when FullName is null; the uppercase transform below only
 					// changes the display, not the bound value.
-					LabelPassengerInfo.SetBinding(Label.TextProperty, new Binding("Passenger.FullName", targetNullValue: "N/A"));
+					LabelPassengerInfo.SetBinding(Label.TextProperty, new Binding("Passenger.FullName") { TargetNullValue = "N/A" });
 					LabelPassengerInfo.TextTransform = TextTransform.Uppercase;
 
 					//Adding the Passenger labels to the Ticket Template
