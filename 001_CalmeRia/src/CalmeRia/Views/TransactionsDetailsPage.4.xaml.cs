@@ -75,9 +75,9 @@ namespace CalmeRia.Views
                 CornerRadius = 10,
                 BorderColor = AppSettings.BorderColor
             };
-            // With no trip, an empty styled frame is still returned so the caller always gets a
-            // placeholder.
-            if (transaction.Trip == null)
+            // With no trip or no quote, an empty styled frame is still returned so the caller
+            // always gets a placeholder.
+            if (transaction.Trip == null || transaction.Quote == null)
             {
                 return tripOuterFrame;
             }
@@ -249,11 +249,10 @@ namespace CalmeRia.Views
                 tripDetails = tripDetails.Replace("NM", Environment.NewLine + "NM");
                 if (tripDetails.Length > 0)
                 {
-                    // Drops the last 11 characters, the length of "Maint Query", whatever they
-                    // are. A non-empty string shorter than 11 characters throws
-                    // ArgumentOutOfRangeException. The replacement above has already shortened
-                    // every "Maint Query" to "MQ".
-                    tripDetails = tripDetails.Substring(0, tripDetails.Length - "Maint Query".Length);
+                    // Drops a trailing "MQ", left by the replacement above that shortened every
+                    // "Maint Query" to "MQ"; it is appended again below.
+                    if (tripDetails.EndsWith("MQ"))
+                        tripDetails = tripDetails.Substring(0, tripDetails.Length - "MQ".Length);
                     // The "RW" app type appends the aircraft's maintenance query details. The
                     // sIsCSTrans "2" setting appends the quote Value instead. Otherwise both the
                     // quote's MaintenanceQuery and the aircraft details are appended. A null
