@@ -57,7 +57,7 @@ namespace CalmeRia.Droid
             {
                 filePath = MediaStore.Images.Media.InsertImage(Application.Context.ContentResolver, bitmap, "Test", null);
                 Intent mediaScanIntent = new Intent("android.intent.action.MEDIA_SCANNER_SCAN_FILE");
-                mediaScanIntent.SetData(Uri.FromFile(new File(filePath)));
+                mediaScanIntent.SetData(Uri.Parse(filePath));
                 Application.Context.SendBroadcast(mediaScanIntent);
                 return true;
             }
