@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -165,7 +166,7 @@ namespace CalmeRia.AldaZo
             if (authModel == AuthModel.VBVSECURECODE)
                 responseURL = string.Format("{0}charge_response.aspx?srv={1}&oid={2}&transrefnum={3}&parent=1", urlBase, gwInfo.GatewayRefNum.Base64ForUrlEncode(), orderID, ccData.CCTransRefNum.Base64ForUrlEncode());
 
-            body = new ChargeCard(card, chargeAmount.ToString(), orderID, currencyCode, authModel.ToString(), "PNR " + pnrNumber, responseURL, "", merchantID, apiKey);
+            body = new ChargeCard(card, chargeAmount.ToString(CultureInfo.InvariantCulture), orderID, currencyCode, authModel.ToString(), "PNR " + pnrNumber, responseURL, "", merchantID, apiKey);
 
             try
             {
@@ -247,7 +248,7 @@ namespace CalmeRia.AldaZo
 
                 if (templateTokenizecard.data.responsecode == "00" && !string.IsNullOrEmpty(templateTokenizecard.data.responsetoken))
                 {
-                    PreAuthorizeCard body2 = new PreAuthorizeCard((refundAmount).ToString(), currencyCode, ccData.CountryCode ?? "", templateTokenizecard.data.responsetoken, merchantID, apiKey);
+                    PreAuthorizeCard body2 = new PreAuthorizeCard((refundAmount).ToString(CultureInfo.InvariantCulture), currencyCode, ccData.CountryCode ?? "", templateTokenizecard.data.responsetoken, merchantID, apiKey);
                     HttpStatusCode httpStatus2 = HttpStatusCode.OK;
                     string jsonResponse2 = MakeRequest(preauthCard, ref httpStatus2, body2);
                     if (string.IsNullOrEmpty(jsonResponse2))
@@ -264,7 +265,7 @@ namespace CalmeRia.AldaZo
 
                     if (templatePreauthorize.data.responsecode == "00" && !string.IsNullOrEmpty(templatePreauthorize.data.transactionreference) && !string.IsNullOrEmpty(templatePreauthorize.data.authorizeId))
                     {
-                        CardRefund body3 = new CardRefund(templatePreauthorize.data.transactionreference, templatePreauthorize.data.authorizeId, refundAmount.ToString(), currencyCode, ccData.CountryCode ?? "", merchantID, apiKey);
+                        CardRefund body3 = new CardRefund(templatePreauthorize.data.transactionreference, templatePreauthorize.data.authorizeId, refundAmount.ToString(CultureInfo.InvariantCulture), currencyCode, ccData.CountryCode ?? "", merchantID, apiKey);
                         HttpStatusCode httpStatus3 = HttpStatusCode.OK;
                         string jsonResponse3 = MakeRequest(refundCard, ref httpStatus3, body3);
                         if (string.IsNullOrEmpty(jsonResponse3))
