@@ -33,7 +33,7 @@ public class TransactionsData
             return new Transaction
             {
                 description = line?.Description,
-                pnrId = line?.Description.Equals("reservation", StringComparison.InvariantCultureIgnoreCase) == true || line?.Description.Equals("ticket sale", StringComparison.InvariantCultureIgnoreCase) == true ? line?.PNRReference : null,
+                pnrId = line?.Description?.Equals("reservation", StringComparison.InvariantCultureIgnoreCase) == true || line?.Description?.Equals("ticket sale", StringComparison.InvariantCultureIgnoreCase) == true ? line?.PNRReference : null,
                 PaymentRecID = payment.PaymentRecID,
                 agencyName = payment.AgencyName,
                 agentName = payment.AgentName,
@@ -81,7 +81,7 @@ public class TransactionsData
                         source = line.PNRParentReference.OrEmpty().PNRReference == pnrData.PNRReference
                             ? null : line.PNRParentReference.OrEmpty().PNRReference,
                         pnr = line.PNRReference.OrEmpty().PNRNumber ?? pnrData.PNRNumber,
-                        pnrId = line.Description.Equals("reservation", StringComparison.InvariantCultureIgnoreCase) == true || line.Description.Equals("ticket sale", StringComparison.InvariantCultureIgnoreCase) == true
+                        pnrId = line.Description?.Equals("reservation", StringComparison.InvariantCultureIgnoreCase) == true || line.Description?.Equals("ticket sale", StringComparison.InvariantCultureIgnoreCase) == true
                             ? line.PNRReference
                             : null
                     }).ToList()
