@@ -70,6 +70,7 @@ namespace CalmeRia.Views
                     if (!_isSettingUpWebView)
                     {
                         var targetUrl = args.Url;
+                        args.Cancel = true;
 
                         if (targetUrl.StartsWith("http", StringComparison.InvariantCultureIgnoreCase))
                             await Browser.OpenAsync(targetUrl, BrowserLaunchMode.External);
