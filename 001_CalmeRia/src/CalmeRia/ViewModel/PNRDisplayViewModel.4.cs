@@ -206,7 +206,7 @@ namespace CalmeRia.ViewModel
                         rs = refreshedResponse;
 
                         var reservationPaymentDetails =
-                                PNRData.PaymentDetails?.Where(pd => pd.LineItems.Any(li => li.Description.Equals("Reservation")));
+                                PNRData.PaymentDetails?.Where(pd => pd.LineItems.Any(li => li.Description?.Equals("Reservation") == true));
                         var originalPaymentReference = reservationPaymentDetails?.FirstOrDefault()?.CCPaymentReference;
                         var previousPendingPayment = PNRData.LookupPendingCreditCardDetailsItem();
                         // The booking data is only replaced with the fresh copy when no
