@@ -39,7 +39,7 @@ namespace CalmeRia.ViewModel
                     // match. When no entry matches, FirstOrDefault yields the default pair, and
                     // its Value is null, which the null check below handles.
                     var paymentDetails = PNRReferencePaymentDetails.FirstOrDefault(pd => pd.Key.ToLower().Equals(reference.ToLower())).Value;
-                    if (paymentDetails != null && paymentDetails.Any(pd => pd.LineItems.Any(li => li.Description.ToLower().Equals("reservation")))) {
+                    if (paymentDetails != null && paymentDetails.Any(pd => pd.LineItems.Any(li => li.Description?.ToLower().Equals("reservation") == true))) {
                         // IssueTicket resets Reserving itself, so this branch returns before the
                         // shared reset below.
                         await IssueTicket();
