@@ -29,7 +29,7 @@ namespace CalmeRia.Tests
             MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, a) => { Alerts.Enqueue(a.Title); a.SetResult(Accept); });
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (page, a) => { Alerts.Enqueue(a.Title); a.SetResult(Choice ?? a.Cancel); });
             instrumentation.CallActivityOnCreate(new MainActivity(), null);
-            Wait(() => App.Instance.IsFinishedLoading && App.Instance.Currencies != null && App.Instance.Countries != null);
+            Wait(() => App.Instance.IsFinishedLoading && App.Instance.Currencies != null && App.Instance.Countries.Length > 0);
             OnMain(() => Xamarin.Forms.Application.Current.MainPage.IsPlatformEnabled = true); // as if drawn: Xamarin.Forms now sends the alerts
         }
 
@@ -66,7 +66,7 @@ namespace CalmeRia.Tests
         static bool Try(Func<bool> done)
         {
             try { return done(); }
-            catch (Exception) { return false; } // App.Countries throws until the countries are cached
+            catch (Exception) { return false; } // what a test looks at may not be there yet
         }
 
         readonly string data, assets;
