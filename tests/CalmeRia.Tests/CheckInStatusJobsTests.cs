@@ -132,6 +132,16 @@ namespace CalmeRia.Tests
             await AppFixture.OnMain(() => Shell.Current.GoToAsync("//home"));
         }
 
+        // J29: a web content link with a query of its own opens the site's page with that query.
+        [Fact]
+        public async Task WebContentLinkKeepsItsQuery()
+        {
+            string site = "http://127.0.0.1:" + app.Port + "/";
+            var links = DependencyService.Get<IMediaPresentationService>();
+            var web = (WebPageViewModel)(await Open(() => links.NavigateToMediaLinkAsync(site + "web/news?page=2&contenttype=webcontent"))).BindingContext;
+            Assert.Equal(site + "web/news?page=2", web.URL);
+        }
+
         // The page the command or link pushes (on the main thread), popped again unless the test still needs it.
         static Task<Page> Open(System.Windows.Input.ICommand command, bool pop = true) => Open(() =>
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -181,6 +182,22 @@ namespace CalmeRia.Tests
             var forged = NewOrder();
             Server.ApprovePayment(forged);
             Assert.Equal(CCStatus.ERROR, HblResult(HblAnswer(forged, (k, v) => k == "req_amount" ? "1.00" : v)).Status);
+        }
+
+        // A phone whose culture writes a decimal comma still posts and signs the amount with a dot, as the gateway reads it.
+        [Fact]
+        public void HblAmountIsPostedWithADotUnderACommaCulture()
+        {
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var fields = new Dictionary<string, string>();
+                string id = null;
+                Adapter<GatewayHBLDirect>("HBL01").ChargeTheCard("ABC123", NewOrder(), 1234.5m, "PKR", new CCUserData { PaymentToken = "saved-card" }, ref id, Gateway("HBL01"), ESystemType.Development, "", ref fields);
+                Assert.Equal("1234.50", fields["amount"]);
+            }
+            finally { CultureInfo.CurrentCulture = culture; }
         }
 
         // J30: the SDK's "VALID" is trusted only as far as the gateway's validation of the order confirms it.
