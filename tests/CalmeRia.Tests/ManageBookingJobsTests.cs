@@ -77,6 +77,48 @@ namespace CalmeRia.Tests
             await Home();
         }
 
+        // A passenger whose phone has no country code is still listed on the PNR page.
+        [Fact]
+        public async Task FindBookingListsAPassengerWhosePhoneHasNoCountryCode()
+        {
+            var booked = Book("Mirza");
+            App.Instance.AirAPIClient.UpdatePassengerInfo(new UpdatePassengerInfoRQ
+            {
+                PNRNumber = booked.PNRNumber,
+                PassengerUpdateInfos = new[] { new PassengerUpdateInfo { TicketReference = "1", ContactInfos = new PassengerContactInfos { PhoneNumbers = new[] { new PhoneType { PhoneNumber = "3001234567" } } } } },
+            }.LoadBase());
+            var vm = await Find(booked.PNRNumber, "Mirza");
+            AppFixture.Wait(() => vm.PassengerInfoList?.Count == 1);
+            Assert.Equal("3001234567", AppFixture.OnMain(() => vm.PassengerInfoList.Single().PrimaryPhone.PhoneNumber));
+            await Home();
+        }
+
+        // A ticketed group sale whose paid payment holds both the installment credit and the ticket sale stays
+        // listed among the booking's transactions.
+        [Fact]
+        public void GroupSalePaymentWithCreditAndTicketSaleStaysListed()
+        {
+            var pnr = new PNRDisplayData
+            {
+                PNRReference = "R1", PNRStatus = PNRStatusType.Ticketed, SpecialSaleType = SpecialSalesProcess.GRP, SpecialSaleAccount = 7,
+                PaymentDetails = new[]
+                {
+                    new PNRPaymentDetails
+                    {
+                        PaymentRecID = 1, PaymentStatus = PaymentStatusType.Paid,
+                        LineItems = new[]
+                        {
+                            new PNRPaymentLineItems { Description = "Ticket Sale", TotalFare = 100m },
+                            new PNRPaymentLineItems { Description = "Installment Credit", TotalFare = -40m },
+                        },
+                        Payments = new[] { new PNRPaymentMethodDetails { Amount = 60m } },
+                    },
+                }
+            };
+            var data = AppFixture.OnMain(() => new TransactionsData(pnr, "PKR", null));
+            Assert.Equal(2, Assert.Single(data.transactions).lineItems.Count);
+        }
+
         [Fact]
         public async Task CancelReservationCancelsIt()
         {
