@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using CalmeRia.Model;
 using CalmeRia.Validation;
+using Melmelor.Air.API;
 using Melmelor.Air.API.Client;
 using Xunit;
 
@@ -49,6 +50,23 @@ namespace CalmeRia.Tests
             address.MailingAddressCountry = new CountryType { CountryCode = "PK" };
             Assert.True(new CityValidationRule().Check(address, errors) && new CountryValidationRule().Check(address, errors));
             Assert.Equal(new[] { "City is missing", "Country is missing" }, errors);
+        }
+
+        // J13, J24: a passport with a bad number, or with no number once its dates are set, is refused.
+        [Fact]
+        public void PassportNeedsAGoodNumber()
+        {
+            var errors = new List<string>();
+            var passport = new IDDocumentInfoModel
+            {
+                DocumentType = IDDocumentType.Passport, IDNumber = "AB-123", PassengerDOB = new DateTime(1990, 5, 1), DateOfExpiry = DateTime.Today.AddYears(5),
+                Country = new CountryType { CountryCode = "PK" }, PassengerNationality = new CountryType { CountryCode = "PK" },
+            };
+            Assert.False(new IDDocumentValidationRule().Check(passport, errors));
+            passport.IDNumber = "";
+            passport.DateOfExpiry = DateTime.Today;
+            Assert.False(new IDDocumentValidationRule().Check(passport, errors));
+            Assert.Equal(new[] { "Passport ID number is invalid", "Passport/ID number is missing" }, errors);
         }
     }
 }
