@@ -49,5 +49,13 @@ namespace CalmeRia.Tests
             };
             Assert.Equal(200m, options.LowestPrice());
         }
+
+        // J3: a server answer listing one error code twice is still read for the crash report.
+        [Fact]
+        public void RepeatedErrorCodesAreRead()
+        {
+            var rs = new ClubMemberGetRS { Errors = new Melmelor.Air.APICommon.ErrorsType { Errors = new[] { new Melmelor.Air.APICommon.ErrorType { Code = "197" }, new Melmelor.Air.APICommon.ErrorType { Code = "197" } } } };
+            Assert.Single(rs.GetResponseErrors());
+        }
     }
 }
