@@ -168,6 +168,27 @@ namespace CalmeRia.Tests
             AppFixture.OnMain(() => Shell.Current.Navigation.PopToRootAsync()).Wait();
         }
 
+        // J14: when the server allows no gateway, only Pay Cash is left and opens by itself: its contact step, not a card's T&C.
+        [Fact]
+        public void CashOnlyOpensItsContactStep()
+        {
+            var pnr = Reserve("Aslam");
+            var gateways = Servers.Server.Store.Gateways;
+            Servers.Server.Store.Gateways = new Servers.Store.Gateway[0];
+            try
+            {
+                AppFixture.OnMain(() => pnr.Commands["Pay"].Execute(null)); // PaymentPage, which goes on by itself
+                AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.Last() is PaymentInfoPage or CCTermsAndConditions);
+                var info = Assert.IsType<PaymentInfoPage>(AppFixture.OnMain(() => Shell.Current.Navigation.NavigationStack.Last()));
+                Assert.Equal("PayCashOption", AppFixture.OnMain(() => ((PaymentInfoPageViewModel)info.BindingContext).Gateway.GatewayInfo.GatewayName));
+            }
+            finally
+            {
+                Servers.Server.Store.Gateways = gateways;
+                AppFixture.OnMain(() => Shell.Current.Navigation.PopToRootAsync()).Wait();
+            }
+        }
+
         // J14: a card gateway → PaymentInfoPage (the card typed) → CCPaymentDataPage → GatewayService: CCTRANSACTIONRECORD,
         // the gateway declines. Flutterwave's adapter charges the card itself; HBL's signed form is posted by 002's web view
         // renderer, and the gateway sends the browser on to the response page the app waits for.
