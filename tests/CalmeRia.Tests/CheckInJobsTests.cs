@@ -94,6 +94,27 @@ namespace CalmeRia.Tests
             await AppFixture.OnMain(() => Shell.Current.Navigation.PopToRootAsync());
         }
 
+        // J18: Meals allow more than one; a chosen meal tapped again is taken off: "done" books and charges only the other.
+        [Fact]
+        public async Task MealTappedAgainIsNotBooked()
+        {
+            var booked = Ticketed("Shah");
+            var pnr = await ManageBookingJobsTests.Find(booked.PNRNumber, "Shah");
+            Choose(pnr, "OpenMEALSelections", (page, _) =>
+            {
+                foreach (var meal in new[] { "Vegetarian meal", "Child meal", "Child meal" })
+                {
+                    var tile = ((IElementController)page).Descendants().OfType<Frame>().Single(f => ((IElementController)f).Descendants().OfType<Label>().Any(l => l.Text == meal));
+                    tile.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(tile);
+                }
+            });
+            var fare = Coupon(booked.PNRNumber).FareDetails.TotalFare;
+            pnr = await ManageBookingJobsTests.Find(booked.PNRNumber, "Shah");
+            AppFixture.Wait(() => pnr.PNRAncillaryGroups.Single(g => g.GroupCode == "MEAL").PassengerAncillarySelections.Single().AncillarySelections.Single().AncillaryItemLabel == "VGML");
+            AppFixture.OnMain(() => Assert.Equal((900m, (double)(fare + 900)), (pnr.TotalFare, pnr.TicketDetails.Single().TotalFare)));
+            await AppFixture.OnMain(() => Shell.Current.Navigation.PopToRootAsync());
+        }
+
         // J24: Check In on the booking's flight → terms → passenger page with a seat picked on its map (DCSSEAT) → verification
         // with an ID document (UPDATEPASSENGERINFO) → DCSCHECKIN → boarding pass.
         [Fact]
