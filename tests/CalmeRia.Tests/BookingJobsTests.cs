@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using CalmeRia.CustomControl;
 using CalmeRia.Database;
 using Melmelor.Air.API;
 using CalmeRia.ViewModel;
@@ -51,6 +52,33 @@ namespace CalmeRia.Tests
                 Assert.Contains(new FlightSearchDao().GetPreviousSearchInfo(), s => s.OriginCode == "KHI" && s.DestinationCode == "LHE" && s.DepartureDate == Day);
             }
             finally { AppFixture.OnMain(() => Shell.Current.Navigation.PopToRootAsync()).Wait(); }
+        }
+
+        // J11: a round trip whose departure lies before this month (as a search kept from last month leaves it) opens the
+        // form's date picker, and the two days then picked become the trip's dates.
+        [Fact]
+        public void DatePickerOpensOnATripDepartingLastMonth()
+        {
+            AppFixture.OnMain(() => Shell.Current.GoToAsync("//flight_selection")).Wait();
+            var leg = AppFixture.OnMain(() =>
+            {
+                var form = (BookFlightViewModel)((IShellContentController)Shell.Current.CurrentItem.CurrentItem.CurrentItem).GetOrCreateContent().BindingContext;
+                form.Commands["ToggleTripType"].Execute("R");
+                var trip = form.FlightSearchSegments[0];
+                trip.DepartureDate = DateTime.Today.AddMonths(-1);
+                trip.ArrivalDate = Day;
+                form.Commands["OpenDateSelection"].Execute("0");
+                return trip;
+            });
+            AppFixture.Wait(() => Shell.Current.Navigation.ModalStack.LastOrDefault() is ScrollableDatePickerModal);
+            AppFixture.OnMain(() =>
+            {
+                var picker = (ScrollableDatePickerViewModel)Shell.Current.Navigation.ModalStack.Last().BindingContext;
+                picker.Commands["DateSelectedCommand"].Execute(Day);
+                picker.Commands["DateSelectedCommand"].Execute(Day.AddDays(4));
+            });
+            AppFixture.Wait(() => Shell.Current.Navigation.ModalStack.Count == 0);
+            AppFixture.OnMain(() => Assert.Equal((Day, Day.AddDays(4)), (leg.DepartureDate.Date, leg.ArrivalDate.Date)));
         }
 
         // J12: Flex on PA301 picked from the results, its terms shown, then HOLDSEATS opens the passengers page.
