@@ -7,7 +7,7 @@ using Xunit;
 
 namespace CalmeRia.Tests
 {
-    // Account jobs: J3 login/log out on Home, J10 Home signed in, J6 change password, J9 miles history, J4 enroll, J5 forgot password, J8 wallet.
+    // Account jobs: login/log out on Home, Home signed in, change password, miles history, enroll, forgot password, wallet.
     [Collection("app")]
     public class AccountJobsTests
     {
@@ -33,7 +33,7 @@ namespace CalmeRia.Tests
         }
 
         [Fact]
-        public void J3_LoginSavesTheProfileAndLogOutWipesIt()
+        public void LoginSavesTheProfileAndLogOutWipesIt()
         {
             Login();
             Assert.Equal("1000001", MemberDataHelper.MemberID);
@@ -45,7 +45,7 @@ namespace CalmeRia.Tests
             Assert.True(string.IsNullOrEmpty(SecureStorage.GetAsync("Token").Result));
         }
 
-        // J3: a new start as the app runs it (signed out, Home appears, then the start's internet work) restores a kept login only.
+        // a new start as the app runs it (signed out, Home appears, then the start's internet work) restores a kept login only.
         static void Restart(Page home) => AppFixture.OnMain(() =>
         {
             App.Instance.UserIsLoggedIn = App.Instance.HasInternet = false;
@@ -55,7 +55,7 @@ namespace CalmeRia.Tests
         });
 
         [Fact]
-        public void J3_AStartRestoresAKeptLoginOnly()
+        public void AStartRestoresAKeptLoginOnly()
         {
             var home = AppFixture.OnMain(() => new Views.MainPage()); // its own Home page, so the shell's Home doesn't refresh in other tests
             AppFixture.OnMain(() => Home.KeepMeLoggedInIsToggled = true);
@@ -75,10 +75,10 @@ namespace CalmeRia.Tests
         }
 
         [Fact]
-        public void J10_HomeSignedInShowsTheMember()
+        public void HomeSignedInShowsTheMember()
         {
             Login();
-            AppFixture.Wait(() => Account.Name.ToUpper() == "MR ALI KHAN"); // J7 saves the names in capitals
+            AppFixture.Wait(() => Account.Name.ToUpper() == "MR ALI KHAN"); // saves the names in capitals
             AppFixture.OnMain(() =>
             {
                 Assert.Equal("12500", Account.EarnedMiles);
@@ -103,7 +103,7 @@ namespace CalmeRia.Tests
         }
 
         [Fact]
-        public void J6_ChangePasswordChecksTheOldOne()
+        public void ChangePasswordChecksTheOldOne()
         {
             Login();
             AppFixture.Alerts.Clear();
@@ -120,7 +120,7 @@ namespace CalmeRia.Tests
         }
 
         [Fact]
-        public void J9_MilesHistoryLoadsSortsAndExpandsTheRange()
+        public void MilesHistoryLoadsSortsAndExpandsTheRange()
         {
             Login();
             AppFixture.OnMain(() => Account.Commands["TransactionHistory"].Execute(null));
@@ -168,7 +168,7 @@ namespace CalmeRia.Tests
         }
 
         [Fact]
-        public void J7_ContactInfoSavedAfterThePassword()
+        public void ContactInfoSavedAfterThePassword()
         {
             Login();
             AppFixture.OnMain(() => Account.Commands["ContactPage"].Execute(null));
@@ -195,7 +195,7 @@ namespace CalmeRia.Tests
         }
 
         [Fact]
-        public void J4_EnrollCreatesTheMemberAndLogsIn()
+        public void EnrollCreatesTheMemberAndLogsIn()
         {
             AppFixture.OnMain(() => Home.Commands["Enroll"].Execute(null));
             var enroll = (EnrollViewModel)On<Views.EnrollPage>();
@@ -233,7 +233,7 @@ namespace CalmeRia.Tests
         }
 
         [Fact]
-        public void J5_ForgotPasswordPostsTheEmailAndShowsTheAnswer()
+        public void ForgotPasswordPostsTheEmailAndShowsTheAnswer()
         {
             RecoverPassword("nobody@example.com");
             AppFixture.Wait(() => AppFixture.Alerts.Contains("Error") && Top is Views.PasswordRecoveryPage);
@@ -243,7 +243,7 @@ namespace CalmeRia.Tests
         }
 
         [Fact]
-        public void J8_MobileAccountSavedOnPaymentIsInTheWallet()
+        public void MobileAccountSavedOnPaymentIsInTheWallet()
         {
             Login();
             var pnr = BookingJobsTests.Reserve("Wallet");

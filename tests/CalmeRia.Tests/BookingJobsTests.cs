@@ -11,13 +11,13 @@ using Xunit;
 
 namespace CalmeRia.Tests
 {
-    // J11..J14: the Book tab's search, the results with fare pick and seat hold, the passengers and the payment.
+    // the Book tab's search, the results with fare pick and seat hold, the passengers and the payment.
     [Collection("app")]
     public class BookingJobsTests
     {
         static readonly DateTime Day = DateTime.Today.AddDays(3);
 
-        // J11: a one-way KHI → LHE search three days ahead from the Book tab's form opens the results and is kept as a recent search.
+        // a one-way KHI → LHE search three days ahead from the Book tab's form opens the results and is kept as a recent search.
         internal static FlightSearchResultsViewModel Search()
         {
             AppFixture.OnMain(() => Shell.Current.GoToAsync("//flight_selection")).Wait();
@@ -54,7 +54,7 @@ namespace CalmeRia.Tests
             finally { AppFixture.OnMain(() => Shell.Current.Navigation.PopToRootAsync()).Wait(); }
         }
 
-        // J11: a round trip whose departure lies before this month (as a search kept from last month leaves it) opens the
+        // a round trip whose departure lies before this month (as a search kept from last month leaves it) opens the
         // form's date picker, and the two days then picked become the trip's dates.
         [Fact]
         public void DatePickerOpensOnATripDepartingLastMonth()
@@ -81,7 +81,7 @@ namespace CalmeRia.Tests
             AppFixture.OnMain(() => Assert.Equal((Day, Day.AddDays(4)), (leg.DepartureDate.Date, leg.ArrivalDate.Date)));
         }
 
-        // J12: Flex on PA301 picked from the results, its terms shown, then HOLDSEATS opens the passengers page.
+        // Flex on PA301 picked from the results, its terms shown, then HOLDSEATS opens the passengers page.
         internal static ItineraryViewModel Hold()
         {
             var results = Search();
@@ -114,7 +114,7 @@ namespace CalmeRia.Tests
             AppFixture.Wait(() => !Servers.Server.Store.Holds.ContainsKey(held) && Shell.Current.Navigation.NavigationStack.Count == 1);
         }
 
-        // J13: the passenger's form filled as config.xml's rules ask (an adult on a National ID: no birth date), then
+        // the passenger's form filled as config.xml's rules ask (an adult on a National ID: no birth date), then
         // "Book and Hold" → RESERVESEATS → the new booking on PNRDisplayPage.
         internal static PNRDisplayViewModel Reserve(string lastName)
         {
@@ -196,7 +196,7 @@ namespace CalmeRia.Tests
             AppFixture.OnMain(() => Shell.Current.Navigation.PopToRootAsync()).Wait();
         }
 
-        // J14: when the server allows no gateway, only Pay Cash is left and opens by itself: its contact step, not a card's T&C.
+        // when the server allows no gateway, only Pay Cash is left and opens by itself: its contact step, not a card's T&C.
         [Fact]
         public void CashOnlyOpensItsContactStep()
         {
@@ -217,7 +217,7 @@ namespace CalmeRia.Tests
             }
         }
 
-        // J14: a card gateway → PaymentInfoPage (the card typed) → CCPaymentDataPage → GatewayService: CCTRANSACTIONRECORD,
+        // a card gateway → PaymentInfoPage (the card typed) → CCPaymentDataPage → GatewayService: CCTRANSACTIONRECORD,
         // the gateway declines. Flutterwave's adapter charges the card itself; HBL's signed form is posted by 002's web view
         // renderer, and the gateway sends the browser on to the response page the app waits for.
         [Theory]
@@ -239,7 +239,7 @@ namespace CalmeRia.Tests
             Unpaid(number, name, amount);
         }
 
-        // J30: RenroVik → CCPaymentDataPage → GatewayService.DoGatewayRedirect → AndroidRenroVik → the SDK's
+        // RenroVik → CCPaymentDataPage → GatewayService.DoGatewayRedirect → AndroidRenroVik → the SDK's
         // buildApiCall, whose unpaid answer (transactionFail) comes back to GatewayService as a failure.
         [Fact]
         public void RenroVikPaymentEndsUnpaid()
@@ -249,7 +249,7 @@ namespace CalmeRia.Tests
             Unpaid(number, "RenroVik", 21560m + 323m); // the fare and RenroVik's 1.5 % fee
         }
 
-        // J14: Easypaisa over the counter → PaymentInfoPage → CCPaymentDataPage → PaymentResponsePage: the payment waits to
+        // Easypaisa over the counter → PaymentInfoPage → CCPaymentDataPage → PaymentResponsePage: the payment waits to
         // be paid at the counter, the booking stays reserved; continue goes back to it.
         [Fact]
         public void CounterPaymentIsPending()

@@ -20,7 +20,7 @@ using Xunit;
 
 namespace CalmeRia.Tests
 {
-    // J18 ancillaries and seat map, J24 check-in, J25 boarding pass: from the booking's PNRDisplayPage, as the app opens them.
+    // ancillaries and seat map, check-in, boarding pass: from the booking's PNRDisplayPage, as the app opens them.
     [Collection("app")]
     public class CheckInJobsTests
     {
@@ -58,7 +58,7 @@ namespace CalmeRia.Tests
             AppFixture.Wait(() => Shell.Current.Navigation.ModalStack.Count == 0, 20);
         }
 
-        // J18: the booking's Seat Selection, Meals and Extra baggage open AncillaryItemsPage (SEATMAP, ANCILLARYITEMS), the
+        // the booking's Seat Selection, Meals and Extra baggage open AncillaryItemsPage (SEATMAP, ANCILLARYITEMS), the
         // meal's tile (title, price) tapped; "done" saves (ANCILLARYITEMSELECTIONS), each extra charged once.
         [Fact]
         public async Task SeatAndMealChosenOnTheBookingAreSaved()
@@ -94,7 +94,7 @@ namespace CalmeRia.Tests
             await AppFixture.OnMain(() => Shell.Current.Navigation.PopToRootAsync());
         }
 
-        // J18: Meals allow more than one; a chosen meal tapped again is taken off: "done" books and charges only the other.
+        // Meals allow more than one; a chosen meal tapped again is taken off: "done" books and charges only the other.
         [Fact]
         public async Task MealTappedAgainIsNotBooked()
         {
@@ -115,7 +115,7 @@ namespace CalmeRia.Tests
             await AppFixture.OnMain(() => Shell.Current.Navigation.PopToRootAsync());
         }
 
-        // J24: Check In on the booking's flight → terms → passenger page with a seat picked on its map (DCSSEAT) → verification
+        // Check In on the booking's flight → terms → passenger page with a seat picked on its map (DCSSEAT) → verification
         // with an ID document (UPDATEPASSENGERINFO) → DCSCHECKIN → boarding pass.
         [Fact]
         public async Task CheckInWithAChosenSeatOpensTheBoardingPass()
@@ -157,7 +157,7 @@ namespace CalmeRia.Tests
             await AppFixture.OnMain(() => Shell.Current.Navigation.PopToRootAsync());
         }
 
-        // J25: a checked-in booking's "View Boarding Pass" shows the pass; its barcode reads back as the server's, and
+        // a checked-in booking's "View Boarding Pass" shows the pass; its barcode reads back as the server's, and
         // "add to Google Wallet" opens the wallet with a pass the server signed; "save to gallery" saves it and opens it there.
         [Fact]
         public async Task BoardingPassShowsTheBarcodeAndGoesToTheWallet()

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace CalmeRia.Tests
 {
-    // J26 flight status, J27 More tab, J28 news: driven through the Status/More tabs' pages and view models as the app runs them.
+    // flight status, More tab, news: driven through the Status/More tabs' pages and view models as the app runs them.
     [Collection("app")]
     public class CheckInStatusJobsTests
     {
@@ -82,7 +82,7 @@ namespace CalmeRia.Tests
             await AppFixture.OnMain(() => Shell.Current.GoToAsync("//home"));
         }
 
-        // J27: each entry of the More tab (and Home's Find Us and Live Chat tiles, J29) opens its page; the web pages on the
+        // each entry of the More tab (and Home's Find Us and Live Chat tiles) opens its page; the web pages on the
         // site's addresses from config.xml. Media Links' buttons open theirs.
         [Fact]
         public async Task MoreTabEntriesOpenTheirPages()
@@ -102,7 +102,7 @@ namespace CalmeRia.Tests
             await AppFixture.OnMain(() => Shell.Current.GoToAsync("//home"));
         }
 
-        // J29: a CMS media item of the Status tab's carousel (and of the find-booking page's) and deep links on the site's
+        // a CMS media item of the Status tab's carousel (and of the find-booking page's) and deep links on the site's
         // address open the app's pages.
         [Fact]
         public async Task MediaLinksOpenTheirPages()

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace CalmeRia.Tests
 {
-    // J19: a coupon is refunded at its fare plus its paid, refundable items (an item without a count counts once),
+    // a coupon is refunded at its fare plus its paid, refundable items (an item without a count counts once),
     // and a passenger's coupons are all refundable only when each allows REFUND.
     public class ContractRulesTests
     {

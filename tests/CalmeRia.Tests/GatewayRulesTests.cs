@@ -14,7 +14,7 @@ using Xunit;
 
 namespace CalmeRia.Tests
 {
-    // J14/J30: each gateway adapter signs its request as its gateway checks it, and reads the answer as
+    // each gateway adapter signs its request as its gateway checks it, and reads the answer as
     // approved, declined or pending; the stand-in answers unpaid until the test approves the order.
     [Collection("app")] // the servers run once in the process, started with the app
     public class GatewayRulesTests
@@ -26,7 +26,7 @@ namespace CalmeRia.Tests
             return gw;
         }
 
-        // The adapter is the one GatewayBase picks for the gateway's name (J14).
+        // The adapter is the one GatewayBase picks for the gateway's name.
         static T Adapter<T>(string reference) where T : GatewayBase => (T)GatewayBase.GetGateway(Gateway(reference).GatewayName);
 
         static string NewOrder() => "T" + Guid.NewGuid().ToString("N").Substring(0, 12);
@@ -200,7 +200,7 @@ namespace CalmeRia.Tests
             finally { CultureInfo.CurrentCulture = culture; }
         }
 
-        // J30: the SDK's "VALID" is trusted only as far as the gateway's validation of the order confirms it.
+        // the SDK's "VALID" is trusted only as far as the gateway's validation of the order confirms it.
         static CCTransactionUpdateData RenroVikResult(string order)
         {
             var gw = Gateway("RV01");

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace CalmeRia.Tests
 {
-    // J3: the member password travels as the SHA-256 hex digest that the server compares.
+    // the member password travels as the SHA-256 hex digest that the server compares.
     public class LoginRulesTests
     {
         [Fact]

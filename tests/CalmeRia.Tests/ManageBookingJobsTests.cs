@@ -17,7 +17,7 @@ using Xunit;
 
 namespace CalmeRia.Tests
 {
-    // J15..J23: managing a booking from the Find tab. The booking is made with the app's own AirAPIClient calls, as
+    // managing a booking from the Find tab. The booking is made with the app's own AirAPIClient calls, as
     // its search results page makes them (LowFareSearch → HoldSeats → ReserveSeats).
     [Collection("app")]
     public class ManageBookingJobsTests
@@ -44,7 +44,7 @@ namespace CalmeRia.Tests
         internal static Page Current => Shell.Current.Navigation.NavigationStack.LastOrDefault()
             ?? ((IShellContentController)Shell.Current.CurrentItem.CurrentItem.CurrentItem).GetOrCreateContent();
 
-        // J15: booking reference + last name on the Find tab → PNRDisplayPage showing that booking.
+        // booking reference + last name on the Find tab → PNRDisplayPage showing that booking.
         internal static async Task<PNRDisplayViewModel> Find(string pnr, string lastName)
         {
             await Home();
@@ -162,7 +162,7 @@ namespace CalmeRia.Tests
 
         static bool Visible(Element e) => e is not VisualElement { IsVisible: false } && (e.Parent == null || Visible(e.Parent));
 
-        // J16: ticket details, payment transactions, refund/change rules and T&C, each opened from the PNR page.
+        // ticket details, payment transactions, refund/change rules and T&C, each opened from the PNR page.
         [Fact]
         public async Task PnrPagesShowTheBooking()
         {
@@ -187,7 +187,7 @@ namespace CalmeRia.Tests
             await Home();
         }
 
-        // J19: Refund Tickets → RefundPage (GETREFUNDDETAILS for the chosen passenger) → RefundStepTwoPage (REFUNDCOUPONS).
+        // Refund Tickets → RefundPage (GETREFUNDDETAILS for the chosen passenger) → RefundStepTwoPage (REFUNDCOUPONS).
         [Fact]
         public async Task RefundTicketsRefundsThem()
         {
@@ -218,7 +218,7 @@ namespace CalmeRia.Tests
             await Home();
         }
 
-        // J20: Exchange → ExchangeBookingPage, its segment row ticked and a later date picked on the row → LOWFARESEARCH
+        // Exchange → ExchangeBookingPage, its segment row ticked and a later date picked on the row → LOWFARESEARCH
         // results (the fare's change fee) → the fare held and reserved as a new instance of the booking, which the PNR page
         // then shows; till it is paid, the booking exchanged from is the one checked in.
         [Fact]
@@ -281,7 +281,7 @@ namespace CalmeRia.Tests
         // What a booking's payments come to.
         static decimal Paid(PNRDisplayViewModel vm) => vm.PNRData.PaymentDetails.Sum(p => p.LineItems.Sum(l => l.TotalFare));
 
-        // J21: Exchange on a ticketed booking → its split passengers → SplitPNRPage, one of two moved → SPLITPASSENGERS →
+        // Exchange on a ticketed booking → its split passengers → SplitPNRPage, one of two moved → SPLITPASSENGERS →
         // the new PNR shown, with that passenger's share of the payments.
         [Fact]
         public async Task SplitMovesAPassengerToANewBooking()
@@ -314,7 +314,7 @@ namespace CalmeRia.Tests
             await Home();
         }
 
-        // J23: Modify Traveller Info → PassengerInfoPage in update mode, contact and address filled in → UPDATEPASSENGERINFO;
+        // Modify Traveller Info → PassengerInfoPage in update mode, contact and address filled in → UPDATEPASSENGERINFO;
         // the form opened again shows them.
         [Fact]
         public async Task ModifyTravellerInfoUpdatesThePassenger()
@@ -347,7 +347,7 @@ namespace CalmeRia.Tests
             await Home();
         }
 
-        // J22: Send by e-mail from the booking → PNRSendByEmailPage, name and address typed, Send → EMAILSEND: the
+        // Send by e-mail from the booking → PNRSendByEmailPage, name and address typed, Send → EMAILSEND: the
         // server got the message for this booking, to that address, and the page closed.
         [Fact]
         public async Task SendByEmailSendsTheItinerary()

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace CalmeRia.Tests
 {
-    // J2: once the program has started as on the phone, 001's DependencyService look-ups and RoutingEffect names reach
+    // once the program has started as on the phone, 001's DependencyService look-ups and RoutingEffect names reach
     // 002's platform implementations.
     [Collection("app")]
     public class PlatformJobsTests

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace CalmeRia.Tests
 {
-    // J14: the amount to pay is the unpaid payments of this booking.
+    // the amount to pay is the unpaid payments of this booking.
     public class PnrRulesTests
     {
         static PNRPaymentDetails Payment(PaymentStatusType status, string pnrReference, decimal amount) => new PNRPaymentDetails

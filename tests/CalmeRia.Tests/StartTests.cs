@@ -7,7 +7,7 @@ using Xunit;
 
 namespace CalmeRia.Tests
 {
-    // J1: the program starts as on the phone (MainActivity → new App()) against the servers' stand-in: when loading
+    // the program starts as on the phone (MainActivity → new App()) against the servers' stand-in: when loading
     // ends the API key is saved, the version check passed, countries, currencies and cities are cached in SQLite and
     // the tabs are enabled.
     [Collection("app")]

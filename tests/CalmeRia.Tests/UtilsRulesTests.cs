@@ -9,7 +9,7 @@ namespace CalmeRia.Tests
 {
     public class UtilsRulesTests
     {
-        // J8/J14: a saved card stays usable through its whole expiry month; a past month or an unreadable date is expired.
+        // a saved card stays usable through its whole expiry month; a past month or an unreadable date is expired.
         [Fact]
         public void SavedCardIsValidThroughItsExpiryMonth()
         {
@@ -21,7 +21,7 @@ namespace CalmeRia.Tests
             Assert.True(new PaymentOptionDBModel { ExpDate = "soon" }.CheckSavedCardExpired());
         }
 
-        // J14: an earlier payment left pending (or to pay at a bank) is found whatever the case of its status.
+        // an earlier payment left pending (or to pay at a bank) is found whatever the case of its status.
         [Fact]
         public void PendingCardPaymentIsFoundByStatusInAnyCase()
         {
@@ -34,7 +34,7 @@ namespace CalmeRia.Tests
             Assert.Null(new PNRDisplayData { PaymentDetails = new[] { Paid("APPROVED") } }.LookupPendingCreditCardDetailsItem());
         }
 
-        // J12/J20: the price shown for a day is its lowest fare that can be booked (available or waitlisted).
+        // the price shown for a day is its lowest fare that can be booked (available or waitlisted).
         [Fact]
         public void LowestPriceCountsOnlyBookableFares()
         {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace CalmeRia.Tests
 {
-    // J4, J13: the enroll and passenger forms refuse a bad e-mail, a missing birth date or title, and an address
+    // the enroll and passenger forms refuse a bad e-mail, a missing birth date or title, and an address
     // without its line, city or country (the rules config.xml lists).
     public class ValidationRulesTests
     {
