@@ -7,7 +7,7 @@ namespace CalmeRia.Views
 {
     public partial class NewsPage : ContentPage
     {
-        private sealed partial class ahg
+        private sealed partial class ExtendedSummaryArticleTemplateLoader
         {
             /// <summary>
             /// Builds one news card: a bordered frame around an Expander whose header holds the

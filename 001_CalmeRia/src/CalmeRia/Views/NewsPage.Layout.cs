@@ -25,7 +25,7 @@ namespace CalmeRia.Views
             Resources.Add("EmptyArticleTemplate", CreateNoNewsTemplate());
             Resources.Add("FullArticleTemplate", new DataTemplate(new ArticleTemplate { parentValues = new object[] { this } }.LoadDataTemplate));
             Resources.Add("SummaryArticleTemplate", CreateArticleTemplate());
-            Resources.Add("ExtendedSummaryArticleTemplate", new DataTemplate(new ahg().LoadDataTemplate));
+            Resources.Add("ExtendedSummaryArticleTemplate", new DataTemplate(new ExtendedSummaryArticleTemplateLoader().LoadDataTemplate));
             Resources.Add("TitleOnlyArticleTemplate", new DataTemplate(new ahh { parentValues = new object[] { this } }.LoadDataTemplate));
 
             var templateSelector = new NewsArticlesTemplateSelector
