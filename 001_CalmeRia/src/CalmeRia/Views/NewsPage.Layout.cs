@@ -26,7 +26,7 @@ namespace CalmeRia.Views
             Resources.Add("FullArticleTemplate", new DataTemplate(new ArticleTemplate { parentValues = new object[] { this } }.LoadDataTemplate));
             Resources.Add("SummaryArticleTemplate", CreateArticleTemplate());
             Resources.Add("ExtendedSummaryArticleTemplate", new DataTemplate(new ExtendedSummaryArticleTemplateLoader().LoadDataTemplate));
-            Resources.Add("TitleOnlyArticleTemplate", new DataTemplate(new ahh { parentValues = new object[] { this } }.LoadDataTemplate));
+            Resources.Add("TitleOnlyArticleTemplate", new DataTemplate(new TitleOnlyArticleTemplateLoader { parentValues = new object[] { this } }.LoadDataTemplate));
 
             var templateSelector = new NewsArticlesTemplateSelector
             {

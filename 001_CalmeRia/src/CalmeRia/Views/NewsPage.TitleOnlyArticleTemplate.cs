@@ -7,7 +7,7 @@ namespace CalmeRia.Views
 {
     public partial class NewsPage : ContentPage
     {
-        private sealed partial class ahh
+        private sealed partial class TitleOnlyArticleTemplateLoader
         {
             internal object[] parentValues;
 
