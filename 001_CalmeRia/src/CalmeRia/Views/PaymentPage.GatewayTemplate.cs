@@ -5,7 +5,7 @@ namespace CalmeRia.Views
 {
 	public partial class PaymentPage : ContentPage
 	{
-		private sealed partial class aic
+		private sealed partial class GatewayRowTemplateLoader
 		{
 			internal object[] parentValues;
 

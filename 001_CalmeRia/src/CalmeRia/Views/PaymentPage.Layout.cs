@@ -124,7 +124,7 @@ namespace CalmeRia.Views
             gatewaysList.BackgroundColor = (Color)FindResource("MutedColorLight");
             gatewaysList.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("AvailableGateways"));
             gatewaysList.Spacing = 1;
-            BindableLayout.SetItemTemplate(gatewaysList, new DataTemplate(new aic { parentValues = new object[] { this } }.LoadDataTemplate));
+            BindableLayout.SetItemTemplate(gatewaysList, new DataTemplate(new GatewayRowTemplateLoader { parentValues = new object[] { this } }.LoadDataTemplate));
             gatewaysStack.Children.Add(gatewaysList);
             selectorsStack.Children.Add(gatewaysStack);
 
