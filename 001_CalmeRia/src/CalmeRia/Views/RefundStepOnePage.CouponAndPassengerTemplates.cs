@@ -11,7 +11,7 @@ namespace CalmeRia.Views {
         /// One coupon row of a passenger card (the row RefundStepOnePage.xaml lays out): tick box,
         /// date, route, coupon statuses or REFUNDED; a tap toggles the coupon.
         /// </summary>
-        private sealed class aiw {
+        private sealed class CouponRowTemplateLoader {
             internal object[] parentValues;
             internal RefundPage root;
 
@@ -256,7 +256,7 @@ namespace CalmeRia.Views {
                 refundItemsLayout.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("RefundItems"));
                 refundItemsLayout.Spacing = 0.0;
 
-                var itemTemplateLoader = new aiw();
+                var itemTemplateLoader = new CouponRowTemplateLoader();
                 var itemTemplate = new DataTemplate(itemTemplateLoader.LoadDataTemplate);
                 // The nested row template gets a parent chain of its own template, the list layout
                 // and this card layout, followed by this template's parents, so its resource
