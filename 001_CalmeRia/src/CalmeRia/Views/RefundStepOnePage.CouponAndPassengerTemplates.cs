@@ -63,7 +63,7 @@ namespace CalmeRia.Views {
             }
         }
 
-        private sealed partial class aiv {
+        private sealed partial class PassengerCardTemplateLoader {
             internal object[] parentValues;
             internal RefundPage root;
 

@@ -70,7 +70,7 @@ namespace CalmeRia.Views
             passengersLayout.SetBinding(BindableLayout.ItemsSourceProperty, "Passengers");
             passengersLayout.Spacing = 8d;
             var passengerTemplate = new DataTemplate();
-            var passengerTemplateLoader = new aiv
+            var passengerTemplateLoader = new PassengerCardTemplateLoader
             {
                 parentValues = new object[] { passengerTemplate, passengersLayout, contentGrid, scrollView, mainGrid, rootGrid, this },
                 root = this
