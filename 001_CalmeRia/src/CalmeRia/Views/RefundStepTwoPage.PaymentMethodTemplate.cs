@@ -7,7 +7,7 @@ namespace CalmeRia.Views
 {
     public partial class RefundStepTwoPage
     {
-        private sealed partial class ajb
+        private sealed partial class RefundPaymentMethodRowTemplateLoader
         {
             internal object[] parentValues;
             internal RefundStepTwoPage root;

@@ -18,7 +18,7 @@ namespace CalmeRia.Views
             BindingContext = _vm;
             InitializeComponent();
             BindableLayout.SetItemTemplate(PassengersList, new DataTemplate(CreateTicketView));
-            BindableLayout.SetItemTemplate(RefundPaymentsMethodsList, new DataTemplate(new ajb { root = this, parentValues = new object[] { this } }.LoadDataTemplate));
+            BindableLayout.SetItemTemplate(RefundPaymentsMethodsList, new DataTemplate(new RefundPaymentMethodRowTemplateLoader { root = this, parentValues = new object[] { this } }.LoadDataTemplate));
             // Handlers attach only to rows that exist once InitializeComponent has run, so rows
             // added to the list later get no focus handler.
             RefundPaymentsMethodsList.Children?.ToList()?.ForEach(paymentMethodTemplate =>
