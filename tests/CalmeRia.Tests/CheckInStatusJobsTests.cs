@@ -47,7 +47,7 @@ namespace CalmeRia.Tests
             var byRoute = (FlightStatusResultsPageViewModel)Shown<FlightStatusResultsPage>().BindingContext;
             AppFixture.Wait(() => byRoute.FlightStatusResults != null);
             var leg = AppFixture.OnMain(() => byRoute.FlightStatusResults.FlightsData.Single().FlightLegsInfo.Single());
-            Assert.Equal(("KHI", "LHE", 301, 637u), (leg.DepartureAirportCode, leg.ArrivalAirportCode, (int)leg.FlightNumber, leg.LegDistance));
+            Assert.Equal(("KHI", "LHE", 301, 637u), (leg.DepartureAirportCode, leg.ArrivalAirportCode, leg.FlightNumber, leg.LegDistance));
             Assert.StartsWith(System.DateTime.Today.AddDays(1).ToString("yyyy-MM-dd"), leg.DepartureDateTimeScheduled);
             await AppFixture.OnMain(() => byRoute.BackButtonCommand.ExecuteAsync());
 
@@ -60,7 +60,7 @@ namespace CalmeRia.Tests
             var byNumber = (FlightStatusResultsPageViewModel)Shown<FlightStatusResultsPage>().BindingContext;
             AppFixture.Wait(() => byNumber.FlightStatusResults != null);
             leg = AppFixture.OnMain(() => byNumber.FlightStatusResults.FlightsData.Single().FlightLegsInfo.Single());
-            Assert.Equal(("ISB", "KHI", 402), (leg.DepartureAirportCode, leg.ArrivalAirportCode, (int)leg.FlightNumber));
+            Assert.Equal(("ISB", "KHI", 402), (leg.DepartureAirportCode, leg.ArrivalAirportCode, leg.FlightNumber));
             await AppFixture.OnMain(() => byNumber.BackButtonCommand.ExecuteAsync());
             await AppFixture.OnMain(() => Shell.Current.GoToAsync("//home"));
         }
@@ -122,7 +122,7 @@ namespace CalmeRia.Tests
             AppFixture.OnMain(results.SendAppearing);
             var status = (FlightStatusResultsPageViewModel)results.BindingContext;
             AppFixture.Wait(() => status.FlightStatusResults != null);
-            Assert.Equal(302, AppFixture.OnMain(() => (int)status.FlightStatusResults.FlightsData.Single().FlightNumber));
+            Assert.Equal(302, AppFixture.OnMain(() => status.FlightStatusResults.FlightsData.Single().FlightNumber));
             await AppFixture.OnMain(() => Shell.Current.Navigation.PopAsync());
             var web = (WebPageViewModel)(await Open(() => links.NavigateToMediaLinkAsync(site + "web/news?contenttype=webcontent"))).BindingContext;
             Assert.Equal(site + "web/news", web.URL);

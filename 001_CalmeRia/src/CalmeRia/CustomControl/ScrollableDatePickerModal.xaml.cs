@@ -44,7 +44,7 @@ namespace CalmeRia.CustomControl
 
                 View monthView = MonthScrollerContent.Children.FirstOrDefault(child =>
                 {
-                    CalendarMonthModel childMonth = (CalendarMonthModel)((View)child).BindingContext;
+                    CalendarMonthModel childMonth = (CalendarMonthModel)child.BindingContext;
                     // A month is matched on both name and year, so the same month name in two
                     // different years stays distinct.
                     return childMonth.MonthName == eventArgs.month.MonthName && childMonth.Year == eventArgs.month.Year;

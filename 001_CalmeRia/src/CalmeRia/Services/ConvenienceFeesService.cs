@@ -74,7 +74,7 @@ namespace CalmeRia.Services
 
         private decimal GetConvenienceFeeAmount(decimal subtotal, ConvenienceFeeModel fee, int count)
         {
-            return fee.IsPercentage ? (subtotal * (decimal)(fee.Amount / 100)) : (decimal)count * (decimal)fee.Amount;
+            return fee.IsPercentage ? (subtotal * (decimal)(fee.Amount / 100)) : count * (decimal)fee.Amount;
         }
 
         #region SetConvenienceFees()

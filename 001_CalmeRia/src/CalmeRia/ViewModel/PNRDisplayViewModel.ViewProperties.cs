@@ -37,13 +37,13 @@ namespace CalmeRia.ViewModel
                     .Select(cd => new SegmentAncillarySelection()
                     {
                         Segment = $"{PNRData.FlightSegments[cd.SegmentNumber].OriginCode}-{PNRData.FlightSegments[cd.SegmentNumber].DestinationCode}",
-                        AncillaryItemLabel = GetAncillaryItemLabel(groupCode, cd.cd, (int)cd.SegmentNumber)
+                        AncillaryItemLabel = GetAncillaryItemLabel(groupCode, cd.cd, cd.SegmentNumber)
                     }).DefaultIfEmpty().ToList())
                 : new ObservableCollection<SegmentAncillarySelection>(ticketDetails.CouponDetails?.Select(cd => (cd, cd.AncillaryItemSelections))?.Select(cd => (cd.cd, ais: cd.AncillaryItemSelections?.FirstOrDefault(ais => ais.InventoryCode?.Equals(groupCode) ?? false)))?.DefaultIfEmpty()
                     .Select(ais => new SegmentAncillarySelection()
                     {
                         Segment = $"{PNRData.FlightSegments[ais.cd.SegmentNumber].OriginCode}-{PNRData.FlightSegments[ais.cd.SegmentNumber].DestinationCode}",
-                        AncillaryItemLabel = GetAncillaryItemLabel(groupCode, ais.cd, (int)ais.cd.SegmentNumber),
+                        AncillaryItemLabel = GetAncillaryItemLabel(groupCode, ais.cd, ais.cd.SegmentNumber),
                         AncillaryItem = ais.ais == null ? null : new AncillaryItemModel { ItemCode = ais.ais.ItemCode }
                     }).DefaultIfEmpty().ToList());
         }

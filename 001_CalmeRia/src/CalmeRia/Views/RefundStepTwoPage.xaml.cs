@@ -36,7 +36,7 @@ namespace CalmeRia.Views
         private void RefundPaymentMethodTapped(object sender, EventArgs e)
         {
             // The scroll is not awaited and jumps without animation.
-            ContentScrollView.ScrollToAsync((Element)RefundPaymentMethodsSection, ScrollToPosition.Center, false);
+            ContentScrollView.ScrollToAsync(RefundPaymentMethodsSection, ScrollToPosition.Center, false);
 
         }
     }

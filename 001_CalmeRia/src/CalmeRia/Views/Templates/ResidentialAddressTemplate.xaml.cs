@@ -121,7 +121,7 @@ namespace CalmeRia.Views.Templates
                     // Keeps the typed state only if its upper-cased form is in the list, so "ny"
                     // survives as "NY" is listed. Any other text is cleared before the picker
                     // opens.
-                    statesEntry.Text = ((IEnumerable<string>)states).Contains(statesEntry.Text?.ToUpper()) ? statesEntry.Text : string.Empty;
+                    statesEntry.Text = states.Contains(statesEntry.Text?.ToUpper()) ? statesEntry.Text : string.Empty;
                     var filterViewModel = new FilteredSearchViewModel<string>(states.ToList(), FilteredSearchItemType.String);
                     await filterViewModel.OpenSearchAndBindTo("State", this.PassengerAddress);
                 }

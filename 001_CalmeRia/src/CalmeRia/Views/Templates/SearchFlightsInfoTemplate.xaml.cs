@@ -104,7 +104,7 @@ namespace CalmeRia.Views.Templates
 			// ParentContext must be a BookFlightViewModel whose Commands contains
 			// "OpenCitySearch".
 			var parentContext = ParentContext as ViewModel.BookFlightViewModel;
-			parentContext.Commands["OpenCitySearch"].Execute((TripSegment, (bool)isOrigin));
+			parentContext.Commands["OpenCitySearch"].Execute((TripSegment, isOrigin));
 		}
 
 		void FlipButton()
