@@ -249,11 +249,11 @@ namespace CalmeRia.ViewModel
         }
         public bool MultiCityStepperAddButtonEnabled
         {
-            get { return FlightSearchSegments.Count < 6; }
+            get { return FlightSearchSegments.Count < _multicityTripMaxFlightSegments; }
         }
         public bool MultiCityStepperSubtractButtonEnabled
         {
-            get { return FlightSearchSegments.Count > 2; }
+            get { return FlightSearchSegments.Count > _multicityTripMinFlightSegments; }
         }
 
 
@@ -651,7 +651,7 @@ namespace CalmeRia.ViewModel
             {
                 // A multi-city search has between 2 and 6 legs, the same bounds the stepper
                 // properties below use.
-                if (FlightSearchSegments.Count < 6)
+                if (FlightSearchSegments.Count < _multicityTripMaxFlightSegments)
                 {
                     FlightSearchSegments.Add(new TripSegments
                     {
@@ -669,7 +669,7 @@ namespace CalmeRia.ViewModel
             }
             else
             {
-                if (FlightSearchSegments.Count > 2)
+                if (FlightSearchSegments.Count > _multicityTripMinFlightSegments)
                 {
                     // Only the last leg is ever removed, so the remaining Segment numbers stay
                     // contiguous from 0.
