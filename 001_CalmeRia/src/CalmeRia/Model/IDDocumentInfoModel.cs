@@ -155,7 +155,7 @@ namespace CalmeRia.Model
 			IDDocReference = info?.IDDocReference;
 			// A document type of 0 is replaced with the value 80; any other value is kept
 			// unchanged.
-			DocumentType = (IDDocumentType)((int)(info?.DocumentType ?? 0) == 0 ? 80 : (int)info.DocumentType);
+			DocumentType = (IDDocumentType)((int)(info?.DocumentType ?? 0) == 0 ? (int)IDDocumentType.Passport : (int)info.DocumentType);
 			IDNumber = info?.IDNumber;
 			Country = info?.CountryOfIssue.GetCountry();
 			PassengerNationality = info?.Nationality.GetCountry();
