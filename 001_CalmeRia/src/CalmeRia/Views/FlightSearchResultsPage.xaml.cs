@@ -81,13 +81,13 @@ namespace CalmeRia.Views
             var fare = ((FareInfoTappedEventArgs)args).Fare;
             Grid fareDetailsView = new Grid();
             Frame frame = new Frame() {
-                Padding = (Thickness)0,
+                Padding = 0,
                 BackgroundColor = Color.White,
                 Opacity = 0.85
             };
             FareDetails ui = new FareDetails {
                 BindingContext = fare,
-                Padding = (Thickness)0,
+                Padding = 0,
                 Margin = 8,
                 BackgroundColor = Color.White
             };
