@@ -15,9 +15,8 @@ namespace CalmeRia.Views {
         /// tells the caller no value was read instead of passing on a null title.
         /// </summary>
         private static (System.String, bool) GetTitleClean(ArticleModel a) {
-            ArticleModel _this = a;
             if ((a != null)) {
-                return new System.ValueTuple<System.String, bool>(_this.TitleClean, true);
+                return new System.ValueTuple<System.String, bool>(a.TitleClean, true);
             }
             return default((System.String, bool));
         }
@@ -27,8 +26,7 @@ namespace CalmeRia.Views {
         /// listens to.
         /// </summary>
         private static System.Object GetTitleCleanSource(ArticleModel a) {
-            System.Object _obj = a;
-            return _obj;
+            return a;
         }
         
         /// <summary>
@@ -43,32 +41,28 @@ namespace CalmeRia.Views {
         /// Same null rule as the title: a null article gives (null, false).
         /// </summary>
         private static (System.String, bool) GetSummaryClean(ArticleModel a) {
-            ArticleModel _this = a;
             if ((a != null)) {
-                return new System.ValueTuple<System.String, bool>(_this.SummaryClean, true);
+                return new System.ValueTuple<System.String, bool>(a.SummaryClean, true);
             }
             return default((System.String, bool));
         }
         
         private static System.Object GetSummaryCleanSource(ArticleModel a) {
-            System.Object _obj = a;
-            return _obj;
+            return a;
         }
         
         /// <summary>
         /// A null article gives (null, false), like the other text getters.
         /// </summary>
         private static (System.String, bool) GetExtendedSummaryClean(ArticleModel a) {
-            ArticleModel _this = a;
             if ((a != null)) {
-                return new System.ValueTuple<System.String, bool>(_this.ExtendedSummaryClean, true);
+                return new System.ValueTuple<System.String, bool>(a.ExtendedSummaryClean, true);
             }
             return default((System.String, bool));
         }
         
         private static System.Object GetExtendedSummaryCleanSource(ArticleModel a) {
-            System.Object _obj = a;
-            return _obj;
+            return a;
         }
     }
 }
