@@ -132,7 +132,7 @@ namespace CalmeRia.Tests
             await AppFixture.OnMain(() => Shell.Current.GoToAsync("//home"));
         }
 
-        // J29: a web content link with a query of its own opens the site's page with that query.
+        // a web content link with a query of its own opens the site's page with that query.
         [Fact]
         public async Task WebContentLinkKeepsItsQuery()
         {

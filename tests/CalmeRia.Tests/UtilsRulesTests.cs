@@ -50,7 +50,7 @@ namespace CalmeRia.Tests
             Assert.Equal(200m, options.LowestPrice());
         }
 
-        // J3: a server answer listing one error code twice is still read for the crash report.
+        // a server answer listing one error code twice is still read for the crash report.
         [Fact]
         public void RepeatedErrorCodesAreRead()
         {

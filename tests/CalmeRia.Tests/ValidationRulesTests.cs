@@ -52,7 +52,7 @@ namespace CalmeRia.Tests
             Assert.Equal(new[] { "City is missing", "Country is missing" }, errors);
         }
 
-        // J13, J24: a passport with a bad number, or with no number once its dates are set, is refused.
+        // a passport with a bad number, or with no number once its dates are set, is refused.
         [Fact]
         public void PassportNeedsAGoodNumber()
         {
