@@ -1022,7 +1022,7 @@ public class AirAPIClient : System.ServiceModel.ClientBase<IAirAPI>, IAirAPI {
     
     private static System.ServiceModel.Channels.Binding GetBindingForEndpoint(EndpointConfiguration endpointConfiguration) {
         if ((endpointConfiguration == EndpointConfiguration.BasicHttpBinding_IAirAPI)) {
-            System.ServiceModel.BasicHttpBinding result = new System.ServiceModel.BasicHttpBinding();
+            System.ServiceModel.BasicHttpBinding result = new System.ServiceModel.BasicHttpBinding(System.ServiceModel.BasicHttpSecurityMode.Transport);
             result.MaxBufferSize = int.MaxValue;
             result.ReaderQuotas = System.Xml.XmlDictionaryReaderQuotas.Max;
             result.MaxReceivedMessageSize = int.MaxValue;
@@ -1034,7 +1034,7 @@ public class AirAPIClient : System.ServiceModel.ClientBase<IAirAPI>, IAirAPI {
     
     private static System.ServiceModel.EndpointAddress GetEndpointAddress(EndpointConfiguration endpointConfiguration) {
         if ((endpointConfiguration == EndpointConfiguration.BasicHttpBinding_IAirAPI)) {
-            return new System.ServiceModel.EndpointAddress("http://192.168.1.165/v1.04.191.2/AirAPI.svc");
+            return new System.ServiceModel.EndpointAddress("https://192.168.1.165/v1.04.191.2/AirAPI.svc");
         }
         throw new System.InvalidOperationException(string.Format("Could not find endpoint with name \'{0}\'.", endpointConfiguration));
     }

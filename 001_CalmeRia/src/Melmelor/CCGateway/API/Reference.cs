@@ -87,7 +87,7 @@ namespace Melmelor.CCGateway.API
         {
             if ((endpointConfiguration == EndpointConfiguration.BasicHttpBinding_ICCGateway))
             {
-                System.ServiceModel.BasicHttpBinding result = new System.ServiceModel.BasicHttpBinding();
+                System.ServiceModel.BasicHttpBinding result = new System.ServiceModel.BasicHttpBinding(System.ServiceModel.BasicHttpSecurityMode.Transport);
                 result.MaxBufferSize = int.MaxValue;
                 result.ReaderQuotas = System.Xml.XmlDictionaryReaderQuotas.Max;
                 result.MaxReceivedMessageSize = int.MaxValue;
@@ -101,7 +101,7 @@ namespace Melmelor.CCGateway.API
         {
             if ((endpointConfiguration == EndpointConfiguration.BasicHttpBinding_ICCGateway))
             {
-                return new System.ServiceModel.EndpointAddress("http://mobileapptest.melmelor.example/v1.04.191.2/CCGateway.svc");
+                return new System.ServiceModel.EndpointAddress("https://mobileapptest.melmelor.example/v1.04.191.2/CCGateway.svc");
             }
             throw new System.InvalidOperationException(string.Format("Could not find endpoint with name \'{0}\'.", endpointConfiguration));
         }
