@@ -158,18 +158,18 @@ namespace CalmeRia.Views.Templates
                 } 
                 else
                 {
-                    FlightNumber = $"{flight.FlightSegments.FirstOrDefault().MarketingCarrier}{flight.FlightSegments.FirstOrDefault().FlightNumber}";
-                    FlightAircraft = flight.FlightSegments.FirstOrDefault().Equipment;
+                    FlightNumber = $"{flight.FlightSegments?.FirstOrDefault()?.MarketingCarrier}{flight.FlightSegments?.FirstOrDefault()?.FlightNumber}";
+                    FlightAircraft = flight.FlightSegments?.FirstOrDefault()?.Equipment;
                 }
 
                 // Segments without fare details group under a null key. More than one distinct
                 // family lists every segment's family in order, repeats included; otherwise the
                 // single shared family is shown once.
-                var amountOfFareFamilies = flight.FlightSegments.GroupBy(segment => segment.FareDetails?.FamilyName)?.Count();
+                var amountOfFareFamilies = flight.FlightSegments?.GroupBy(segment => segment.FareDetails?.FamilyName)?.Count();
 
                 SegmentsFareFamilies = amountOfFareFamilies > 1 
                     ? string.Join(", ", flight.FlightSegments.Select(segment => segment.FareDetails?.FamilyName).ToArray())
-                    : flight.FlightSegments.FirstOrDefault().FareDetails?.FamilyName;
+                    : flight.FlightSegments?.FirstOrDefault()?.FareDetails?.FamilyName;
 
                 // Ordered list of intermediate points: stops of each segment, plus the origin of
                 // every segment after the first as a change of plane. The first origin and last
@@ -177,7 +177,7 @@ namespace CalmeRia.Views.Templates
                 // no dots.
                 var any = new List<(string stop, bool isConnection)>();
 
-                for (int i = 0; i <= flight.FlightSegments.Count() - 1; i++)
+                for (int i = 0; i <= flight.FlightSegments?.Count() - 1; i++)
                 {
                     var segment = flight.FlightSegments[i];
 
