@@ -1,10 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using CalmeRia.CustomControl;
 using CalmeRia.Database;
+using CalmeRia.Domain.FlightSegment;
 using Melmelor.Air.API;
 using CalmeRia.ViewModel;
 using CalmeRia.Views;
+using CalmeRia.Views.Templates;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xunit;
@@ -50,6 +53,36 @@ namespace CalmeRia.Tests
             {
                 AppFixture.OnMain(() => Assert.Contains(results.SearchResultsSegments[0].Segment, f => f.FlightNumber == 301 && f.Origin == "KHI" && f.Destination == "LHE"));
                 Assert.Contains(new FlightSearchDao().GetPreviousSearchInfo(), s => s.OriginCode == "KHI" && s.DestinationCode == "LHE" && s.DepartureDate == Day);
+            }
+            finally { AppFixture.OnMain(() => Shell.Current.Navigation.PopToRootAsync()).Wait(); }
+        }
+
+        // the flight card under a picked fare: a flight of two legs opened by a tap and then changed straight for PA301
+        // shows PA301 collapsed; a flight whose leg list is empty or missing shows with no flight number.
+        [Fact]
+        public void FlightCardShowsEachFlightAsItIs()
+        {
+            var results = Search();
+            try
+            {
+                AppFixture.OnMain(() =>
+                {
+                    var leg = results.SearchResultsSegments[0];
+                    results.Commands["FareSelectedCommand"].Execute(leg.Segment.First(f => f.FlightNumber == 301).FaresAvailable.First(f => f.FamilyCode == "FLEX"));
+                    var card = ((IElementController)Shell.Current.Navigation.NavigationStack.Last()).Descendants().OfType<FlightGraphicTemplate>().Single();
+                    var connected = (Flight)leg.SelectedSegment;
+                    connected.FlightSegments.Add(connected.FlightSegments[0]);
+                    leg.SelectedFlight = connected;
+                    card.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(card);
+                    Assert.True(card.IsExpanded);
+                    leg.SelectedFlight = (Flight)leg.SelectedSegment;
+                    Assert.Equal(("PA301", false), (card.FlightNumber, card.IsExpanded));
+                    foreach (var segments in new[] { new List<Segment>(), null })
+                    {
+                        leg.SelectedFlight = new Flight { FlightSegments = segments };
+                        Assert.Equal(string.Empty, card.FlightNumber);
+                    }
+                });
             }
             finally { AppFixture.OnMain(() => Shell.Current.Navigation.PopToRootAsync()).Wait(); }
         }

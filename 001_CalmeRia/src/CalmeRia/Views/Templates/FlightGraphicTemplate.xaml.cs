@@ -148,8 +148,9 @@ namespace CalmeRia.Views.Templates
                 StopsAndConenctionsCities.Children.Clear();
 
                 // A null segment list compares as false here, so it is treated as a single-segment
-                // flight.
+                // flight. Each flight bound starts collapsed.
                 IsConnectedFlight = flight.FlightSegments?.Count() > 1;
+                IsExpanded = false;
 
                 if (IsConnectedFlight)
                 {
