@@ -12,9 +12,16 @@ namespace CalmeRia.Views.Templates
     public partial class FlightGraphicTemplate
     {
         /// <summary>
-        /// CACHED Grid regions in order to avoid traversal
+        /// CACHED Grid regions in order to avoid traversal, each holding the views its item templates
+        /// look up: 0 stop bubble, 1 connection point, 2 and 3 flightsegment bubbles
         /// </summary>
-        private readonly Grid[] regions = default;
+        private readonly Grid[] regions =
+        {
+            new Grid { Children = { new StackLayout { Children = { new Label() } } } },
+            new Grid { Children = { new Label(), new Image() } },
+            new Grid { Children = { new Label(), new Image(), new BoxView() } },
+            new Grid { Children = { new StackLayout { Children = { new Label() } } } }
+        };
 
         /// <summary>
         /// Rebuilds the three layered rows (cities, dots, labels) each time the binding context
