@@ -65,19 +65,18 @@ namespace CalmeRia.Views.Templates
                     SetSegmentWidthFullLine(StopsAndConenctionsLabels, item);
                     SetSegmentWidthFullLine(StopsAndConenctionsDots, item);
                     SetSegmentWidthFullLine(StopsAndConenctionsCities, item);
-                    // Dereferences FlightSegments without ?. after item?. so a Flight whose
-                    // FlightSegments is null throws here. Each entry is the carrier and flight
-                    // number joined, for example "XY" + "123" gives "XY123".
-                    var flightSegments = item?.FlightSegments.Select(segment => segment.MarketingCarrier + segment.FlightNumber).ToList();
+                    // A Flight whose FlightSegments is null gives null here. Each entry is the
+                    // carrier and flight number joined, for example "XY" + "123" gives "XY123".
+                    var flightSegments = item?.FlightSegments?.Select(segment => segment.MarketingCarrier + segment.FlightNumber).ToList();
 
                     var fareDetails = item?.FlightSegments
-                        .Select(segment => segment.FareDetails?.FamilyName)
+                        ?.Select(segment => segment.FareDetails?.FamilyName)
                         .ToList();
 
                     // Built with the same projection as fareDetails, so both lists hold the fare
                     // family name of each segment, or null where FareDetails is null.
                     var fareClassColors = item?.FlightSegments
-                        .Select(segment => segment.FareDetails?.FamilyName)
+                        ?.Select(segment => segment.FareDetails?.FamilyName)
                         .ToList();
 
                     // Pairs every stop city with false. The labels row binds stop visibility to
