@@ -12,9 +12,16 @@ namespace CalmeRia.Views.Templates
     public partial class FlightGraphicTemplate
     {
         /// <summary>
-        /// CACHED Grid regions in order to avoid traversal
+        /// CACHED Grid regions in order to avoid traversal, each holding the views its item templates
+        /// look up: 0 stop bubble, 1 connection point, 2 and 3 flightsegment bubbles
         /// </summary>
-        private readonly Grid[] regions = default;
+        private readonly Grid[] regions =
+        {
+            new Grid { Children = { new StackLayout { Children = { new Label() } } } },
+            new Grid { Children = { new Label(), new Image() } },
+            new Grid { Children = { new Label(), new Image(), new BoxView() } },
+            new Grid { Children = { new StackLayout { Children = { new Label() } } } }
+        };
 
         /// <summary>
         /// Rebuilds the three layered rows (cities, dots, labels) each time the binding context
@@ -58,19 +65,18 @@ namespace CalmeRia.Views.Templates
                     SetSegmentWidthFullLine(StopsAndConenctionsLabels, item);
                     SetSegmentWidthFullLine(StopsAndConenctionsDots, item);
                     SetSegmentWidthFullLine(StopsAndConenctionsCities, item);
-                    // Dereferences FlightSegments without ?. after item?. so a Flight whose
-                    // FlightSegments is null throws here. Each entry is the carrier and flight
-                    // number joined, for example "XY" + "123" gives "XY123".
-                    var flightSegments = item?.FlightSegments.Select(segment => segment.MarketingCarrier + segment.FlightNumber).ToList();
+                    // A Flight whose FlightSegments is null gives null here. Each entry is the
+                    // carrier and flight number joined, for example "XY" + "123" gives "XY123".
+                    var flightSegments = item?.FlightSegments?.Select(segment => segment.MarketingCarrier + segment.FlightNumber).ToList();
 
                     var fareDetails = item?.FlightSegments
-                        .Select(segment => segment.FareDetails?.FamilyName)
+                        ?.Select(segment => segment.FareDetails?.FamilyName)
                         .ToList();
 
                     // Built with the same projection as fareDetails, so both lists hold the fare
                     // family name of each segment, or null where FareDetails is null.
                     var fareClassColors = item?.FlightSegments
-                        .Select(segment => segment.FareDetails?.FamilyName)
+                        ?.Select(segment => segment.FareDetails?.FamilyName)
                         .ToList();
 
                     // Pairs every stop city with false. The labels row binds stop visibility to
