@@ -12,7 +12,12 @@ namespace CalmeRia.Views
 {
     public partial class NewsPage : ContentPage
     {
-        public NewsPage(NewsPageViewModel viewModel) => InitializeComponent();
+        public NewsPage(NewsPageViewModel viewModel)
+        {
+            _viewModel = viewModel;
+            BindingContext = _viewModel;
+            InitializeComponent();
+        }
 
         /// <summary>
         /// Templates are added before the selector so FindResource can find them.
