@@ -129,8 +129,16 @@ namespace CalmeRia.Tests
             AppFixture.Wait(() => terms.Source?.Html.Contains("Dangerous goods") == true);
             AppFixture.OnMain(() => terms.AcceptCommand.Execute(null));
 
-            var checkIn = (CheckInPageViewModel)Pushed<PassengerCheckInPage>().BindingContext;
+            var page = Pushed<PassengerCheckInPage>();
+            var checkIn = (CheckInPageViewModel)page.BindingContext;
             AppFixture.Wait(() => checkIn.SeatMapViewModel != null && checkIn.SeatMapHeaderLabel.StartsWith("Seat Map - "));
+            // The flight's times show with their AM/PM marker, as the booking's segments do.
+            AppFixture.OnMain(() =>
+            {
+                var shown = ((IElementController)page).Descendants().OfType<Label>().Select(l => l.Text).ToList();
+                Assert.Contains(checkIn.FlightSegmentForCheckIn.DepartureDateTime.Value.ToString("h:mm tt"), shown);
+                Assert.Contains(checkIn.FlightSegmentForCheckIn.ArrivalDateTime.Value.ToString("h:mm tt"), shown);
+            });
             AppFixture.OnMain(() =>
             {
                 var seats = checkIn.SeatMapViewModel.CurrentSegmentData;

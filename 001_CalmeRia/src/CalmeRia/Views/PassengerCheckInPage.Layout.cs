@@ -233,7 +233,7 @@ namespace CalmeRia.Views
             };
             Grid.SetRow(departureTimeLabel, 1);
             Grid.SetColumn(departureTimeLabel, 0);
-            departureTimeLabel.SetBinding(Label.TextProperty, new Binding("DepartureDateTime", stringFormat: "{0:h:mm}"));
+            departureTimeLabel.SetBinding(Label.TextProperty, new Binding("DepartureDateTime", stringFormat: "{0:h:mm tt}"));
             grid.Children.Add(departureTimeLabel);
 
             var originLabel = new Label
@@ -304,7 +304,7 @@ namespace CalmeRia.Views
             };
             Grid.SetRow(arrivalTimeLabel, 1);
             Grid.SetColumn(arrivalTimeLabel, 3);
-            arrivalTimeLabel.SetBinding(Label.TextProperty, new Binding("ArrivalDateTime", stringFormat: "{0:h:mm}"));
+            arrivalTimeLabel.SetBinding(Label.TextProperty, new Binding("ArrivalDateTime", stringFormat: "{0:h:mm tt}"));
             grid.Children.Add(arrivalTimeLabel);
 
             var destinationLabel = new Label
