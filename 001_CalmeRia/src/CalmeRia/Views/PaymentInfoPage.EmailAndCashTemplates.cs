@@ -67,7 +67,7 @@ namespace CalmeRia.Views
                 formattedText.Spans.Add(new Span { Text = "Cash Payments are accepted at all " });
                 // The middle span comes from a resource, not a literal, so the company name can
                 // change per build; a missing key makes FindResource throw rather than show a gap.
-                formattedText.Spans.Add(new Span { Text = (string)FindResource("CopyrightNotice") });
+                formattedText.Spans.Add(new Span { Text = (string)FindResource("AppName") });
                 formattedText.Spans.Add(new Span { Text = " Office Locations" });
                 infoLabel.FormattedText = formattedText;
                 stack.Children.Add(infoLabel);
