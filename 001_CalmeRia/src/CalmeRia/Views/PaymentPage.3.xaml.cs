@@ -73,10 +73,10 @@ namespace CalmeRia.Views
 
 		private  void SetEface()
 		{
-			Task.Run(async () => 
+			MainThread.BeginInvokeOnMainThread(() => 
 			{
-				// This runs on a worker thread, so the claim can start before or after the
-				// checkbox and visibility changes below, and it never reports back to this method.
+				// Called from OnAppearing on the main thread, this runs at once, as a tap would,
+				// before the checkbox and visibility changes and the booking reset below.
 				if (Current.GetSwipeCashRule().PaymentRule == PaymentRule.Loyalty2MinTraveModel && Current.BookingInfo.Fare == 0) FreeFilghtClaim_Tapped();
 			});//run
 
