@@ -22,8 +22,8 @@ namespace CalmeRia.Views
             return new DataTemplate(() =>
             {
                 var splitCheckBox = new CheckBox();
-                // Two-way, so ticking the box writes back to CanSplit on that passenger.
-                splitCheckBox.SetBinding(CheckBox.IsCheckedProperty, nameof(SplitPNRPassengerModel.CanSplit), BindingMode.TwoWay);
+                // Two-way, so ticking the box writes back to WillSplit on that passenger.
+                splitCheckBox.SetBinding(CheckBox.IsCheckedProperty, nameof(SplitPNRPassengerModel.WillSplit), BindingMode.TwoWay);
 
                 // Centred so the name lines up with the tick box.
                 var nameLabel = new Label { VerticalOptions = LayoutOptions.Center };
