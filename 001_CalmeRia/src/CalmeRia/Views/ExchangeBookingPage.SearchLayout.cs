@@ -31,6 +31,7 @@ namespace CalmeRia.Views
         private View CreateSearchLayout()
         {
             var segmentsView = new CollectionView();
+            segmentsView.ItemTemplate = new DataTemplate(new SegmentItemTemplate { root = this }.LoadDataTemplate);
             segmentsView.SetBinding(ItemsView.ItemsSourceProperty, nameof(ExchangeBookingPageViewModel.FlightSearchSegments));
 
             var passengersLabel = new Label();
