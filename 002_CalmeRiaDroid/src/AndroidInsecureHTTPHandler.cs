@@ -15,9 +15,6 @@ namespace CalmeRia.Droid
             HttpClientHandler handler = new HttpClientHandler();
             handler.ServerCertificateCustomValidationCallback = (message, cert, chain, errors) =>
             {
-                if (cert.Issuer.Equals("CN=localhost"))
-                    return true;
-                
                 return SslPolicyErrors.None == errors;
             };
             return handler;

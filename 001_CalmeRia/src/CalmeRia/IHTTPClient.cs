@@ -12,8 +12,8 @@ namespace CalmeRia
     public interface IHTTPClientHandler
     {
         /// <summary>
-        /// The name marks a handler whose certificate checks differ from the default. Keep its use
-        /// to what the name implies.
+        /// Despite its name, the handler keeps the default certificate checks: a certificate is
+        /// accepted only when it validates for the host.
         /// </summary>
         System.Net.Http.HttpClientHandler GetInsecureHandler();
     }
