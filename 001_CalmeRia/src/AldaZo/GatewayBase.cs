@@ -144,8 +144,7 @@ namespace AldaZo
 
         public static bool ValidateServerCertificate(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
         {
-            if (sslPolicyErrors == SslPolicyErrors.None ||
-                (ignoreSSLErrors && sslErrorsToIgnore.Contains(sslPolicyErrors)))
+            if (sslPolicyErrors == SslPolicyErrors.None)
                 return true;
 
             throw new Exception("Cert Error in ValidateServerCertificate: sslPolicyErrors=" + sslPolicyErrors.ToString());
