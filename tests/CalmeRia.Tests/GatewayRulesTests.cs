@@ -184,6 +184,18 @@ namespace CalmeRia.Tests
             Assert.Equal(CCStatus.ERROR, HblResult(HblAnswer(forged, (k, v) => k == "req_amount" ? "1.00" : v)).Status);
         }
 
+        // A decline or cancel counts only with the gateway's signature; without it the reply stays an error.
+        [Fact]
+        public void HblDeclineOrCancelWithoutItsSignatureIsAnError()
+        {
+            var order = NewOrder();
+            var declined = HblAnswer(order);
+            Assert.Equal(CCStatus.DECLINED, HblResult(declined).Status);
+            declined.Remove("signature");
+            Assert.Equal(CCStatus.ERROR, HblResult(declined).Status);
+            Assert.Equal(CCStatus.ERROR, HblResult(new NameValueCollection { ["decision"] = "CANCEL", ["req_reference_number"] = order }).Status);
+        }
+
         // A phone whose culture writes a decimal comma still posts and signs the amount with a dot, as the gateway reads it.
         [Fact]
         public void HblAmountIsPostedWithADotUnderACommaCulture()

@@ -246,6 +246,9 @@ namespace AldaZo
             // Status starts as ERROR. Any path that does not set it, including unknown reason
             // codes and a failed signature check, ends as ERROR.
             responseMessage.Status = CCStatus.ERROR;
+            // The gateway signs every reply, declines and cancels too, with the same key.
+            var replySigned = formFieldsIn["signature"] != null && CryptographicOperations.FixedTimeEquals(Encoding.UTF8.GetBytes(formFieldsIn["signature"]),
+                Encoding.UTF8.GetBytes(Sign(formFieldsIn.AllKeys.ToDictionary(k => k, k => formFieldsIn[k]), gatewayData.DataProperties.Where(P => P.Name.ToUpper() == "-SECRETKEY").FirstOrDefault().Value)));
             if (string.IsNullOrEmpty(formFieldsIn["reason_code"]))
             {
                 // This could often happen if the customer close the PTI window if we're not using auto redirect
@@ -254,7 +257,7 @@ namespace AldaZo
 
                 if (!string.IsNullOrEmpty(formFieldsIn["decision"]) && formFieldsIn["decision"].ToUpper() == "CANCEL")
                 {
-                    responseMessage.Status = CCStatus.ABORTED;
+                    responseMessage.Status = replySigned ? CCStatus.ABORTED : CCStatus.ERROR;
                     responseMessage.ResponseMessage += formFieldsIn["message"];
                 }
                 else
@@ -263,8 +266,10 @@ namespace AldaZo
                 return responseMessage;
             }
 
-            // Only reason code 100 is checked against the signature. Every other code sets its
-            // status from the unverified reply.
+            // A reply whose signature does not hold stays ERROR, whatever its reason code.
+            if (!replySigned)
+                return responseMessage;
+
             switch (formFieldsIn["reason_code"])
             {
                 // Success
