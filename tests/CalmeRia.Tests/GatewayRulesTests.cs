@@ -146,6 +146,23 @@ namespace CalmeRia.Tests
             Assert.Equal(charge.TransactionID, data.TransactionID);
         }
 
+        // A 3-D Secure return is approved only as far as the gateway approves the order it returns for.
+        [Fact]
+        public void FlutterwaveReturnIsApprovedOnlyForItsOwnOrder()
+        {
+            var order = NewOrder();
+            FlutterwaveCharge(order);
+            var paid = NewOrder();
+            Server.ApprovePayment(paid);
+            FlutterwaveCharge(paid);
+            var resp = "{\"responsecode\":\"00\",\"responsemessage\":\"Approved\",\"merchtransactionreference\":\"" + paid + "\"}";
+            CCTransactionUpdateData Back() => Adapter<GatewayFlutterwave>("FLW01").PostProcess(null, null, null, new NameValueCollection { ["oid"] = order }, new NameValueCollection { ["resp"] = resp }, Gateway("FLW01"), ESystemType.Development, null);
+            Assert.Equal(CCStatus.DECLINED, Back().Status);
+
+            Server.ApprovePayment(order);
+            Assert.Equal(CCStatus.APPROVED, Back().Status);
+        }
+
         static NameValueCollection HblAnswer(string order, Func<string, string, string> tamper = null)
         {
             var fields = new Dictionary<string, string>();

@@ -356,6 +356,8 @@ namespace CalmeRia.AldaZo
                 postData = queryFieldsIn["resp"];
             if (!string.IsNullOrEmpty(formFieldsIn["orderid"]))
                 ccTran.OrderID = formFieldsIn["orderid"];
+            else if (!string.IsNullOrEmpty(queryFieldsIn["oid"]))
+                ccTran.OrderID = queryFieldsIn["oid"];
             if (!string.IsNullOrEmpty(queryFieldsIn["transrefnum"]))
                 ccTran.CCTransactionRefNum = queryFieldsIn["transrefnum"].Base64ForUrlDecode();
             
@@ -366,7 +368,11 @@ namespace CalmeRia.AldaZo
                 if (!string.IsNullOrEmpty(responsetemplate.merchtransactionreference))
                     ccTran.TransactionID = responsetemplate.merchtransactionreference;
                 if (responsetemplate.responsecode == "0" || responsetemplate.responsecode == "00") //approved
+                {
+                    // The gateway is asked about this order, not about the reference the return names.
+                    ccTran.TransactionID = ccTran.OrderID;
                     QueryTransactionStatus(ref ccTran, gatewayData, systemType );
+                }
 
                 return ccTran;
             }
