@@ -317,8 +317,8 @@ namespace CalmeRia.Services
             };
 
             // The amount is the constructor total converted to decimal. The currency comes from
-            // the first payment detail.
-            var transactionData = directGWay.ChargeTheCard(_pnrData.PNRNumber, orderID, (decimal)_total, _pnrData.PaymentDetails.FirstOrDefault().CurrencyCode(), _ccData, ref transactionID, _gateway.GatewayInfo, ESystemType.Test, string.Empty, ref formFields, pnrTimes, flightInfo);
+            // the first payment detail, and the system type from the app's Target setting.
+            var transactionData = directGWay.ChargeTheCard(_pnrData.PNRNumber, orderID, (decimal)_total, _pnrData.PaymentDetails.FirstOrDefault().CurrencyCode(), _ccData, ref transactionID, _gateway.GatewayInfo, SystemType, string.Empty, ref formFields, pnrTimes, flightInfo);
             // The form fields filled in by ChargeTheCard are turned into a URL-encoded body, e.g.
             // "a=1&b=x%26y".
             postData = string.Join("&", formFields.Select(k => k.Key + "=" + System.Web.HttpUtility.UrlEncode(k.Value)));
@@ -327,6 +327,7 @@ namespace CalmeRia.Services
             return transactionData;
         }
         private string MakeOrderId() => _gatewayImplementation?.MakeOrderID(_pnrData.PNRNumber) ?? string.Empty;
+        private static ESystemType SystemType => Configuration.GetTarget(ConfigHelper.Target) == Melmelor.ServicesCommon.Target.Production ? ESystemType.Production : ESystemType.Test;
 
         /// <summary>
         /// hh is the 12-hour clock, so morning and evening times on the same day can produce the
@@ -373,7 +374,7 @@ namespace CalmeRia.Services
                 var updateData = new CCTransactionUpdateData { OrderID = orderID };
                 // The gateway fills in updateData, including its status, before it is sent to the
                 // backend.
-                _gatewayImplementation.QueryTransactionStatus(ref updateData, gwInfo, ESystemType.Test, chargeAmount);
+                _gatewayImplementation.QueryTransactionStatus(ref updateData, gwInfo, SystemType, chargeAmount);
 
                 var rq = new CCTransactionUpdateRQ { TransactionUpdateData = updateData }.LoadCCGatewayBase<CCTransactionUpdateRQ>();
 
