@@ -146,7 +146,8 @@ namespace CalmeRia.Tests
             Assert.Equal(charge.TransactionID, data.TransactionID);
         }
 
-        // A 3-D Secure return is approved only as far as the gateway approves the order it returns for.
+        // A 3-D Secure return is approved only as far as the gateway approves the order it returns for; the app's own
+        // status query names the order alone.
         [Fact]
         public void FlutterwaveReturnIsApprovedOnlyForItsOwnOrder()
         {
@@ -161,6 +162,9 @@ namespace CalmeRia.Tests
 
             Server.ApprovePayment(order);
             Assert.Equal(CCStatus.APPROVED, Back().Status);
+            var data = new CCTransactionUpdateData { OrderID = order };
+            Assert.True(Adapter<GatewayFlutterwave>("FLW01").QueryTransactionStatus(ref data, Gateway("FLW01"), ESystemType.Development));
+            Assert.Equal(CCStatus.APPROVED, data.Status);
         }
 
         static NameValueCollection HblAnswer(string order, Func<string, string, string> tamper = null)

@@ -311,7 +311,7 @@ namespace CalmeRia.AldaZo
 
             try
             {
-                var body = new { data = TripleDESEncrypt(updData.TransactionID, apiKey), country = merchantID };
+                var body = new { data = TripleDESEncrypt(updData.TransactionID ?? updData.OrderID, apiKey), country = merchantID };
                 HttpStatusCode httpStatus = HttpStatusCode.OK;
                 string response = MakeRequest(gwInfo.StatusQueryServer, ref httpStatus, body);
                 if (string.IsNullOrEmpty(response))
