@@ -146,6 +146,27 @@ namespace CalmeRia.Tests
             Assert.Equal(charge.TransactionID, data.TransactionID);
         }
 
+        // A 3-D Secure return is approved only as far as the gateway approves the order it returns for; the app's own
+        // status query names the order alone.
+        [Fact]
+        public void FlutterwaveReturnIsApprovedOnlyForItsOwnOrder()
+        {
+            var order = NewOrder();
+            FlutterwaveCharge(order);
+            var paid = NewOrder();
+            Server.ApprovePayment(paid);
+            FlutterwaveCharge(paid);
+            var resp = "{\"responsecode\":\"00\",\"responsemessage\":\"Approved\",\"merchtransactionreference\":\"" + paid + "\"}";
+            CCTransactionUpdateData Back() => Adapter<GatewayFlutterwave>("FLW01").PostProcess(null, null, null, new NameValueCollection { ["oid"] = order }, new NameValueCollection { ["resp"] = resp }, Gateway("FLW01"), ESystemType.Development, null);
+            Assert.Equal(CCStatus.DECLINED, Back().Status);
+
+            Server.ApprovePayment(order);
+            Assert.Equal(CCStatus.APPROVED, Back().Status);
+            var data = new CCTransactionUpdateData { OrderID = order };
+            Assert.True(Adapter<GatewayFlutterwave>("FLW01").QueryTransactionStatus(ref data, Gateway("FLW01"), ESystemType.Development));
+            Assert.Equal(CCStatus.APPROVED, data.Status);
+        }
+
         static NameValueCollection HblAnswer(string order, Func<string, string, string> tamper = null)
         {
             var fields = new Dictionary<string, string>();
@@ -182,6 +203,18 @@ namespace CalmeRia.Tests
             var forged = NewOrder();
             Server.ApprovePayment(forged);
             Assert.Equal(CCStatus.ERROR, HblResult(HblAnswer(forged, (k, v) => k == "req_amount" ? "1.00" : v)).Status);
+        }
+
+        // A decline or cancel counts only with the gateway's signature; without it the reply stays an error.
+        [Fact]
+        public void HblDeclineOrCancelWithoutItsSignatureIsAnError()
+        {
+            var order = NewOrder();
+            var declined = HblAnswer(order);
+            Assert.Equal(CCStatus.DECLINED, HblResult(declined).Status);
+            declined.Remove("signature");
+            Assert.Equal(CCStatus.ERROR, HblResult(declined).Status);
+            Assert.Equal(CCStatus.ERROR, HblResult(new NameValueCollection { ["decision"] = "CANCEL", ["req_reference_number"] = order }).Status);
         }
 
         // A phone whose culture writes a decimal comma still posts and signs the amount with a dot, as the gateway reads it.
