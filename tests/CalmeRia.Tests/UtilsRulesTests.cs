@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Xml.Linq;
+using AirClient.Utilities;
 using CalmeRia.Database;
 using CalmeRia.Utils;
 using Melmelor.Air.API;
@@ -56,6 +59,17 @@ namespace CalmeRia.Tests
         {
             var rs = new ClubMemberGetRS { Errors = new Melmelor.Air.APICommon.ErrorsType { Errors = new[] { new Melmelor.Air.APICommon.ErrorType { Code = "197" }, new Melmelor.Air.APICommon.ErrorType { Code = "197" } } } };
             Assert.Single(rs.GetResponseErrors());
+        }
+
+        // a field read from XML with one value converts to a list or array without elements, and still to its value.
+        [Fact]
+        public void SingleValueFieldConvertsToAnEmptyList()
+        {
+            var field = new StaticLoaderField(new XElement("SET", new XAttribute("key", "Seats"), "12"));
+            Assert.Empty((string[])field.Value);
+            Assert.Empty((List<int?>)field.Value);
+            Assert.Equal(12, (int?)field.Value);
+            Assert.Empty((List<DayOfWeek?>)(Distill<DayOfWeek>)"Monday");
         }
     }
 }

@@ -27,18 +27,16 @@ namespace AirClient.Utilities
         }
 
         /// <summary>
-        /// A string alone binds to this constructor, so an instance built from a string has no list
-        /// (_values stays null). The list and array conversions below read _values, so they need an
-        /// instance built from an array.
+        /// A string alone binds to this constructor, so an instance built from a string has an empty
+        /// list, and the list and array conversions below give no elements for it.
         /// </summary>
         public Distill(string value = null, string[] values = null)
         {
             _value = Clean(value);
+            _values = new List<string>();
 
             if (values is not null)
             {
-                _values = new List<string>();
-
                 foreach (string value2 in values)
                     _values.Add(Clean(value2));
             }
@@ -271,10 +269,10 @@ namespace AirClient.Utilities
 
         #region Assigment
         /// <summary>
-        /// An instance built this way has no list, so the List&lt;T?&gt; conversion needs one built
-        /// from an array.
+        /// An instance built this way has an empty list, so the List&lt;T?&gt; conversion gives no
+        /// elements for it.
         /// </summary>
-        public static implicit operator Distill<T>(string value) => new Distill<T> { _value = Distill.Clean(value) };
+        public static implicit operator Distill<T>(string value) => new Distill<T> { _value = Distill.Clean(value), _values = new List<string>() };
 
         /// <summary>
         /// Elements are not cleaned here. The list conversion rewraps each one through the string
