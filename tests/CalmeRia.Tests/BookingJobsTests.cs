@@ -217,6 +217,30 @@ namespace CalmeRia.Tests
             }
         }
 
+        // a server listing two web fees for one gateway (as for two card types) charges the first of them, on the payment
+        // page and through the fee service.
+        [Fact]
+        public void GatewayWithTwoFeesChargesTheFirst()
+        {
+            var fees = Servers.Server.Store.Fees;
+            Servers.Server.Store.Fees = fees.Append(new Servers.Store.Fee { Gateway = "Flutterwave", Percent = true, Amount = 3, Mop = "Credit_Card", Channel = "WB" }).ToArray();
+            try
+            {
+                var pnr = Reserve("Ansari");
+                AppFixture.OnMain(() => pnr.Commands["Pay"].Execute(null));
+                var pay = (PaymentPageViewModel)Shown<PaymentPage>().BindingContext;
+                AppFixture.Wait(() => pay.AvailableGateways?.Count > 1 && !pay.IsLoading);
+                AppFixture.OnMain(() => pay.Commands["PaymentGatewaySelectedCommand"].Execute(pay.AvailableGateways.First(g => g.GatewayNameLabel == "FLW")));
+                AppFixture.OnMain(() => Assert.Equal(21560 + 539, pay.Total)); // the fare and Flutterwave's 2.5 % fee
+                Assert.Equal(25, AppFixture.OnMain(() => DependencyService.Get<CalmeRia.Services.IConvenienceFeeService>().GetGatewayConvenienceCharge(pay.GatewaySelection, 1000, pay.PNRData)));
+            }
+            finally
+            {
+                Servers.Server.Store.Fees = fees;
+                AppFixture.OnMain(() => Shell.Current.Navigation.PopToRootAsync()).Wait();
+            }
+        }
+
         // a card gateway → PaymentInfoPage (the card typed) → CCPaymentDataPage → GatewayService: CCTRANSACTIONRECORD,
         // the gateway declines. Flutterwave's adapter charges the card itself; HBL's signed form is posted by 002's web view
         // renderer, and the gateway sends the browser on to the response page the app waits for.

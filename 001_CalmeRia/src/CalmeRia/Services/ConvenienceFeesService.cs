@@ -82,8 +82,8 @@ namespace CalmeRia.Services
         {
             try
             {
-                // Only web-channel fees are kept; two fees with the same upper-cased gateway name
-                // make ToDictionary throw, which is caught and returns false.
+                // Only web-channel fees are kept; of several fees with the same upper-cased gateway
+                // name the first is kept.
                 ConvenienceFeesRS rs = await Task.Run(() => App.Instance.AirAPIClient.ConvenienceFees(new ConvenienceFeesRQ().LoadBase()));
                 if (!rs.ConvenienceFees.Any() && rs.Errors?.Errors?.Any() == true)
                 {
@@ -92,7 +92,7 @@ namespace CalmeRia.Services
                 else
                 {
                     //WebOnly For Now~~~
-                    Fees = rs.ConvenienceFees?.Where(fee => fee.SalesChannel.Equals("WB", StringComparison.InvariantCultureIgnoreCase)).ToDictionary(fee => fee.CCGatewayName?.ToUpper() ?? string.Empty, fee => (ConvenienceFeeModel)fee);
+                    Fees = rs.ConvenienceFees?.Where(fee => fee.SalesChannel.Equals("WB", StringComparison.InvariantCultureIgnoreCase)).GroupBy(fee => fee.CCGatewayName?.ToUpper() ?? string.Empty).ToDictionary(fees => fees.Key, fees => (ConvenienceFeeModel)fees.First());
                 }
                 
 

@@ -178,11 +178,12 @@ namespace CalmeRia.ViewModel
                 ? $"Your reservation will be held until {date:dd MMM h:mm tt (zzz)}" 
                 : "";
             // Gateway names are upper-cased here and again in SetProcessingFee so the lookup
-            // ignores case; a duplicate name after upper-casing makes ToDictionary throw, and no
-            // payment details leaves the dictionary null.
-            ConvenienceFees = pnr.PaymentDetails.FirstOrDefault()?.CCPaymentReferences?.ToDictionary(
-                ccpr => ccpr.CCGatewayName?.ToUpperInvariant() ?? string.Empty,
-                ccpr => ccpr.TotalConvenienceFee);
+            // ignores case; of several fees with the same name after upper-casing the first is
+            // kept, and no payment details leaves the dictionary null.
+            ConvenienceFees = pnr.PaymentDetails.FirstOrDefault()?.CCPaymentReferences?.GroupBy(
+                ccpr => ccpr.CCGatewayName?.ToUpperInvariant() ?? string.Empty).ToDictionary(
+                ccprs => ccprs.Key,
+                ccprs => ccprs.First().TotalConvenienceFee);
 			// A single fee entry whose gateway name is null or empty is treated as one fee shared
 			// by every gateway rather than a per-gateway fee.
 			if (ConvenienceFees?.Count() == 1 && string.IsNullOrEmpty(ConvenienceFees.FirstOrDefault().Key)) IsSharedFee = true;
