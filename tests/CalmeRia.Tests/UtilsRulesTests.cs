@@ -4,8 +4,10 @@ using System.Xml.Linq;
 using AirClient.Utilities;
 using CalmeRia.Database;
 using CalmeRia.Utils;
+using CalmeRia.ViewModel;
 using Melmelor.Air.API;
 using Melmelor.Air.API.Client;
+using Xamarin.Essentials;
 using Xunit;
 
 namespace CalmeRia.Tests
@@ -70,6 +72,30 @@ namespace CalmeRia.Tests
             Assert.Empty((List<int?>)field.Value);
             Assert.Equal(12, (int?)field.Value);
             Assert.Empty((List<DayOfWeek?>)(Distill<DayOfWeek>)"Monday");
+        }
+    }
+
+    // the settings the app loads from config.xml at start, as the forms read them.
+    [Collection("app")]
+    public class ConfigRulesTests
+    {
+        // the enroll form asks for an ID document only when that is set, not because ticket pages show pricing.
+        [Fact]
+        public void EnrollAsksForAnIDDocumentOnlyWhenSet()
+        {
+            static bool Enrolls() => AppFixture.OnMain(() =>
+            {
+                var enroll = new EnrollViewModel();
+                var d = enroll.EnrollPageData;
+                (d.Title, d.FirstName, d.LastName, d.DateOfBirth, d.PhoneNumber, d.Email) = ("Mr", "Omar", "Farooq", new DateTime(1985, 3, 2), "3009876543", "omar@example.com");
+                (d.MailingAddress1, d.City, d.Country, d.TermsAccepted) = ("5 Mall Road", "Lahore", "PK".GetCountry(), true);
+                return enroll.ContinueCommand.CanExecute(null);
+            });
+            Assert.True(ConfigHelper.TicketDetailsPageShowPricing);
+            Assert.True(Enrolls());
+            Preferences.Set("IDDocumentRequiredOnEnrollment", true);
+            try { Assert.False(Enrolls()); }
+            finally { Preferences.Remove("IDDocumentRequiredOnEnrollment"); }
         }
     }
 }

@@ -72,10 +72,10 @@ namespace CalmeRia.Utils
             Preferences.Get("RequiredContactInfoFields", string.Empty).Contains("Email", StringComparison.InvariantCultureIgnoreCase);
 
         /// <summary>
-        /// Reads the TicketDetailsPageShowPricing key, so this flag always equals that setting.
+        /// Reads its own key; while none is stored, enrollment asks for no ID document.
         /// </summary>
         public static bool IDDocumentRequiredOnEnrollment =>
-            Preferences.Get("TicketDetailsPageShowPricing", false);
+            Preferences.Get("IDDocumentRequiredOnEnrollment", false);
 
         //Minimun age required to enroll
         public static int? MinimumEnrollAge => 
