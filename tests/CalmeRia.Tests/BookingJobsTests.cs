@@ -296,5 +296,32 @@ namespace CalmeRia.Tests
             AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.Last() is PNRDisplayPage);
             AppFixture.OnMain(() => Shell.Current.Navigation.PopToRootAsync()).Wait();
         }
+
+        // Easypaisa over the counter set to skip its terms and ask no e-mail goes straight to CCPaymentDataPage, and the
+        // gateway is charged the amount with its fee, as on the e-mail step's way; continue tells the booking's page so.
+        [Fact]
+        public void CounterPaymentWithoutEmailStepChargesTheFee()
+        {
+            var props = Servers.Server.Store.Gateways.Single(g => g.Short == "EZP").Props;
+            (props["-ignore_tandc"], props["-show_email_field"]) = ("true", "false");
+            double charged = 0;
+            MessagingCenter.Subscribe<PaymentResponsePageViewModel, PNRRefreshData>(this, "PaymentResponseFinished", (vm, data) => charged = data.amount);
+            try
+            {
+                Pay("Hashmi", "EZP");
+                Shown<CCPaymentDataPage>();
+                var response = (PaymentResponsePageViewModel)Shown<PaymentResponsePage>().BindingContext;
+                AppFixture.OnMain(() => response.ContinueCommand.Execute(null));
+                AppFixture.Wait(() => Shell.Current.Navigation.NavigationStack.Last() is PNRDisplayPage);
+                Assert.Equal(21560 + 150, charged); // the fare and Easypaisa's fee
+            }
+            finally
+            {
+                MessagingCenter.Unsubscribe<PaymentResponsePageViewModel, PNRRefreshData>(this, "PaymentResponseFinished");
+                props.Remove("-ignore_tandc");
+                props.Remove("-show_email_field");
+                AppFixture.OnMain(() => Shell.Current.Navigation.PopToRootAsync()).Wait();
+            }
+        }
     }
 }

@@ -483,9 +483,9 @@ namespace CalmeRia.ViewModel
 
 		private async Task GoToPaymentProcessingPage(Model.Gateway gateway, CCUserData ccData)
 		{
-			// This page receives the converted amount without the convenience fee, unlike the
-			// other steps which receive Total.
-			CCPaymentDataPageViewModel ccVM = new CCPaymentDataPageViewModel(PNRData, gateway, (double)SelectedGateway.ConvertedAmount, ccData);
+			// This page receives Total, the converted amount with the convenience fee, as the
+			// other steps do.
+			CCPaymentDataPageViewModel ccVM = new CCPaymentDataPageViewModel(PNRData, gateway, Total, ccData);
 			await Shell.Current.Navigation.PushAsync(new Views.CCPaymentDataPage(ccVM));
 		}
 
