@@ -1,8 +1,13 @@
 using System;
+using System.Collections.Generic;
+using System.Xml.Linq;
+using AirClient.Utilities;
 using CalmeRia.Database;
 using CalmeRia.Utils;
+using CalmeRia.ViewModel;
 using Melmelor.Air.API;
 using Melmelor.Air.API.Client;
+using Xamarin.Essentials;
 using Xunit;
 
 namespace CalmeRia.Tests
@@ -56,6 +61,41 @@ namespace CalmeRia.Tests
         {
             var rs = new ClubMemberGetRS { Errors = new Melmelor.Air.APICommon.ErrorsType { Errors = new[] { new Melmelor.Air.APICommon.ErrorType { Code = "197" }, new Melmelor.Air.APICommon.ErrorType { Code = "197" } } } };
             Assert.Single(rs.GetResponseErrors());
+        }
+
+        // a field read from XML with one value converts to a list or array without elements, and still to its value.
+        [Fact]
+        public void SingleValueFieldConvertsToAnEmptyList()
+        {
+            var field = new StaticLoaderField(new XElement("SET", new XAttribute("key", "Seats"), "12"));
+            Assert.Empty((string[])field.Value);
+            Assert.Empty((List<int?>)field.Value);
+            Assert.Equal(12, (int?)field.Value);
+            Assert.Empty((List<DayOfWeek?>)(Distill<DayOfWeek>)"Monday");
+        }
+    }
+
+    // the settings the app loads from config.xml at start, as the forms read them.
+    [Collection("app")]
+    public class ConfigRulesTests
+    {
+        // the enroll form asks for an ID document only when that is set, not because ticket pages show pricing.
+        [Fact]
+        public void EnrollAsksForAnIDDocumentOnlyWhenSet()
+        {
+            static bool Enrolls() => AppFixture.OnMain(() =>
+            {
+                var enroll = new EnrollViewModel();
+                var d = enroll.EnrollPageData;
+                (d.Title, d.FirstName, d.LastName, d.DateOfBirth, d.PhoneNumber, d.Email) = ("Mr", "Omar", "Farooq", new DateTime(1985, 3, 2), "3009876543", "omar@example.com");
+                (d.MailingAddress1, d.City, d.Country, d.TermsAccepted) = ("5 Mall Road", "Lahore", "PK".GetCountry(), true);
+                return enroll.ContinueCommand.CanExecute(null);
+            });
+            Assert.True(ConfigHelper.TicketDetailsPageShowPricing);
+            Assert.True(Enrolls());
+            Preferences.Set("IDDocumentRequiredOnEnrollment", true);
+            try { Assert.False(Enrolls()); }
+            finally { Preferences.Remove("IDDocumentRequiredOnEnrollment"); }
         }
     }
 }
