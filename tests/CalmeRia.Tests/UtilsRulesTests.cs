@@ -79,9 +79,9 @@ namespace CalmeRia.Tests
     [Collection("app")]
     public class ConfigRulesTests
     {
-        // the enroll form asks for an ID document only when that is set, not because ticket pages show pricing.
+        // the enroll form asks for an ID document unless that is unset, whether ticket pages show pricing or not.
         [Fact]
-        public void EnrollAsksForAnIDDocumentOnlyWhenSet()
+        public void EnrollAsksForAnIDDocumentUnlessUnset()
         {
             static bool Enrolls() => AppFixture.OnMain(() =>
             {
@@ -91,11 +91,14 @@ namespace CalmeRia.Tests
                 (d.MailingAddress1, d.City, d.Country, d.TermsAccepted) = ("5 Mall Road", "Lahore", "PK".GetCountry(), true);
                 return enroll.ContinueCommand.CanExecute(null);
             });
-            Assert.True(ConfigHelper.TicketDetailsPageShowPricing);
-            Assert.True(Enrolls());
-            Preferences.Set("IDDocumentRequiredOnEnrollment", true);
-            try { Assert.False(Enrolls()); }
-            finally { Preferences.Remove("IDDocumentRequiredOnEnrollment"); }
+            Preferences.Set("TicketDetailsPageShowPricing", false);
+            try
+            {
+                Assert.False(Enrolls());
+                Preferences.Set("IDDocumentRequiredOnEnrollment", false);
+                Assert.True(Enrolls());
+            }
+            finally { Preferences.Remove("IDDocumentRequiredOnEnrollment"); Preferences.Set("TicketDetailsPageShowPricing", true); }
         }
     }
 }

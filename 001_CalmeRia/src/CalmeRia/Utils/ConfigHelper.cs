@@ -72,10 +72,10 @@ namespace CalmeRia.Utils
             Preferences.Get("RequiredContactInfoFields", string.Empty).Contains("Email", StringComparison.InvariantCultureIgnoreCase);
 
         /// <summary>
-        /// Reads its own key; while none is stored, enrollment asks for no ID document.
+        /// Reads its own key; while none is stored, enrollment asks for an ID document.
         /// </summary>
         public static bool IDDocumentRequiredOnEnrollment =>
-            Preferences.Get("IDDocumentRequiredOnEnrollment", false);
+            Preferences.Get("IDDocumentRequiredOnEnrollment", true);
 
         //Minimun age required to enroll
         public static int? MinimumEnrollAge => 
