@@ -14,7 +14,6 @@ namespace AldaZo
 {
     public abstract class GatewayBase
     {
-        private static SslPolicyErrors[] sslErrorsToIgnore = new SslPolicyErrors[] { SslPolicyErrors.RemoteCertificateChainErrors, SslPolicyErrors.RemoteCertificateNameMismatch };
         public String GatewayName { get; private set; }
 
         protected static bool ignoreSSLErrors { private get; set; }
